@@ -1,0 +1,49 @@
+using DRADEREX.Pathfinder.Data.Enums;
+using System;
+
+namespace DRADEREX.Pathfinder.Data.DataObjects
+{
+    public class TearDropHem : ProfileFeatureBase
+    {
+        public TearDropHem() : base(ProfileFeatureType.TearDropHem)
+        {
+            //This needs to be 0 so when we max and deselect max it sets the 
+            // clamp closed position back to zero so it is not a negative number
+            this.ClampClosedPosition = 0;
+
+            this.HemOffset = -1;
+        }
+        public override void PerformSwitch()
+        {
+            this.AngleDirection = Math.Abs(AngleDirection - 360);
+        }
+        public override void ReverseAngleDirection()
+        {
+            this.AngleDirection = Math.Abs(AngleDirection - 360);
+        }
+        public override string ToString()
+        {
+            return "Teardrop Hem - " + this.ClampClosedPosition + "\", " + this.HemOffset + "\" offset";
+        }
+    }
+
+    public class OpenHem : ProfileFeatureBase
+    {
+        public OpenHem() : base(ProfileFeatureType.OpenHem)
+        {
+            ClampClosedPosition = -1;
+        }
+        public override void PerformSwitch()
+        {
+            this.AngleDirection = Math.Abs(AngleDirection - 360);
+        }
+        public override void ReverseAngleDirection()
+        {
+            this.AngleDirection = Math.Abs(AngleDirection - 360);
+        }
+        public override string ToString()
+        {
+            return "Open Hem - " + this.ClampClosedPosition + "\"";
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace DRADEREX.Pathfinder.Data.Enums
+{
+    public enum ProfileFeatureType
+    {
+        ClosedHem,
+        OpenHem,
+        TearDropHem,
+        Angle,
+        Segment,
+        Radius
+    }
+}

@@ -1,0 +1,11 @@
+namespace DRADEREX.Pathfinder.Data.Enums
+{
+    public enum ProfileSketchSnapTo
+    {
+        InchQuarter,
+        InchEighth,
+        InchSixteenth,
+        MillimeterFive,
+        MillimeterTen
+    }
+}

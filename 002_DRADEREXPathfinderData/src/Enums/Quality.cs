@@ -1,0 +1,10 @@
+namespace DRADEREX.Pathfinder.Data.Enums
+{
+    public enum Quality
+    {
+        Coarse,
+        Medium,
+        Fine,
+        None
+    }
+}

@@ -1,0 +1,10 @@
+namespace DRADEREX.Pathfinder.Data.Enums
+{
+    public enum RaiseTime
+    {
+        Disabled,
+        OneSecond,
+        TwoSecond,
+        Max
+    }
+}

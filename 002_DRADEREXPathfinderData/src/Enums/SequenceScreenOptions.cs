@@ -1,0 +1,9 @@
+namespace DRADEREX.Pathfinder.Data.Enums
+{
+    public enum SequenceScreenOptions
+    {
+        AutoOnly,
+        FavoritesOnly,
+        AutoAndFavorites
+    }
+}

@@ -1,0 +1,10 @@
+namespace DRADEREX.Pathfinder.Data.Enums
+{
+    public enum SpringbackMode
+    {
+        Disabled,
+        MeasurementOnly,
+        AllPartAutoCorrect,
+        FirstPartAutoCorrect
+    }
+}

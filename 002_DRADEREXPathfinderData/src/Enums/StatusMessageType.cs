@@ -1,0 +1,12 @@
+namespace DRADEREX.Pathfinder.Data.Enums
+{
+    public enum StatusMessageType
+    {
+        Offline,
+        Idle,
+        Configuration,
+        Jog,
+        Automatic,
+        Error
+    }
+}

@@ -1,0 +1,8 @@
+namespace DRADEREX.Pathfinder.Data.Enums
+{
+    public enum StoppingMode
+    {
+        Automatic,
+        Manual
+    }
+}

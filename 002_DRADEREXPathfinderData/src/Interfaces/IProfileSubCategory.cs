@@ -1,0 +1,7 @@
+namespace DRADEREX.Pathfinder.Data.Interfaces
+{
+    public interface IProfileSubCategory
+    {
+        string Name { get; set; }
+    }
+}

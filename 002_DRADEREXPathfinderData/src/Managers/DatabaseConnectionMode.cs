@@ -1,0 +1,9 @@
+namespace DRADEREX.Pathfinder.Data.Managers
+{
+    public enum DatabaseConnectionMode
+    {
+        LocalOnly,
+        NetworkOnly,
+        LocalAndNetwork
+    }
+}

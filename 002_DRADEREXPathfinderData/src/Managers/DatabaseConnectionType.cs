@@ -1,0 +1,9 @@
+namespace DRADEREX.Pathfinder.Data.Managers
+{
+    internal enum DatabaseConnectionType
+    {
+        Local,
+        Network,
+        Temporary
+    }
+}

@@ -1,0 +1,5 @@
+namespace DRADEREX.Pathfinder.Utilities.Delegates
+{
+  public delegate bool EmptyReturnBoolDelegate();
+
+} // End namespace

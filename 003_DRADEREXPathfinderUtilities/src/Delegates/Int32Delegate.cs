@@ -1,0 +1,5 @@
+namespace DRADEREX.Pathfinder.Utilities.Delegates
+{
+  public delegate void Int32Delegate(int value);
+
+} // End namespace

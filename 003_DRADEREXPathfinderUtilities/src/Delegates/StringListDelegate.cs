@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+
+namespace DRADEREX.Pathfinder.Utilities.Delegates
+{
+  public delegate void StringListDelegate(IList<string> valueList);
+
+} // End namespace

@@ -1,0 +1,5 @@
+namespace DRADEREX.Pathfinder.Utilities.Delegates
+{
+  public delegate void StringStringDelegate(string value1, string value2);
+
+} // End namespace

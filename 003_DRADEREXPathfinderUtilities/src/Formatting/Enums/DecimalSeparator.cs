@@ -1,0 +1,18 @@
+namespace DRADEREX.Pathfinder.Utilities.Formatting.Enums
+{
+  /// <summary>
+  ///   Identifies the Decimal Format Separators
+  /// </summary>
+  public enum DecimalSeparator
+  {
+    /// <summary>
+    ///   Character '.'
+    /// </summary>
+    Period,
+
+    /// <summary>
+    ///   Character ','
+    /// </summary>
+    Comma
+  } // End public enum DecimalSeparator
+} // End namespace

@@ -1,0 +1,20 @@
+using System.Xml.Serialization;
+
+namespace DRADEREX.Pathfinder.Utilities.XmlProcessing.DataObjects {
+
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+	[System.SerializableAttribute()]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://draderex.utilities.xmlprocessing/CommonSimpleTypes.xsd")]
+	public enum AnalogOutputTypes {
+		
+		Analog1_0_10,
+		
+		Analog1_PlusMinus_10,
+		
+		Analog2_0_10,
+		
+		Analog2_PlusMinus_10,
+		
+		None,
+	}
+}

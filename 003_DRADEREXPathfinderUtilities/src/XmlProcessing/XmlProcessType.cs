@@ -1,0 +1,9 @@
+namespace DRADEREX.Pathfinder.Utilities.XmlProcessing
+{
+  public enum XmlProcessType
+  {
+    None = 0,
+    MachineDefinition,
+    MachineList
+  } // End enum XmlProcessType
+} // End namespace

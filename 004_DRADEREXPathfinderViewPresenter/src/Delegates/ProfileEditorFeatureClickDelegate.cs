@@ -1,0 +1,6 @@
+using DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileEditor.Features;
+
+namespace DRADEREX.Pathfinder.ViewPresenter.Delegates
+{
+    internal delegate void ProfileEditorFeatureClickDelegate(ProfileEditorFeatureBase clickedFeature);
+}

@@ -1,0 +1,6 @@
+using DRADEREX.Pathfinder.Data.Interfaces;
+
+namespace DRADEREX.Pathfinder.ViewPresenter.Delegates
+{
+    internal delegate void SearchForProfilesDelegate(IProfileQueryCriterion criterion);
+}

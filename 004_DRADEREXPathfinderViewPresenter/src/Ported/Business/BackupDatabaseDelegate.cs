@@ -1,0 +1,4 @@
+namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Business
+{
+    internal delegate bool BackupDatabaseDelegate(string fileName);
+}

@@ -1,0 +1,4 @@
+namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Managers
+{
+    internal delegate bool CopyProfilesDelegate(string fileName);
+}

@@ -1,0 +1,4 @@
+namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
+{
+    internal delegate void ParameterValueDelegate(MachineStepParameterType parameterType, float newValue);
+}

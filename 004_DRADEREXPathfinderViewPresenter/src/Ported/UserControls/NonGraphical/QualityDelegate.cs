@@ -1,0 +1,6 @@
+using DRADEREX.Pathfinder.Data.Enums;
+
+namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
+{
+    internal delegate void QualityDelegate(Quality newQuality);
+}

@@ -1,0 +1,13 @@
+namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
+{
+    internal enum SequenceStepActivity
+    {
+        OutsideClose,
+        InsideClose,
+        Bend,
+        Radius,
+        Flip,
+        Rotate,
+        Turn
+    }
+}

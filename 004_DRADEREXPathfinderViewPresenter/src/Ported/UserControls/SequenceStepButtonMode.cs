@@ -1,0 +1,9 @@
+namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
+{
+    internal enum SequenceStepButtonMode
+    {
+        Unselected,
+        SelectedInvalid,
+        SelectedValid
+    }
+}

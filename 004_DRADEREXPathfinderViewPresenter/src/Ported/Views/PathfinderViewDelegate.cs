@@ -1,0 +1,4 @@
+namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Views
+{
+    internal delegate void PathfinderViewDelegate(PathfinderView selectedView);
+}

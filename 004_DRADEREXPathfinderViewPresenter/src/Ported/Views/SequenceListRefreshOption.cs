@@ -1,0 +1,9 @@
+namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Views
+{
+    internal enum SequenceListRefreshOption
+    {
+        Add,
+        Remove,
+        Ignore
+    }
+}

@@ -1,0 +1,9 @@
+namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Views
+{
+    internal enum StartPauseStopActivity
+    {
+        Started,
+        Paused,
+        Stopped
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+using DRADEREX.Pathfinder.Data.Interfaces;
+using DRADEREX.Pathfinder.Utilities.Delegates;
+
+namespace DRADEREX.Pathfinder.ViewPresenter.PresenterInterfaces.Dialogs
+{
+    internal interface IJobNoteDialogPresenter : IPresenter, IDisposable
+    {
+        event EmptyDelegate DialogClosed;
+        IJob Job { get; set; }
+        void ShowDialog();
+    }
+}

@@ -1,0 +1,9 @@
+namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations
+{
+    internal enum EmptyOperationType
+    {
+        Flip,
+        Rotate,
+        Turn
+    }
+}

@@ -1,0 +1,4 @@
+namespace DRADEREX.Pathfinder.ViewPresenter.UserControls
+{
+    public delegate void ProfileManipulationDisplayDelegate(ProfileManipulationDisplayType messageType);
+}

@@ -1,0 +1,13 @@
+namespace DRADEREX.Pathfinder.ViewPresenter.UserControls
+{
+    public enum ProfileManipulationDisplayType
+    {
+        None,
+        PaintedSideUp,
+        PaintedSideDown,
+        Clamped,
+        Flip,
+        Rotate,
+        Turn
+    }
+}

@@ -1,0 +1,9 @@
+namespace DRADEREX.Pathfinder.ViewPresenter.UserControls
+{
+    public enum ReferenceState
+    {
+        ReferenceHalt,
+        ReferenceBendingBeam,
+        ReferenceBackgauge
+    }
+}

@@ -1,0 +1,7 @@
+namespace DRADEREX.Pathfinder.ViewPresenter.ViewInterfaces
+{
+    public interface IView
+    {
+        bool Focus();
+    }
+}

@@ -1,0 +1,4 @@
+namespace DRADEREX.Pathfinder.ViewPresenter.ViewInterfaces
+{
+    internal delegate void ViewDelegate(IView view);
+}
