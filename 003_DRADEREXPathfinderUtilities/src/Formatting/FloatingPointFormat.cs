@@ -11,7 +11,7 @@ namespace DRADEREX.Pathfinder.Utilities.Formatting
       private float upperLimit;
       private int maxCharLength;
       /// <summary>
-      /// FormatFunctions copies this into a local before reducing it for imperial lengths, so
+      /// FormatFunctions copies this into a local before reducing it for metric lengths, so
       /// formatting leaves the stored value as it was.
       /// </summary>
       private int fractionalDigits;

@@ -1,7 +1,7 @@
 /*
  * Turns stored measurement values into display strings and holds the process-wide display settings
  * that drive them. A value goes through ConvertToFormattedString, which resolves a GLOBAL format
- * to GlobalDisplayFormat, rescales it for imperial formats, shapes it with a format string from
+ * to GlobalDisplayFormat, rescales it for the metric format, shapes it with a format string from
  * CreateFormatString and appends a suffix from GetUnitSuffix. ConvertToEnglishUnits rescales
  * without formatting, and GetFormattedDate and GetFormattedTime render by the global date and time
  * settings. Every method reads the global properties at call time, so results follow whatever they
@@ -121,7 +121,7 @@ namespace DRADEREX.Pathfinder.Utilities.Formatting
       }
       /// <summary>
       /// Works on local copies of the width, digit count, units and format, so fpf is only read;
-      /// the value is scaled only for imperial formats, then rendered with the global decimal
+      /// the value is scaled only for the metric format, then rendered with the global decimal
       /// separator.
       /// </summary>
       public static string ConvertToFormattedString(float value, FloatingPointFormat fpf, bool AppendUnits, bool AppendTextUnits)
@@ -137,10 +137,9 @@ namespace DRADEREX.Pathfinder.Utilities.Formatting
          if (dfFmt == Enums.DisplayFormat.GLOBAL)
             dfFmt = GlobalDisplayFormat;
 
-         // Relies on enum order: every DisplayFormat member declared at or after
-         // ENGLISH_DECIMAL_INCH is treated as imperial, so where new members are declared decides
-         // how they convert.
-         if (dfFmt >= Enums.DisplayFormat.ENGLISH_DECIMAL_INCH)
+         // Values are stored in imperial units (inches, feet, feet per minute), so only the
+         // metric format rescales them for display.
+         if (dfFmt >= Enums.DisplayFormat.METRIC_MILLIMETERS)
          {
             switch (mtype)
             {
@@ -201,8 +200,8 @@ namespace DRADEREX.Pathfinder.Utilities.Formatting
       }
 
       /// <summary>
-      /// Goes through the float overload and casts back, truncating toward zero: 10 as LENGTH in an
-      /// imperial format gives 10 / 25.4 = 0.39, which is returned as 0.
+      /// Goes through the float overload and casts back, truncating toward zero: 10 as LENGTH in the
+      /// metric format gives 10 / 25.4 = 0.39, which is returned as 0.
       /// </summary>
       public static int ConvertToEnglishUnits(int value, Enums.MeasurementType measurementType, Enums.DisplayFormat format)
       {
@@ -210,7 +209,7 @@ namespace DRADEREX.Pathfinder.Utilities.Formatting
       }
 
       /// <summary>
-      /// Divides by the conversion constant only for imperial formats; metric formats, NONE and
+      /// Divides by the conversion constant only for the metric format; imperial formats, NONE and
       /// types without a case return the input unchanged, and 254 as LENGTH gives 10.
       /// </summary>
       public static float ConvertToEnglishUnits(float value, Enums.MeasurementType measurementType, Enums.DisplayFormat format)
@@ -220,7 +219,7 @@ namespace DRADEREX.Pathfinder.Utilities.Formatting
          if (format == Enums.DisplayFormat.GLOBAL)
             format = GlobalDisplayFormat;
 
-         if (format >= Enums.DisplayFormat.ENGLISH_DECIMAL_INCH)
+         if (format >= Enums.DisplayFormat.METRIC_MILLIMETERS)
          {
             switch (measurementType)
             {

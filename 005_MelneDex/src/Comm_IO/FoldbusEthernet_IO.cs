@@ -7,6 +7,7 @@ using System.Threading;
 using MelneDex.CommHelperTypes;
 using MelneDex.Message;
 using DRADEREX.Pathfinder.Utilities;
+using Delegates = DRADEREX.Pathfinder.Utilities.Delegates;
 
 namespace MelneDex.Comm_IO
 {

@@ -18,6 +18,11 @@ namespace DRADEREX.Pathfinder.Utilities.Attributes.Enums
         /// <summary>
         ///   Production Build
         /// </summary>
-        PRODUCTION
+        PRODUCTION,
+
+        /// <summary>
+        ///   Release Build (another name of the production build)
+        /// </summary>
+        Release = PRODUCTION
     } // End public enum BuildType
 }

@@ -3,6 +3,11 @@ namespace DRADEREX.Pathfinder.Utilities.Formatting.Enums
   public enum DisplayFormat
   {
     /// <summary>
+    ///   Use the global display format (FormatFunctions.GlobalDisplayFormat)
+    /// </summary>
+    GLOBAL = -1,
+
+    /// <summary>
     ///   No Definition
     /// </summary>
     NONE = 0,
