@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using DRADEREX.Pathfinder.Data.Resources;
 using DRADEREX.Pathfinder.ViewPresenter.Resources;
 using DRADEREX.Pathfinder.ViewPresenter.Resources.Strings;
 using Xunit;
@@ -16,6 +17,7 @@ namespace Pathfinder.Tests
 		[InlineData(typeof(FormResource), 389)]
 		[InlineData(typeof(MessageResource), 123)]
 		[InlineData(typeof(Captions), 1)]
+		[InlineData(typeof(ParameterResource), 286)]
 		public void EveryStringPropertyReturnsText(Type resource, int count)
 		{
 			PropertyInfo[] texts = resource.GetProperties(BindingFlags.Static | BindingFlags.NonPublic)
