@@ -1,11 +1,12 @@
 /*
- * Enumerates two image kinds, with PathfinderLogo valued zero and PathfinderSplash valued one.
+ * Enumerates the branded image kinds, with PathfinderLogo valued zero and PathfinderSplash valued one.
  */
 namespace DRADEREX.Pathfinder.CoreUserControls.Images.Brand
 {
     public enum BrandImageType
     {
         PathfinderLogo,
-        PathfinderSplash
+        PathfinderSplash,
+        ToolBarLogo
     }
 }
