@@ -143,9 +143,9 @@ using System;using System.Collections.Generic;using System.Data;using System.Dat
 		/// <param name="sqlCommand">The prepared SQL Command</param>
 		/// <param name="connectionType">The connection type.</param>
 		/// <param name="affectsMultipleRows">If false, this command expects to affect only one row in the database. If true,
-		/// we are expected to affect more than one row.</param>
+		/// we are expected to affect more than one row. Left out, one row is expected.</param>
 		/// <returns>true if it executed succesfully, false on some type of failure.</returns>
-		public static bool ExecuteSQL(IDbCommand sqlCommand, DatabaseConnectionType connectionType, bool affectsMultipleRows)
+		public static bool ExecuteSQL(IDbCommand sqlCommand, DatabaseConnectionType connectionType, bool affectsMultipleRows = false)
 		{
 			bool commandSuccess = false;
 			// If we're in a transaction then grab the proper transaction object and assign it to the command object.

@@ -12,38 +12,38 @@ namespace DRADEREX.Pathfinder.Data.Collections
 	{
 		public ListParameter<EncoderDirection> BackgaugeEncoderDirection
 		{
-			get { return parameterCollection[(int)MachineParameter.BackgaugeEncoderDirection] as ListParameter<EncoderDirection>; }
+			get { return parameterCollection[(int)Parameters.BackgaugeEncoderDirection] as ListParameter<EncoderDirection>; }
 		}
 		
 		public ValueParameter<float> BackgaugeSlowDistance
 		{
-			get { return parameterCollection[(int)MachineParameter.BackgaugeSlowDistance] as ValueParameter<float>; }
+			get { return parameterCollection[(int)Parameters.BackgaugeSlowDistance] as ValueParameter<float>; }
 		}
 		
 		public ListParameter<StoppingMode> BackgaugeStoppingMode
 		{
-			get { return parameterCollection[(int)MachineParameter.BackgaugeStoppingMode] as ListParameter<StoppingMode>; }
+			get { return parameterCollection[(int)Parameters.BackgaugeStoppingMode] as ListParameter<StoppingMode>; }
 		}
 		
 		public ValueParameter<float> BackgaugeStoppingReaction
 		{
-			get { return parameterCollection[(int)MachineParameter.BackgaugeStoppingReaction] as ValueParameter<float>; }
+			get { return parameterCollection[(int)Parameters.BackgaugeStoppingReaction] as ValueParameter<float>; }
 		}
 		
 		public ValueParameter<float> BackgaugePositionTolerance
 		{
-			get { return parameterCollection[(int)MachineParameter.BackgaugePositionTolerance] as ValueParameter<float>; }
+			get { return parameterCollection[(int)Parameters.BackgaugePositionTolerance] as ValueParameter<float>; }
 		}
 		
 		public ListParameter<ToleranceTestMode> BackgaugeToleranceTestingMode
 		{
-			get { return parameterCollection[(int)MachineParameter.BackgaugeToleranceTestingMode] as ListParameter<ToleranceTestMode>; }
+			get { return parameterCollection[(int)Parameters.BackgaugeToleranceTestingMode] as ListParameter<ToleranceTestMode>; }
 		}
 
 		// 2.0.41
 		public ValueParameter<float> BackgaugeOvershootDistance
 		{
-			get { return parameterCollection[(int)MachineParameter.BackgaugeOvershootDistance] as ValueParameter<float>; }
+			get { return parameterCollection[(int)Parameters.BackgaugeOvershootDistance] as ValueParameter<float>; }
 		}
 		
 		protected override void BindBackgaugeParameters()
@@ -66,25 +66,25 @@ namespace DRADEREX.Pathfinder.Data.Collections
 			// The following are not in MBL01/02.
 			// Eccentric Offset X
 			
-			parameterCollection.Remove((int)MachineParameter.BackgaugeIsJogDirectionReversed);
-			parameterCollection.Remove((int)MachineParameter.BackgaugeHasDirectionalMoves);
-			parameterCollection.Remove((int)MachineParameter.BackgaugeMotorJogShortPause);
-			parameterCollection.Remove((int)MachineParameter.BackgaugeMotorJogMediumPause);
-			parameterCollection.Remove((int)MachineParameter.BackgaugeMotorJogLongPause);
-			parameterCollection.Remove((int)MachineParameter.BackgaugeCapacitanceSensingMode); // 2.0.17
-			parameterCollection.Remove((int)MachineParameter.BackgaugeCapacitanceMoveDirection);
-			parameterCollection.Remove((int)MachineParameter.BackgaugeCapacitanceSensingState);
-			parameterCollection.Remove((int)MachineParameter.BackgaugeSensitivityCriteriaValue); // 2.0.17
-			parameterCollection.Remove((int)MachineParameter.BackgaugeSensitivityCriteriaMode);
+			parameterCollection.Remove((int)Parameters.BackgaugeIsJogDirectionReversed);
+			parameterCollection.Remove((int)Parameters.BackgaugeHasDirectionalMoves);
+			parameterCollection.Remove((int)Parameters.BackgaugeMotorJogShortPause);
+			parameterCollection.Remove((int)Parameters.BackgaugeMotorJogMediumPause);
+			parameterCollection.Remove((int)Parameters.BackgaugeMotorJogLongPause);
+			parameterCollection.Remove((int)Parameters.BackgaugeCapacitanceSensingMode); // 2.0.17
+			parameterCollection.Remove((int)Parameters.BackgaugeCapacitanceMoveDirection);
+			parameterCollection.Remove((int)Parameters.BackgaugeCapacitanceSensingState);
+			parameterCollection.Remove((int)Parameters.BackgaugeSensitivityCriteriaValue); // 2.0.17
+			parameterCollection.Remove((int)Parameters.BackgaugeSensitivityCriteriaMode);
 			
-			parameterCollection.Remove((int)MachineParameter.BackgaugeEccentricOffsetX);
+			parameterCollection.Remove((int)Parameters.BackgaugeEccentricOffsetX);
 			
 			// Update min and max range values to be MBL02 (TT) specific.
 			// This is also updated in MBL01 and MBL02 parameter collections, (and any customer specific machines).
-			ValueParameter<float> backgaugeFastTransferDistance = parameterCollection[(int)MachineParameter.BackgaugeFastTransferDistance] as ValueParameter<float>;
+			ValueParameter<float> backgaugeFastTransferDistance = parameterCollection[(int)Parameters.BackgaugeFastTransferDistance] as ValueParameter<float>;
             backgaugeFastTransferDistance.UpperLimit = 275;
 
-			ValueParameter<float> backgaugePointOfNoReturnDistance = parameterCollection[(int)MachineParameter.BackgaugePointOfNoReturn] as ValueParameter<float>;
+			ValueParameter<float> backgaugePointOfNoReturnDistance = parameterCollection[(int)Parameters.BackgaugePointOfNoReturn] as ValueParameter<float>;
             backgaugePointOfNoReturnDistance.UpperLimit = 275;
 
 		}
@@ -97,7 +97,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
 		
 		public ListParameter<EncoderDirection> BendingBeamEncoderDirection
 		{
-			get { return parameterCollection[(int)MachineParameter.BendingBeamEncoderDirection] as ListParameter<EncoderDirection>; }
+			get { return parameterCollection[(int)Parameters.BendingBeamEncoderDirection] as ListParameter<EncoderDirection>; }
 		}
 		
 		// Property Name: BendingBeamFastSpeed
@@ -110,7 +110,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
 		/// </summary>
 		public ValueParameter<float> BendingBeamFastSpeed
 		{
-			get { return parameterCollection[(int)MachineParameter.BendingBeamFastSpeed] as ValueParameter<float>; }
+			get { return parameterCollection[(int)Parameters.BendingBeamFastSpeed] as ValueParameter<float>; }
 		}
 		
 		// Property Name: BendingBeamSlowSpeed
@@ -123,7 +123,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
 		/// </summary>
 		public ValueParameter<float> BendingBeamSlowSpeed
 		{
-			get { return parameterCollection[(int)MachineParameter.BendingBeamSlowSpeed] as ValueParameter<float>; }
+			get { return parameterCollection[(int)Parameters.BendingBeamSlowSpeed] as ValueParameter<float>; }
 		}
 		
 		// Property Name: BendingBeamPowerModeSpeed
@@ -136,7 +136,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
 		/// </summary>
 		public ValueParameter<float> BendingBeamPowerModeSpeed
 		{
-			get { return parameterCollection[(int)MachineParameter.BendingBeamPowerModeSpeed] as ValueParameter<float>; }
+			get { return parameterCollection[(int)Parameters.BendingBeamPowerModeSpeed] as ValueParameter<float>; }
 		}
 		
 		protected override void BindBendingBeamParameters()
@@ -144,10 +144,10 @@ namespace DRADEREX.Pathfinder.Data.Collections
 			base.BindBendingBeamParameters();
 			
 			// Remove parameters that are not in MBL02 (TT).
-			parameterCollection.Remove((int)MachineParameter.BendingBeamHalfPositionLightsPosition);
-			parameterCollection.Remove((int)MachineParameter.BendingBeamLowerBump);
-			parameterCollection.Remove((int)MachineParameter.BendingBeamLowerBumpIfPowerModeEnabled);
-			parameterCollection.Remove((int)MachineParameter.BendingBeamLowerGaugingIfPowerModeEnabled);
+			parameterCollection.Remove((int)Parameters.BendingBeamHalfPositionLightsPosition);
+			parameterCollection.Remove((int)Parameters.BendingBeamLowerBump);
+			parameterCollection.Remove((int)Parameters.BendingBeamLowerBumpIfPowerModeEnabled);
+			parameterCollection.Remove((int)Parameters.BendingBeamLowerGaugingIfPowerModeEnabled);
 		}
 		
 		
@@ -156,7 +156,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
 		/// </summary>
 		public ListParameter<EncoderDirection> ClampingBeamEncoderDirection
 		{
-			get { return parameterCollection[(int)MachineParameter.ClampingBeamEncoderDirection] as ListParameter<EncoderDirection>; }
+			get { return parameterCollection[(int)Parameters.ClampingBeamEncoderDirection] as ListParameter<EncoderDirection>; }
 		}
 			
 		/// <summary>
@@ -165,7 +165,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
 		/// </summary>
 		public ValueParameter<float> ClampingBeamStoppingReactionTimeUp
 		{
-			get { return parameterCollection[(int)MachineParameter.ClampingBeamStoppingReactionUp] as ValueParameter<float>; }
+			get { return parameterCollection[(int)Parameters.ClampingBeamStoppingReactionUp] as ValueParameter<float>; }
 		}
 
 		protected override void BindClampingBeamParameters()
@@ -176,21 +176,21 @@ namespace DRADEREX.Pathfinder.Data.Collections
 			// 2.0.40
 			
 			// Remove parameters that are not in MBL02 (TT).
-			parameterCollection.Remove((int)MachineParameter.ClampingBeamHydraulicPressureDownPressure);
-			parameterCollection.Remove((int)MachineParameter.ClampingBeamHydraulicPressureDownFlow);
-			parameterCollection.Remove((int)MachineParameter.ClampingBeamHydraulicPressureDownStart);
-			parameterCollection.Remove((int)MachineParameter.ClampingBeamHydraulicPressureDownStop);
-			parameterCollection.Remove((int)MachineParameter.ClampingBeamHydraulicPressureDownPulseOverlap);
-			parameterCollection.Remove((int)MachineParameter.ClampingBeamHalfPositionLightsPosition);
-			parameterCollection.Remove((int)MachineParameter.ClampingBeamLowerBump);
-			parameterCollection.Remove((int)MachineParameter.ClampingBeamLowerBumpIfPowerModeEnabled);
-			parameterCollection.Remove((int)MachineParameter.ClampingBeamLowerGaugingIfPowerModeEnabled);
+			parameterCollection.Remove((int)Parameters.ClampingBeamHydraulicPressureDownPressure);
+			parameterCollection.Remove((int)Parameters.ClampingBeamHydraulicPressureDownFlow);
+			parameterCollection.Remove((int)Parameters.ClampingBeamHydraulicPressureDownStart);
+			parameterCollection.Remove((int)Parameters.ClampingBeamHydraulicPressureDownStop);
+			parameterCollection.Remove((int)Parameters.ClampingBeamHydraulicPressureDownPulseOverlap);
+			parameterCollection.Remove((int)Parameters.ClampingBeamHalfPositionLightsPosition);
+			parameterCollection.Remove((int)Parameters.ClampingBeamLowerBump);
+			parameterCollection.Remove((int)Parameters.ClampingBeamLowerBumpIfPowerModeEnabled);
+			parameterCollection.Remove((int)Parameters.ClampingBeamLowerGaugingIfPowerModeEnabled);
 			
 			// Clean up reaction time params.
-			parameterCollection.Remove((int)MachineParameter.ClampingBeamStoppingReactionDown);
-			parameterCollection.Remove((int)MachineParameter.ClampingBeamHydraulicPressureUpFlow);
-			parameterCollection.Remove((int)MachineParameter.ClampingBeamHydraulicPressureUpStart);
-			parameterCollection.Remove((int)MachineParameter.ClampingBeamHydraulicPressureUpStop);
+			parameterCollection.Remove((int)Parameters.ClampingBeamStoppingReactionDown);
+			parameterCollection.Remove((int)Parameters.ClampingBeamHydraulicPressureUpFlow);
+			parameterCollection.Remove((int)Parameters.ClampingBeamHydraulicPressureUpStart);
+			parameterCollection.Remove((int)Parameters.ClampingBeamHydraulicPressureUpStop);
 			//-------------------------------------------
 		}
 		
@@ -198,19 +198,19 @@ namespace DRADEREX.Pathfinder.Data.Collections
 		protected override void BindRadiusAdjustmentParameters()
 		{
 			base.BindRadiusAdjustmentParameters();
-			parameterCollection.Remove((int)MachineParameter.BackgaugeDelayRadiusedBend);
+			parameterCollection.Remove((int)Parameters.BackgaugeDelayRadiusedBend);
 			
 			//-------------------------------------------
 			// 2.0.40 - Remove the Backgauge Delay/Radius Tweak parameters for MBL02.
-			 parameterCollection.Remove((int)MachineParameter.BendingBeamRadiusCalculation);
-			 parameterCollection.Remove((int)MachineParameter.BackgaugeSpeedProfileRadiusFirstBendFront);
-			 parameterCollection.Remove((int)MachineParameter.BackgaugeSpeedProfileRadiusFirstBendRear);
-			 parameterCollection.Remove((int)MachineParameter.BackgaugeSpeedProfileRadiusOtherBendsFront);
-			 parameterCollection.Remove((int)MachineParameter.BackgaugeSpeedProfileRadiusOtherBendsRear);
-			 parameterCollection.Remove((int)MachineParameter.BackgaugeBendingBeamSensorsForTimer);
-			 parameterCollection.Remove((int)MachineParameter.BackgaugeBendingBeamSensorsForTimerTiming);
-			 parameterCollection.Remove((int)MachineParameter.RadiusCriticalUpperLimit);
-			 parameterCollection.Remove((int)MachineParameter.RadiusMaximumIterations);
+			 parameterCollection.Remove((int)Parameters.BendingBeamRadiusCalculation);
+			 parameterCollection.Remove((int)Parameters.BackgaugeSpeedProfileRadiusFirstBendFront);
+			 parameterCollection.Remove((int)Parameters.BackgaugeSpeedProfileRadiusFirstBendRear);
+			 parameterCollection.Remove((int)Parameters.BackgaugeSpeedProfileRadiusOtherBendsFront);
+			 parameterCollection.Remove((int)Parameters.BackgaugeSpeedProfileRadiusOtherBendsRear);
+			 parameterCollection.Remove((int)Parameters.BackgaugeBendingBeamSensorsForTimer);
+			 parameterCollection.Remove((int)Parameters.BackgaugeBendingBeamSensorsForTimerTiming);
+			 parameterCollection.Remove((int)Parameters.RadiusCriticalUpperLimit);
+			 parameterCollection.Remove((int)Parameters.RadiusMaximumIterations);
 			//-------------------------------------------
 		}
 		
@@ -223,13 +223,13 @@ namespace DRADEREX.Pathfinder.Data.Collections
 			// MBL02 (TT) does not have Shear.
 			
 			// Remove parameters that are not in MBL02 (TT).
-			parameterCollection.Remove((int)MachineParameter.ShearPartLength);
-			parameterCollection.Remove((int)MachineParameter.ShearKnifeGap);
-			parameterCollection.Remove((int)MachineParameter.ShearBackgaugePauseTime);
-			parameterCollection.Remove((int)MachineParameter.ShearOffsetTime);
-			parameterCollection.Remove((int)MachineParameter.ShearClampingBeamChatter);
-			parameterCollection.Remove((int)MachineParameter.ShearBendingBeamChatter);
-			parameterCollection.Remove((int)MachineParameter.ShearBackgaugeChatter);
+			parameterCollection.Remove((int)Parameters.ShearPartLength);
+			parameterCollection.Remove((int)Parameters.ShearKnifeGap);
+			parameterCollection.Remove((int)Parameters.ShearBackgaugePauseTime);
+			parameterCollection.Remove((int)Parameters.ShearOffsetTime);
+			parameterCollection.Remove((int)Parameters.ShearClampingBeamChatter);
+			parameterCollection.Remove((int)Parameters.ShearBendingBeamChatter);
+			parameterCollection.Remove((int)Parameters.ShearBackgaugeChatter);
 			//-------------------------------------------
 		}
 		
@@ -241,20 +241,20 @@ namespace DRADEREX.Pathfinder.Data.Collections
 			//-------------------------------------------
 			// 2.0.37
 			// These params are not available in MBL02 (TT).
-			parameterCollection.Remove((int)MachineParameter.FollowMotorMinimumDistance);
+			parameterCollection.Remove((int)Parameters.FollowMotorMinimumDistance);
 			
 			// 2.0.40
-			parameterCollection.Remove((int)MachineParameter.FeatureDevelopmentMode);
-			parameterCollection.Remove((int)MachineParameter.FeatureLiftRelease);
+			parameterCollection.Remove((int)Parameters.FeatureDevelopmentMode);
+			parameterCollection.Remove((int)Parameters.FeatureLiftRelease);
 			
 			// 2.0.41
-			parameterCollection.Remove((int)MachineParameter.OverstrokeAmountThreshold);
-			parameterCollection.Remove((int)MachineParameter.OverstrokePressureThreshold);
-			parameterCollection.Remove((int)MachineParameter.OverstrokeBackPressureThreshold);
-			parameterCollection.Remove((int)MachineParameter.OverstrokeCheckingEnabled);
-			parameterCollection.Remove((int)MachineParameter.OverstrokeToolingClearance);
-			parameterCollection.Remove((int)MachineParameter.OverstrokePressureCheckingEnabled);
-			parameterCollection.Remove((int)MachineParameter.OverstrokeBackPressureCheckingEnabled);
+			parameterCollection.Remove((int)Parameters.OverstrokeAmountThreshold);
+			parameterCollection.Remove((int)Parameters.OverstrokePressureThreshold);
+			parameterCollection.Remove((int)Parameters.OverstrokeBackPressureThreshold);
+			parameterCollection.Remove((int)Parameters.OverstrokeCheckingEnabled);
+			parameterCollection.Remove((int)Parameters.OverstrokeToolingClearance);
+			parameterCollection.Remove((int)Parameters.OverstrokePressureCheckingEnabled);
+			parameterCollection.Remove((int)Parameters.OverstrokeBackPressureCheckingEnabled);
 			//-------------------------------------------
 		}
 		

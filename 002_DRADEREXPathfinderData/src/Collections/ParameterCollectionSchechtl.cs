@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using DRADEREX.Pathfinder.Data.DataObjects;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Enums;
-using DRADEREX.Pathfinder.Data.PlcObjects;
 
 namespace DRADEREX.Pathfinder.Data.Collections
 {
@@ -11,157 +10,157 @@ namespace DRADEREX.Pathfinder.Data.Collections
 
 		public ListParameter<EncoderDirection> BackgaugeEncoderDirection
 		{
-			get { return parameterCollection[PF.BackgaugeEncoderDirection] as ListParameter<EncoderDirection>; }
+			get { return parameterCollection[Parameters.BackgaugeEncoderDirection] as ListParameter<EncoderDirection>; }
 		}
 
 		public ValueParameter<float> BackgaugeSlowDistance
 		{
-			get { return parameterCollection[PF.BackgaugeSlowDistance] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.BackgaugeSlowDistance] as ValueParameter<float>; }
 		}
 
 		public ListParameter<StoppingMode> BackgaugeStoppingMode
 		{
-			get { return parameterCollection[PF.BackgaugeStoppingMode] as ListParameter<StoppingMode>; }
+			get { return parameterCollection[Parameters.BackgaugeStoppingMode] as ListParameter<StoppingMode>; }
 		}
 
 		public ValueParameter<float> BackgaugeStoppingReaction
 		{
-			get { return parameterCollection[PF.BackgaugeStoppingReaction] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.BackgaugeStoppingReaction] as ValueParameter<float>; }
 		}
 
 		public ValueParameter<float> BackgaugePositionTolerance
 		{
-			get { return parameterCollection[PF.BackgaugePositionTolerance] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.BackgaugePositionTolerance] as ValueParameter<float>; }
 		}
 
 		public ListParameter<ToleranceTestMode> BackgaugeToleranceTestingMode
 		{
-			get { return parameterCollection[PF.BackgaugeToleranceTestingMode] as ListParameter<ToleranceTestMode>; }
+			get { return parameterCollection[Parameters.BackgaugeToleranceTestingMode] as ListParameter<ToleranceTestMode>; }
 		}
 
 		public ValueParameter<float> BackgaugeOvershootDistance
 		{
-			get { return parameterCollection[PF.BackgaugeOvershootDistance] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.BackgaugeOvershootDistance] as ValueParameter<float>; }
 		}
 
 		protected override void BindBackgaugeParameters()
 		{
 			base.BindBackgaugeParameters();
 
-			this.parameterCollection.Remove(PF.BackgaugeFastSpeed);
-			this.parameterCollection.Remove(PF.BackgaugeSlowSpeed);
-			this.parameterCollection.Remove(PF.BackgaugeAccelerationTime);
-			this.parameterCollection.Remove(PF.BackgaugeDecelerationTime);			
-			this.parameterCollection.Remove(PF.BackgaugeClampDistance);
-			this.parameterCollection.Remove(PF.BackgaugeFullStopDistance);
-			this.parameterCollection.Remove(PF.BackgaugeFollowUpDistance);
-			this.parameterCollection.Remove(PF.BackgaugeFollowUpDelay);
-			this.parameterCollection.Remove(PF.BackgaugeFollowDeadTime);
-			this.parameterCollection.Remove(PF.BackgaugeToleranceTestDelay);
-			this.parameterCollection.Remove(PF.BackgaugeToleranceTestWindow);
+			this.parameterCollection.Remove(Parameters.BackgaugeFastSpeed);
+			this.parameterCollection.Remove(Parameters.BackgaugeSlowSpeed);
+			this.parameterCollection.Remove(Parameters.BackgaugeAccelerationTime);
+			this.parameterCollection.Remove(Parameters.BackgaugeDecelerationTime);			
+			this.parameterCollection.Remove(Parameters.BackgaugeClampDistance);
+			this.parameterCollection.Remove(Parameters.BackgaugeFullStopDistance);
+			this.parameterCollection.Remove(Parameters.BackgaugeFollowUpDistance);
+			this.parameterCollection.Remove(Parameters.BackgaugeFollowUpDelay);
+			this.parameterCollection.Remove(Parameters.BackgaugeFollowDeadTime);
+			this.parameterCollection.Remove(Parameters.BackgaugeToleranceTestDelay);
+			this.parameterCollection.Remove(Parameters.BackgaugeToleranceTestWindow);
 		}
 
 		public ListParameter<EncoderDirection> BendingBeamEncoderDirection
 		{
-			get { return parameterCollection[PF.BendingBeamEncoderDirection] as ListParameter<EncoderDirection>; }
+			get { return parameterCollection[Parameters.BendingBeamEncoderDirection] as ListParameter<EncoderDirection>; }
 		}
 
 		public ValueParameter<float> BendingBeamFastSpeed
 		{
-			get { return parameterCollection[PF.BendingBeamFastSpeed] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.BendingBeamFastSpeed] as ValueParameter<float>; }
 		}
 
 		public ValueParameter<float> BendingBeamSlowSpeed
 		{
-			get { return parameterCollection[PF.BendingBeamSlowSpeed] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.BendingBeamSlowSpeed] as ValueParameter<float>; }
 		}
 
 		public ValueParameter<float> BendingBeamPowerModeSpeed
 		{
-			get { return parameterCollection[PF.BendingBeamPowerModeSpeed] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.BendingBeamPowerModeSpeed] as ValueParameter<float>; }
 		}
 
 		protected override void BindBendingBeamParameters()
 		{
 			base.BindBendingBeamParameters();
 
-			this.parameterCollection.Remove(PF.BendingBeamSlowDelay);
-			this.parameterCollection.Remove(PF.BendingBeamPowerModeAccelerationTime);
-			this.parameterCollection.Remove(PF.BendingBeamPowerModeDecelerationTime);
-			this.parameterCollection.Remove(PF.BendingBeamPositionsPerSecond);
+			this.parameterCollection.Remove(Parameters.BendingBeamSlowDelay);
+			this.parameterCollection.Remove(Parameters.BendingBeamPowerModeAccelerationTime);
+			this.parameterCollection.Remove(Parameters.BendingBeamPowerModeDecelerationTime);
+			this.parameterCollection.Remove(Parameters.BendingBeamPositionsPerSecond);
 		}
 
 		public ListParameter<EncoderDirection> ClampingBeamEncoderDirection
 		{
-			get { return parameterCollection[PF.ClampingBeamEncoderDirection] as ListParameter<EncoderDirection>; }
+			get { return parameterCollection[Parameters.ClampingBeamEncoderDirection] as ListParameter<EncoderDirection>; }
 		}
 		
 		public ValueParameter<float> ClampingBeamStoppingReactionTimeUp
 		{
-			get { return parameterCollection[PF.ClampingBeamStoppingReactionTimeUp] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.ClampingBeamStoppingReactionTimeUp] as ValueParameter<float>; }
 		}
 
 		protected override void BindClampingBeamParameters()
 		{
 			base.BindClampingBeamParameters();
 
-			this.parameterCollection.Remove(PF.ClampingBeamFastSpeed);
-			this.parameterCollection.Remove(PF.ClampingBeamSlowSpeed);
-			this.parameterCollection.Remove(PF.ClampingBeamSlowDistance);
-			this.parameterCollection.Remove(PF.ClampingBeamSlowDelay);
-			this.parameterCollection.Remove(PF.ClampingBeamAccelerationTime);
-			this.parameterCollection.Remove(PF.ClampingBeamDecelerationTime);
-			this.parameterCollection.Remove(PF.ClampingBeamPositionsPerSecond);
-			this.parameterCollection.Remove(PF.ClampingBeamMaximumOpeningHeight);
-			this.parameterCollection.Remove(PF.ClampingBeamMinimumClampPressure);
-			this.parameterCollection.Remove(PF.ClampingBeamPressurePerSecond);
-			this.parameterCollection.Remove(PF.ClampingBeamPressureHysteresis);
-			this.parameterCollection.Remove(PF.ClampingBeamPressureVentTime);
-			this.parameterCollection.Remove(PF.ClampingBeamPressureVentDelay);
+			this.parameterCollection.Remove(Parameters.ClampingBeamFastSpeed);
+			this.parameterCollection.Remove(Parameters.ClampingBeamSlowSpeed);
+			this.parameterCollection.Remove(Parameters.ClampingBeamSlowDistance);
+			this.parameterCollection.Remove(Parameters.ClampingBeamSlowDelay);
+			this.parameterCollection.Remove(Parameters.ClampingBeamAccelerationTime);
+			this.parameterCollection.Remove(Parameters.ClampingBeamDecelerationTime);
+			this.parameterCollection.Remove(Parameters.ClampingBeamPositionsPerSecond);
+			this.parameterCollection.Remove(Parameters.ClampingBeamMaximumOpeningHeight);
+			this.parameterCollection.Remove(Parameters.ClampingBeamMinimumClampPressure);
+			this.parameterCollection.Remove(Parameters.ClampingBeamPressurePerSecond);
+			this.parameterCollection.Remove(Parameters.ClampingBeamPressureHysteresis);
+			this.parameterCollection.Remove(Parameters.ClampingBeamPressureVentTime);
+			this.parameterCollection.Remove(Parameters.ClampingBeamPressureVentDelay);
 		}
 
 		protected override void BindRadiusAdjustmentParameters()
 		{
 			base.BindRadiusAdjustmentParameters();
 
-			this.parameterCollection.Remove(PF.RadiusEncoderDirection);
-			this.parameterCollection.Remove(PF.RadiusMinimumPosition);
-			this.parameterCollection.Remove(PF.RadiusMaximumPosition);
-			this.parameterCollection.Remove(PF.RadiusStoppingMode);
-			this.parameterCollection.Remove(PF.RadiusStoppingReaction);
-			this.parameterCollection.Remove(PF.RadiusStoppingReactionTimeUp);
-			this.parameterCollection.Remove(PF.RadiusStoppingReactionTimeDown);
-			this.parameterCollection.Remove(PF.RadiusFastSpeed);
-			this.parameterCollection.Remove(PF.RadiusSlowSpeed);
-			this.parameterCollection.Remove(PF.RadiusSlowDistance);
+			this.parameterCollection.Remove(Parameters.RadiusEncoderDirection);
+			this.parameterCollection.Remove(Parameters.RadiusMinimumPosition);
+			this.parameterCollection.Remove(Parameters.RadiusMaximumPosition);
+			this.parameterCollection.Remove(Parameters.RadiusStoppingMode);
+			this.parameterCollection.Remove(Parameters.RadiusStoppingReaction);
+			this.parameterCollection.Remove(Parameters.RadiusStoppingReactionTimeUp);
+			this.parameterCollection.Remove(Parameters.RadiusStoppingReactionTimeDown);
+			this.parameterCollection.Remove(Parameters.RadiusFastSpeed);
+			this.parameterCollection.Remove(Parameters.RadiusSlowSpeed);
+			this.parameterCollection.Remove(Parameters.RadiusSlowDistance);
 		}
 
 		protected override void BindShearParameters()
         {
             base.BindShearParameters();
 
-			this.parameterCollection.Remove(PF.ShearOffsetDirection);
-			this.parameterCollection.Remove(PF.ShearOffsetDistance);
-			this.parameterCollection.Remove(PF.ShearFastSpeed);
-			this.parameterCollection.Remove(PF.ShearSlowSpeed);
-			this.parameterCollection.Remove(PF.ShearSlowDistance);
-			this.parameterCollection.Remove(PF.ShearSlowDelay);
-			this.parameterCollection.Remove(PF.ShearSlowTime);
+			this.parameterCollection.Remove(Parameters.ShearOffsetDirection);
+			this.parameterCollection.Remove(Parameters.ShearOffsetDistance);
+			this.parameterCollection.Remove(Parameters.ShearFastSpeed);
+			this.parameterCollection.Remove(Parameters.ShearSlowSpeed);
+			this.parameterCollection.Remove(Parameters.ShearSlowDistance);
+			this.parameterCollection.Remove(Parameters.ShearSlowDelay);
+			this.parameterCollection.Remove(Parameters.ShearSlowTime);
 		}
 
 		protected override void BindGeneralParameters()
 		{
 			base.BindGeneralParameters();
 
-			this.parameterCollection.Remove(PF.AutoHydPumpShutoff);
-			this.parameterCollection.Remove(PF.BackgaugePositionsPerSecond);
-			this.parameterCollection.Remove(PF.RadiusPositionsPerSecond);
-			this.parameterCollection.Remove(PF.ShearPositionsPerSecond);			
-			this.parameterCollection.Remove(PF.ProgHoldTime);			
-			this.parameterCollection.Remove(PF.ProgPauseTime);			
-			this.parameterCollection.Remove(PF.ProgRetractTime);			
-			this.parameterCollection.Remove(PF.ProgRetractDistance);			
-			this.parameterCollection.Remove(PF.ProgShearDwellTime);
+			this.parameterCollection.Remove(Parameters.AutoHydPumpShutoff);
+			this.parameterCollection.Remove(Parameters.BackgaugePositionsPerSecond);
+			this.parameterCollection.Remove(Parameters.RadiusPositionsPerSecond);
+			this.parameterCollection.Remove(Parameters.ShearPositionsPerSecond);			
+			this.parameterCollection.Remove(Parameters.ProgHoldTime);			
+			this.parameterCollection.Remove(Parameters.ProgPauseTime);			
+			this.parameterCollection.Remove(Parameters.ProgRetractTime);			
+			this.parameterCollection.Remove(Parameters.ProgRetractDistance);			
+			this.parameterCollection.Remove(Parameters.ProgShearDwellTime);
 			this.parameterCollection.Remove(908);
 		}
 	}

@@ -1,5 +1,5 @@
 using DRADEREX.Pathfinder.Data.DataObjects;
-using DRADEREX.Pathfinder.Data.PlcObjects;
+using DRADEREX.Pathfinder.Data.Enums;
 
 namespace DRADEREX.Pathfinder.Data.Collections
 {
@@ -9,23 +9,23 @@ namespace DRADEREX.Pathfinder.Data.Collections
 		{
 			base.BindBackgaugeParameters();
 
-			this.parameterCollection.Remove(PF.BackgaugeFastSpeed);
-			this.parameterCollection.Remove(PF.BackgaugeSlowSpeed);
-			this.parameterCollection.Remove(PF.BackgaugeSlowDistance);
-			this.parameterCollection.Remove(PF.BackgaugeStoppingMode);
-			this.parameterCollection.Remove(PF.BackgaugeStoppingReaction);
-			this.parameterCollection.Remove(PF.BackgaugePositionTolerance);
-			this.parameterCollection.Remove(PF.BackgaugeToleranceTestingMode);
-			this.parameterCollection.Remove(PF.BackgaugeAccelerationTime);
-			this.parameterCollection.Remove(PF.BackgaugeDecelerationTime);
-			this.parameterCollection.Remove(PF.BackgaugeClampDistance);
-			this.parameterCollection.Remove(PF.BackgaugeFullStopDistance);
-			this.parameterCollection.Remove(PF.BackgaugeOvershootDistance);
-			this.parameterCollection.Remove(PF.BackgaugeFollowUpDistance);
-			this.parameterCollection.Remove(PF.BackgaugeFollowUpDelay);
-			this.parameterCollection.Remove(PF.BackgaugeFollowDeadTime);
-			this.parameterCollection.Remove(PF.BackgaugeToleranceTestDelay);
-			this.parameterCollection.Remove(PF.BackgaugeToleranceTestWindow);
+			this.parameterCollection.Remove(Parameters.BackgaugeFastSpeed);
+			this.parameterCollection.Remove(Parameters.BackgaugeSlowSpeed);
+			this.parameterCollection.Remove(Parameters.BackgaugeSlowDistance);
+			this.parameterCollection.Remove(Parameters.BackgaugeStoppingMode);
+			this.parameterCollection.Remove(Parameters.BackgaugeStoppingReaction);
+			this.parameterCollection.Remove(Parameters.BackgaugePositionTolerance);
+			this.parameterCollection.Remove(Parameters.BackgaugeToleranceTestingMode);
+			this.parameterCollection.Remove(Parameters.BackgaugeAccelerationTime);
+			this.parameterCollection.Remove(Parameters.BackgaugeDecelerationTime);
+			this.parameterCollection.Remove(Parameters.BackgaugeClampDistance);
+			this.parameterCollection.Remove(Parameters.BackgaugeFullStopDistance);
+			this.parameterCollection.Remove(Parameters.BackgaugeOvershootDistance);
+			this.parameterCollection.Remove(Parameters.BackgaugeFollowUpDistance);
+			this.parameterCollection.Remove(Parameters.BackgaugeFollowUpDelay);
+			this.parameterCollection.Remove(Parameters.BackgaugeFollowDeadTime);
+			this.parameterCollection.Remove(Parameters.BackgaugeToleranceTestDelay);
+			this.parameterCollection.Remove(Parameters.BackgaugeToleranceTestWindow);
 
 			ValueParameter<float> param = parameterCollection[126] as ValueParameter<float>;
 			param.DefaultValue = 75;
@@ -33,108 +33,108 @@ namespace DRADEREX.Pathfinder.Data.Collections
 
 		public ValueParameter<float> BendingBeamStoppingSlowStart
 		{
-			get { return parameterCollection[PF.BendingBeamStoppingSlowStart] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.BendingBeamStoppingSlowStart] as ValueParameter<float>; }
 		}
 
 		protected override void BindBendingBeamParameters()
 		{
 			base.BindBendingBeamParameters();
 			
-			this.parameterCollection.Remove(PF.BendingBeamPowerModeSpeed);
-			this.parameterCollection.Remove(PF.BendingBeamStoppingReactionTimeDown);
-			this.parameterCollection.Remove(PF.BendingBeamStoppingReactionTimeUp);
-			this.parameterCollection.Remove(PF.BendingBeamPowerModeAccelerationTime);
+			this.parameterCollection.Remove(Parameters.BendingBeamPowerModeSpeed);
+			this.parameterCollection.Remove(Parameters.BendingBeamStoppingReactionTimeDown);
+			this.parameterCollection.Remove(Parameters.BendingBeamStoppingReactionTimeUp);
+			this.parameterCollection.Remove(Parameters.BendingBeamPowerModeAccelerationTime);
 		}
 
 		public ValueParameter<float> ClampingBeamSlowDistance
 		{
-			get { return parameterCollection[PF.ClampingBeamSlowDistance] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.ClampingBeamSlowDistance] as ValueParameter<float>; }
 		}
 
 		public ValueParameter<float> ClampingBeamSlowStart
 		{
-			get { return parameterCollection[PF.ClampingBeamSlowStart] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.ClampingBeamSlowStart] as ValueParameter<float>; }
 		}
 
 		public ValueParameter<float> ClampingBeamStoppingReactionTimeUp
 		{
-			get { return parameterCollection[PF.ClampingBeamStoppingReactionTimeUp] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.ClampingBeamStoppingReactionTimeUp] as ValueParameter<float>; }
 		}
 
 		public ValueParameter<float> ClampingBeamMaximumOpeningHeight
 		{
-			get { return parameterCollection[PF.ClampingBeamMaximumOpeningHeight] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.ClampingBeamMaximumOpeningHeight] as ValueParameter<float>; }
 		}
 
 		public ValueParameter<float> ClampingBeamPressureReliefTime
 		{
-			get { return parameterCollection[PF.ClampingBeamPressureReliefTime] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.ClampingBeamPressureReliefTime] as ValueParameter<float>; }
 		}
 
 		public ValueParameter<float> ClampingBeamMinimumClampPressure
 		{
-			get { return parameterCollection[PF.ClampingBeamMinimumClampPressure] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.ClampingBeamMinimumClampPressure] as ValueParameter<float>; }
 		}
 
 		public ValueParameter<float> ClampingBeamClampPressureHysteresis
 		{
-			get { return parameterCollection[PF.ClampingBeamClampPressureHysteresis] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.ClampingBeamClampPressureHysteresis] as ValueParameter<float>; }
 		}
 
 		protected override void BindClampingBeamParameters()
 		{
 			base.BindClampingBeamParameters();
 
-			this.parameterCollection.Remove(PF.ClampingBeamPressureVentTime);
-			this.parameterCollection.Remove(PF.ClampingBeamPressureVentDelay);
+			this.parameterCollection.Remove(Parameters.ClampingBeamPressureVentTime);
+			this.parameterCollection.Remove(Parameters.ClampingBeamPressureVentDelay);
 		}
 
 		protected override void BindRadiusAdjustmentParameters()
 		{
 			base.BindRadiusAdjustmentParameters();
 
-			this.parameterCollection.Remove(PF.RadiusEncoderDirection);
-			this.parameterCollection.Remove(PF.RadiusMinimumPosition);
-			this.parameterCollection.Remove(PF.RadiusMaximumPosition);
-			this.parameterCollection.Remove(PF.RadiusStoppingMode);
-			this.parameterCollection.Remove(PF.RadiusStoppingReaction);
-			this.parameterCollection.Remove(PF.RadiusStoppingReactionTimeUp);
-			this.parameterCollection.Remove(PF.RadiusStoppingReactionTimeDown);
-			this.parameterCollection.Remove(PF.RadiusFastSpeed);
-			this.parameterCollection.Remove(PF.RadiusSlowSpeed);
-			this.parameterCollection.Remove(PF.RadiusSlowDistance);
+			this.parameterCollection.Remove(Parameters.RadiusEncoderDirection);
+			this.parameterCollection.Remove(Parameters.RadiusMinimumPosition);
+			this.parameterCollection.Remove(Parameters.RadiusMaximumPosition);
+			this.parameterCollection.Remove(Parameters.RadiusStoppingMode);
+			this.parameterCollection.Remove(Parameters.RadiusStoppingReaction);
+			this.parameterCollection.Remove(Parameters.RadiusStoppingReactionTimeUp);
+			this.parameterCollection.Remove(Parameters.RadiusStoppingReactionTimeDown);
+			this.parameterCollection.Remove(Parameters.RadiusFastSpeed);
+			this.parameterCollection.Remove(Parameters.RadiusSlowSpeed);
+			this.parameterCollection.Remove(Parameters.RadiusSlowDistance);
 		}
 
 		protected override void BindShearParameters()
         {
             base.BindShearParameters();
 
-			this.parameterCollection.Remove(PF.ShearOffsetDirection);
-			this.parameterCollection.Remove(PF.ShearOffsetDistance);
-			this.parameterCollection.Remove(PF.ShearFastSpeed);
-			this.parameterCollection.Remove(PF.ShearSlowSpeed);
-			this.parameterCollection.Remove(PF.ShearSlowDistance);
-			this.parameterCollection.Remove(PF.ShearSlowDelay);
-			this.parameterCollection.Remove(PF.ShearSlowTime);
+			this.parameterCollection.Remove(Parameters.ShearOffsetDirection);
+			this.parameterCollection.Remove(Parameters.ShearOffsetDistance);
+			this.parameterCollection.Remove(Parameters.ShearFastSpeed);
+			this.parameterCollection.Remove(Parameters.ShearSlowSpeed);
+			this.parameterCollection.Remove(Parameters.ShearSlowDistance);
+			this.parameterCollection.Remove(Parameters.ShearSlowDelay);
+			this.parameterCollection.Remove(Parameters.ShearSlowTime);
 		}
 
 		public ValueParameter<float> AutoHydPumpShutoff
 		{
-			get { return parameterCollection[PF.AutoHydPumpShutoff] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.AutoHydPumpShutoff] as ValueParameter<float>; }
 		}
 
 		protected override void BindGeneralParameters()
 		{
 			base.BindGeneralParameters();
 
-			this.parameterCollection.Remove(PF.BackgaugePositionsPerSecond);
-			this.parameterCollection.Remove(PF.RadiusPositionsPerSecond);
-			this.parameterCollection.Remove(PF.ShearPositionsPerSecond);			
-			this.parameterCollection.Remove(PF.ProgHoldTime);			
-			this.parameterCollection.Remove(PF.ProgPauseTime);			
-			this.parameterCollection.Remove(PF.ProgRetractTime);			
-			this.parameterCollection.Remove(PF.ProgRetractDistance);			
-			this.parameterCollection.Remove(PF.ProgShearDwellTime);
+			this.parameterCollection.Remove(Parameters.BackgaugePositionsPerSecond);
+			this.parameterCollection.Remove(Parameters.RadiusPositionsPerSecond);
+			this.parameterCollection.Remove(Parameters.ShearPositionsPerSecond);			
+			this.parameterCollection.Remove(Parameters.ProgHoldTime);			
+			this.parameterCollection.Remove(Parameters.ProgPauseTime);			
+			this.parameterCollection.Remove(Parameters.ProgRetractTime);			
+			this.parameterCollection.Remove(Parameters.ProgRetractDistance);			
+			this.parameterCollection.Remove(Parameters.ProgShearDwellTime);
 			this.parameterCollection.Remove(908);
 		}
 	}

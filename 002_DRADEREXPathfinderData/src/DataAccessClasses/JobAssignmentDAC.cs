@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
 
-using DRADEREX.Utilities;
 
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Managers;

@@ -4,9 +4,7 @@ using System.Data.SqlClient;
 using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.Data.SQL;
-using DRADEREX.Pathfinder.Data.SQLCompact;
 using DRADEREX.Pathfinder.Utilities;
-using DRADEREX.Pathfinder.Utilities.FileIO;
 
 namespace DRADEREX.Pathfinder.Data.DataAccessClasses
 {

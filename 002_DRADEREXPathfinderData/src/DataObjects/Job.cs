@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Interfaces;
-using DRADEREX.Pathfinder.Utilities.Extensions;
 
 namespace DRADEREX.Pathfinder.Data.DataObjects
 {

@@ -2,8 +2,6 @@ using System;
 using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Enums;
-using DRADEREX.Pathfinder.Data.SequenceTypes;
-using DRADEREX.Pathfinder.Data.ProfileTypes;
 using DRADEREX.Pathfinder.Utilities.Math;
 
 namespace DRADEREX.Pathfinder.Data.DataObjects {

@@ -7,11 +7,8 @@ using System.Data.SqlClient;
 using System.Data.SqlServerCe;
 
 using DRADEREX.Pathfinder.Utilities.Enums;
-using DRADEREX.Pathfinder.Utilities.Interfaces;
-using DRADEREX.Pathfinder.Utilities.Managers;
 using DRADEREX.Pathfinder.Utilities.Structures;
 using DRADEREX.Pathfinder.Utilities.Attributes;
-using DRADEREX.Pathfinder.Utilities.Exceptions;
 
 using DRADEREX.Pathfinder.Data;
 using DRADEREX.Pathfinder.Data.Enums;

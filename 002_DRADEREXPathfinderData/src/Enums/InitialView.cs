@@ -20,6 +20,7 @@ namespace DRADEREX.Pathfinder.Data.Enums
 		/// <summary>
 		/// Go Straight into using the One Step tool.
 		/// </summary>
-		RunOneStep
+		RunOneStep,
+		Default
 	}
 }

@@ -60,6 +60,7 @@ namespace DRADEREX.Pathfinder.Data.Enums
 		/// <summary>
 		/// If the query is using this type, it is searching on the archived status of the job
 		/// </summary>
-		Archived
+		Archived,
+		CreateDate
 	}
 }

@@ -45,5 +45,6 @@ namespace DRADEREX.Pathfinder.Data.Enums
 		/// Match against material color.
 		/// </summary>
 		MaterialColor,
+		JobNumber = JobIdentifier
 	}
 }

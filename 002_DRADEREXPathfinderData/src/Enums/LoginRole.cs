@@ -21,6 +21,7 @@ namespace DRADEREX.Pathfinder.Data.Enums
 		/// <summary>
 		/// User is a super user. Nothing is restricted.
 		/// </summary>
-		God 
+		God,
+		Production
 	}
 }

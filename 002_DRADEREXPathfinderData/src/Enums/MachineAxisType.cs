@@ -24,6 +24,12 @@ namespace DRADEREX.Pathfinder.Data.Enums
 		/// <summary>
 		/// The clamping beam axis ( W-Axis )  pressure
 		/// </summary>
-		ClampingBeamPressure
+		ClampingBeamPressure,
+		BackGauge = Backgauge,
+		Ram = BendingBeam,
+		ClampRam = ClampingBeamPosition,
+		ClampRamPressure = ClampingBeamPressure,
+		Radius = RadiusAdjustment,
+		AxisZ = RadiusAdjustment
 	}
 }

@@ -72,6 +72,30 @@ namespace DRADEREX.Pathfinder.Data.Enums
         /// <summary>
         /// The 15mm series of machines made by Jouanel
         /// </summary>
-		Jouanel15MM
+		Jouanel15MM,
+		None = Unassigned,
+		EMPTOR_MACHINE_JORNS = Jorns,
+		EMPTOR_MACHINE_RALSAZA = Ralsaza,
+		EMPTOR_MACHINE_ROPER = Roper,
+		EMPTOR_MACHINE_THALLMAN = Thalmann,
+		EMPTOR_MACHINE_ASC = ASC,
+		EMPTOR_MACHINE_TENSOL = Tensol,
+		EMPTOR_MACHINE_VECTOR = Vector,
+		EMPTOR_MACHINE_JOUANEL_15MM = Jouanel15MM,
+		EMPTOR_MACHINE_ASC305,
+		EMPTOR_MACHINE_BROWN,
+		EMPTOR_MACHINE_JORNS_EMP2T,
+		EMPTOR_MACHINE_JORNS_MP2T,
+		EMPTOR_MACHINE_JOUANEL_MIXERS,
+		EMPTOR_MACHINE_MP2T,
+		EMPTOR_MACHINE_MP2T305,
+		EMPTOR_MACHINE_WIP_INLINE,
+		GENERIC,
+		Impact,
+		PBBDC,
+		PRESSMASTER,
+		PSA,
+		PSB,
+		PSX
 	}
 }

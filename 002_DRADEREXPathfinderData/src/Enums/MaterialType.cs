@@ -29,6 +29,12 @@ namespace DRADEREX.Pathfinder.Data.Enums
 		/// <summary>
 		/// The material has an invalid type.
 		/// </summary>
-		InvalidType
+		InvalidType,
+		MildSteel,
+		StainlessSteel,
+		None,
+		MaterialTypeNone,
+		Undefined,
+		UnderDevelopment
 	}
 }

@@ -42,6 +42,18 @@ namespace DRADEREX.Pathfinder.Data.Enums
 		/// <summary>
 		/// FlipAndRotate operation. This requires a flip avd rotate parameter
 		/// </summary>
-		FlipAndRotate
+		FlipAndRotate,
+		Bend,
+		Hem,
+		Radius,
+		Turn,
+		FlipRotate,
+		normalBend,
+		curvedBend,
+		closeHem,
+		shear,
+		flip,
+		rotate,
+		turn
 	}
 }

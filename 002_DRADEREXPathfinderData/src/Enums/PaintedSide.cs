@@ -16,6 +16,11 @@ namespace DRADEREX.Pathfinder.Data.Enums
 		/// <summary>
 		/// There is no painted side.
 		/// </summary>
-		NONE
+		NONE,
+		None = NONE,
+		PaintedSideNone = NONE,
+		Inside,
+		Outside,
+		Both
 	}
 }

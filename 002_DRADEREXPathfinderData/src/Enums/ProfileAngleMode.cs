@@ -12,6 +12,8 @@ namespace DRADEREX.Pathfinder.Data.Enums
 		/// <summary>
 		/// Part is 0 to 180 Out
 		/// </summary>
-		Outside
+		Outside,
+		Bending,
+		Included
 	}
 }

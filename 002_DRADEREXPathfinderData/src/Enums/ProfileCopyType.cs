@@ -24,6 +24,10 @@ namespace DRADEREX.Pathfinder.Data.Enums
 		/// <summary>
 		/// Copy to our local database
 		/// </summary>
-		CopyToLocal
+		CopyToLocal,
+		CopyLocal,
+		CopyShared,
+		Graphical,
+		NonGraphical
 	}
 }

@@ -21,6 +21,10 @@ namespace DRADEREX.Pathfinder.Data.Enums
 		/// <summary>
 		/// Display 5 x 5 or 25 profiles.
 		/// </summary>
-		FiveByFive = 25
-    }
+		FiveByFive = 25,
+		NotSet = 0,
+		Nine = ThreeByThree,
+		Sixteen = FourByFour,
+		TwentyFive = FiveByFive
+	}
 }

@@ -7,6 +7,10 @@ namespace DRADEREX.Pathfinder.Data.Enums
         TearDropHem,
         Angle,
         Segment,
-        Radius
+        Radius,
+        TeardropHem = TearDropHem,
+        Arc,
+        ButtPlate,
+        Roll
     }
 }

@@ -6,6 +6,11 @@ namespace DRADEREX.Pathfinder.Data.Enums
         InchEighth,
         InchSixteenth,
         MillimeterFive,
-        MillimeterTen
+        MillimeterTen,
+        Length_Fourths = InchQuarter,
+        Length_Eighth = InchEighth,
+        Length_Sixteenth = InchSixteenth,
+        Mil_5 = MillimeterFive,
+        Mil_10 = MillimeterTen
     }
 }

@@ -4,6 +4,13 @@ namespace DRADEREX.Pathfinder.Data.Enums
     {
         Local,      // Profile only exists in the Local Profile/Part Database
         Network,    // Profile only exists in the Network Profile/Part Database
-        Dual        // Profile exists in both the Network AND the Local Profile/Part Databases
+        Dual,        // Profile exists in both the Network AND the Local Profile/Part Databases
+        Profile,
+        Shared = Network,
+        Both = Dual,
+        Ideal,
+        ProfileTypeLocal = Local,
+        ReadOnly,
+        UserGenerated
     }
 }

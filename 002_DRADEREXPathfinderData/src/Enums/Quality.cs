@@ -5,6 +5,7 @@ namespace DRADEREX.Pathfinder.Data.Enums
         Coarse,
         Medium,
         Fine,
-        None
+        None,
+        UnsetQuality
     }
 }

@@ -4,6 +4,12 @@ namespace DRADEREX.Pathfinder.Data.Enums
     {
         AutoOnly,
         FavoritesOnly,
-        AutoAndFavorites
+        AutoAndFavorites,
+        Auto,
+        Autos,
+        Favorites,
+        EditorOnly,
+        Neither,
+        None
     }
 }

@@ -5,6 +5,12 @@ namespace DRADEREX.Pathfinder.Data.Enums
         NOTSEQUENCE,
         CLOSE,
         BEND,
-        RADIUS
+        RADIUS,
+        Close = CLOSE,
+        Bend = BEND,
+        Radius = RADIUS,
+        Hem,
+        ZBend,
+        End
     }
 }

@@ -7,6 +7,10 @@ namespace DRADEREX.Pathfinder.Data.Enums
         Configuration,
         Jog,
         Automatic,
-        Error
+        Error,
+        Ready,
+        Normal,
+        Ok,
+        Attention
     }
 }

@@ -3,6 +3,7 @@ namespace DRADEREX.Pathfinder.Data.Enums
     public enum StoppingMode
     {
         Automatic,
-        Manual
+        Manual,
+        HOLD
     }
 }

@@ -4,6 +4,7 @@ namespace DRADEREX.Pathfinder.Data.Enums
     {
         Disabled,
         HaltOnError,
-        AutoRetry
+        AutoRetry,
+        MAXIMUM
     }
 }

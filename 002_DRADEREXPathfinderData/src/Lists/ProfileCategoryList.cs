@@ -27,7 +27,7 @@ namespace DRADEREX.Pathfinder.Data.Lists
             case DatabaseConnectionMode.LocalOnly:
             case DatabaseConnectionMode.LocalAndNetwork:
             {
-               IProfileCategory[] categories =
+               IList<IProfileCategory> categories =
                   DatabaseLoadManager.Instance.GetProfileCategories(
                      ProfileType.Local);
 
@@ -41,7 +41,7 @@ namespace DRADEREX.Pathfinder.Data.Lists
 
             case DatabaseConnectionMode.NetworkOnly:
             {
-               IProfileCategory[] categories =
+               IList<IProfileCategory> categories =
                   DatabaseLoadManager.Instance.GetProfileCategories(
                      ProfileType.Network);
 

@@ -4,6 +4,12 @@ namespace DRADEREX.Pathfinder.Data.Managers
     {
         LocalOnly,
         NetworkOnly,
-        LocalAndNetwork
+        LocalAndNetwork,
+        Local = LocalOnly,
+        Dual = LocalAndNetwork,
+        None,
+        Offline,
+        RO,
+        AIMBackup
     }
 }

@@ -4,6 +4,7 @@ namespace DRADEREX.Pathfinder.Data.Managers
     {
         Local,
         Network,
-        Temporary
+        Temporary,
+        TemporaryLocal = Temporary
     }
 }

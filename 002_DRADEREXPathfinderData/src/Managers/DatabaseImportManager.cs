@@ -4,11 +4,9 @@ using System.Data.SqlServerCe;
 using DRADEREX.Pathfinder.Data.DataObjects;
 using DRADEREX.Pathfinder.Data.DataAccessClasses;
 using DRADEREX.Pathfinder.Data.Enums;
-using DRADEREX.Pathfinder.Data.General;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.SQL;
 using DRADEREX.Pathfinder.Utilities;
-using DRADEREX.Pathfinder.Utilities.General;
 
 namespace DRADEREX.Pathfinder.Data.Managers
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using DRADEREX.Pathfinder.Utilities.Exceptions;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.SQL;
 using DRADEREX.Pathfinder.Data.DataObjects;

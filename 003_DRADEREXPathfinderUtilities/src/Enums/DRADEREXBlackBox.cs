@@ -9,6 +9,21 @@ namespace DRADEREX.Pathfinder.Utilities.Enums
     DRADEREX_XL250_REV_D,
     DRADEREX_5223_REV_A,
     DRADEREX_5225_REV_A,
-
+    XL250C = DRADEREX_XL250_REV_C,
+    XL250D = DRADEREX_XL250_REV_D,
+    DRADEREX5206,
+    DRADEREX5215,
+    GladiatorPowerless,
+    GladiatorEthernetPower,
+    GuardianMarkIIPowerless,
+    GuardianMarkIIEthernetPower,
+    BLACKBOX_DRADEREX,
+    BLACKBOX_SERVO,
+    BLACKBOX_CLASSIC,
+    BLACKBOX_BRAKE_CONTROL,
+    AST,
+    MP2T,
+    Head,
+    Trunk
   } // End enum DRADEREXBlackBox
 } // End namespace

@@ -18,6 +18,7 @@ namespace DRADEREX.Pathfinder.Utilities.Formatting.Enums
     /// <summary>
     ///   Year Month Day
     /// </summary>
-    YYMMDD
+    YYMMDD,
+    CurrentCultureFormat
   } // End enum DateFormat
 } // End namespace

@@ -18,6 +18,7 @@ namespace DRADEREX.Pathfinder.Utilities.Formatting.Enums
     /// <summary>
     ///   Character '.'
     /// </summary>
-    Period
+    Period,
+    SlashFormat = Slash
   } // End public enum DateSeparator
 } // End namespace

@@ -13,6 +13,7 @@ namespace DRADEREX.Pathfinder.Utilities.Formatting.Enums
     /// <summary>
     ///   Character ','
     /// </summary>
-    Comma
+    Comma,
+    CurrentCultureFormat
   } // End public enum DecimalSeparator
 } // End namespace

@@ -55,7 +55,20 @@ namespace DRADEREX.Pathfinder.Utilities.Formatting.Enums
 
     ANGLE = 12,
 
-    WEIGHT = 13
+    WEIGHT = 13,
+
+    // Other names callers use for the values above.
+    NoMeasurement = NONE,
+    Number = NONE,
+    Display = NONE,
+    Length = LENGTH,
+    Inches = LENGTH,
+    Time = TIME,
+    Seconds = TIME,
+    Percent = PERCENT,
+    PercentFloat = PERCENT,
+    Angle = ANGLE,
+    Degrees = ANGLE
     
   } // End enum MeasurementType
 } // End namespace

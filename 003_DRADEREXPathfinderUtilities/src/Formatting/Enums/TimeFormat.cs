@@ -13,6 +13,7 @@ namespace DRADEREX.Pathfinder.Utilities.Formatting.Enums
     /// <summary>
     ///   Military Time, 1300
     /// </summary>
-    Hour24
+    Hour24,
+    CurrentCultureFormat
   } // End public enum TimeFormat
 } // End namespace
