@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlServerCe;
+using System.IO;
+using DRADEREX.Pathfinder.Data.Exceptions;
+using DRADEREX.Pathfinder.Data.Managers;
+using DRADEREX.Pathfinder.Data.SQL;
+using Xunit;
+
+namespace Pathfinder.Tests
+{
+	/// <summary>
+	/// Commands go through CommonDatabaseUtilities to the local database file that DatabaseConnectionManager
+	/// opens (a temporary file here, named by its setting).
+	/// </summary>
+	public class DataLayerTests
+	{
+		public DataLayerTests()
+		{
+			TestDatabase.Prepare();
+		}
+
+		[Fact]
+		public void RolledBackTransactionLeavesNothing()
+		{
+			Execute("CREATE TABLE RollbackItem (ID INTEGER PRIMARY KEY, Name NVARCHAR(50))");
+
+			CommonDatabaseUtilities.BeginTransaction();
+			InsertItem("RollbackItem", "Gutter");
+			CommonDatabaseUtilities.RollbackTransaction();
+
+			IDbCommand count = CommonDatabaseUtilities.CreateCommand(DatabaseConnectionType.Local);
+			count.CommandText = "SELECT COUNT(*) FROM RollbackItem";
+			Assert.Equal(0, Convert.ToInt32(CommonDatabaseUtilities.ExecuteScalarSQL(count, DatabaseConnectionType.Local)));
+		}
+
+		[Fact]
+		public void FailingStatementSurfacesAsDataLayerException()
+		{
+			Assert.Throws<DRADEREXDataLayerException>(() => Execute("INSERT INTO NoSuchTable (Name) VALUES ('x')"));
+		}
+
+		[Fact]
+		public void IdentityAfterInsertIsTheNewId()
+		{
+			Execute("CREATE TABLE IdentityItem (ID INTEGER PRIMARY KEY, Name NVARCHAR(50))");
+			InsertItem("IdentityItem", "First");
+			InsertItem("IdentityItem", "Second");
+
+			Assert.Equal(2, CommonDatabaseUtilities.GetLastIdentity(DatabaseConnectionType.Local));
+		}
+
+		private static void Execute(string sql)
+		{
+			IDbCommand command = CommonDatabaseUtilities.CreateCommand(DatabaseConnectionType.Local);
+			command.CommandText = sql;
+			CommonDatabaseUtilities.ExecuteSQL(command, DatabaseConnectionType.Local, true);
+		}
+
+		private static void InsertItem(string table, string name)
+		{
+			IDbCommand command = CommonDatabaseUtilities.CreateCommand(DatabaseConnectionType.Local);
+			command.CommandText = "INSERT INTO " + table + " (Name) VALUES (@name)";
+			IDbDataParameter parameter = command.CreateParameter();
+			parameter.ParameterName = "@name";
+			command.Parameters.Add(parameter);
+			CommonDatabaseUtilities.AssignParameters(command, DatabaseConnectionType.Local,
+				new Dictionary<string, object> { { "@name", name } });
+			Assert.True(CommonDatabaseUtilities.ExecuteSQL(command, DatabaseConnectionType.Local));
+		}
+	}
+
+	/// <summary>
+	/// Points the program's local database at a new temporary file holding the GeneralInformation row the
+	/// data layer reads at start-up (version 2.16, local database only).
+	/// </summary>
+	internal static class TestDatabase
+	{
+		private static bool prepared;
+
+		public static void Prepare()
+		{
+			if (prepared)
+			{
+				return;
+			}
+			prepared = true;
+
+			string path = Path.Combine(Path.GetTempPath(), "pathfinder-test-" + Guid.NewGuid().ToString("N") + ".sdf");
+			string connectionString = "Data Source=" + path + ";";
+			new SqlCeEngine(connectionString).CreateDatabase();
+			using (SqlCeConnection connection = new SqlCeConnection(connectionString))
+			{
+				connection.Open();
+				foreach (string sql in new[]
+				{
+					"CREATE TABLE GeneralInformation (DatabaseConnectionMode INT, SharedDatabaseInstance NVARCHAR(100), " +
+					"SharedDatabaseName NVARCHAR(100), MachineName NVARCHAR(100), MachinePassword NVARCHAR(100), " +
+					"VersionMajor SMALLINT, VersionMinor SMALLINT)",
+					"INSERT INTO GeneralInformation VALUES (0, '', '', '', '', 2, 16)"
+				})
+				{
+					using (SqlCeCommand command = new SqlCeCommand(sql, connection))
+					{
+						command.ExecuteNonQuery();
+					}
+				}
+			}
+			Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting, path);
+		}
+	}
+}
