@@ -243,7 +243,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Parameters
         void OnBackgaugeParameterChanged(object sender, int id, 
                                         string currentValue, string state, bool sendToController)
         {
-            if ((int)ParameterId.BackgaugeStoppingMode == id)
+            if ((int)Data.Enums.Parameters.BackgaugeStoppingMode == id)
             {
                 StoppingMode backgaugeStoppingMode = (StoppingMode)Convert.ToInt32(currentValue);
                 if (CollectionManager.Instance.Parameters is IStoppingModeProvider
@@ -257,7 +257,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Parameters
                     return;
                 }                
             }
-            else if ((int)ParameterId.BackgaugeToleranceTestingMode == id)
+            else if ((int)Data.Enums.Parameters.BackgaugeToleranceTestingMode == id)
             {
                 ToleranceTestMode backgaugeTestMode = (ToleranceTestMode)Convert.ToInt32(currentValue);
                 if (CollectionManager.Instance.Parameters is IStoppingModeProvider
@@ -357,11 +357,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Parameters
                 bool isParameterEditable = true;
                 
                 //Check if the parameter is one of the fields which should be hidden based on MachineType
-                if( parameterId == ((int)ParameterId.BackgaugeMaximumPositionNegative)
-                    || parameterId == ((int)ParameterId.BackgaugeStoppingMode)
-                    || parameterId == ((int)ParameterId.UnloadContinuous)
-                    || parameterId == ((int)ParameterId.BackgaugeToleranceTestingMode)
-                    || parameterId == ((int)ParameterId.ProphetOperatorWarning) )
+                if( parameterId == ((int)Data.Enums.Parameters.BackgaugeMaximumPositionNegative)
+                    || parameterId == ((int)Data.Enums.Parameters.BackgaugeStoppingMode)
+                    || parameterId == ((int)Data.Enums.Parameters.UnloadContinuous)
+                    || parameterId == ((int)Data.Enums.Parameters.BackgaugeToleranceTestingMode)
+                    || parameterId == ((int)Data.Enums.Parameters.ProphetOperatorWarning) )
                 {
                     if((GeneralInformation.Instance.RealMachineType == MachineType.PSB)
                         || (GeneralInformation.Instance.RealMachineType == MachineType.GENERIC))
@@ -371,9 +371,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Parameters
                 }                
 
                 //Check if the parameter is one of the fields which should be hidden based on BlackBox
-                if( parameterId == ((int)ParameterId.BackgaugePLCScalingFactor)
-                    || parameterId == ((int)ParameterId.MovableRearSupportsByExtent)
-                    || parameterId == ((int)ParameterId.MovableRearSupportsMaximumExtent) )
+                if( parameterId == ((int)Data.Enums.Parameters.BackgaugePLCScalingFactor)
+                    || parameterId == ((int)Data.Enums.Parameters.MovableRearSupportsByExtent)
+                    || parameterId == ((int)Data.Enums.Parameters.MovableRearSupportsMaximumExtent) )
                 {
                     //for black box 0 or 1
                     if((GeneralInformation.Instance.CurrentBlackBoxType == DRADEREXBlackBox.BLACKBOX_CLASSIC)
@@ -391,11 +391,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Parameters
                 else if( CollectionManager.Instance.Parameters[parameterId] is ListParameterBase)
                 {
                     ListParameterDisplay control = AddListEdit(CollectionManager.Instance.Parameters[parameterId] as ListParameterBase, isParameterEditable);
-                    if ((int)ParameterId.BackgaugeStoppingMode == parameterId)
+                    if ((int)Data.Enums.Parameters.BackgaugeStoppingMode == parameterId)
                     {
                         stoppingModeEditControl = control;
                     }
-                    else if ((int)ParameterId.BackgaugeToleranceTestingMode == parameterId)
+                    else if ((int)Data.Enums.Parameters.BackgaugeToleranceTestingMode == parameterId)
                     {
                         toleranceTestingModeEditControl = control;
                     }
@@ -504,8 +504,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Parameters
                 bool isParameterEditable = true;
 
                 //Check if the parameter is one of the fields which should be hidden based on BlackBox
-                if( parameterId == ((int)ParameterId.RadiusMaxSpeed)
-                    || parameterId == ((int)ParameterId.RadiusMaxTipSpeed) )
+                if( parameterId == ((int)Data.Enums.Parameters.RadiusMaxSpeed)
+                    || parameterId == ((int)Data.Enums.Parameters.RadiusMaxTipSpeed) )
                 {
                     //for black box 0 or 1
                     if((GeneralInformation.Instance.CurrentBlackBoxType == DRADEREXBlackBox.BLACKBOX_CLASSIC)
@@ -583,7 +583,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Parameters
             {                
                 bool isParameterEditable = true;
                 //Check if the parameter is one of the fields which should be hidden based on BlackBox
-                if (parameterId == ((int)ParameterId.IGSShearLengthonEntry))
+                if (parameterId == ((int)Data.Enums.Parameters.IGSShearLengthonEntry))
                 {
                     //for black box 0 or 1
                     if ((GeneralInformation.Instance.CurrentBlackBoxType == DRADEREXBlackBox.BLACKBOX_CLASSIC)
@@ -598,8 +598,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Parameters
                 }
                 else if (CollectionManager.Instance.Parameters[parameterId] is ListParameterBase)
                 {
-                    if (((int)ParameterId.DatabaseLayupRejectEntry == parameterId
-                        || (int)ParameterId.DatabaseProductionMode == parameterId)
+                    if (((int)Data.Enums.Parameters.DatabaseLayupRejectEntry == parameterId
+                        || (int)Data.Enums.Parameters.DatabaseProductionMode == parameterId)
                         && DatabaseConnectionManager.Instance.ConnectionMode == DatabaseConnectionMode.None)
                     {
                         continue;
