@@ -51,6 +51,24 @@ namespace Pathfinder.Tests
 			Assert.Equal(2, CommonDatabaseUtilities.GetLastIdentity(DatabaseConnectionType.Local));
 		}
 
+		[Fact]
+		public void FileThatIsNoDatabaseCanNotBeRestored()
+		{
+			string path = Path.GetTempFileName();
+			File.WriteAllText(path, "not a database");
+			try
+			{
+				DRADEREXDataLayerException e = Assert.Throws<DRADEREXDataLayerException>(
+					() => DatabaseConnectionManager.Instance.TemporaryDatabasePath = path);
+				Assert.Equal(DRADEREXDataLayerErrorCodes.UNRESTORABLE_DATABASE_VERSION, e.ErrorNumber);
+			}
+			finally
+			{
+				DatabaseConnectionManager.Instance.TemporaryDatabasePath = string.Empty;
+				File.Delete(path);
+			}
+		}
+
 		private static void Execute(string sql)
 		{
 			IDbCommand command = CommonDatabaseUtilities.CreateCommand(DatabaseConnectionType.Local);
