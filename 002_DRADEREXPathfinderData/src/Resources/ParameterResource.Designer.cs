@@ -47,1716 +47,2574 @@ namespace DRADEREX.Pathfinder.Data.Resources {
             }
         }
         
-        internal static string ADCInputType0_10mA {
-            get {
-                return ResourceManager.GetString("ADCInputType0_10mA", resourceCulture);
-            }
-        }
-        
-        internal static string ADCInputType0_20mA {
-            get {
-                return ResourceManager.GetString("ADCInputType0_20mA", resourceCulture);
-            }
-        }
-        
-        internal static string ADCInputType0_5V {
-            get {
-                return ResourceManager.GetString("ADCInputType0_5V", resourceCulture);
-            }
-        }
-        
-        internal static string ChoiceNo {
-            get {
-                return ResourceManager.GetString("ChoiceNo", resourceCulture);
-            }
-        }
-        
-        internal static string ChoiceYes {
-            get {
-                return ResourceManager.GetString("ChoiceYes", resourceCulture);
-            }
-        }
-        
-        internal static string DateFormatDMY {
-            get {
-                return ResourceManager.GetString("DateFormatDMY", resourceCulture);
-            }
-        }
-        
-        internal static string DateFormatMDY {
-            get {
-                return ResourceManager.GetString("DateFormatMDY", resourceCulture);
-            }
-        }
-        
-        internal static string DateFormatYMD {
-            get {
-                return ResourceManager.GetString("DateFormatYMD", resourceCulture);
-            }
-        }
-        
-        internal static string DateSeparatorHyphen {
-            get {
-                return ResourceManager.GetString("DateSeparatorHyphen", resourceCulture);
-            }
-        }
-        
-        internal static string DateSeparatorPeriod {
-            get {
-                return ResourceManager.GetString("DateSeparatorPeriod", resourceCulture);
-            }
-        }
-        
-        internal static string DateSeparatorSlash {
-            get {
-                return ResourceManager.GetString("DateSeparatorSlash", resourceCulture);
-            }
-        }
-        
-        internal static string DecimalSeparatorComma {
-            get {
-                return ResourceManager.GetString("DecimalSeparatorComma", resourceCulture);
-            }
-        }
-        
-        internal static string DecimalSeparatorPeriod {
-            get {
-                return ResourceManager.GetString("DecimalSeparatorPeriod", resourceCulture);
-            }
-        }
-        
-        internal static string DisplayFormatDecimalInch {
-            get {
-                return ResourceManager.GetString("DisplayFormatDecimalInch", resourceCulture);
-            }
-        }
-        
-        internal static string DisplayFormatMillimeter {
-            get {
-                return ResourceManager.GetString("DisplayFormatMillimeter", resourceCulture);
-            }
-        }
-        
-        internal static string EncoderDirectionClockwise {
-            get {
-                return ResourceManager.GetString("EncoderDirectionClockwise", resourceCulture);
-            }
-        }
-        
-        internal static string EncoderDirectionCounterClockwise {
-            get {
-                return ResourceManager.GetString("EncoderDirectionCounterClockwise", resourceCulture);
-            }
-        }
-        
-        internal static string OperatorMode1Man {
-            get {
-                return ResourceManager.GetString("OperatorMode1Man", resourceCulture);
-            }
-        }
-        
-        internal static string OperatorMode2Man {
-            get {
-                return ResourceManager.GetString("OperatorMode2Man", resourceCulture);
-            }
-        }
-        
-        internal static string OperatorModeKeySwitch {
-            get {
-                return ResourceManager.GetString("OperatorModeKeySwitch", resourceCulture);
-            }
-        }
-        
-        internal static string OutputVoltage0_10 {
-            get {
-                return ResourceManager.GetString("OutputVoltage0_10", resourceCulture);
-            }
-        }
-        
-        internal static string OutputVoltage10_10 {
-            get {
-                return ResourceManager.GetString("OutputVoltage10_10", resourceCulture);
-            }
-        }
-        
-        internal static string Parameter101Description {
-            get {
-                return ResourceManager.GetString("Parameter101Description", resourceCulture);
-            }
-        }
-        
+        /// <summary>
+        ///   Looks up a localized string similar to Backgauge encoder direction.
+        /// </summary>
         internal static string Parameter101Name {
             get {
                 return ResourceManager.GetString("Parameter101Name", resourceCulture);
             }
         }
         
-        internal static string Parameter122Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the backgauge encoder direction..
+        /// </summary>
+        internal static string Parameter101Description {
             get {
-                return ResourceManager.GetString("Parameter122Description", resourceCulture);
+                return ResourceManager.GetString("Parameter101Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Backgauge home position.
+        /// </summary>
         internal static string Parameter122Name {
             get {
                 return ResourceManager.GetString("Parameter122Name", resourceCulture);
             }
         }
         
-        internal static string Parameter123Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the backgauge home position..
+        /// </summary>
+        internal static string Parameter122Description {
             get {
-                return ResourceManager.GetString("Parameter123Description", resourceCulture);
+                return ResourceManager.GetString("Parameter122Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Backgauge fast speed.
+        /// </summary>
         internal static string Parameter123Name {
             get {
                 return ResourceManager.GetString("Parameter123Name", resourceCulture);
             }
         }
         
-        internal static string Parameter124Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the backgauge fast speed..
+        /// </summary>
+        internal static string Parameter123Description {
             get {
-                return ResourceManager.GetString("Parameter124Description", resourceCulture);
+                return ResourceManager.GetString("Parameter123Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Backgauge unload speed.
+        /// </summary>
         internal static string Parameter124Name {
             get {
                 return ResourceManager.GetString("Parameter124Name", resourceCulture);
             }
         }
         
-        internal static string Parameter125Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the backgauge unload speed..
+        /// </summary>
+        internal static string Parameter124Description {
             get {
-                return ResourceManager.GetString("Parameter125Description", resourceCulture);
+                return ResourceManager.GetString("Parameter124Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Backgauge tipping speed.
+        /// </summary>
         internal static string Parameter125Name {
             get {
                 return ResourceManager.GetString("Parameter125Name", resourceCulture);
             }
         }
         
-        internal static string Parameter126Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the backgauge tipping speed..
+        /// </summary>
+        internal static string Parameter125Description {
             get {
-                return ResourceManager.GetString("Parameter126Description", resourceCulture);
+                return ResourceManager.GetString("Parameter125Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Backgauge reference speed.
+        /// </summary>
         internal static string Parameter126Name {
             get {
                 return ResourceManager.GetString("Parameter126Name", resourceCulture);
             }
         }
         
-        internal static string Parameter127Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the backgauge reference speed..
+        /// </summary>
+        internal static string Parameter126Description {
             get {
-                return ResourceManager.GetString("Parameter127Description", resourceCulture);
+                return ResourceManager.GetString("Parameter126Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Backgauge slow distance.
+        /// </summary>
         internal static string Parameter127Name {
             get {
                 return ResourceManager.GetString("Parameter127Name", resourceCulture);
             }
         }
         
-        internal static string Parameter128Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the backgauge slow distance..
+        /// </summary>
+        internal static string Parameter127Description {
             get {
-                return ResourceManager.GetString("Parameter128Description", resourceCulture);
+                return ResourceManager.GetString("Parameter127Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Backgauge stopping mode.
+        /// </summary>
         internal static string Parameter128Name {
             get {
                 return ResourceManager.GetString("Parameter128Name", resourceCulture);
             }
         }
         
-        internal static string Parameter129Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the backgauge stopping mode..
+        /// </summary>
+        internal static string Parameter128Description {
             get {
-                return ResourceManager.GetString("Parameter129Description", resourceCulture);
+                return ResourceManager.GetString("Parameter128Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Backgauge slow speed.
+        /// </summary>
         internal static string Parameter129Name {
             get {
                 return ResourceManager.GetString("Parameter129Name", resourceCulture);
             }
         }
         
-        internal static string Parameter130Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the backgauge slow speed..
+        /// </summary>
+        internal static string Parameter129Description {
             get {
-                return ResourceManager.GetString("Parameter130Description", resourceCulture);
+                return ResourceManager.GetString("Parameter129Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Backgauge stopping reaction time.
+        /// </summary>
         internal static string Parameter130Name {
             get {
                 return ResourceManager.GetString("Parameter130Name", resourceCulture);
             }
         }
         
-        internal static string Parameter131Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the backgauge stopping reaction time..
+        /// </summary>
+        internal static string Parameter130Description {
             get {
-                return ResourceManager.GetString("Parameter131Description", resourceCulture);
+                return ResourceManager.GetString("Parameter130Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Backgauge resolution.
+        /// </summary>
         internal static string Parameter131Name {
             get {
                 return ResourceManager.GetString("Parameter131Name", resourceCulture);
             }
         }
         
-        internal static string Parameter132Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the backgauge resolution..
+        /// </summary>
+        internal static string Parameter131Description {
             get {
-                return ResourceManager.GetString("Parameter132Description", resourceCulture);
+                return ResourceManager.GetString("Parameter131Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Backgauge accuracy.
+        /// </summary>
         internal static string Parameter132Name {
             get {
                 return ResourceManager.GetString("Parameter132Name", resourceCulture);
             }
         }
         
-        internal static string Parameter133Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the backgauge accuracy..
+        /// </summary>
+        internal static string Parameter132Description {
             get {
-                return ResourceManager.GetString("Parameter133Description", resourceCulture);
+                return ResourceManager.GetString("Parameter132Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Backgauge tolerance test mode.
+        /// </summary>
         internal static string Parameter133Name {
             get {
                 return ResourceManager.GetString("Parameter133Name", resourceCulture);
             }
         }
         
-        internal static string Parameter134Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the backgauge tolerance test mode..
+        /// </summary>
+        internal static string Parameter133Description {
             get {
-                return ResourceManager.GetString("Parameter134Description", resourceCulture);
+                return ResourceManager.GetString("Parameter133Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Tolerance absolute negative.
+        /// </summary>
         internal static string Parameter134Name {
             get {
                 return ResourceManager.GetString("Parameter134Name", resourceCulture);
             }
         }
         
-        internal static string Parameter135Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the tolerance absolute negative..
+        /// </summary>
+        internal static string Parameter134Description {
             get {
-                return ResourceManager.GetString("Parameter135Description", resourceCulture);
+                return ResourceManager.GetString("Parameter134Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Tolerance positive extended.
+        /// </summary>
         internal static string Parameter135Name {
             get {
                 return ResourceManager.GetString("Parameter135Name", resourceCulture);
             }
         }
         
-        internal static string Parameter136Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the tolerance positive extended..
+        /// </summary>
+        internal static string Parameter135Description {
             get {
-                return ResourceManager.GetString("Parameter136Description", resourceCulture);
+                return ResourceManager.GetString("Parameter135Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Tolerance arm not back.
+        /// </summary>
         internal static string Parameter136Name {
             get {
                 return ResourceManager.GetString("Parameter136Name", resourceCulture);
             }
         }
         
-        internal static string Parameter137Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the tolerance arm not back..
+        /// </summary>
+        internal static string Parameter136Description {
             get {
-                return ResourceManager.GetString("Parameter137Description", resourceCulture);
+                return ResourceManager.GetString("Parameter136Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Tolerance fast speed.
+        /// </summary>
         internal static string Parameter137Name {
             get {
                 return ResourceManager.GetString("Parameter137Name", resourceCulture);
             }
         }
         
-        internal static string Parameter138Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the tolerance fast speed..
+        /// </summary>
+        internal static string Parameter137Description {
             get {
-                return ResourceManager.GetString("Parameter138Description", resourceCulture);
+                return ResourceManager.GetString("Parameter137Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Tolerance slow speed.
+        /// </summary>
         internal static string Parameter138Name {
             get {
                 return ResourceManager.GetString("Parameter138Name", resourceCulture);
             }
         }
         
-        internal static string Parameter140Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the tolerance slow speed..
+        /// </summary>
+        internal static string Parameter138Description {
             get {
-                return ResourceManager.GetString("Parameter140Description", resourceCulture);
+                return ResourceManager.GetString("Parameter138Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Backgauge minimum position.
+        /// </summary>
         internal static string Parameter140Name {
             get {
                 return ResourceManager.GetString("Parameter140Name", resourceCulture);
             }
         }
         
-        internal static string Parameter141Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the backgauge minimum position..
+        /// </summary>
+        internal static string Parameter140Description {
             get {
-                return ResourceManager.GetString("Parameter141Description", resourceCulture);
+                return ResourceManager.GetString("Parameter140Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Backgauge maximum position.
+        /// </summary>
         internal static string Parameter141Name {
             get {
                 return ResourceManager.GetString("Parameter141Name", resourceCulture);
             }
         }
         
-        internal static string Parameter142Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the backgauge maximum position..
+        /// </summary>
+        internal static string Parameter141Description {
             get {
-                return ResourceManager.GetString("Parameter142Description", resourceCulture);
+                return ResourceManager.GetString("Parameter141Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Backgauge outside hem close position.
+        /// </summary>
         internal static string Parameter142Name {
             get {
                 return ResourceManager.GetString("Parameter142Name", resourceCulture);
             }
         }
         
-        internal static string Parameter145Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the backgauge outside hem close position..
+        /// </summary>
+        internal static string Parameter142Description {
             get {
-                return ResourceManager.GetString("Parameter145Description", resourceCulture);
+                return ResourceManager.GetString("Parameter142Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Electric estop distance.
+        /// </summary>
         internal static string Parameter145Name {
             get {
                 return ResourceManager.GetString("Parameter145Name", resourceCulture);
             }
         }
         
-        internal static string Parameter146Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the electric estop distance..
+        /// </summary>
+        internal static string Parameter145Description {
             get {
-                return ResourceManager.GetString("Parameter146Description", resourceCulture);
+                return ResourceManager.GetString("Parameter145Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Backgauge crisis distance.
+        /// </summary>
         internal static string Parameter146Name {
             get {
                 return ResourceManager.GetString("Parameter146Name", resourceCulture);
             }
         }
         
-        internal static string Parameter147Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the backgauge crisis distance..
+        /// </summary>
+        internal static string Parameter146Description {
             get {
-                return ResourceManager.GetString("Parameter147Description", resourceCulture);
+                return ResourceManager.GetString("Parameter146Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Backgauge crisis retract distance.
+        /// </summary>
         internal static string Parameter147Name {
             get {
                 return ResourceManager.GetString("Parameter147Name", resourceCulture);
             }
         }
         
-        internal static string Parameter148Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the backgauge crisis retract distance..
+        /// </summary>
+        internal static string Parameter147Description {
             get {
-                return ResourceManager.GetString("Parameter148Description", resourceCulture);
+                return ResourceManager.GetString("Parameter147Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Duty cycle caused.
+        /// </summary>
         internal static string Parameter148Name {
             get {
                 return ResourceManager.GetString("Parameter148Name", resourceCulture);
             }
         }
         
-        internal static string Parameter149Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the duty cycle caused..
+        /// </summary>
+        internal static string Parameter148Description {
             get {
-                return ResourceManager.GetString("Parameter149Description", resourceCulture);
+                return ResourceManager.GetString("Parameter148Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Backgauge eccentricity.
+        /// </summary>
         internal static string Parameter149Name {
             get {
                 return ResourceManager.GetString("Parameter149Name", resourceCulture);
             }
         }
         
-        internal static string Parameter150Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the backgauge eccentricity..
+        /// </summary>
+        internal static string Parameter149Description {
             get {
-                return ResourceManager.GetString("Parameter150Description", resourceCulture);
+                return ResourceManager.GetString("Parameter149Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Backgauge eccentricity position.
+        /// </summary>
         internal static string Parameter150Name {
             get {
                 return ResourceManager.GetString("Parameter150Name", resourceCulture);
             }
         }
         
-        internal static string Parameter151Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the backgauge eccentricity position..
+        /// </summary>
+        internal static string Parameter150Description {
             get {
-                return ResourceManager.GetString("Parameter151Description", resourceCulture);
+                return ResourceManager.GetString("Parameter150Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Delay backgauge.
+        /// </summary>
         internal static string Parameter151Name {
             get {
                 return ResourceManager.GetString("Parameter151Name", resourceCulture);
             }
         }
         
-        internal static string Parameter152Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the delay backgauge..
+        /// </summary>
+        internal static string Parameter151Description {
             get {
-                return ResourceManager.GetString("Parameter152Description", resourceCulture);
+                return ResourceManager.GetString("Parameter151Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Backgauge parking position.
+        /// </summary>
         internal static string Parameter152Name {
             get {
                 return ResourceManager.GetString("Parameter152Name", resourceCulture);
             }
         }
         
-        internal static string Parameter153Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the backgauge parking position..
+        /// </summary>
+        internal static string Parameter152Description {
             get {
-                return ResourceManager.GetString("Parameter153Description", resourceCulture);
+                return ResourceManager.GetString("Parameter152Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Backgauge radius adjustment fine.
+        /// </summary>
         internal static string Parameter153Name {
             get {
                 return ResourceManager.GetString("Parameter153Name", resourceCulture);
             }
         }
         
-        internal static string Parameter154Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the backgauge radius adjustment fine..
+        /// </summary>
+        internal static string Parameter153Description {
             get {
-                return ResourceManager.GetString("Parameter154Description", resourceCulture);
+                return ResourceManager.GetString("Parameter153Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Backgauge radius adjustment medium.
+        /// </summary>
         internal static string Parameter154Name {
             get {
                 return ResourceManager.GetString("Parameter154Name", resourceCulture);
             }
         }
         
-        internal static string Parameter155Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the backgauge radius adjustment medium..
+        /// </summary>
+        internal static string Parameter154Description {
             get {
-                return ResourceManager.GetString("Parameter155Description", resourceCulture);
+                return ResourceManager.GetString("Parameter154Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Backgauge radius adjustment coarse.
+        /// </summary>
         internal static string Parameter155Name {
             get {
                 return ResourceManager.GetString("Parameter155Name", resourceCulture);
             }
         }
         
-        internal static string Parameter201Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the backgauge radius adjustment coarse..
+        /// </summary>
+        internal static string Parameter155Description {
             get {
-                return ResourceManager.GetString("Parameter201Description", resourceCulture);
+                return ResourceManager.GetString("Parameter155Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Bending beam encoder direction.
+        /// </summary>
         internal static string Parameter201Name {
             get {
                 return ResourceManager.GetString("Parameter201Name", resourceCulture);
             }
         }
         
-        internal static string Parameter202Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the bending beam encoder direction..
+        /// </summary>
+        internal static string Parameter201Description {
             get {
-                return ResourceManager.GetString("Parameter202Description", resourceCulture);
+                return ResourceManager.GetString("Parameter201Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Move to bend angle.
+        /// </summary>
         internal static string Parameter202Name {
             get {
                 return ResourceManager.GetString("Parameter202Name", resourceCulture);
             }
         }
         
-        internal static string Parameter204Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the move to bend angle..
+        /// </summary>
+        internal static string Parameter202Description {
             get {
-                return ResourceManager.GetString("Parameter204Description", resourceCulture);
+                return ResourceManager.GetString("Parameter202Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Bend angle fast.
+        /// </summary>
         internal static string Parameter204Name {
             get {
                 return ResourceManager.GetString("Parameter204Name", resourceCulture);
             }
         }
         
-        internal static string Parameter205Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the bend angle fast..
+        /// </summary>
+        internal static string Parameter204Description {
             get {
-                return ResourceManager.GetString("Parameter205Description", resourceCulture);
+                return ResourceManager.GetString("Parameter204Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Bend angle reference.
+        /// </summary>
         internal static string Parameter205Name {
             get {
                 return ResourceManager.GetString("Parameter205Name", resourceCulture);
             }
         }
         
-        internal static string Parameter206Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the bend angle reference..
+        /// </summary>
+        internal static string Parameter205Description {
             get {
-                return ResourceManager.GetString("Parameter206Description", resourceCulture);
+                return ResourceManager.GetString("Parameter205Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Bend angle slow.
+        /// </summary>
         internal static string Parameter206Name {
             get {
                 return ResourceManager.GetString("Parameter206Name", resourceCulture);
             }
         }
         
-        internal static string Parameter207Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the bend angle slow..
+        /// </summary>
+        internal static string Parameter206Description {
             get {
-                return ResourceManager.GetString("Parameter207Description", resourceCulture);
+                return ResourceManager.GetString("Parameter206Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Slow speed start down.
+        /// </summary>
         internal static string Parameter207Name {
             get {
                 return ResourceManager.GetString("Parameter207Name", resourceCulture);
             }
         }
         
-        internal static string Parameter208Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the slow speed start down..
+        /// </summary>
+        internal static string Parameter207Description {
             get {
-                return ResourceManager.GetString("Parameter208Description", resourceCulture);
+                return ResourceManager.GetString("Parameter207Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Slow speed start up.
+        /// </summary>
         internal static string Parameter208Name {
             get {
                 return ResourceManager.GetString("Parameter208Name", resourceCulture);
             }
         }
         
-        internal static string Parameter209Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the slow speed start up..
+        /// </summary>
+        internal static string Parameter208Description {
             get {
-                return ResourceManager.GetString("Parameter209Description", resourceCulture);
+                return ResourceManager.GetString("Parameter208Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Bending beam stopping mode.
+        /// </summary>
         internal static string Parameter209Name {
             get {
                 return ResourceManager.GetString("Parameter209Name", resourceCulture);
             }
         }
         
-        internal static string Parameter210Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the bending beam stopping mode..
+        /// </summary>
+        internal static string Parameter209Description {
             get {
-                return ResourceManager.GetString("Parameter210Description", resourceCulture);
+                return ResourceManager.GetString("Parameter209Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Stop reaction time up.
+        /// </summary>
         internal static string Parameter210Name {
             get {
                 return ResourceManager.GetString("Parameter210Name", resourceCulture);
             }
         }
         
-        internal static string Parameter212Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the stop reaction time up..
+        /// </summary>
+        internal static string Parameter210Description {
             get {
-                return ResourceManager.GetString("Parameter212Description", resourceCulture);
+                return ResourceManager.GetString("Parameter210Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Search deadpoint reference speed.
+        /// </summary>
         internal static string Parameter212Name {
             get {
                 return ResourceManager.GetString("Parameter212Name", resourceCulture);
             }
         }
         
-        internal static string Parameter213Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the search deadpoint reference speed..
+        /// </summary>
+        internal static string Parameter212Description {
             get {
-                return ResourceManager.GetString("Parameter213Description", resourceCulture);
+                return ResourceManager.GetString("Parameter212Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Search deadpoint fast speed.
+        /// </summary>
         internal static string Parameter213Name {
             get {
                 return ResourceManager.GetString("Parameter213Name", resourceCulture);
             }
         }
         
-        internal static string Parameter214Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the search deadpoint fast speed..
+        /// </summary>
+        internal static string Parameter213Description {
             get {
-                return ResourceManager.GetString("Parameter214Description", resourceCulture);
+                return ResourceManager.GetString("Parameter213Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Search deadpoint slow speed.
+        /// </summary>
         internal static string Parameter214Name {
             get {
                 return ResourceManager.GetString("Parameter214Name", resourceCulture);
             }
         }
         
-        internal static string Parameter215Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the search deadpoint slow speed..
+        /// </summary>
+        internal static string Parameter214Description {
             get {
-                return ResourceManager.GetString("Parameter215Description", resourceCulture);
+                return ResourceManager.GetString("Parameter214Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Delay deadpoint.
+        /// </summary>
         internal static string Parameter215Name {
             get {
                 return ResourceManager.GetString("Parameter215Name", resourceCulture);
             }
         }
         
-        internal static string Parameter216Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the delay deadpoint..
+        /// </summary>
+        internal static string Parameter215Description {
             get {
-                return ResourceManager.GetString("Parameter216Description", resourceCulture);
+                return ResourceManager.GetString("Parameter215Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Tie point.
+        /// </summary>
         internal static string Parameter216Name {
             get {
                 return ResourceManager.GetString("Parameter216Name", resourceCulture);
             }
         }
         
-        internal static string Parameter217Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the tie point..
+        /// </summary>
+        internal static string Parameter216Description {
             get {
-                return ResourceManager.GetString("Parameter217Description", resourceCulture);
+                return ResourceManager.GetString("Parameter216Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Delay blank holder close.
+        /// </summary>
         internal static string Parameter217Name {
             get {
                 return ResourceManager.GetString("Parameter217Name", resourceCulture);
             }
         }
         
-        internal static string Parameter218Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the delay blank holder close..
+        /// </summary>
+        internal static string Parameter217Description {
             get {
-                return ResourceManager.GetString("Parameter218Description", resourceCulture);
+                return ResourceManager.GetString("Parameter217Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Delay raise clamp overlap.
+        /// </summary>
         internal static string Parameter218Name {
             get {
                 return ResourceManager.GetString("Parameter218Name", resourceCulture);
             }
         }
         
-        internal static string Parameter219Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the delay raise clamp overlap..
+        /// </summary>
+        internal static string Parameter218Description {
             get {
-                return ResourceManager.GetString("Parameter219Description", resourceCulture);
+                return ResourceManager.GetString("Parameter218Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Slow speed end down.
+        /// </summary>
         internal static string Parameter219Name {
             get {
                 return ResourceManager.GetString("Parameter219Name", resourceCulture);
             }
         }
         
-        internal static string Parameter220Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the slow speed end down..
+        /// </summary>
+        internal static string Parameter219Description {
             get {
-                return ResourceManager.GetString("Parameter220Description", resourceCulture);
+                return ResourceManager.GetString("Parameter219Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Stop reaction time down.
+        /// </summary>
         internal static string Parameter220Name {
             get {
                 return ResourceManager.GetString("Parameter220Name", resourceCulture);
             }
         }
         
-        internal static string Parameter221Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the stop reaction time down..
+        /// </summary>
+        internal static string Parameter220Description {
             get {
-                return ResourceManager.GetString("Parameter221Description", resourceCulture);
+                return ResourceManager.GetString("Parameter220Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Move to max down distance.
+        /// </summary>
         internal static string Parameter221Name {
             get {
                 return ResourceManager.GetString("Parameter221Name", resourceCulture);
             }
         }
         
-        internal static string Parameter301Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the move to max down distance..
+        /// </summary>
+        internal static string Parameter221Description {
             get {
-                return ResourceManager.GetString("Parameter301Description", resourceCulture);
+                return ResourceManager.GetString("Parameter221Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Clamping beam encoder direction.
+        /// </summary>
         internal static string Parameter301Name {
             get {
                 return ResourceManager.GetString("Parameter301Name", resourceCulture);
             }
         }
         
-        internal static string Parameter302Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the clamping beam encoder direction..
+        /// </summary>
+        internal static string Parameter301Description {
             get {
-                return ResourceManager.GetString("Parameter302Description", resourceCulture);
+                return ResourceManager.GetString("Parameter301Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Clamping beam surface dimension.
+        /// </summary>
         internal static string Parameter302Name {
             get {
                 return ResourceManager.GetString("Parameter302Name", resourceCulture);
             }
         }
         
-        internal static string Parameter304Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the clamping beam surface dimension..
+        /// </summary>
+        internal static string Parameter302Description {
             get {
-                return ResourceManager.GetString("Parameter304Description", resourceCulture);
+                return ResourceManager.GetString("Parameter302Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Clamp fast speed.
+        /// </summary>
         internal static string Parameter304Name {
             get {
                 return ResourceManager.GetString("Parameter304Name", resourceCulture);
             }
         }
         
-        internal static string Parameter305Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the clamp fast speed..
+        /// </summary>
+        internal static string Parameter304Description {
             get {
-                return ResourceManager.GetString("Parameter305Description", resourceCulture);
+                return ResourceManager.GetString("Parameter304Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Clamp reference speed.
+        /// </summary>
         internal static string Parameter305Name {
             get {
                 return ResourceManager.GetString("Parameter305Name", resourceCulture);
             }
         }
         
-        internal static string Parameter306Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the clamp reference speed..
+        /// </summary>
+        internal static string Parameter305Description {
             get {
-                return ResourceManager.GetString("Parameter306Description", resourceCulture);
+                return ResourceManager.GetString("Parameter305Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Clamp slow speed.
+        /// </summary>
         internal static string Parameter306Name {
             get {
                 return ResourceManager.GetString("Parameter306Name", resourceCulture);
             }
         }
         
-        internal static string Parameter307Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the clamp slow speed..
+        /// </summary>
+        internal static string Parameter306Description {
             get {
-                return ResourceManager.GetString("Parameter307Description", resourceCulture);
+                return ResourceManager.GetString("Parameter306Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Clamp relaxation.
+        /// </summary>
         internal static string Parameter307Name {
             get {
                 return ResourceManager.GetString("Parameter307Name", resourceCulture);
             }
         }
         
-        internal static string Parameter308Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the clamp relaxation..
+        /// </summary>
+        internal static string Parameter307Description {
             get {
-                return ResourceManager.GetString("Parameter308Description", resourceCulture);
+                return ResourceManager.GetString("Parameter307Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Clamping beam stopping mode.
+        /// </summary>
         internal static string Parameter308Name {
             get {
                 return ResourceManager.GetString("Parameter308Name", resourceCulture);
             }
         }
         
-        internal static string Parameter309Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the clamping beam stopping mode..
+        /// </summary>
+        internal static string Parameter308Description {
             get {
-                return ResourceManager.GetString("Parameter309Description", resourceCulture);
+                return ResourceManager.GetString("Parameter308Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Stopping reaction time down.
+        /// </summary>
         internal static string Parameter309Name {
             get {
                 return ResourceManager.GetString("Parameter309Name", resourceCulture);
             }
         }
         
-        internal static string Parameter310Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the stopping reaction time down..
+        /// </summary>
+        internal static string Parameter309Description {
             get {
-                return ResourceManager.GetString("Parameter310Description", resourceCulture);
+                return ResourceManager.GetString("Parameter309Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Clamp relaxation stopping reaction.
+        /// </summary>
         internal static string Parameter310Name {
             get {
                 return ResourceManager.GetString("Parameter310Name", resourceCulture);
             }
         }
         
-        internal static string Parameter312Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the clamp relaxation stopping reaction..
+        /// </summary>
+        internal static string Parameter310Description {
             get {
-                return ResourceManager.GetString("Parameter312Description", resourceCulture);
+                return ResourceManager.GetString("Parameter310Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Clamping beam minimum opening height.
+        /// </summary>
         internal static string Parameter312Name {
             get {
                 return ResourceManager.GetString("Parameter312Name", resourceCulture);
             }
         }
         
-        internal static string Parameter313Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the clamping beam minimum opening height..
+        /// </summary>
+        internal static string Parameter312Description {
             get {
-                return ResourceManager.GetString("Parameter313Description", resourceCulture);
+                return ResourceManager.GetString("Parameter312Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Clamping beam starting height.
+        /// </summary>
         internal static string Parameter313Name {
             get {
                 return ResourceManager.GetString("Parameter313Name", resourceCulture);
             }
         }
         
-        internal static string Parameter315Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the clamping beam starting height..
+        /// </summary>
+        internal static string Parameter313Description {
             get {
-                return ResourceManager.GetString("Parameter315Description", resourceCulture);
+                return ResourceManager.GetString("Parameter313Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Clamping beam raise on e stop.
+        /// </summary>
         internal static string Parameter315Name {
             get {
                 return ResourceManager.GetString("Parameter315Name", resourceCulture);
             }
         }
         
-        internal static string Parameter316Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the clamping beam raise on e stop..
+        /// </summary>
+        internal static string Parameter315Description {
             get {
-                return ResourceManager.GetString("Parameter316Description", resourceCulture);
+                return ResourceManager.GetString("Parameter315Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Clamping beam working height after raise on e stop.
+        /// </summary>
         internal static string Parameter316Name {
             get {
                 return ResourceManager.GetString("Parameter316Name", resourceCulture);
             }
         }
         
-        internal static string Parameter317Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the clamping beam working height after raise on e stop..
+        /// </summary>
+        internal static string Parameter316Description {
             get {
-                return ResourceManager.GetString("Parameter317Description", resourceCulture);
+                return ResourceManager.GetString("Parameter316Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Clamping beam safety stop height.
+        /// </summary>
         internal static string Parameter317Name {
             get {
                 return ResourceManager.GetString("Parameter317Name", resourceCulture);
             }
         }
         
-        internal static string Parameter318Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the clamping beam safety stop height..
+        /// </summary>
+        internal static string Parameter317Description {
             get {
-                return ResourceManager.GetString("Parameter318Description", resourceCulture);
+                return ResourceManager.GetString("Parameter317Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Enable duty.
+        /// </summary>
         internal static string Parameter318Name {
             get {
                 return ResourceManager.GetString("Parameter318Name", resourceCulture);
             }
         }
         
-        internal static string Parameter319Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the enable duty..
+        /// </summary>
+        internal static string Parameter318Description {
             get {
-                return ResourceManager.GetString("Parameter319Description", resourceCulture);
+                return ResourceManager.GetString("Parameter318Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Clamping beam duty.
+        /// </summary>
         internal static string Parameter319Name {
             get {
                 return ResourceManager.GetString("Parameter319Name", resourceCulture);
             }
         }
         
-        internal static string Parameter320Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the clamping beam duty..
+        /// </summary>
+        internal static string Parameter319Description {
             get {
-                return ResourceManager.GetString("Parameter320Description", resourceCulture);
+                return ResourceManager.GetString("Parameter319Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Clamping beam searching height.
+        /// </summary>
         internal static string Parameter320Name {
             get {
                 return ResourceManager.GetString("Parameter320Name", resourceCulture);
             }
         }
         
-        internal static string Parameter324Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the clamping beam searching height..
+        /// </summary>
+        internal static string Parameter320Description {
             get {
-                return ResourceManager.GetString("Parameter324Description", resourceCulture);
+                return ResourceManager.GetString("Parameter320Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Clamp eccentricity.
+        /// </summary>
         internal static string Parameter324Name {
             get {
                 return ResourceManager.GetString("Parameter324Name", resourceCulture);
             }
         }
         
-        internal static string Parameter325Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the clamp eccentricity..
+        /// </summary>
+        internal static string Parameter324Description {
             get {
-                return ResourceManager.GetString("Parameter325Description", resourceCulture);
+                return ResourceManager.GetString("Parameter324Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Clamping beam clamp crisis distance.
+        /// </summary>
         internal static string Parameter325Name {
             get {
                 return ResourceManager.GetString("Parameter325Name", resourceCulture);
             }
         }
         
-        internal static string Parameter326Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the clamping beam clamp crisis distance..
+        /// </summary>
+        internal static string Parameter325Description {
             get {
-                return ResourceManager.GetString("Parameter326Description", resourceCulture);
+                return ResourceManager.GetString("Parameter325Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Clamping beam parameter 326.
+        /// </summary>
         internal static string Parameter326Name {
             get {
                 return ResourceManager.GetString("Parameter326Name", resourceCulture);
             }
         }
         
-        internal static string Parameter327Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the clamping beam parameter 326..
+        /// </summary>
+        internal static string Parameter326Description {
             get {
-                return ResourceManager.GetString("Parameter327Description", resourceCulture);
+                return ResourceManager.GetString("Parameter326Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Clamping beam parameter 327.
+        /// </summary>
         internal static string Parameter327Name {
             get {
                 return ResourceManager.GetString("Parameter327Name", resourceCulture);
             }
         }
         
-        internal static string Parameter328Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the clamping beam parameter 327..
+        /// </summary>
+        internal static string Parameter327Description {
             get {
-                return ResourceManager.GetString("Parameter328Description", resourceCulture);
+                return ResourceManager.GetString("Parameter327Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Delay clamp opening.
+        /// </summary>
         internal static string Parameter328Name {
             get {
                 return ResourceManager.GetString("Parameter328Name", resourceCulture);
             }
         }
         
-        internal static string Parameter400Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the delay clamp opening..
+        /// </summary>
+        internal static string Parameter328Description {
             get {
-                return ResourceManager.GetString("Parameter400Description", resourceCulture);
+                return ResourceManager.GetString("Parameter328Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Radius adjustment encoder direction.
+        /// </summary>
         internal static string Parameter400Name {
             get {
                 return ResourceManager.GetString("Parameter400Name", resourceCulture);
             }
         }
         
-        internal static string Parameter401Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the radius adjustment encoder direction..
+        /// </summary>
+        internal static string Parameter400Description {
             get {
-                return ResourceManager.GetString("Parameter401Description", resourceCulture);
+                return ResourceManager.GetString("Parameter400Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Minimum adjustment distance.
+        /// </summary>
         internal static string Parameter401Name {
             get {
                 return ResourceManager.GetString("Parameter401Name", resourceCulture);
             }
         }
         
-        internal static string Parameter402Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the minimum adjustment distance..
+        /// </summary>
+        internal static string Parameter401Description {
             get {
-                return ResourceManager.GetString("Parameter402Description", resourceCulture);
+                return ResourceManager.GetString("Parameter401Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Crown eccentricity.
+        /// </summary>
         internal static string Parameter402Name {
             get {
                 return ResourceManager.GetString("Parameter402Name", resourceCulture);
             }
         }
         
-        internal static string Parameter403Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the crown eccentricity..
+        /// </summary>
+        internal static string Parameter402Description {
             get {
-                return ResourceManager.GetString("Parameter403Description", resourceCulture);
+                return ResourceManager.GetString("Parameter402Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Blank crown mode.
+        /// </summary>
         internal static string Parameter403Name {
             get {
                 return ResourceManager.GetString("Parameter403Name", resourceCulture);
             }
         }
         
-        internal static string Parameter404Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the blank crown mode..
+        /// </summary>
+        internal static string Parameter403Description {
             get {
-                return ResourceManager.GetString("Parameter404Description", resourceCulture);
+                return ResourceManager.GetString("Parameter403Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Blank crown starting point.
+        /// </summary>
         internal static string Parameter404Name {
             get {
                 return ResourceManager.GetString("Parameter404Name", resourceCulture);
             }
         }
         
-        internal static string Parameter405Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the blank crown starting point..
+        /// </summary>
+        internal static string Parameter404Description {
             get {
-                return ResourceManager.GetString("Parameter405Description", resourceCulture);
+                return ResourceManager.GetString("Parameter404Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Crown movement.
+        /// </summary>
         internal static string Parameter405Name {
             get {
                 return ResourceManager.GetString("Parameter405Name", resourceCulture);
             }
         }
         
-        internal static string Parameter406Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the crown movement..
+        /// </summary>
+        internal static string Parameter405Description {
             get {
-                return ResourceManager.GetString("Parameter406Description", resourceCulture);
+                return ResourceManager.GetString("Parameter405Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Use crown.
+        /// </summary>
         internal static string Parameter406Name {
             get {
                 return ResourceManager.GetString("Parameter406Name", resourceCulture);
             }
         }
         
-        internal static string Parameter407Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the use crown..
+        /// </summary>
+        internal static string Parameter406Description {
             get {
-                return ResourceManager.GetString("Parameter407Description", resourceCulture);
+                return ResourceManager.GetString("Parameter406Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Voltage at max crown movement.
+        /// </summary>
         internal static string Parameter407Name {
             get {
                 return ResourceManager.GetString("Parameter407Name", resourceCulture);
             }
         }
         
-        internal static string Parameter408Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the voltage at max crown movement..
+        /// </summary>
+        internal static string Parameter407Description {
             get {
-                return ResourceManager.GetString("Parameter408Description", resourceCulture);
+                return ResourceManager.GetString("Parameter407Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Max deviation requestable.
+        /// </summary>
         internal static string Parameter408Name {
             get {
                 return ResourceManager.GetString("Parameter408Name", resourceCulture);
             }
         }
         
-        internal static string Parameter409Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the max deviation requestable..
+        /// </summary>
+        internal static string Parameter408Description {
             get {
-                return ResourceManager.GetString("Parameter409Description", resourceCulture);
+                return ResourceManager.GetString("Parameter408Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Crown offset.
+        /// </summary>
         internal static string Parameter409Name {
             get {
                 return ResourceManager.GetString("Parameter409Name", resourceCulture);
             }
         }
         
-        internal static string Parameter451Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the crown offset..
+        /// </summary>
+        internal static string Parameter409Description {
             get {
-                return ResourceManager.GetString("Parameter451Description", resourceCulture);
+                return ResourceManager.GetString("Parameter409Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Shear offset distance.
+        /// </summary>
         internal static string Parameter451Name {
             get {
                 return ResourceManager.GetString("Parameter451Name", resourceCulture);
             }
         }
         
-        internal static string Parameter452Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the shear offset distance..
+        /// </summary>
+        internal static string Parameter451Description {
             get {
-                return ResourceManager.GetString("Parameter452Description", resourceCulture);
+                return ResourceManager.GetString("Parameter451Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Shear reference speed.
+        /// </summary>
         internal static string Parameter452Name {
             get {
                 return ResourceManager.GetString("Parameter452Name", resourceCulture);
             }
         }
         
-        internal static string Parameter453Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the shear reference speed..
+        /// </summary>
+        internal static string Parameter452Description {
             get {
-                return ResourceManager.GetString("Parameter453Description", resourceCulture);
+                return ResourceManager.GetString("Parameter452Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Shear fast speed.
+        /// </summary>
         internal static string Parameter453Name {
             get {
                 return ResourceManager.GetString("Parameter453Name", resourceCulture);
             }
         }
         
-        internal static string Parameter454Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the shear fast speed..
+        /// </summary>
+        internal static string Parameter453Description {
             get {
-                return ResourceManager.GetString("Parameter454Description", resourceCulture);
+                return ResourceManager.GetString("Parameter453Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Shear slow speed.
+        /// </summary>
         internal static string Parameter454Name {
             get {
                 return ResourceManager.GetString("Parameter454Name", resourceCulture);
             }
         }
         
-        internal static string Parameter455Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the shear slow speed..
+        /// </summary>
+        internal static string Parameter454Description {
             get {
-                return ResourceManager.GetString("Parameter455Description", resourceCulture);
+                return ResourceManager.GetString("Parameter454Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Delay cutting.
+        /// </summary>
         internal static string Parameter455Name {
             get {
                 return ResourceManager.GetString("Parameter455Name", resourceCulture);
             }
         }
         
-        internal static string Parameter456Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the delay cutting..
+        /// </summary>
+        internal static string Parameter455Description {
             get {
-                return ResourceManager.GetString("Parameter456Description", resourceCulture);
+                return ResourceManager.GetString("Parameter455Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Shear eccentricity.
+        /// </summary>
         internal static string Parameter456Name {
             get {
                 return ResourceManager.GetString("Parameter456Name", resourceCulture);
             }
         }
         
-        internal static string Parameter457Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the shear eccentricity..
+        /// </summary>
+        internal static string Parameter456Description {
             get {
-                return ResourceManager.GetString("Parameter457Description", resourceCulture);
+                return ResourceManager.GetString("Parameter456Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Shear update time.
+        /// </summary>
         internal static string Parameter457Name {
             get {
                 return ResourceManager.GetString("Parameter457Name", resourceCulture);
             }
         }
         
-        internal static string Parameter600Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the shear update time..
+        /// </summary>
+        internal static string Parameter457Description {
             get {
-                return ResourceManager.GetString("Parameter600Description", resourceCulture);
+                return ResourceManager.GetString("Parameter457Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Time display format.
+        /// </summary>
         internal static string Parameter600Name {
             get {
                 return ResourceManager.GetString("Parameter600Name", resourceCulture);
             }
         }
         
-        internal static string Parameter601Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the time display format..
+        /// </summary>
+        internal static string Parameter600Description {
             get {
-                return ResourceManager.GetString("Parameter601Description", resourceCulture);
+                return ResourceManager.GetString("Parameter600Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Date display format.
+        /// </summary>
         internal static string Parameter601Name {
             get {
                 return ResourceManager.GetString("Parameter601Name", resourceCulture);
             }
         }
         
-        internal static string Parameter602Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the date display format..
+        /// </summary>
+        internal static string Parameter601Description {
             get {
-                return ResourceManager.GetString("Parameter602Description", resourceCulture);
+                return ResourceManager.GetString("Parameter601Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Date separator.
+        /// </summary>
         internal static string Parameter602Name {
             get {
                 return ResourceManager.GetString("Parameter602Name", resourceCulture);
             }
         }
         
-        internal static string Parameter700Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the date separator..
+        /// </summary>
+        internal static string Parameter602Description {
             get {
-                return ResourceManager.GetString("Parameter700Description", resourceCulture);
+                return ResourceManager.GetString("Parameter602Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Decimal separator.
+        /// </summary>
         internal static string Parameter700Name {
             get {
                 return ResourceManager.GetString("Parameter700Name", resourceCulture);
             }
         }
         
-        internal static string Parameter701Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the decimal separator..
+        /// </summary>
+        internal static string Parameter700Description {
             get {
-                return ResourceManager.GetString("Parameter701Description", resourceCulture);
+                return ResourceManager.GetString("Parameter700Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Numeric display format.
+        /// </summary>
         internal static string Parameter701Name {
             get {
                 return ResourceManager.GetString("Parameter701Name", resourceCulture);
             }
         }
         
-        internal static string Parameter702Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the numeric display format..
+        /// </summary>
+        internal static string Parameter701Description {
             get {
-                return ResourceManager.GetString("Parameter702Description", resourceCulture);
+                return ResourceManager.GetString("Parameter701Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Operator mode.
+        /// </summary>
         internal static string Parameter702Name {
             get {
                 return ResourceManager.GetString("Parameter702Name", resourceCulture);
             }
         }
         
-        internal static string Parameter703Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the operator mode..
+        /// </summary>
+        internal static string Parameter702Description {
             get {
-                return ResourceManager.GetString("Parameter703Description", resourceCulture);
+                return ResourceManager.GetString("Parameter702Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Stamping mode.
+        /// </summary>
         internal static string Parameter703Name {
             get {
                 return ResourceManager.GetString("Parameter703Name", resourceCulture);
             }
         }
         
-        internal static string Parameter704Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the stamping mode..
+        /// </summary>
+        internal static string Parameter703Description {
             get {
-                return ResourceManager.GetString("Parameter704Description", resourceCulture);
+                return ResourceManager.GetString("Parameter703Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Batch mode.
+        /// </summary>
         internal static string Parameter704Name {
             get {
                 return ResourceManager.GetString("Parameter704Name", resourceCulture);
             }
         }
         
-        internal static string Parameter705Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the batch mode..
+        /// </summary>
+        internal static string Parameter704Description {
             get {
-                return ResourceManager.GetString("Parameter705Description", resourceCulture);
+                return ResourceManager.GetString("Parameter704Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Batch count.
+        /// </summary>
         internal static string Parameter705Name {
             get {
                 return ResourceManager.GetString("Parameter705Name", resourceCulture);
             }
         }
         
-        internal static string Parameter706Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the batch count..
+        /// </summary>
+        internal static string Parameter705Description {
             get {
-                return ResourceManager.GetString("Parameter706Description", resourceCulture);
+                return ResourceManager.GetString("Parameter705Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Smart path.
+        /// </summary>
         internal static string Parameter706Name {
             get {
                 return ResourceManager.GetString("Parameter706Name", resourceCulture);
             }
         }
         
-        internal static string Parameter707Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the smart path..
+        /// </summary>
+        internal static string Parameter706Description {
             get {
-                return ResourceManager.GetString("Parameter707Description", resourceCulture);
+                return ResourceManager.GetString("Parameter706Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Profile bending angle mode.
+        /// </summary>
         internal static string Parameter707Name {
             get {
                 return ResourceManager.GetString("Parameter707Name", resourceCulture);
             }
         }
         
-        internal static string Parameter708Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the profile bending angle mode..
+        /// </summary>
+        internal static string Parameter707Description {
             get {
-                return ResourceManager.GetString("Parameter708Description", resourceCulture);
+                return ResourceManager.GetString("Parameter707Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Keep favorite sequences.
+        /// </summary>
         internal static string Parameter708Name {
             get {
                 return ResourceManager.GetString("Parameter708Name", resourceCulture);
             }
         }
         
-        internal static string Parameter709Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the keep favorite sequences..
+        /// </summary>
+        internal static string Parameter708Description {
             get {
-                return ResourceManager.GetString("Parameter709Description", resourceCulture);
+                return ResourceManager.GetString("Parameter708Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Shared profiles editable.
+        /// </summary>
         internal static string Parameter709Name {
             get {
                 return ResourceManager.GetString("Parameter709Name", resourceCulture);
             }
         }
         
-        internal static string Parameter711Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the shared profiles editable..
+        /// </summary>
+        internal static string Parameter709Description {
             get {
-                return ResourceManager.GetString("Parameter711Description", resourceCulture);
+                return ResourceManager.GetString("Parameter709Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Springback mode.
+        /// </summary>
         internal static string Parameter711Name {
             get {
                 return ResourceManager.GetString("Parameter711Name", resourceCulture);
             }
         }
         
-        internal static string Parameter712Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the springback mode..
+        /// </summary>
+        internal static string Parameter711Description {
             get {
-                return ResourceManager.GetString("Parameter712Description", resourceCulture);
+                return ResourceManager.GetString("Parameter711Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Add second hem close.
+        /// </summary>
         internal static string Parameter712Name {
             get {
                 return ResourceManager.GetString("Parameter712Name", resourceCulture);
             }
         }
         
-        internal static string Parameter713Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the add second hem close..
+        /// </summary>
+        internal static string Parameter712Description {
             get {
-                return ResourceManager.GetString("Parameter713Description", resourceCulture);
+                return ResourceManager.GetString("Parameter712Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Second hem close inside offset.
+        /// </summary>
         internal static string Parameter713Name {
             get {
                 return ResourceManager.GetString("Parameter713Name", resourceCulture);
             }
         }
         
-        internal static string Parameter714Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the second hem close inside offset..
+        /// </summary>
+        internal static string Parameter713Description {
             get {
-                return ResourceManager.GetString("Parameter714Description", resourceCulture);
+                return ResourceManager.GetString("Parameter713Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Add second inside hem bend.
+        /// </summary>
         internal static string Parameter714Name {
             get {
                 return ResourceManager.GetString("Parameter714Name", resourceCulture);
             }
         }
         
-        internal static string Parameter715Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the add second inside hem bend..
+        /// </summary>
+        internal static string Parameter714Description {
             get {
-                return ResourceManager.GetString("Parameter715Description", resourceCulture);
+                return ResourceManager.GetString("Parameter714Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Second hem close outside offset.
+        /// </summary>
         internal static string Parameter715Name {
             get {
                 return ResourceManager.GetString("Parameter715Name", resourceCulture);
             }
         }
         
-        internal static string Parameter716Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the second hem close outside offset..
+        /// </summary>
+        internal static string Parameter715Description {
             get {
-                return ResourceManager.GetString("Parameter716Description", resourceCulture);
+                return ResourceManager.GetString("Parameter715Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Profile sketch snap to length.
+        /// </summary>
         internal static string Parameter716Name {
             get {
                 return ResourceManager.GetString("Parameter716Name", resourceCulture);
             }
         }
         
-        internal static string Parameter717Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the profile sketch snap to length..
+        /// </summary>
+        internal static string Parameter716Description {
             get {
-                return ResourceManager.GetString("Parameter717Description", resourceCulture);
+                return ResourceManager.GetString("Parameter716Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Profile sketch snap to angle.
+        /// </summary>
         internal static string Parameter717Name {
             get {
                 return ResourceManager.GetString("Parameter717Name", resourceCulture);
             }
         }
         
-        internal static string Parameter750Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the profile sketch snap to angle..
+        /// </summary>
+        internal static string Parameter717Description {
             get {
-                return ResourceManager.GetString("Parameter750Description", resourceCulture);
+                return ResourceManager.GetString("Parameter717Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Use profile search identifier.
+        /// </summary>
         internal static string Parameter750Name {
             get {
                 return ResourceManager.GetString("Parameter750Name", resourceCulture);
             }
         }
         
-        internal static string Parameter800Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the use profile search identifier..
+        /// </summary>
+        internal static string Parameter750Description {
             get {
-                return ResourceManager.GetString("Parameter800Description", resourceCulture);
+                return ResourceManager.GetString("Parameter750Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Converter COM port.
+        /// </summary>
         internal static string Parameter800Name {
             get {
                 return ResourceManager.GetString("Parameter800Name", resourceCulture);
             }
         }
         
-        internal static string Parameter901Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the converter COM port..
+        /// </summary>
+        internal static string Parameter800Description {
             get {
-                return ResourceManager.GetString("Parameter901Description", resourceCulture);
+                return ResourceManager.GetString("Parameter800Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Controller output voltage.
+        /// </summary>
         internal static string Parameter901Name {
             get {
                 return ResourceManager.GetString("Parameter901Name", resourceCulture);
             }
         }
         
-        internal static string Parameter902Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the controller output voltage..
+        /// </summary>
+        internal static string Parameter901Description {
             get {
-                return ResourceManager.GetString("Parameter902Description", resourceCulture);
+                return ResourceManager.GetString("Parameter901Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Controller output polarity.
+        /// </summary>
         internal static string Parameter902Name {
             get {
                 return ResourceManager.GetString("Parameter902Name", resourceCulture);
             }
         }
         
-        internal static string Parameter903Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the controller output polarity..
+        /// </summary>
+        internal static string Parameter902Description {
             get {
-                return ResourceManager.GetString("Parameter903Description", resourceCulture);
+                return ResourceManager.GetString("Parameter902Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Analog input 1 type.
+        /// </summary>
         internal static string Parameter903Name {
             get {
                 return ResourceManager.GetString("Parameter903Name", resourceCulture);
             }
         }
         
-        internal static string Parameter904Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the analog input 1 type..
+        /// </summary>
+        internal static string Parameter903Description {
             get {
-                return ResourceManager.GetString("Parameter904Description", resourceCulture);
+                return ResourceManager.GetString("Parameter903Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Analog input 2 type.
+        /// </summary>
         internal static string Parameter904Name {
             get {
                 return ResourceManager.GetString("Parameter904Name", resourceCulture);
             }
         }
         
-        internal static string Parameter905Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the analog input 2 type..
+        /// </summary>
+        internal static string Parameter904Description {
             get {
-                return ResourceManager.GetString("Parameter905Description", resourceCulture);
+                return ResourceManager.GetString("Parameter904Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Analog input 1 polarity.
+        /// </summary>
         internal static string Parameter905Name {
             get {
                 return ResourceManager.GetString("Parameter905Name", resourceCulture);
             }
         }
         
-        internal static string Parameter906Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the analog input 1 polarity..
+        /// </summary>
+        internal static string Parameter905Description {
             get {
-                return ResourceManager.GetString("Parameter906Description", resourceCulture);
+                return ResourceManager.GetString("Parameter905Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Analog input 2 polarity.
+        /// </summary>
         internal static string Parameter906Name {
             get {
                 return ResourceManager.GetString("Parameter906Name", resourceCulture);
             }
         }
         
-        internal static string Parameter907Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the analog input 2 polarity..
+        /// </summary>
+        internal static string Parameter906Description {
             get {
-                return ResourceManager.GetString("Parameter907Description", resourceCulture);
+                return ResourceManager.GetString("Parameter906Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Analog input 3 polarity.
+        /// </summary>
         internal static string Parameter907Name {
             get {
                 return ResourceManager.GetString("Parameter907Name", resourceCulture);
             }
         }
         
-        internal static string Parameter908Description {
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the analog input 3 polarity..
+        /// </summary>
+        internal static string Parameter907Description {
             get {
-                return ResourceManager.GetString("Parameter908Description", resourceCulture);
+                return ResourceManager.GetString("Parameter907Description", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Analog input 4 polarity.
+        /// </summary>
         internal static string Parameter908Name {
             get {
                 return ResourceManager.GetString("Parameter908Name", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Sets the analog input 4 polarity..
+        /// </summary>
+        internal static string Parameter908Description {
+            get {
+                return ResourceManager.GetString("Parameter908Description", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 0-10 mA.
+        /// </summary>
+        internal static string ADCInputType0_10mA {
+            get {
+                return ResourceManager.GetString("ADCInputType0_10mA", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 0-20 mA.
+        /// </summary>
+        internal static string ADCInputType0_20mA {
+            get {
+                return ResourceManager.GetString("ADCInputType0_20mA", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 0-5 V.
+        /// </summary>
+        internal static string ADCInputType0_5V {
+            get {
+                return ResourceManager.GetString("ADCInputType0_5V", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to No.
+        /// </summary>
+        internal static string ChoiceNo {
+            get {
+                return ResourceManager.GetString("ChoiceNo", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Yes.
+        /// </summary>
+        internal static string ChoiceYes {
+            get {
+                return ResourceManager.GetString("ChoiceYes", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Day/Month/Year.
+        /// </summary>
+        internal static string DateFormatDMY {
+            get {
+                return ResourceManager.GetString("DateFormatDMY", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Month/Day/Year.
+        /// </summary>
+        internal static string DateFormatMDY {
+            get {
+                return ResourceManager.GetString("DateFormatMDY", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Year/Month/Day.
+        /// </summary>
+        internal static string DateFormatYMD {
+            get {
+                return ResourceManager.GetString("DateFormatYMD", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Hyphen (-).
+        /// </summary>
+        internal static string DateSeparatorHyphen {
+            get {
+                return ResourceManager.GetString("DateSeparatorHyphen", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Period (.).
+        /// </summary>
+        internal static string DateSeparatorPeriod {
+            get {
+                return ResourceManager.GetString("DateSeparatorPeriod", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Slash (/).
+        /// </summary>
+        internal static string DateSeparatorSlash {
+            get {
+                return ResourceManager.GetString("DateSeparatorSlash", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Comma (,).
+        /// </summary>
+        internal static string DecimalSeparatorComma {
+            get {
+                return ResourceManager.GetString("DecimalSeparatorComma", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Period (.).
+        /// </summary>
+        internal static string DecimalSeparatorPeriod {
+            get {
+                return ResourceManager.GetString("DecimalSeparatorPeriod", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Decimal inches.
+        /// </summary>
+        internal static string DisplayFormatDecimalInch {
+            get {
+                return ResourceManager.GetString("DisplayFormatDecimalInch", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Millimeters.
+        /// </summary>
+        internal static string DisplayFormatMillimeter {
+            get {
+                return ResourceManager.GetString("DisplayFormatMillimeter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Clockwise.
+        /// </summary>
+        internal static string EncoderDirectionClockwise {
+            get {
+                return ResourceManager.GetString("EncoderDirectionClockwise", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Counterclockwise.
+        /// </summary>
+        internal static string EncoderDirectionCounterClockwise {
+            get {
+                return ResourceManager.GetString("EncoderDirectionCounterClockwise", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to One operator.
+        /// </summary>
+        internal static string OperatorMode1Man {
+            get {
+                return ResourceManager.GetString("OperatorMode1Man", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Two operators.
+        /// </summary>
+        internal static string OperatorMode2Man {
+            get {
+                return ResourceManager.GetString("OperatorMode2Man", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Key switch.
+        /// </summary>
+        internal static string OperatorModeKeySwitch {
+            get {
+                return ResourceManager.GetString("OperatorModeKeySwitch", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 0 to 10 V.
+        /// </summary>
+        internal static string OutputVoltage0_10 {
+            get {
+                return ResourceManager.GetString("OutputVoltage0_10", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to -10 to +10 V.
+        /// </summary>
+        internal static string OutputVoltage10_10 {
+            get {
+                return ResourceManager.GetString("OutputVoltage10_10", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Inverted.
+        /// </summary>
         internal static string PolarityInverted {
             get {
                 return ResourceManager.GetString("PolarityInverted", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Normal.
+        /// </summary>
         internal static string PolarityNormal {
             get {
                 return ResourceManager.GetString("PolarityNormal", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Inside angle.
+        /// </summary>
         internal static string ProfileAngleModeInside {
             get {
                 return ResourceManager.GetString("ProfileAngleModeInside", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Outside angle.
+        /// </summary>
         internal static string ProfileAngleModeOutside {
             get {
                 return ResourceManager.GetString("ProfileAngleModeOutside", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to 1/8 inch.
+        /// </summary>
         internal static string ProfileSketchSnapToInchEighth {
             get {
                 return ResourceManager.GetString("ProfileSketchSnapToInchEighth", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to 1/4 inch.
+        /// </summary>
         internal static string ProfileSketchSnapToInchQuarter {
             get {
                 return ResourceManager.GetString("ProfileSketchSnapToInchQuarter", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to 1/16 inch.
+        /// </summary>
         internal static string ProfileSketchSnapToInchSixteenth {
             get {
                 return ResourceManager.GetString("ProfileSketchSnapToInchSixteenth", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to 5 mm.
+        /// </summary>
         internal static string ProfileSketchSnapToMillimeterFive {
             get {
                 return ResourceManager.GetString("ProfileSketchSnapToMillimeterFive", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to 10 mm.
+        /// </summary>
         internal static string ProfileSketchSnapToMillimeterTen {
             get {
                 return ResourceManager.GetString("ProfileSketchSnapToMillimeterTen", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to 1 second.
+        /// </summary>
         internal static string RaiseTime1Second {
             get {
                 return ResourceManager.GetString("RaiseTime1Second", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to 2 seconds.
+        /// </summary>
         internal static string RaiseTime2Second {
             get {
                 return ResourceManager.GetString("RaiseTime2Second", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Disabled.
+        /// </summary>
         internal static string RaiseTimeDisabled {
             get {
                 return ResourceManager.GetString("RaiseTimeDisabled", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Maximum.
+        /// </summary>
         internal static string RaiseTimeMax {
             get {
                 return ResourceManager.GetString("RaiseTimeMax", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to All parts.
+        /// </summary>
         internal static string SpringbackModeAllParts {
             get {
                 return ResourceManager.GetString("SpringbackModeAllParts", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Disabled.
+        /// </summary>
         internal static string SpringbackModeDisabled {
             get {
                 return ResourceManager.GetString("SpringbackModeDisabled", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to First part.
+        /// </summary>
         internal static string SpringbackModeFirstPart {
             get {
                 return ResourceManager.GetString("SpringbackModeFirstPart", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Measurement.
+        /// </summary>
         internal static string SpringbackModeMeasurement {
             get {
                 return ResourceManager.GetString("SpringbackModeMeasurement", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Automatic.
+        /// </summary>
         internal static string StoppingModeAutomatic {
             get {
                 return ResourceManager.GetString("StoppingModeAutomatic", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Manual.
+        /// </summary>
         internal static string StoppingModeManual {
             get {
                 return ResourceManager.GetString("StoppingModeManual", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to 12 hour.
+        /// </summary>
         internal static string TimeFormat12Hour {
             get {
                 return ResourceManager.GetString("TimeFormat12Hour", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to 24 hour.
+        /// </summary>
         internal static string TimeFormat24Hour {
             get {
                 return ResourceManager.GetString("TimeFormat24Hour", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Automatic retry.
+        /// </summary>
         internal static string ToleranceTestModeAutoRetry {
             get {
                 return ResourceManager.GetString("ToleranceTestModeAutoRetry", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Disabled.
+        /// </summary>
         internal static string ToleranceTestModeDisabled {
             get {
                 return ResourceManager.GetString("ToleranceTestModeDisabled", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Stop with error.
+        /// </summary>
         internal static string ToleranceTestModeHaltError {
             get {
                 return ResourceManager.GetString("ToleranceTestModeHaltError", resourceCulture);
