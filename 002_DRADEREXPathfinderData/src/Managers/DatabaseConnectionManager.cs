@@ -274,6 +274,12 @@ namespace DRADEREX.Pathfinder.Data.Managers
                 DropNetworkConnection();
                 throw new DRADEREXDataLayerException(DRADEREXDataLayerErrorCodes.NETWORK_DATABASE_NOT_FOUND, e.Message);
             }
+            catch (InvalidOperationException e)
+            {
+                // No shared database is configured.
+                DropNetworkConnection();
+                throw new DRADEREXDataLayerException(DRADEREXDataLayerErrorCodes.NETWORK_DATABASE_NOT_FOUND, e.Message);
+            }
 
             if (isNew)
             {
