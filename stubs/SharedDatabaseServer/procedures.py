@@ -45,7 +45,7 @@ class Context:
         row = self.con.execute("SELECT ID FROM MachineDefinition WHERE GUID = ?",
                                (str(guid) if guid is not None else None,)).fetchone()
         if row is None and required:
-            raise self.error("The folding machine %s is not registered on the shared database." % guid)
+            raise self.error("The folding machine %s is not registered on the shared database." % (guid or "NULL"))
         return row[0] if row else None
 
     def job_id(self, job_id):
