@@ -1,22 +1,29 @@
 using System;
-using System.Data;
-using System.Data.SqlClient;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Data.SqlServerCe;
+using DRADEREX.Pathfinder.Data.DataObjects;
+using DRADEREX.Pathfinder.Data.Enums;
+using DRADEREX.Pathfinder.Data.Exceptions;
+using DRADEREX.Pathfinder.Data.Interfaces;
+using DRADEREX.Pathfinder.Data.Managers;
 using Xunit;
 
 namespace Pathfinder.Tests
 {
 	/// <summary>
 	/// The job library on the shared database: each test starts the stand-in (stubs/SharedDatabaseServer) on a free
-	/// loopback port and sends it, through System.Data.SqlClient, the commands the program's job DACs send.
+	/// loopback port, points the local settings at it (NetworkOnly, instance "127.0.0.1,PORT") and goes through the
+	/// program's load and store managers, its DACs and System.Data.SqlClient.
 	/// </summary>
 	public class SharedDatabaseTests : IDisposable
 	{
 		private readonly Process server;
-		private readonly SqlConnection connection;
+		private readonly IPathfinderUser user = new PathfinderUser { FirstName = "Jo", LastName = "Doe" };
 		private readonly Guid machine = Guid.NewGuid();
 
 		public SharedDatabaseTests()
@@ -37,122 +44,116 @@ namespace Pathfinder.Tests
 			server = Process.Start(start);
 			server.StandardOutput.ReadLine();
 
-			// The form of the program's connection: instance "127.0.0.1,PORT", shared database name, machine login.
-			connection = new SqlConnection("Data Source=127.0.0.1," + port +
-				";Initial Catalog=PathfinderShared;User ID=Machine1;Password=secret");
-			connection.Open();
-			Execute("EXEC RegisterFoldingMachine @guid, @userLastName, @userFirstName, @name, @description ",
-				"@guid", machine, "@userLastName", "Doe", "@userFirstName", "Jo", "@name", "Folder 1", "@description", "");
+			UseSettings(1, "127.0.0.1," + port);
+			DatabaseStoreManager.Instance.RegisterFoldingMachine(user, new MachineDefinition(machine, "Folder 1", "", DateTime.Now));
+			GeneralInformation.Instance.CurrentMachineGUID = machine;
 		}
 
 		public void Dispose()
 		{
-			connection.Dispose();
+			UseSettings(0, "");
 			server.Kill();
 			server.WaitForExit();
 		}
 
-		private DataTable Execute(string sql, params object[] namesAndValues)
+		/// <summary>
+		/// Writes the connection settings into the local GeneralInformation row and lets the managers start again
+		/// from them, as the program does when it starts.
+		/// </summary>
+		private static void UseSettings(int connectionMode, string instance)
 		{
-			SqlCommand command = new SqlCommand(sql, connection);
-			for (int i = 0; i < namesAndValues.Length; i += 2)
-				command.Parameters.AddWithValue((string)namesAndValues[i], namesAndValues[i + 1]);
-			DataSet result = new DataSet();
-			new SqlDataAdapter(command).Fill(result);
-			return result.Tables.Count > 0 ? result.Tables[0] : null;
+			TestDatabase.Prepare();
+			DatabaseConnectionManager.Instance.ConnectionMode = DatabaseConnectionMode.LocalOnly;
+			string path = Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting);
+			using (SqlCeConnection connection = new SqlCeConnection("Data Source=" + path + ";"))
+			using (SqlCeCommand command = new SqlCeCommand("UPDATE GeneralInformation SET DatabaseConnectionMode = " +
+				connectionMode + ", SharedDatabaseInstance = '" + instance + "', SharedDatabaseName = 'PathfinderShared', " +
+				"MachineName = 'Folder1', MachinePassword = 'secret'", connection))
+			{
+				connection.Open();
+				command.ExecuteNonQuery();
+			}
+			BindingFlags flags = BindingFlags.Static | BindingFlags.NonPublic;
+			typeof(DatabaseConnectionManager).GetField("databaseConnectionManager", flags).SetValue(null, null);
+			typeof(GeneralInformation).GetField("generalInformation", flags).SetValue(null, null);
 		}
 
-		private int CreateJob(string identifier)
+		private IJob CreateJob(string identifier)
 		{
-			SqlCommand command = new SqlCommand("EXEC CreateOrUpdateJob @machineGUID, @userLastName, @userFirstName, " +
-				"  @jobIdentifier, @eclipseItemID, @partName, @order, @productCode, @customerName,  " +
-				"  @materialType, @thickness, @length, @color, @dueDate, @quantity, @labelNote,  " +
-				"  @isArchived, @isCancelled, @isCreatedByOrderDesk ", connection);
-			object[] values = { "@machineGUID", machine, "@userLastName", "Doe", "@userFirstName", "Jo",
-				"@jobIdentifier", identifier, "@eclipseItemID", "", "@partName", "Gutter", "@order", "O-7",
-				"@productCode", "P-1", "@customerName", "Smith", "@materialType", "Steel", "@thickness", 0.5f,
-				"@length", 120f, "@color", "Red", "@dueDate", DateTime.Now.AddDays(3), "@quantity", 4,
-				"@labelNote", "", "@isArchived", false, "@isCancelled", false, "@isCreatedByOrderDesk", false };
-			for (int i = 0; i < values.Length; i += 2)
-				command.Parameters.AddWithValue((string)values[i], values[i + 1]);
-			Assert.Equal(1, command.ExecuteNonQuery());
-			return Convert.ToInt32(Execute("SELECT ID FROM Job WHERE JobIdentifier = @jobIdentifier ",
-				"@jobIdentifier", identifier).Rows[0]["ID"]);
+			IJob job = new Job { JobIdentifier = identifier, ProfileName = "Gutter", OrderName = "O-7", CustomerName = "Smith",
+				MaterialType = MaterialType.Steel, MaterialThickness = 0.5f, MaterialLength = 120f, MaterialColor = "Red",
+				DueDate = DateTime.Now.AddDays(3), Quantity = 4 };
+			Assert.True(DatabaseStoreManager.Instance.InsertOrUpdateJob(user, ref job, ""));
+			return job;
 		}
 
-		private DataTable JobList(int filter)
+		private static IList<IJob> JobList(JobFilterType filter)
 		{
-			// JobQueryCriterion.QueryCommand: filter, sort field, ascending, search, search type, text, number, machine query.
-			return Execute(string.Format("EXEC GetJobList {0}, 1, 1, 0, 0, '', -1, True ", filter));
-		}
-
-		private void JobEvent(string procedure, int job)
-		{
-			Execute("EXEC " + procedure + " @guid, @userLastName, @userFirstName, @jobID ",
-				"@guid", machine, "@userLastName", "Doe", "@userFirstName", "Jo", "@jobID", job);
+			IJobQueryCriterion criterion = DatabaseLoadManager.Instance.GetNewJobManagementCriterion();
+			criterion.FilterType = filter;
+			criterion.IsPathfinderQuery = true;
+			return DatabaseLoadManager.Instance.GetJobsByCriterion(criterion);
 		}
 
 		[Fact]
 		public void CreatedJobIsListedByTheFilterItMatchesOnly()
 		{
-			int job = CreateJob("J-100");
+			IJob job = CreateJob("J-100");
 
-			DataTable notStarted = JobList(3);
-			Assert.Equal("J-100", notStarted.Rows[0]["JobIdentifier"]);
-			Assert.Equal(4, notStarted.Rows[0]["Quantity"]);
-			Assert.IsType<byte[]>(notStarted.Rows[0]["Thumbnail"]);
-			Assert.Equal(0, JobList(4).Rows.Count);
+			IList<IJob> notStarted = JobList(JobFilterType.NotStarted);
+			Assert.Equal("J-100", notStarted[0].JobIdentifier);
+			Assert.Equal(4, notStarted[0].Quantity);
+			Assert.Empty(JobList(JobFilterType.Started));
 
-			JobEvent("StartJob", job);
-			Assert.Equal(1, JobList(4).Rows.Count);
-			Assert.Equal(0, JobList(3).Rows.Count);
+			Assert.True(DatabaseStoreManager.Instance.StartJob(user, job));
+			Assert.Single(JobList(JobFilterType.Started));
+			Assert.Empty(JobList(JobFilterType.NotStarted));
 		}
 
 		[Fact]
 		public void AddedNoteIsListedFirst()
 		{
-			int job = CreateJob("J-200");
+			IJob job = CreateJob("J-200");
 			foreach (string text in new[] { "first", "second" })
-				Execute("EXEC CreateOrUpdateJobNote @machineGUID, @userLastName, @userFirstName, @jobID, " +
-					"   @sequenceNumber, @creationDate, @text, @isLabelNote, @isCreatedByPathfinder, @hasBeenRead ",
-					"@machineGUID", machine, "@userLastName", "Doe", "@userFirstName", "Jo", "@jobID", job,
-					"@sequenceNumber", -1, "@creationDate", DateTime.Now, "@text", text, "@isLabelNote", false,
-					"@isCreatedByPathfinder", true, "@hasBeenRead", false);
+			{
+				IJobNote note = DatabaseLoadManager.Instance.GetNewJobNote();
+				note.JobID = job.ID;
+				note.SequenceNumber = -1;
+				note.CreationDate = DateTime.Now;
+				note.Text = text;
+				note.IsCreatedByPathfinder = true;
+				Assert.True(DatabaseStoreManager.Instance.InsertOrUpdateJobNote(user, note));
+			}
 
-			DataTable notes = Execute("SELECT n.JobID, n.SequenceNumber, n.IsLabelNote, md.Name AS CreationMachineName, " +
-				"  n.CreationDate, n.NoteText, n.IsCreatedByPathfinder, n.HasBeenRead " +
-				"FROM JobNote n JOIN MachineDefinition md ON md.ID = n.MachineDefinitionID " +
-				"WHERE JobID = @jobID ORDER BY SequenceNumber DESC", "@jobID", job);
-			Assert.Equal(new object[] { "second", "first" }, new[] { notes.Rows[0]["NoteText"], notes.Rows[1]["NoteText"] });
-			Assert.Equal("Folder 1", notes.Rows[0]["CreationMachineName"]);
+			DatabaseLoadManager.Instance.GetJobNotesByJob(ref job);
+			Assert.Equal(new[] { "second", "first" }, new[] { job.Notes[0].Text, job.Notes[1].Text });
+			Assert.Equal("Folder 1", job.Notes[0].CreationMachineName);
 		}
 
 		[Fact]
 		public void ConfirmingPartsSettlesTheUnconfirmedCompletions()
 		{
-			int job = CreateJob("J-300");
+			IJob job = CreateJob("J-300");
 			for (int i = 0; i < 3; i++)
-				JobEvent("JobProfileCompleted", job);
-			Assert.Equal(3, JobList(5).Rows[0]["UnconfirmedCompletions"]);
+				Assert.True(DatabaseStoreManager.Instance.JobProfileCompleted(user, job));
+			Assert.Equal(3, JobList(JobFilterType.WithUnconfirmed)[0].UnconfirmedCompletions);
 
-			Execute("EXEC ConfirmJobProfileCompletions @guid, @userLastName, @userFirstName, @jobID, @countConfirmed ",
-				"@guid", machine, "@userLastName", "Doe", "@userFirstName", "Jo", "@jobID", job, "@countConfirmed", 2);
+			Assert.True(DatabaseStoreManager.Instance.ConfirmJobProfileCompletions(user, job, 2));
 
-			DataTable summary = Execute("SELECT jwc.JobID, md.GUID, md.Name,    jwc.ConfirmedCompletions, " +
-				"jwc.UnconfirmedCompletions FROM JobsWithCompletionsByMachine jwc " +
-				"JOIN MachineDefinition md ON md.ID = jwc.MachineDefinitionID WHERE JobID = @jobID ", "@jobID", job);
-			Assert.Equal(machine, summary.Rows[0]["GUID"]);
-			Assert.Equal(2, Convert.ToInt32(summary.Rows[0]["ConfirmedCompletions"]));
-			Assert.Equal(0, Convert.ToInt32(summary.Rows[0]["UnconfirmedCompletions"]));
-			Assert.Equal(0, JobList(5).Rows.Count);
+			IJobProfileCompletionSummary summary = DatabaseLoadManager.Instance.GetJobProfileCompletionSummariesByJob(job)[0];
+			Assert.Equal(machine, summary.MachineGUID);
+			Assert.Equal(2, summary.QuantityConfirmed);
+			Assert.Equal(0, summary.QuantityUnconfirmed);
+			Assert.Equal(2, DatabaseLoadManager.Instance.GetJobConfirmationsByJob(job)[0].QuantityConfirmed);
+			Assert.Empty(JobList(JobFilterType.WithUnconfirmed));
 		}
 
 		[Fact]
-		public void ProcedureFromAnUnregisteredMachineIsRefused()
+		public void EventFromAnUnregisteredMachineIsRefused()
 		{
-			int job = CreateJob("J-400");
-			Assert.Throws<SqlException>(() => Execute("EXEC LoadJob @guid, @userLastName, @userFirstName, @jobID ",
-				"@guid", Guid.NewGuid(), "@userLastName", "Doe", "@userFirstName", "Jo", "@jobID", job));
+			IJob job = CreateJob("J-400");
+			GeneralInformation.Instance.CurrentMachineGUID = Guid.NewGuid();
+			Assert.Throws<DRADEREXDataLayerException>(() => DatabaseStoreManager.Instance.LoadJob(user, job));
 		}
 	}
 }
