@@ -376,7 +376,10 @@ class Handler(socketserver.BaseRequestHandler):
     def recv_exact(self, n):
         buf = b""
         while len(buf) < n:
-            part = self.request.recv(n - len(buf))
+            try:
+                part = self.request.recv(n - len(buf))
+            except OSError:
+                return None
             if not part:
                 return None
             buf += part
