@@ -170,7 +170,7 @@ namespace DRADEREX.Pathfinder.Data.DataAccessClasses
                 foreach (IMaterialDetail materialDetail in materialDetailList)
                 {
                     Dictionary<string, object> parameters = new Dictionary<string, object>();
-                    parameters.Add("@materialType", materialDetail.MaterialType);
+                    parameters.Add("@materialType", materialDetail.MaterialType.ToString());
                     parameters.Add("@thickness", materialDetail.Thickness);
                     parameters.Add("@pressure", materialDetail.NormalBendPressure);
                     parameters.Add("@closeHemPressure", materialDetail.CloseHemPressure);
