@@ -1,4 +1,5 @@
 using System;
+using DRADEREX.Pathfinder.Data.Collections;
 using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Utilities.Enums;
@@ -27,6 +28,7 @@ namespace DRADEREX.Pathfinder.Data.DataObjects
                 if (generalInformation == null)
                 {
                     generalInformation = new GeneralInformation();
+                    generalInformation.AssignParameterCollection();
                 }
 
                 return generalInformation;
@@ -71,6 +73,29 @@ namespace DRADEREX.Pathfinder.Data.DataObjects
         }
         #endregion
 
+        /// <summary>
+        /// Gives CollectionManager the parameter collection of the current machine type, which loads its values
+        /// from the database; a machine type without a collection of its own gets the shared parameters only.
+        /// </summary>
+        private void AssignParameterCollection()
+        {
+            switch (CurrentMachineType)
+            {
+                case MachineType.Jorns: CollectionManager.Instance.Parameters = new ParameterCollectionJornsVector(); break;
+                case MachineType.Schechtl: CollectionManager.Instance.Parameters = new ParameterCollectionSchechtl(); break;
+                case MachineType.Premel: CollectionManager.Instance.Parameters = new ParameterCollectionPremel(); break;
+                case MachineType.Ralsaza: CollectionManager.Instance.Parameters = new ParameterCollectionRalsaza(); break;
+                case MachineType.Jouanel: CollectionManager.Instance.Parameters = new ParameterCollectionJouanel(); break;
+                case MachineType.JouanelHydraulic: CollectionManager.Instance.Parameters = new ParameterCollectionJouanelHydraulic(); break;
+                case MachineType.Roper: CollectionManager.Instance.Parameters = new ParameterCollectionRoper(); break;
+                case MachineType.Schechtl305: CollectionManager.Instance.Parameters = new ParameterCollectionSchechtl305(); break;
+                case MachineType.Thalmann: CollectionManager.Instance.Parameters = new ParameterCollectionThalmann(); break;
+                case MachineType.ASC: CollectionManager.Instance.Parameters = new ParameterCollectionASC(); break;
+                case MachineType.Tensol: CollectionManager.Instance.Parameters = new ParameterCollectionTensol(); break;
+                default: CollectionManager.Instance.Parameters = new ParameterCollectionOrderDesk(); break;
+            }
+        }
+
         private DRADEREXBlackBox currentBlackBoxType;
         public MachineType CurrentMachineType { 
             get{
@@ -104,6 +129,7 @@ namespace DRADEREX.Pathfinder.Data.DataObjects
                 {
                     currentMachineType = value;
                     DatabaseStoreManager.Instance.UpdateGeneralInformation();
+                    AssignParameterCollection();
                 }
             }
         }
