@@ -28,7 +28,6 @@ namespace DRADEREX.Pathfinder.Data.DataObjects
                 if (generalInformation == null)
                 {
                     generalInformation = new GeneralInformation();
-                    generalInformation.AssignParameterCollection();
                 }
 
                 return generalInformation;
@@ -74,25 +73,25 @@ namespace DRADEREX.Pathfinder.Data.DataObjects
         #endregion
 
         /// <summary>
-        /// Gives CollectionManager the parameter collection of the current machine type, which loads its values
-        /// from the database; a machine type without a collection of its own gets the shared parameters only.
+        /// Creates the parameter collection of the current machine type, which loads its values from the
+        /// database; a machine type without a collection of its own gets the shared parameters only.
         /// </summary>
-        private void AssignParameterCollection()
+        internal ParameterCollectionBase CreateParameterCollection()
         {
             switch (CurrentMachineType)
             {
-                case MachineType.Jorns: CollectionManager.Instance.Parameters = new ParameterCollectionJornsVector(); break;
-                case MachineType.Schechtl: CollectionManager.Instance.Parameters = new ParameterCollectionSchechtl(); break;
-                case MachineType.Premel: CollectionManager.Instance.Parameters = new ParameterCollectionPremel(); break;
-                case MachineType.Ralsaza: CollectionManager.Instance.Parameters = new ParameterCollectionRalsaza(); break;
-                case MachineType.Jouanel: CollectionManager.Instance.Parameters = new ParameterCollectionJouanel(); break;
-                case MachineType.JouanelHydraulic: CollectionManager.Instance.Parameters = new ParameterCollectionJouanelHydraulic(); break;
-                case MachineType.Roper: CollectionManager.Instance.Parameters = new ParameterCollectionRoper(); break;
-                case MachineType.Schechtl305: CollectionManager.Instance.Parameters = new ParameterCollectionSchechtl305(); break;
-                case MachineType.Thalmann: CollectionManager.Instance.Parameters = new ParameterCollectionThalmann(); break;
-                case MachineType.ASC: CollectionManager.Instance.Parameters = new ParameterCollectionASC(); break;
-                case MachineType.Tensol: CollectionManager.Instance.Parameters = new ParameterCollectionTensol(); break;
-                default: CollectionManager.Instance.Parameters = new ParameterCollectionOrderDesk(); break;
+                case MachineType.Jorns: return new ParameterCollectionJornsVector();
+                case MachineType.Schechtl: return new ParameterCollectionSchechtl();
+                case MachineType.Premel: return new ParameterCollectionPremel();
+                case MachineType.Ralsaza: return new ParameterCollectionRalsaza();
+                case MachineType.Jouanel: return new ParameterCollectionJouanel();
+                case MachineType.JouanelHydraulic: return new ParameterCollectionJouanelHydraulic();
+                case MachineType.Roper: return new ParameterCollectionRoper();
+                case MachineType.Schechtl305: return new ParameterCollectionSchechtl305();
+                case MachineType.Thalmann: return new ParameterCollectionThalmann();
+                case MachineType.ASC: return new ParameterCollectionASC();
+                case MachineType.Tensol: return new ParameterCollectionTensol();
+                default: return new ParameterCollectionOrderDesk();
             }
         }
 
@@ -129,7 +128,7 @@ namespace DRADEREX.Pathfinder.Data.DataObjects
                 {
                     currentMachineType = value;
                     DatabaseStoreManager.Instance.UpdateGeneralInformation();
-                    AssignParameterCollection();
+                    CollectionManager.Instance.Parameters = CreateParameterCollection();
                 }
             }
         }

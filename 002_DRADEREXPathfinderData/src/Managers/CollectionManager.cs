@@ -2,8 +2,8 @@
  * Serves as the one process-wide access point for the application's data collections and forwards
  * their change notifications to its own subscribers. The instance is built on first read of
  * Instance, which creates the material, calibration-measurement and backgauge-finger collections
- * at once. Profile categories are created on first read, and parameters stay null until a
- * collection is assigned. Parameter changes and measurement commits raised by the owned
+ * at once. Profile categories are created on first read, and so are the parameters, those of the
+ * machine type GeneralInformation holds, until another collection is assigned. Parameter changes and measurement commits raised by the owned
  * collections come through the private handlers and are re-raised as this class's public events.
  * UpdateMaterials and UpdateCategories swap in fresh collections, which lookups such as
  * GetMaterialDetail then read.
@@ -63,9 +63,8 @@ namespace DRADEREX.Pathfinder.Data.Managers
 			// life.
 			calibrationMeasurements.MeasurementsCommitted	+= OnMeasurementsCommitted;
 
-			// Categories creates this list on first read; parameters stays null until the
-			// Parameters setter is given a collection, and until then no ParameterChanged events
-			// can occur.
+			// Categories and Parameters create their collections on first read; until then no
+			// ParameterChanged events can occur.
 			categories								= null;
 			parameters								= null;
 		}
@@ -127,6 +126,7 @@ namespace DRADEREX.Pathfinder.Data.Managers
 
 		/// <summary>
 		/// Gets or sets a reference to an instance inheriting from DRADEREX.Pathfinder.Data.Collections.ParameterCollectionBase. 
+		/// The first read creates the collection of the configured machine type.
 		/// Setting a different, non-null collection replaces the current one and moves the change notification to it; 
 		/// null is ignored.
 		/// </summary>
@@ -134,6 +134,11 @@ namespace DRADEREX.Pathfinder.Data.Managers
 		{
 			get
 			{
+				if(parameters == null)
+				{
+					Parameters						= GeneralInformation.Instance.CreateParameterCollection();
+				}
+
 				return parameters;
 			}
 			set
