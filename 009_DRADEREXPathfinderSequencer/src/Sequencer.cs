@@ -266,7 +266,7 @@ namespace DRADEREX.Pathfinder.Sequencer
 				}
 
 				states = new List<SearchState>(nextStates.Values);
-				states.Sort(delegate(SearchState a, SearchState b) { return a.Cost.CompareTo(b.Cost); });
+				states.Sort(CompareStates);
 				if (states.Count > SEARCH_WIDTH)
 				{
 					states.RemoveRange(SEARCH_WIDTH, states.Count - SEARCH_WIDTH);
@@ -310,6 +310,23 @@ namespace DRADEREX.Pathfinder.Sequencer
 				}
 			}
 			return sequences;
+		}
+
+		/// <summary>
+		/// Cheapest first; between equals, the one working along the profile in order first.
+		/// </summary>
+		private static int CompareStates(SearchState a, SearchState b)
+		{
+			int byCost = a.Cost.CompareTo(b.Cost);
+			for (int i = 0; byCost == 0 && i < a.Steps.Count && i < b.Steps.Count; i++)
+			{
+				byCost = a.Steps[i].ProfileFeatureIndex.CompareTo(b.Steps[i].ProfileFeatureIndex);
+				if (byCost == 0)
+				{
+					byCost = a.Steps[i].Manipulation.CompareTo(b.Steps[i].Manipulation);
+				}
+			}
+			return byCost;
 		}
 
 		/// <summary>
@@ -511,11 +528,12 @@ namespace DRADEREX.Pathfinder.Sequencer
 					highestUnderClamp = Math.Max(highestUnderClamp, point.Y);
 				}
 			}
+			// A flange may hang down in front of the bending beam, not on it.
 			for (int i = 1; i < front.Count; i++)
 			{
-				if (alreadyFolded == 0 && front[i].Y < -EPSILON)
+				if (alreadyFolded == 0 && front[i].Y < -EPSILON && front[i].X < settings.BendingBeamWidth + EPSILON)
 				{
-					result.Reason = "would hang a flange bent down in front of the bending beam";
+					result.Reason = "would hang a flange bent down onto the bending beam";
 					return result;
 				}
 			}

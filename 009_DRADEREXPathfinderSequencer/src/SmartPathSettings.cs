@@ -49,9 +49,13 @@ namespace DRADEREX.Pathfinder.Sequencer
 		public float ClampingBeamSurfaceDimension;
 		/// <summary>Smallest opening of the clamping beam, inches.</summary>
 		public float ClampingBeamMinimumOpeningHeight;
+		/// <summary>How far the bending beam reaches in front of the bend line, inches.</summary>
+		public float BendingBeamWidth;
 
 		#endregion Machine Limits
 
+		/// <summary>Whether SmartPath may search at all (the SmartPath preference).</summary>
+		public bool IsSmartPathEnabled;
 		/// <summary>Most sequences a search hands back.</summary>
 		public int MaximumSequences;
 	}

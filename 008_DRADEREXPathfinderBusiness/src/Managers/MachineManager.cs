@@ -222,7 +222,7 @@ namespace DRADEREX.Pathfinder.Business.Managers
 		/// </summary>
 		public PointF[] GetCurrentScaledBendingBeamShape(float scaleFactor, float bendingBeamPosition)
 		{
-			float width = ToolSize * 2;
+			float width = BendingBeamWidth(ToolSize);
 			float height = ToolSize;
 			PointF[] outline = new PointF[]
 			{
@@ -252,7 +252,7 @@ namespace DRADEREX.Pathfinder.Business.Managers
 		/// </summary>
 		public IList<PointF[]> GetCurrentScaledOuterInterferencePolygons(float scaleFactor)
 		{
-			float reach = ToolSize * 2;
+			float reach = BendingBeamWidth(ToolSize);
 			float maximumAngle = Parameter.BendingBeamMaximumAngle.CurrentValue;
 			PointF[] sweep = new PointF[SWEEP_SEGMENTS + 2];
 			sweep[0] = new PointF(0, 0);
@@ -266,6 +266,18 @@ namespace DRADEREX.Pathfinder.Business.Managers
 		}
 
 		#endregion Shapes
+
+		#region Internal Methods
+
+		/// <summary>
+		/// How far the bending beam reaches in front of the bend line: twice the clamping surface.
+		/// </summary>
+		internal static float BendingBeamWidth(float clampingBeamSurfaceDimension)
+		{
+			return clampingBeamSurfaceDimension * 2;
+		}
+
+		#endregion Internal Methods
 
 		#region Private Methods
 

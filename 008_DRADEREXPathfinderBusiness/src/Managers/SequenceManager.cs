@@ -90,14 +90,6 @@ namespace DRADEREX.Pathfinder.Business.Managers
 			set { settings = value; }
 		}
 
-		/// <summary>
-		/// Whether SmartPath may search at all (the SmartPath preference).
-		/// </summary>
-		internal bool IsSmartPathEnabled
-		{
-			get { return CollectionManager.Instance.Parameters.IsSmartPathEnabled; }
-		}
-
 		#endregion Public Properties
 
 		#region Public Methods
@@ -127,6 +119,8 @@ namespace DRADEREX.Pathfinder.Business.Managers
 			newSettings.BendingBeamMaximumAngle = parameters.BendingBeamMaximumAngle.CurrentValue;
 			newSettings.ClampingBeamSurfaceDimension = parameters.ClampingBeamSurfaceDimension.CurrentValue;
 			newSettings.ClampingBeamMinimumOpeningHeight = parameters.ClampingBeamMinimumOpeningHeight.CurrentValue;
+			newSettings.BendingBeamWidth = MachineManager.BendingBeamWidth(newSettings.ClampingBeamSurfaceDimension);
+			newSettings.IsSmartPathEnabled = parameters.IsSmartPathEnabled;
 			newSettings.MaximumSequences = MAXIMUM_AUTO_SEQUENCES;
 			settings = newSettings;
 		}
@@ -157,7 +151,7 @@ namespace DRADEREX.Pathfinder.Business.Managers
 
 			if (sequence == null)
 			{
-				if (!IsSmartPathEnabled)
+				if (!Settings.IsSmartPathEnabled)
 				{
 					return AutoGenerateOperationsType.SmartPathDisabled;
 				}

@@ -1,0 +1,159 @@
+using System.Collections.Generic;
+using System.Drawing;
+using DRADEREX.Pathfinder.Business.Managers;
+using DRADEREX.Pathfinder.Business.Managers.DataObjects;
+using DRADEREX.Pathfinder.Data.DataObjects;
+using DRADEREX.Pathfinder.Data.Enums;
+using DRADEREX.Pathfinder.Data.Interfaces;
+using DRADEREX.Pathfinder.Sequencer;
+using Xunit;
+
+namespace Pathfinder.Tests
+{
+	/// <summary>
+	/// SmartPath through SequenceManager as the profile screens call it. The rules and machine limits are
+	/// set directly: the machine profile and parameters they are read from live in the database.
+	/// </summary>
+	public class SequencerTests
+	{
+		public SequencerTests()
+		{
+			SmartPathSettings settings = new SmartPathSettings();
+			settings.AvoidFlipPercent = settings.AvoidRotatePercent = settings.AvoidTurnPercent = 50;
+			settings.AvoidInterferencePercent = settings.MinBackgaugeMovePercent = settings.AvoidAngledBackgaugeSurfacePercent = 50;
+			settings.DoEndHemsFirstPercent = settings.DoHemsOutsideMachinePercent = settings.AvoidClampingOnHemPercent = 50;
+			settings.BendWideProfileMiddleFirstPercent = 50;
+			settings.AllowDoubleThicknessBends = true;
+			settings.BackgaugeMinimumPosition = 0.5f;
+			settings.BackgaugeMaximumPosition = 40f;
+			settings.BendingBeamMaximumAngle = 135f;
+			settings.ClampingBeamSurfaceDimension = 1f;
+			settings.ClampingBeamMinimumOpeningHeight = 0.25f;
+			settings.BendingBeamWidth = 2f;
+			settings.IsSmartPathEnabled = true;
+			settings.MaximumSequences = 10;
+			SequenceManager.Instance.Settings = settings;
+		}
+
+		internal static Profile BuildProfile(params IProfileFeature[] features)
+		{
+			Profile profile = new Profile();
+			profile.Thickness = 0.03f;
+			foreach (IProfileFeature feature in features)
+			{
+				profile.ProfileFeatures.Add(feature);
+			}
+			return profile;
+		}
+
+		internal static Segment Leg(float length) { return new Segment { Length = length }; }
+		internal static Angle Bend(float angle) { return new Angle { Angle = angle }; }
+
+		[Fact]
+		public void ATwoBendProfileGetsADefaultSequenceAndItsOperations()
+		{
+			Profile channel = BuildProfile(Leg(2), Bend(90), Leg(3), Bend(90), Leg(2));
+			string text;
+
+			Assert.Equal(AutoGenerateOperationsType.Success, SequenceManager.Instance.FindSequenceAndOperations(channel, out text));
+
+			ISequence sequence = channel.Sequences[0];
+			Assert.True(sequence.IsDefault);
+			Assert.Equal(new[] { 1, 3 }, new[] { sequence.Steps[0].ProfileFeatureIndex, sequence.Steps[1].ProfileFeatureIndex });
+			// The second bend is gauged against the first bend's flange, 3" behind the bend line, without turning the part.
+			Assert.Equal(3f, sequence.Steps[1].BackgaugePosition, 3);
+			List<IOperation> bends = new List<IOperation>(channel.Operations);
+			Assert.Equal(2, bends.Count);
+			Assert.All(bends, b => Assert.Equal(OperationType.NormalBend, b.OperationType));
+			Assert.All(bends, b => Assert.Equal(90f, b.BendingAngle, 3));
+			Assert.Equal(2f, bends[0].BackgaugePosition, 3);
+		}
+
+		[Fact]
+		public void ABendSteeperThanTheBendingBeamIsReportedAsNotMakeable()
+		{
+			Profile sharp = BuildProfile(Leg(2), Bend(20), Leg(3));
+			string text;
+
+			Assert.Equal(AutoGenerateOperationsType.InvalidProfile, SequenceManager.Instance.FindSequenceAndOperations(sharp, out text));
+			Assert.Contains("steeper than the bending beam", text);
+			Assert.Empty(sharp.Operations);
+		}
+
+		[Fact]
+		public void ABendTheOtherWayNeedsTheProfileFlippedFirst()
+		{
+			Profile zed = BuildProfile(Leg(2), Bend(90), Leg(3), Bend(-90), Leg(2));
+			string text;
+
+			Assert.Equal(AutoGenerateOperationsType.Success, SequenceManager.Instance.FindSequenceAndOperations(zed, out text));
+			Assert.NotEqual(0, (int)(zed.Sequences[0].Steps[1].Manipulation & SequenceStepManipulation.FLIP));
+			Assert.Contains(zed.Operations, o => o.OperationType == OperationType.Flip || o.OperationType == OperationType.FlipAndRotate);
+		}
+
+		[Fact]
+		public void AHemIsBentThenClosed()
+		{
+			Profile hemmed = BuildProfile(Leg(3), Bend(90), Leg(2), new ClosedHem { AngleDirection = 0 }, Leg(0.5f));
+			string text;
+
+			Assert.Equal(AutoGenerateOperationsType.Success, SequenceManager.Instance.FindSequenceAndOperations(hemmed, out text));
+			List<OperationType> types = new List<OperationType>();
+			foreach (IOperation operation in hemmed.Operations)
+			{
+				types.Add(operation.OperationType);
+			}
+			Assert.True(types.IndexOf(OperationType.CloseHem) > 0);
+			Assert.Equal(2, types.FindAll(t => t == OperationType.NormalBend).Count);
+		}
+
+		[Fact]
+		public void SmartPathSwitchedOffLeavesAProfileWithoutSequenceAlone()
+		{
+			SequenceManager.Instance.Settings.IsSmartPathEnabled = false;
+			Profile channel = BuildProfile(Leg(2), Bend(90), Leg(3));
+			string text;
+
+			Assert.Equal(AutoGenerateOperationsType.SmartPathDisabled, SequenceManager.Instance.FindSequenceAndOperations(channel, out text));
+			Assert.Empty(channel.Sequences);
+		}
+
+		[Fact]
+		public void AHandMadeStepFoldingTheWrongWayIsRefused()
+		{
+			Profile channel = BuildProfile(Leg(2), Bend(90), Leg(3), Bend(90), Leg(2));
+			ISequence handMade = new Sequence();
+			foreach (ISequenceStep step in SequenceManager.Instance.GetAllRequiredSteps(channel))
+			{
+				handMade.Steps.Add(step);
+			}
+			Assert.True(SequenceManager.Instance.VerifyForManualSequencing(channel, handMade));
+
+			handMade.Steps[1].Manipulation = SequenceStepManipulation.FLIP;
+			Assert.False(SequenceManager.Instance.VerifyForManualSequencing(channel, handMade));
+		}
+
+		[Fact]
+		public void TheFinishedProfileWireframeWalksTheFeatures()
+		{
+			Profile channel = BuildProfile(Leg(2), Bend(90), Leg(3), Bend(90), Leg(2));
+
+			WireframeLine[] lines = WireframeManager.Instance.GetFinishedProfile(channel.ProfileFeatures, 0, new PointF(0, 0));
+
+			Assert.Equal(4, lines.Length);
+			Assert.Equal(WireframeType.Image, lines[0].Type);
+			AssertPoint(new PointF(2, 3), lines[0].StartPoint);
+			AssertPoint(new PointF(0, 0), lines[0].EndPoint);
+			AssertPoint(new PointF(2, 0), lines[1].EndPoint);
+			AssertPoint(new PointF(2, 3), lines[2].EndPoint);
+			AssertPoint(new PointF(0, 3), lines[3].EndPoint);
+			Assert.Equal(new[] { 0, 2, 4 }, new[] { lines[1].Index, lines[2].Index, lines[3].Index });
+		}
+
+		private static void AssertPoint(PointF expected, PointF actual)
+		{
+			Assert.Equal(expected.X, actual.X, 3);
+			Assert.Equal(expected.Y, actual.Y, 3);
+		}
+	}
+}
