@@ -472,20 +472,20 @@ namespace DRADEREX.Pathfinder.Sequencer
 			int frontDirection = isRotated ? -1 : 1;
 			int mirror = isFlipped ? -1 : 1;
 
+			float alreadyFolded = Math.Abs(turns[featureIndex]);
+			result.FoldAngle = FoldAngle(feature, stepType, alreadyFolded, settings.BendingBeamMaximumAngle);
+			if (result.FoldAngle > settings.BendingBeamMaximumAngle + EPSILON && stepType != SequenceStepType.Hem)
+			{
+				result.Reason = "is steeper than the bending beam can fold";
+				return result;
+			}
+
 			// Turning the part end for end walks it the other way in a mirrored view, so only a
 			// flip changes which way a fold goes.
 			float fullTurn = FeatureTurn(feature);
 			if (Math.Sign(fullTurn) * mirror <= 0)
 			{
 				result.Reason = "would fold the wrong way";
-				return result;
-			}
-
-			float alreadyFolded = Math.Abs(turns[featureIndex]);
-			result.FoldAngle = FoldAngle(feature, stepType, alreadyFolded, settings.BendingBeamMaximumAngle);
-			if (result.FoldAngle > settings.BendingBeamMaximumAngle + EPSILON && stepType != SequenceStepType.Hem)
-			{
-				result.Reason = "is steeper than the bending beam can fold";
 				return result;
 			}
 
@@ -518,7 +518,7 @@ namespace DRADEREX.Pathfinder.Sequencer
 					result.Reason = "would lay a flange bent down on the table";
 					return result;
 				}
-				if (point.X >= -settings.ClampingBeamSurfaceDimension - EPSILON)
+				if (point.X > -settings.ClampingBeamSurfaceDimension + EPSILON)
 				{
 					if (point.Y > thickness + EPSILON)
 					{
@@ -531,7 +531,7 @@ namespace DRADEREX.Pathfinder.Sequencer
 			// A flange may hang down in front of the bending beam, not on it.
 			for (int i = 1; i < front.Count; i++)
 			{
-				if (alreadyFolded == 0 && front[i].Y < -EPSILON && front[i].X < settings.BendingBeamWidth + EPSILON)
+				if (alreadyFolded == 0 && front[i].Y < -EPSILON && front[i].X < settings.BendingBeamWidth - EPSILON)
 				{
 					result.Reason = "would hang a flange bent down onto the bending beam";
 					return result;

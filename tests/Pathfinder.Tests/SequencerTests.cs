@@ -27,9 +27,9 @@ namespace Pathfinder.Tests
 			settings.BackgaugeMinimumPosition = 0.5f;
 			settings.BackgaugeMaximumPosition = 40f;
 			settings.BendingBeamMaximumAngle = 135f;
-			settings.ClampingBeamSurfaceDimension = 1f;
+			settings.ClampingBeamSurfaceDimension = 0.5f;
 			settings.ClampingBeamMinimumOpeningHeight = 0.25f;
-			settings.BendingBeamWidth = 2f;
+			settings.BendingBeamWidth = 0.5f;
 			settings.IsSmartPathEnabled = true;
 			settings.MaximumSequences = 10;
 			SequenceManager.Instance.Settings = settings;

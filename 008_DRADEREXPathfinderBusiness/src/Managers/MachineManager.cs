@@ -270,11 +270,12 @@ namespace DRADEREX.Pathfinder.Business.Managers
 		#region Internal Methods
 
 		/// <summary>
-		/// How far the bending beam reaches in front of the bend line: twice the clamping surface.
+		/// How far the bending beam reaches in front of the bend line: as far as the clamping
+		/// surface reaches behind it.
 		/// </summary>
 		internal static float BendingBeamWidth(float clampingBeamSurfaceDimension)
 		{
-			return clampingBeamSurfaceDimension * 2;
+			return clampingBeamSurfaceDimension;
 		}
 
 		#endregion Internal Methods
