@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using DRADEREX.Pathfinder.Business.Managers;
+using DRADEREX.Pathfinder.Data.Collections;
 using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Managers;
@@ -37,6 +38,20 @@ namespace Pathfinder.Tests
 			Assert.True(CurrentProfileManager.Instance.CheckSaveProfileNameConflict(saved.Name, saved.ID, false, out error));
 			Assert.False(CurrentProfileManager.Instance.CheckCopyProfileNameConflict(saved.Name, saved.ID, false, out error));
 			Assert.True(CurrentProfileManager.Instance.CheckCopyProfileNameConflict(saved.Name + " copy", saved.ID, false, out error));
+		}
+
+		[Fact]
+		public void TheMachinesCapabilitiesFollowTheParametersItsTypeKeeps()
+		{
+			CollectionManager.Instance.Parameters = new ParameterCollectionJouanel();
+			Assert.True(MachineManager.Instance.CanReferenceBendingBeamEncoder);
+			Assert.True(MachineManager.Instance.CanReferenceClampingBeamEncoder);
+
+			// A Premel keeps no bending or clamping beam encoder; its clamping beam still has two speeds.
+			CollectionManager.Instance.Parameters = new ParameterCollectionPremel();
+			Assert.False(MachineManager.Instance.CanReferenceBendingBeamEncoder);
+			Assert.False(MachineManager.Instance.CanReferenceClampingBeamEncoder);
+			Assert.True(MachineManager.Instance.IsSomethingTwoSpeed);
 		}
 
 		[Fact]

@@ -79,12 +79,16 @@ namespace DRADEREX.Pathfinder.Business.Managers
 		#region Capabilities
 
 		/// <summary>
-		/// The clamping beam works hydraulically at a set pressure (the machine keeps clamp
-		/// pressure parameters).
+		/// The clamping beam works hydraulically at a set pressure: a hydraulic machine type, or one
+		/// that keeps clamp pressure parameters.
 		/// </summary>
 		public bool IsHydraulicWithPressure
 		{
-			get { return HasParameter((int)Parameters.ClampingBeamMinimumClampPressure); }
+			get
+			{
+				return GeneralInformation.Instance.CurrentMachineType == MachineType.JouanelHydraulic ||
+					HasParameter((int)Parameters.ClampingBeamMinimumClampPressure);
+			}
 		}
 
 		/// <summary>
@@ -127,8 +131,8 @@ namespace DRADEREX.Pathfinder.Business.Managers
 		{
 			get
 			{
-				return (HasParameter((int)Parameters.BendingBeamFastSpeed) && HasParameter((int)Parameters.BendingBeamSlowSpeed)) ||
-					(HasParameter((int)Parameters.ClampingBeamFastSpeed) && HasParameter((int)Parameters.ClampingBeamSlowSpeed));
+				return (HasParameter((int)Parameters.BendAngleFast) && HasParameter((int)Parameters.BendAngleSlow)) ||
+					(HasParameter((int)Parameters.ClampFastSpeed) && HasParameter((int)Parameters.ClampSlowSpeed));
 			}
 		}
 
