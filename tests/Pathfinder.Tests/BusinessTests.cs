@@ -55,6 +55,22 @@ namespace Pathfinder.Tests
 		}
 
 		[Fact]
+		public void SystemEventsReachTheLogFileInTheLogFolderOnceFlushed()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "PathfinderLogs-" + Guid.NewGuid().ToString("N"));
+			LoggingManager.Instance.LogFolder = folder;
+
+			LoggingManager.Instance.LogSystemEventString(new DateTime(2026, 12, 18, 9, 30, 0), "grid error");
+			Assert.False(File.Exists(Path.Combine(folder, "DRADEREX_System.log")));
+			LoggingManager.Instance.FlushLogBuffers();
+
+			Assert.Equal("2026-12-18 09:30:00.000 grid error" + Environment.NewLine, File.ReadAllText(Path.Combine(folder, "DRADEREX_System.log")));
+			Assert.True(LoggingManager.Instance.LockSystemLogFile());
+			LoggingManager.Instance.UnlockSystemLogFile();
+			Directory.Delete(folder, true);
+		}
+
+		[Fact]
 		public void ACategoryNameIsTakenOnceTheCategoryExists()
 		{
 			string name = "Gutters " + Guid.NewGuid().ToString("N");

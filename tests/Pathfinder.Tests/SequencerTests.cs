@@ -150,6 +150,30 @@ namespace Pathfinder.Tests
 			Assert.Equal(new[] { 0, 2, 4 }, new[] { lines[1].Index, lines[2].Index, lines[3].Index });
 		}
 
+		[Fact]
+		public void TheSequenceWireframeShowsThePartInTheMachineBeforeAndAfterTheStep()
+		{
+			Profile channel = BuildProfile(Leg(2), Bend(90), Leg(3), Bend(90), Leg(2));
+			ISequence sequence = new Sequence();
+			foreach (ISequenceStep step in SequenceManager.Instance.GetAllRequiredSteps(channel))
+			{
+				sequence.Steps.Add(step);
+			}
+
+			// Second step: the first flange stands up behind the bend line, the last leg folds up in front.
+			List<WireframeLine> lines = new List<WireframeLine>(WireframeManager.Instance.BuildSequenceWireframeList(
+				channel.ProfileFeatures, 0, sequence, 1, SequencerDirection.Forward, 0, false, true));
+
+			List<WireframeLine> before = lines.FindAll(l => l.Type == WireframeType.Linear);
+			List<WireframeLine> after = lines.FindAll(l => l.Type == WireframeType.AfterBendProfile);
+			Assert.Equal(3, before.Count);
+			AssertPoint(new PointF(-3, 0), before[0].EndPoint);
+			AssertPoint(new PointF(-3, 2), before[1].EndPoint);
+			AssertPoint(new PointF(2, 0), before[2].EndPoint);
+			Assert.Single(after);
+			AssertPoint(new PointF(0, 2), after[0].EndPoint);
+		}
+
 		private static void AssertPoint(PointF expected, PointF actual)
 		{
 			Assert.Equal(expected.X, actual.X, 3);

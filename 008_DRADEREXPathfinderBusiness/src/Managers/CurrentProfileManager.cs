@@ -5,7 +5,6 @@
  */
 using System;
 using System.Collections.Generic;
-using System.Text;
 using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Managers;
