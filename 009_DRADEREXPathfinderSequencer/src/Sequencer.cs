@@ -11,9 +11,11 @@
  * orientations of the part (flipped upside down or not, rotated end for end or not) when the fold
  * goes upward, the part behind the bend lies flat on the table to a gauging edge within the
  * backgauge's travel, no bent flange stands under the clamping beam or hangs below the table or
- * bending beam, and the fold is within the bending beam's angle. A beam search over the steps
- * keeps the cheapest partial sequences by the SmartPath rules (flips, rotations, turns,
- * interference, backgauge travel and surfaces, hems) and hands back the cheapest complete ones.
+ * bending beam, and the fold is within the bending beam's angle. A beam search over the steps,
+ * level by level of the work done, keeps the cheapest partial sequences by the SmartPath rules
+ * (flips, rotations, turns, interference, backgauge travel and surfaces, hems, double thickness;
+ * where half bends are allowed an angle may be bent half now and the rest later) and hands back
+ * the cheapest complete ones; every step costs a point beside them.
  */
 using System;
 using System.Collections.Generic;
@@ -37,9 +39,14 @@ namespace DRADEREX.Pathfinder.Sequencer
 		private const float SEQUENCER_VERSION = 1.00f;
 
 		/// <summary>
-		/// Partial sequences kept at each depth of the search.
+		/// Partial sequences kept at each level of work done in the search.
 		/// </summary>
 		private const int SEARCH_WIDTH = 64;
+
+		/// <summary>
+		/// Cost of one step of a sequence, beside what the SmartPath rules add.
+		/// </summary>
+		private const float STEP_COST = 1;
 
 		/// <summary>
 		/// Geometric tolerance, inches.
@@ -87,7 +94,8 @@ namespace DRADEREX.Pathfinder.Sequencer
 		/// </summary>
 		private class SearchState
 		{
-			public bool[] Done;
+			/// <summary>Per required step: 0 not done, 1 half bent, 2 done.</summary>
+			public int[] Stage;
 			public bool IsFlipped;
 			public bool IsRotated;
 			public float LastBackgaugePosition;
@@ -99,19 +107,24 @@ namespace DRADEREX.Pathfinder.Sequencer
 			{
 				get
 				{
-					char[] key = new char[Done.Length];
-					for (int i = 0; i < Done.Length; i++)
+					char[] key = new char[Stage.Length];
+					for (int i = 0; i < Stage.Length; i++)
 					{
-						key[i] = Done[i] ? '1' : '0';
+						key[i] = (char)('0' + Stage[i]);
 					}
 					return new string(key) + (IsFlipped ? "F" : "f") + (IsRotated ? "R" : "r") + LastRequiredStep;
 				}
 			}
 
+			public bool IsComplete
+			{
+				get { return Array.TrueForAll(Stage, delegate(int stage) { return stage == 2; }); }
+			}
+
 			public SearchState Extend()
 			{
 				SearchState next = new SearchState();
-				next.Done = (bool[])Done.Clone();
+				next.Stage = (int[])Stage.Clone();
 				next.Cost = Cost;
 				next.Steps.AddRange(Steps);
 				return next;
@@ -188,7 +201,7 @@ namespace DRADEREX.Pathfinder.Sequencer
 
 		/// <summary>
 		/// Searches the sequences that make the profile, cheapest first, at most
-		/// settings.MaximumSequences of them. progress gets (depth reached, steps in all) after each
+		/// settings.MaximumSequences of them. progress gets (level of work reached, levels in all) after each
 		/// step of the search and stops it by returning true. alert tells why nothing was found.
 		/// </summary>
 		internal IList<ISequence> FindSequences(IProfile profile, SmartPathSettings settings, Func<int, int, bool> progress, out string alert)
@@ -214,75 +227,91 @@ namespace DRADEREX.Pathfinder.Sequencer
 			string[] lastReason = new string[required.Count];
 			bool[] everPossible = new bool[required.Count];
 
-			SearchState start = new SearchState();
-			start.Done = new bool[required.Count];
-			List<SearchState> states = new List<SearchState>();
-			states.Add(start);
-
-			for (int depth = 0; depth < required.Count && states.Count > 0; depth++)
+			// States are grown level by level of the work they have done (a whole step is two
+			// units, a half bend one), so that the beam compares states that have done as much.
+			int levels = 2 * required.Count;
+			List<Dictionary<string, SearchState>> byLevel = new List<Dictionary<string, SearchState>>();
+			for (int level = 0; level <= levels; level++)
 			{
-				Dictionary<string, SearchState> nextStates = new Dictionary<string, SearchState>();
-				foreach (SearchState state in states)
-				{
-					float[] turns = AppliedTurns(features, state.Steps, settings.BendingBeamMaximumAngle);
-					for (int s = 0; s < required.Count; s++)
-					{
-						if (state.Done[s] || !IsReady(required, state.Done, s))
-						{
-							continue;
-						}
-						for (int orientation = 0; orientation < 4; orientation++)
-						{
-							bool isFlipped = (orientation & 1) != 0;
-							bool isRotated = (orientation & 2) != 0;
-							StepResult result = EvaluateStep(features, turns, required[s].StepType, required[s].FeatureIndex,
-								isFlipped, isRotated, profile.Thickness, settings);
-							if (!result.IsPossible)
-							{
-								lastReason[s] = result.Reason;
-								continue;
-							}
-							everPossible[s] = true;
+				byLevel.Add(new Dictionary<string, SearchState>());
+			}
+			SearchState start = new SearchState();
+			start.Stage = new int[required.Count];
+			byLevel[0].Add(start.Key, start);
 
-							SearchState next = state.Extend();
-							next.Done[s] = true;
-							next.IsFlipped = isFlipped;
-							next.IsRotated = isRotated;
-							next.LastBackgaugePosition = result.BackgaugePosition;
-							next.LastRequiredStep = s;
-							next.Cost += StepCost(state, depth, required.Count, required[s], result, isFlipped, isRotated,
-								features, totalLength, isWideBlank, settings);
-							next.Steps.Add(BuildStep(features, required[s], result,
-								isFlipped != state.IsFlipped, isRotated != state.IsRotated));
-
-							SearchState known;
-							string key = next.Key;
-							if (!nextStates.TryGetValue(key, out known) || known.Cost > next.Cost)
-							{
-								nextStates[key] = next;
-							}
-						}
-					}
-				}
-
-				states = new List<SearchState>(nextStates.Values);
+			for (int level = 0; level < levels; level++)
+			{
+				List<SearchState> states = new List<SearchState>(byLevel[level].Values);
 				states.Sort(CompareStates);
 				if (states.Count > SEARCH_WIDTH)
 				{
 					states.RemoveRange(SEARCH_WIDTH, states.Count - SEARCH_WIDTH);
 				}
 
-				if (progress != null && progress(depth + 1, required.Count))
+				foreach (SearchState state in states)
+				{
+					int depth = state.Steps.Count;
+					float[] turns = AppliedTurns(features, state.Steps, settings.BendingBeamMaximumAngle);
+					for (int s = 0; s < required.Count; s++)
+					{
+						if (state.Stage[s] == 2 || !IsReady(required, state.Stage, s))
+						{
+							continue;
+						}
+						foreach (SequenceBendType bendType in BendTypes(state.Stage[s], features[required[s].FeatureIndex], settings))
+						{
+							for (int orientation = 0; orientation < 4; orientation++)
+							{
+								bool isFlipped = (orientation & 1) != 0;
+								bool isRotated = (orientation & 2) != 0;
+								StepResult result = EvaluateStep(features, turns, required[s].StepType, bendType, required[s].FeatureIndex,
+									isFlipped, isRotated, profile.Thickness, settings);
+								if (!result.IsPossible)
+								{
+									lastReason[s] = result.Reason;
+									continue;
+								}
+								everPossible[s] = true;
+
+								SearchState next = state.Extend();
+								int nextStage = (bendType == SequenceBendType.FirstHalf) ? 1 : 2;
+								int nextLevel = level + nextStage - state.Stage[s];
+								next.Stage[s] = nextStage;
+								next.IsFlipped = isFlipped;
+								next.IsRotated = isRotated;
+								next.LastBackgaugePosition = result.BackgaugePosition;
+								next.LastRequiredStep = s;
+								next.Cost += StepCost(state, depth, levels, level, required[s], result, isFlipped, isRotated,
+									features, totalLength, isWideBlank, settings);
+								ISequenceStep step = BuildStep(features, required[s], result,
+									isFlipped != state.IsFlipped, isRotated != state.IsRotated);
+								step.BendType = bendType;
+								next.Steps.Add(step);
+
+								SearchState known;
+								string key = next.Key;
+								if (!byLevel[nextLevel].TryGetValue(key, out known) || known.Cost > next.Cost)
+								{
+									byLevel[nextLevel][key] = next;
+								}
+							}
+						}
+					}
+				}
+
+				if (progress != null && progress(level + 1, levels))
 				{
 					return sequences;
 				}
 			}
 
-			foreach (SearchState state in states)
+			List<SearchState> finished = new List<SearchState>(byLevel[levels].Values);
+			finished.Sort(CompareStates);
+			foreach (SearchState state in finished)
 			{
-				if (state.Steps.Count != required.Count || sequences.Count >= settings.MaximumSequences)
+				if (sequences.Count >= settings.MaximumSequences)
 				{
-					continue;
+					break;
 				}
 				ISequence sequence = DatabaseLoadManager.Instance.GetNewSequence();
 				sequence.Steps.Clear();
@@ -330,9 +359,27 @@ namespace DRADEREX.Pathfinder.Sequencer
 		}
 
 		/// <summary>
+		/// How a step at the given stage may bend: whole, or in halves where half bends are allowed
+		/// (angles only).
+		/// </summary>
+		private static IEnumerable<SequenceBendType> BendTypes(int stage, IProfileFeature feature, SmartPathSettings settings)
+		{
+			if (stage == 1)
+			{
+				yield return SequenceBendType.SecondHalf;
+				yield break;
+			}
+			yield return SequenceBendType.FullBend;
+			if (settings.AllowHalfBends && feature.IsAngle)
+			{
+				yield return SequenceBendType.FirstHalf;
+			}
+		}
+
+		/// <summary>
 		/// A Hem can only follow the Bend of the same hem.
 		/// </summary>
-		private static bool IsReady(IList<RequiredStep> required, bool[] done, int s)
+		private static bool IsReady(IList<RequiredStep> required, int[] stage, int s)
 		{
 			if (required[s].StepType != SequenceStepType.Hem)
 			{
@@ -342,7 +389,7 @@ namespace DRADEREX.Pathfinder.Sequencer
 			{
 				if (required[i].FeatureIndex == required[s].FeatureIndex && required[i].StepType == SequenceStepType.Bend)
 				{
-					return done[i];
+					return stage[i] == 2;
 				}
 			}
 			return true;
@@ -351,11 +398,12 @@ namespace DRADEREX.Pathfinder.Sequencer
 		/// <summary>
 		/// What the step adds to a sequence's cost under the SmartPath rules.
 		/// </summary>
-		private static float StepCost(SearchState state, int depth, int stepCount, RequiredStep step, StepResult result,
+		private static float StepCost(SearchState state, int depth, int levels, int level, RequiredStep step, StepResult result,
 			bool isFlipped, bool isRotated, IList<IProfileFeature> features, float totalLength, bool isWideBlank,
 			SmartPathSettings settings)
 		{
-			float cost = 0;
+			// Every step is a cycle of the machine: of two orders alike otherwise, the shorter wins.
+			float cost = STEP_COST;
 			if (depth > 0)
 			{
 				bool flip = isFlipped != state.IsFlipped;
@@ -399,13 +447,13 @@ namespace DRADEREX.Pathfinder.Sequencer
 			bool isEndFeature = IsFirstOrLastBend(features, step.FeatureIndex);
 			if (isEndFeature && features[step.FeatureIndex].IsHem)
 			{
-				cost += settings.DoEndHemsFirstPercent * depth / (float)stepCount;
+				cost += settings.DoEndHemsFirstPercent * level / (float)levels;
 			}
 			if (isWideBlank && totalLength > 0)
 			{
 				float position = DistanceAlongProfile(features, step.FeatureIndex);
 				cost += settings.BendWideProfileMiddleFirstPercent * Math.Abs(position - totalLength / 2) / totalLength
-					* (1 - depth / (float)stepCount);
+					* (1 - level / (float)levels);
 			}
 			return cost;
 		}
@@ -464,8 +512,8 @@ namespace DRADEREX.Pathfinder.Sequencer
 		/// Whether and how a step can be done on the part as the turns leave it, with the part
 		/// flipped and rotated as given (relative to its drawn position).
 		/// </summary>
-		internal StepResult EvaluateStep(IList<IProfileFeature> features, float[] turns, SequenceStepType stepType, int featureIndex,
-			bool isFlipped, bool isRotated, float thickness, SmartPathSettings settings)
+		internal StepResult EvaluateStep(IList<IProfileFeature> features, float[] turns, SequenceStepType stepType, SequenceBendType bendType,
+			int featureIndex, bool isFlipped, bool isRotated, float thickness, SmartPathSettings settings)
 		{
 			StepResult result = new StepResult();
 			IProfileFeature feature = features[featureIndex];
@@ -473,8 +521,8 @@ namespace DRADEREX.Pathfinder.Sequencer
 			int mirror = isFlipped ? -1 : 1;
 
 			float alreadyFolded = Math.Abs(turns[featureIndex]);
-			result.FoldAngle = FoldAngle(feature, stepType, alreadyFolded, settings.BendingBeamMaximumAngle);
-			if (result.FoldAngle > settings.BendingBeamMaximumAngle + EPSILON && stepType != SequenceStepType.Hem)
+			result.FoldAngle = FoldAngle(feature, stepType, bendType, alreadyFolded, settings.BendingBeamMaximumAngle);
+			if (alreadyFolded + result.FoldAngle > settings.BendingBeamMaximumAngle + EPSILON && stepType != SequenceStepType.Hem)
 			{
 				result.Reason = "is steeper than the bending beam can fold";
 				return result;
@@ -591,9 +639,11 @@ namespace DRADEREX.Pathfinder.Sequencer
 
 		/// <summary>
 		/// How far a step folds its feature, in degrees: a Hem closes what its Bend left open, a
-		/// hem's Bend goes as far as the bending beam does, other bends go all the way.
+		/// hem's Bend goes as far as the bending beam does, other bends go all the way (a first half
+		/// bend half of it) from where they stand.
 		/// </summary>
-		internal static float FoldAngle(IProfileFeature feature, SequenceStepType stepType, float alreadyFolded, float bendingBeamMaximumAngle)
+		internal static float FoldAngle(IProfileFeature feature, SequenceStepType stepType, SequenceBendType bendType, float alreadyFolded,
+			float bendingBeamMaximumAngle)
 		{
 			if (stepType == SequenceStepType.Hem || stepType == SequenceStepType.End)
 			{
@@ -603,7 +653,8 @@ namespace DRADEREX.Pathfinder.Sequencer
 			{
 				return Math.Min(bendingBeamMaximumAngle, 180);
 			}
-			return Math.Abs(FeatureTurn(feature));
+			float target = Math.Abs(FeatureTurn(feature)) * (bendType == SequenceBendType.FirstHalf ? 0.5f : 1);
+			return target - alreadyFolded;
 		}
 
 		/// <summary>
@@ -643,10 +694,10 @@ namespace DRADEREX.Pathfinder.Sequencer
 			float[] turns = new float[features.Count];
 			foreach (ISequenceStep step in doneSteps)
 			{
-				ApplyStep(features, turns, step.StepType, step.ProfileFeatureIndex, bendingBeamMaximumAngle);
+				ApplyStep(features, turns, step.StepType, step.BendType, step.ProfileFeatureIndex, bendingBeamMaximumAngle);
 				if (step.StepType == SequenceStepType.End)
 				{
-					ApplyStep(features, turns, SequenceStepType.Hem, step.AdjacentProfileFeatureIndex, bendingBeamMaximumAngle);
+					ApplyStep(features, turns, SequenceStepType.Hem, SequenceBendType.FullBend, step.AdjacentProfileFeatureIndex, bendingBeamMaximumAngle);
 				}
 			}
 			return turns;
@@ -655,7 +706,8 @@ namespace DRADEREX.Pathfinder.Sequencer
 		/// <summary>
 		/// Gives the feature the turn one step leaves it with.
 		/// </summary>
-		private static void ApplyStep(IList<IProfileFeature> features, float[] turns, SequenceStepType stepType, int featureIndex, float bendingBeamMaximumAngle)
+		private static void ApplyStep(IList<IProfileFeature> features, float[] turns, SequenceStepType stepType, SequenceBendType bendType,
+			int featureIndex, float bendingBeamMaximumAngle)
 		{
 			if (featureIndex < 0 || featureIndex >= features.Count)
 			{
@@ -666,6 +718,10 @@ namespace DRADEREX.Pathfinder.Sequencer
 			if (feature.IsHem && stepType == SequenceStepType.Bend)
 			{
 				turns[featureIndex] = Math.Sign(fullTurn) * Math.Min(bendingBeamMaximumAngle, 180);
+			}
+			else if (feature.IsAngle && bendType == SequenceBendType.FirstHalf)
+			{
+				turns[featureIndex] = fullTurn / 2;
 			}
 			else
 			{

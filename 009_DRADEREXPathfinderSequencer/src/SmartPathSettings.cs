@@ -34,6 +34,8 @@ namespace DRADEREX.Pathfinder.Sequencer
 		public int AvoidClampingOnHemPercent;
 		/// <summary>Whether the clamping beam may clamp on a closed hem (double thickness) at all.</summary>
 		public bool AllowDoubleThicknessBends;
+		/// <summary>Whether an angle may be bent in two halves at different points of the sequence.</summary>
+		public bool AllowHalfBends;
 
 		#endregion Rule Weights
 

@@ -112,6 +112,7 @@ namespace DRADEREX.Pathfinder.Business.Managers
 			newSettings.DoHemsOutsideMachinePercent = machineProfile.SmartPathDoHemsOutsideMachinePercent;
 			newSettings.AvoidClampingOnHemPercent = machineProfile.SmartPathAvoidClampingOnHemPercent;
 			newSettings.AllowDoubleThicknessBends = machineProfile.SmartPathAllowDoubleThicknessBends;
+			newSettings.AllowHalfBends = machineProfile.SmartPathAllowHalfBends;
 
 			var parameters = CollectionManager.Instance.Parameters;
 			newSettings.BackgaugeMinimumPosition = parameters.BackgaugeMinimumPosition.CurrentValue;
@@ -317,7 +318,7 @@ namespace DRADEREX.Pathfinder.Business.Managers
 
 				float[] turns = Sequencer.Sequencer.AppliedTurns(features, done, rules.BendingBeamMaximumAngle);
 				Sequencer.Sequencer.StepResult result = Sequencer.Sequencer.Instance.EvaluateStep(features, turns,
-					step.StepType == SequenceStepType.End ? SequenceStepType.Hem : step.StepType, step.ProfileFeatureIndex,
+					step.StepType == SequenceStepType.End ? SequenceStepType.Hem : step.StepType, step.BendType, step.ProfileFeatureIndex,
 					isFlipped, isRotated, profile.Thickness, rules);
 				if (result.IsPossible)
 				{
@@ -356,7 +357,8 @@ namespace DRADEREX.Pathfinder.Business.Managers
 
 		/// <summary>
 		/// Replaces the profile's operations by those of the sequence: before each step the flip,
-		/// rotation or turn it asks for (none before the first), then its bend, radius bend or hem.
+		/// rotation or turn it asks for (none before the first), then its bend (a first half bend to
+		/// half the angle), radius bend or hem.
 		/// </summary>
 		private void BuildOperations(IProfile profile, ISequence sequence)
 		{
@@ -402,7 +404,7 @@ namespace DRADEREX.Pathfinder.Business.Managers
 				{
 					operation = new OperationNormalBend(profile, sequence, k);
 					operation.BendingAngle = feature.IsHem ? Math.Min(bendingBeamMaximumAngle, 180) :
-						Math.Abs(Sequencer.Sequencer.FeatureTurn(feature));
+						Math.Abs(Sequencer.Sequencer.FeatureTurn(feature)) * (step.BendType == SequenceBendType.FirstHalf ? 0.5f : 1);
 					operation.OverbendAngle = feature.OverbendAngle;
 					operation.ClampClosedPosition = step.ClampClosedPosition;
 				}

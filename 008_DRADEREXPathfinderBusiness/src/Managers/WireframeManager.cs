@@ -186,7 +186,7 @@ namespace DRADEREX.Pathfinder.Business.Managers
 				int mirror = isFlipped ? -1 : 1;
 				float alreadyFolded = Math.Abs(turns[featureIndex]);
 
-				float fold = Sequencer.Sequencer.FoldAngle(feature, step.StepType, alreadyFolded, maximumAngle);
+				float fold = Sequencer.Sequencer.FoldAngle(feature, step.StepType, step.BendType, alreadyFolded, maximumAngle);
 				if (feature.IsRadius)
 				{
 					int subSteps = RadiusSubSteps(feature);
