@@ -108,6 +108,31 @@ namespace Pathfinder.Tests
 		}
 
 		[Fact]
+		public void TheRulesWeightsChooseBetweenGaugingOnAFlangeAndTurningThePart()
+		{
+			SmartPathSettings rules = SequenceManager.Instance.Settings;
+			rules.AvoidAngledBackgaugeSurfacePercent = 100;
+			rules.AvoidRotatePercent = rules.AvoidInterferencePercent = 0;
+			Profile channel = BuildProfile(Leg(2), Bend(90), Leg(3), Bend(90), Leg(2));
+			string text;
+
+			Assert.Equal(AutoGenerateOperationsType.Success, SequenceManager.Instance.FindSequenceAndOperations(channel, out text));
+			Assert.All(channel.Sequences[0].Steps, step => Assert.Equal(0, (int)(step.Manipulation & SequenceStepManipulation.BACKGAUGESURFACE)));
+		}
+
+		[Fact]
+		public void TheEditorIsToldWhichWayUpABendGoesAndWhichHemsPairUp()
+		{
+			Profile zHems = BuildProfile(Leg(3), new ClosedHem { AngleDirection = 0 }, Leg(1), new ClosedHem { AngleDirection = 360 }, Leg(3));
+
+			Assert.True(SequenceManager.Instance.IsValidActivityByOrientation(zHems, true, 1));
+			Assert.False(SequenceManager.Instance.IsValidActivityByOrientation(zHems, true, 3));
+			Assert.True(SequenceManager.Instance.IsPairAZHem(zHems, 1, 3));
+			Assert.Contains(SequenceManager.Instance.GetAllRequiredSteps(zHems),
+				step => step.StepType == SequenceStepType.End && step.ProfileFeatureIndex == 1 && step.AdjacentProfileFeatureIndex == 3);
+		}
+
+		[Fact]
 		public void SmartPathSwitchedOffLeavesAProfileWithoutSequenceAlone()
 		{
 			SequenceManager.Instance.Settings.IsSmartPathEnabled = false;
