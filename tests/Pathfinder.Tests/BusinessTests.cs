@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using DRADEREX.Pathfinder.Business.Managers;
 using DRADEREX.Pathfinder.Data.Collections;
@@ -30,6 +31,7 @@ namespace Pathfinder.Tests
 			IProfile saved = SequencerTests.BuildProfile(SequencerTests.Leg(2), SequencerTests.Bend(90), SequencerTests.Leg(3));
 			saved.Name = "Channel " + Guid.NewGuid().ToString("N");
 			saved.ProfileType = ProfileType.Local;
+			saved.Thumbnail = new Bitmap(8, 8);
 			Assert.True(DatabaseStoreManager.Instance.InsertProfile(ref saved, false));
 			string error;
 
