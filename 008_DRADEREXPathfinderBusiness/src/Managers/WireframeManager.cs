@@ -45,7 +45,7 @@ namespace DRADEREX.Pathfinder.Business.Managers
 
 		// The last sequence wireframe and what it was built from.
 		private WireframeLine[] lastSequenceWireframe;
-		private IList<IProfileFeature> lastFeatures;
+		private int lastFeaturesFingerprint;
 		private ISequence lastSequence;
 		private int lastStepIndex;
 		private int lastRadiusStepIndex;
@@ -148,13 +148,13 @@ namespace DRADEREX.Pathfinder.Business.Managers
 		/// for the part as the earlier steps left it (its front side raised by the bending beam's
 		/// position), AfterBendProfile lines for its front side after the step (a radius bend after
 		/// radiusStepIndex of its sub-steps). The last wireframe is handed back again unless an input
-		/// changed or a force flag is set.
+		/// (the features' kinds and dimensions included) changed or a force flag is set.
 		/// </summary>
 		public WireframeLine[] BuildSequenceWireframeList(IList<IProfileFeature> featureList, int startIndex, ISequence sequence,
 			int stepIndex, int radiusStepIndex, float bendingBeamPosition, bool forceAfterBendAngleRefresh, bool forceLineListRecalculate)
 		{
 			if (lastSequenceWireframe != null && !forceAfterBendAngleRefresh && !forceLineListRecalculate &&
-				featureList == lastFeatures && sequence == lastSequence && stepIndex == lastStepIndex &&
+				FeaturesFingerprint(featureList) == lastFeaturesFingerprint && sequence == lastSequence && stepIndex == lastStepIndex &&
 				radiusStepIndex == lastRadiusStepIndex && bendingBeamPosition == lastBendingBeamPosition)
 			{
 				return lastSequenceWireframe;
@@ -206,7 +206,7 @@ namespace DRADEREX.Pathfinder.Business.Managers
 
 			lines.Insert(0, ExtentsLine(lines));
 			lastSequenceWireframe = lines.ToArray();
-			lastFeatures = featureList;
+			lastFeaturesFingerprint = FeaturesFingerprint(featureList);
 			lastSequence = sequence;
 			lastStepIndex = stepIndex;
 			lastRadiusStepIndex = radiusStepIndex;
@@ -315,6 +315,24 @@ namespace DRADEREX.Pathfinder.Business.Managers
 				}
 			}
 			return new WireframeLine(-1, WireframeType.Image, new PointF(maxX, maxY), new PointF(minX, minY), 0, 0);
+		}
+
+		/// <summary>
+		/// A number that changes when a feature's kind or dimensions change.
+		/// </summary>
+		private static int FeaturesFingerprint(IList<IProfileFeature> featureList)
+		{
+			int fingerprint = featureList.Count;
+			foreach (IProfileFeature feature in featureList)
+			{
+				fingerprint = fingerprint * 31 + (int)feature.ProfileFeatureType;
+				fingerprint = fingerprint * 31 + feature.Length.GetHashCode();
+				fingerprint = fingerprint * 31 + feature.Angle.GetHashCode();
+				fingerprint = fingerprint * 31 + feature.AngleDirection;
+				fingerprint = fingerprint * 31 + feature.Radius.GetHashCode();
+				fingerprint = fingerprint * 31 + feature.Arc.GetHashCode();
+			}
+			return fingerprint;
 		}
 
 		/// <summary>
