@@ -11,18 +11,14 @@ using Xunit;
 namespace Pathfinder.Tests
 {
 	/// <summary>
-	/// Name checks of CurrentProfileManager against a local database (a file of its own unless another
-	/// test opened one first).
+	/// Name checks of CurrentProfileManager against the local database, machine capabilities from the
+	/// parameters of a machine type, and the system log.
 	/// </summary>
 	public class BusinessTests
 	{
 		public BusinessTests()
 		{
-			if (Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting) == null)
-			{
-				Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting,
-					Path.Combine(Path.GetTempPath(), "PathfinderBusinessTests-" + Guid.NewGuid().ToString("N") + ".sdf"));
-			}
+			TestDatabase.Prepare();
 		}
 
 		[Fact]

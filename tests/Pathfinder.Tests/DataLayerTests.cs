@@ -90,8 +90,8 @@ namespace Pathfinder.Tests
 	}
 
 	/// <summary>
-	/// Points the program's local database at a new temporary file holding the GeneralInformation row the
-	/// data layer reads at start-up (version 2.16, local database only).
+	/// Points the program's local database at a new temporary file, which the data layer creates on first use
+	/// from its own schema and seed (CREATE_DATABASE.txt), as the program does on a new machine.
 	/// </summary>
 	internal static class TestDatabase
 	{
@@ -106,25 +106,6 @@ namespace Pathfinder.Tests
 			prepared = true;
 
 			string path = Path.Combine(Path.GetTempPath(), "pathfinder-test-" + Guid.NewGuid().ToString("N") + ".sdf");
-			string connectionString = "Data Source=" + path + ";";
-			new SqlCeEngine(connectionString).CreateDatabase();
-			using (SqlCeConnection connection = new SqlCeConnection(connectionString))
-			{
-				connection.Open();
-				foreach (string sql in new[]
-				{
-					"CREATE TABLE GeneralInformation (DatabaseConnectionMode INT, SharedDatabaseInstance NVARCHAR(100), " +
-					"SharedDatabaseName NVARCHAR(100), MachineName NVARCHAR(100), MachinePassword NVARCHAR(100), " +
-					"VersionMajor SMALLINT, VersionMinor SMALLINT)",
-					"INSERT INTO GeneralInformation VALUES (0, '', '', '', '', 2, 16)"
-				})
-				{
-					using (SqlCeCommand command = new SqlCeCommand(sql, connection))
-					{
-						command.ExecuteNonQuery();
-					}
-				}
-			}
 			Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting, path);
 		}
 	}
