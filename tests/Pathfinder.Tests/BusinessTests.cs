@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using DRADEREX.Pathfinder.Business.Managers;
 using DRADEREX.Pathfinder.Data.Collections;
+using DRADEREX.Pathfinder.Data.DataObjects;
 using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Managers;
@@ -50,6 +51,20 @@ namespace Pathfinder.Tests
 			Assert.False(MachineManager.Instance.CanReferenceBendingBeamEncoder);
 			Assert.False(MachineManager.Instance.CanReferenceClampingBeamEncoder);
 			Assert.True(MachineManager.Instance.IsSomethingTwoSpeed);
+		}
+
+		[Fact]
+		public void TheSmartPathRulesAreReadFromTheMachineProfileAndParameters()
+		{
+			MachineProfile.Instance.SmartPathAvoidFlipPercent = 73;
+			MachineProfile.Instance.SmartPathAllowHalfBends = true;
+
+			SequenceManager.Instance.UpdateSequencerSettings();
+
+			Assert.Equal(73, SequenceManager.Instance.Settings.AvoidFlipPercent);
+			Assert.True(SequenceManager.Instance.Settings.AllowHalfBends);
+			Assert.Equal(CollectionManager.Instance.Parameters.BackgaugeMaximumPosition.CurrentValue,
+				SequenceManager.Instance.Settings.BackgaugeMaximumPosition);
 		}
 
 		[Fact]
