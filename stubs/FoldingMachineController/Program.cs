@@ -1,0 +1,31 @@
+// Stands in for the folding machine's controller (a device): the console program that runs the stand-in until
+// it is stopped (Ctrl+C).
+
+using System;
+using System.Threading;
+
+namespace FoldingMachineController
+{
+	public static class Program
+	{
+		/// <summary>
+		/// Usage: FoldingMachineController.exe [port].  The port is the program's ControllerPortNumber setting
+		/// (default 1234); the stand-in listens on 127.0.0.1 at port + 1, where the program sends.
+		/// </summary>
+		public static int Main(string[] args)
+		{
+			int port = 1234;
+			if (args.Length > 0 && !int.TryParse(args[0], out port))
+			{
+				Console.Error.WriteLine("usage: FoldingMachineController.exe [port]   (the program's ControllerPortNumber, default 1234)");
+				return 2;
+			}
+
+			ControllerStandIn standIn = new ControllerStandIn(port);
+			standIn.Start();
+			Console.WriteLine("Folding machine controller stand-in listening on 127.0.0.1:{0} (program port {1}); Ctrl+C stops it.", standIn.ListenPort, port);
+			Thread.Sleep(Timeout.Infinite);
+			return 0;
+		}
+	}
+}
