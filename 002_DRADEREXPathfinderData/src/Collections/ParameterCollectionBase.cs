@@ -4,6 +4,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
 
     using System;
     using System.Collections.Generic;
+    using System.Configuration;
     using System.IO.Ports;
 
     using DRADEREX.Pathfinder.Data.DataObjects;
@@ -47,8 +48,9 @@ namespace DRADEREX.Pathfinder.Data.Collections
             this.converterStopBits = StopBits.One;
             this.converterDataBits = 8;
             this.converterBaudRate = 115200;
-            this.tcpPortNumber = 1234;
-            this.controllerIPAddress = "192.168.167.100";
+            // the controller's port and address are program settings (appSettings), defaulting to the controller stand-in
+            this.tcpPortNumber = Convert.ToInt32(ConfigurationManager.AppSettings["ControllerPortNumber"] ?? "1234");
+            this.controllerIPAddress = ConfigurationManager.AppSettings["ControllerIPAddress"] ?? "127.0.0.1";
             switch (GeneralInformation.Instance.CurrentBlackBoxType)
             {
                 case DRADEREXBlackBox.GladiatorEthernetPower:

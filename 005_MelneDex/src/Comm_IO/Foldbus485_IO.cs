@@ -38,7 +38,7 @@ namespace MelneDex.Comm_IO
             mySP_.Parity = rs485_spec.Parity;
             mySP_.Handshake = System.IO.Ports.Handshake.None;
             mySP_.ReadTimeout = 250; //Time in ms
-            mySP_.DiscardNull = false;
+            // DiscardNull stays at its default, false: Mono's SerialPort does not implement its setter.
             mySP_.ReadBufferSize = 128;
             mySP_.WriteBufferSize = 128;
             mySP_.RtsEnable = true;  //Request to Send
