@@ -1,14 +1,15 @@
 extern alias standin;
 
 using System;
+using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
-using standin::FoldingMachineController;
-using MelneDex;
-using MelneDex.CommHelperTypes;
+using DRADEREX.Pathfinder.Business.Communication;
+using DRADEREX.Pathfinder.Data.DataObjects;
+using DRADEREX.Pathfinder.Data.Enums;
 using MelneDex.Comm_IO;
-using MelneDex.Message;
+using standin::FoldingMachineController;
 using Xunit;
 
 namespace Pathfinder.Tests
@@ -16,76 +17,119 @@ namespace Pathfinder.Tests
 	public class ControllerTests
 	{
 		/// <summary>
-		/// A free loopback port P whose neighbour P+1 is free too (the program binds P, the controller P+1).
+		/// A free port P whose neighbour P+1 is free on loopback too (the program binds P, the controller P+1).
 		/// </summary>
-		internal static int FreePortPair()
+		private static int FreePortPair()
 		{
-			for (int tries = 0; ; tries++)
+			while (true)
 			{
-				using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+				using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Any, 0)))
 				{
 					int port = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
-					if (port < 65000)
+					try
 					{
-						try
+						using (new UdpClient(new IPEndPoint(IPAddress.Loopback, port + 1)))
 						{
-							using (new UdpClient(new IPEndPoint(IPAddress.Any, port + 1)))
-							{
-								return port;
-							}
+							return port;
 						}
-						catch (SocketException)
-						{
-						}
+					}
+					catch (SocketException)
+					{
 					}
 				}
 			}
 		}
 
-		private static byte[] Exchange(FoldingMachinePhysicalDevice device, FoldbusFunctionCode code, params byte[] data)
+		private static bool WaitFor(Func<bool> condition, int milliseconds)
 		{
-			DRADEREX_Msg request = device.CreateNewEmptyMessage();
-			request.Initialize((ushort)code, data);
-			device.SendCommand(request);
-			DRADEREX_Msg reply = device.ReadResponse();
-			Assert.Equal((ushort)code, reply.CommandID());
-			return reply.GetData();
+			Stopwatch clock = Stopwatch.StartNew();
+			while (!condition() && clock.ElapsedMilliseconds < milliseconds)
+			{
+				Thread.Sleep(20);
+			}
+			return condition();
+		}
+
+		private static bool ReferenceAxis(CommunicationProxy proxy, MachineAxisType axis)
+		{
+			bool? complete = null;
+			proxy.ReferenceAxisEncoderComplete += isReferenced => complete = isReferenced;
+			proxy.ReferenceAxisEncoder(axis);
+			Assert.True(WaitFor(() => complete.HasValue, 5000));
+			return complete.Value;
 		}
 
 		[Fact]
-		public void StandInAnswersThroughMelneDexAndAnAxisReachesItsTargetOverTime()
+		public void SystemInformationArrivesFromTheController()
 		{
 			int port = FreePortPair();
-			using (ControllerStandIn standIn = new ControllerStandIn(port))
+			using (ControllerStandIn controller = new ControllerStandIn(port))
+			using (CommunicationProxy proxy = new CommunicationProxy(new FoldbusEthernet_IO("127.0.0.1", port)))
 			{
-				standIn.Start();
-				FoldbusEthernet_IO io = new FoldbusEthernet_IO("127.0.0.1", port);
-				FoldingMachinePhysicalDevice device = new FoldingMachinePhysicalDevice(io);
-				device.OpenCommDevice();
-				try
-				{
-					Assert.Empty(Exchange(device, FoldbusFunctionCode.NoOp));
-					Exchange(device, FoldbusFunctionCode.RunState, (byte)ControllerRunState.AutoRefBendingBeam);
-					byte[] status = Exchange(device, FoldbusFunctionCode.Status);
-					Assert.Equal((byte)ControllerRunState.AutoRefBendingBeam, status[0]);
-					float start = BitConverter.ToSingle(status, 15);
+				controller.Start();
+				SystemInfoData info = null;
+				proxy.SystemInfoAvailable += data => info = data;
+				proxy.GetSystemInfo();
 
-					Thread.Sleep(200);
-					status = Exchange(device, FoldbusFunctionCode.Status);
-					Assert.InRange(BitConverter.ToSingle(status, 15), 0.01f, start - 1f);
-					Thread.Sleep(600);
-					status = Exchange(device, FoldbusFunctionCode.Status);
-					Assert.Equal(0f, BitConverter.ToSingle(status, 15));
-					Assert.Equal((byte)ControllerRunState.Halt, status[0]);
+				Assert.True(WaitFor(() => info != null, 3000));
+				Assert.True(proxy.IsCommEnabled);
+				Assert.Equal(controller.Machine.SerialNumber, info.ControllerSerialNumber);
+				Assert.Equal(controller.Machine.ConfigOptions, info.ConfigOptions);
+				Assert.Equal("5225BB.S19", info.AppFileName);
+			}
+		}
 
-					LowLayerCommException refused = Assert.Throws<LowLayerCommException>(() => Exchange(device, (FoldbusFunctionCode)0x0999));
-					Assert.Equal(ExceptionResponses.IllegalFunction, refused.ErrorType);
-				}
-				finally
+		[Fact]
+		public void ReferencingBendingBeamAndBackgaugeReferencesTheMachine()
+		{
+			int port = FreePortPair();
+			using (ControllerStandIn controller = new ControllerStandIn(port))
+			using (CommunicationProxy proxy = new CommunicationProxy(new FoldbusEthernet_IO("127.0.0.1", port)))
+			{
+				controller.Start();
+				Assert.True(WaitFor(() => proxy.IsCommEnabled, 3000));
+				Assert.False(proxy.MachineIsReferenced);
+
+				Assert.True(ReferenceAxis(proxy, MachineAxisType.BendingBeam));
+				Assert.False(proxy.MachineIsReferenced);
+				Assert.True(ReferenceAxis(proxy, MachineAxisType.Backgauge));
+				Assert.True(WaitFor(() => proxy.MachineIsReferenced, 1000));
+			}
+		}
+
+		[Fact]
+		public void AMissingOrWrongReplyLeavesCommunicationDisabled()
+		{
+			int port = FreePortPair();
+			CommunicationProxy proxy = new CommunicationProxy(new FoldbusEthernet_IO("127.0.0.1", port));
+			using (ControllerStandIn controller = new ControllerStandIn(port))
+			{
+				controller.Start();
+				Assert.True(WaitFor(() => proxy.IsCommEnabled, 3000));
+			}
+			Assert.True(WaitFor(() => !proxy.IsCommEnabled, 2000));
+
+			// a controller whose every reply carries another request's sequence number
+			int requests = 0;
+			using (UdpClient wrongController = new UdpClient(new IPEndPoint(IPAddress.Loopback, port + 1)))
+			{
+				wrongController.Client.ReceiveTimeout = 2000;
+				Stopwatch clock = Stopwatch.StartNew();
+				while (clock.ElapsedMilliseconds < 1000)
 				{
-					device.CloseCommDevice();
+					IPEndPoint sender = null;
+					byte[] request = wrongController.Receive(ref sender);
+					wrongController.Send(new byte[] { (byte)(request[0] + 1), request[1], request[2], 0, 0 }, 5, sender);
+					requests++;
+					Assert.False(proxy.IsCommEnabled);
 				}
 			}
+			Assert.True(requests > 1);
+
+			Stopwatch disposing = Stopwatch.StartNew();
+			proxy.Dispose();
+			Assert.InRange(disposing.ElapsedMilliseconds, 0, 1500);
+			Assert.False(proxy.IsCommEnabled);
 		}
 	}
 }

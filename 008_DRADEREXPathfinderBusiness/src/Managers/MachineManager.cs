@@ -58,7 +58,7 @@ namespace DRADEREX.Pathfinder.Business.Managers
 
 		private MachineManager()
 		{
-			communicationProxy = null;
+			communicationProxy = new Communication.CommunicationProxy();
 		}
 
 		#endregion Singleton
