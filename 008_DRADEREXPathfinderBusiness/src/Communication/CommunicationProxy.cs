@@ -483,7 +483,11 @@ namespace DRADEREX.Pathfinder.Business.Communication
             }
             catch (CommException)
             {
-                // connection lost, or an exception reply without its code
+                // connection lost, a malformed reply, or an exception reply without its code
+            }
+            catch (CommTimeoutException)
+            {
+                // no reply on the serial line
             }
             finally
             {
