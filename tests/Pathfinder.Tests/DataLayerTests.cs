@@ -95,18 +95,9 @@ namespace Pathfinder.Tests
 	/// </summary>
 	internal static class TestDatabase
 	{
-		private static bool prepared;
-
 		public static void Prepare()
 		{
-			if (prepared)
-			{
-				return;
-			}
-			prepared = true;
-
-			string path = Path.Combine(Path.GetTempPath(), "pathfinder-test-" + Guid.NewGuid().ToString("N") + ".sdf");
-			Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting, path);
+			LocalDatabaseTests.StartInNewFolder();
 		}
 	}
 }

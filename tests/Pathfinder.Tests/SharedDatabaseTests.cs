@@ -62,7 +62,7 @@ namespace Pathfinder.Tests
 		/// </summary>
 		private static void UseSettings(int connectionMode, string instance)
 		{
-			TestDatabase.Prepare();
+			LocalDatabaseTests.StartInNewFolder();
 			DatabaseConnectionManager.Instance.ConnectionMode = DatabaseConnectionMode.LocalOnly;
 			string path = Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting);
 			using (SqlCeConnection connection = new SqlCeConnection("Data Source=" + path + ";"))
