@@ -309,7 +309,7 @@ namespace MelneDex
 		/// <returns></returns>
 		private bool SendProgram()
 		{
-			UInt32 x;
+			UInt32 x = 0;
 			UInt32 checkSum;
 			UInt32 sum;
 			UInt32 lastUpdated = 0;
@@ -325,7 +325,7 @@ namespace MelneDex
 				programCounter++;
 
 				// 131068 max - last few addresses are jump address, skip by four because we send 4 at a time
-				for (x=0; x < 131068 && codeBuffer_[x] == 0xFF; x++)
+				for (; x < 131068 && codeBuffer_[x] == 0xFF; x++)
 				{
 				}
 				x &= 0xFFFFFFFC;		// align to mod 4 boundary

@@ -91,6 +91,10 @@ namespace FoldingMachineController
 		/// </summary>
 		private byte[] Answer(byte[] request)
 		{
+			if (request.Length >= 3 && request[1] == (byte)'f')
+			{
+				return this.machine.Flash(request);
+			}
 			if (request.Length < 5 || request.Length < 5 + request[4])
 			{
 				this.machine.CountPacket(false);
