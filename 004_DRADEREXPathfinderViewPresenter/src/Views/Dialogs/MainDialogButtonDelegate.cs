@@ -27,7 +27,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs
 
         PowerMode               = 0x00004000,
 
-        All                     = 0x11111111
+        All                     = 0x00007FFF
     }
 
     internal delegate void MainDialogButtonDelegate(MainDialogButtonType buttons);
