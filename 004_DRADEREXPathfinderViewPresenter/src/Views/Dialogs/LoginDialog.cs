@@ -90,7 +90,6 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs
             Text = " ";
             loginButton.Text = FormResource.OK;
             shutdownButton.Text = FormResource.Exit;
-            passwordLabel.Text = FormResource.MachinePassword;
         }
 
         #endregion
