@@ -1,6 +1,6 @@
 namespace DRADEREX.Pathfinder.ViewPresenter.ViewInterfaces
 {
-    public interface IView
+    public interface IView : System.IDisposable
     {
         bool Focus();
     }

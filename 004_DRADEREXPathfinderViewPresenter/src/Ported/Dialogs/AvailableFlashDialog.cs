@@ -157,7 +157,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
             // fix threading issue
             if ( InvokeRequired )
             {
-                Delegates.DisposeDelegate del = Dispose;
+                Utilities.Delegates.DisposeDelegate del = Dispose;
                 BeginInvoke( del, new object[] { disposing } );
                 return;
             }

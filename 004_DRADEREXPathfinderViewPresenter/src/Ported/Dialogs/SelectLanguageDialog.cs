@@ -23,7 +23,7 @@ using Dialogs = DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs;
 
 namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
 {
-    internal class SelectLanguageDialog : Dialogs.DialogBase
+    internal class SelectLanguageDialog : ViewPresenter.Views.Dialogs.DialogBase
     {
         #region Attributes
 
@@ -238,7 +238,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
             // asynchronously.
             if (this.InvokeRequired)
             {
-                Delegates.DisposeDelegate d = new Delegates.DisposeDelegate(this.Dispose);
+                Utilities.Delegates.DisposeDelegate d = new Utilities.Delegates.DisposeDelegate(this.Dispose);
                 this.BeginInvoke(d, new object[] { disposing });
                 return;
             }

@@ -60,7 +60,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Managers
 		/// Raised only by Fire_ViewClosed: true when the chosen default sequence should be loaded
 		/// into production, false for a plain exit.
 		/// </summary>
-		public event Delegates.BoolDelegate ViewClosed;
+		public event Utilities.Delegates.BoolDelegate ViewClosed;
 
 		#endregion Events
 

@@ -15,7 +15,6 @@ using DRADEREX.Pathfinder.ViewPresenter.Presenters;
 using DRADEREX.Pathfinder.ViewPresenter.PresenterInterfaces.Presenters;
 using DRADEREX.Pathfinder.ViewPresenter.PresenterInterfaces.Views;
 using DRADEREX.Pathfinder.ViewPresenter.Resources;
-using DRADEREX.Pathfinder.ViewPresenter.Utilities;
 using DRADEREX.Pathfinder.Utilities;
 using DRADEREX.Pathfinder.ViewPresenter.ViewInterfaces;
 

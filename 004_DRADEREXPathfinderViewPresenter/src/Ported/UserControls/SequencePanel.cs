@@ -115,7 +115,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
             newSequence.SelectedStepColor = selectedStepColor;
             // The row's clicks reach sequence_SequenceClick, which makes the row the selection and
             // re-raises the click to the host.
-            newSequence.SequenceClick += new Views.Sequence.SequenceClickEventHandler(sequence_SequenceClick);
+            newSequence.SequenceClick += new Sequence.SequenceClickEventHandler(sequence_SequenceClick);
 
             sequenceTableLayoutPanel.Controls.Add(newSequence);
 
@@ -135,7 +135,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
                 Sequence removeSequence = sequenceTableLayoutPanel.Controls[i] as Sequence;
                 if (removeSequence.IsEditable == isEditable)
                 {
-                    removeSequence.SequenceClick -= new Views.Sequence.SequenceClickEventHandler(sequence_SequenceClick);
+                    removeSequence.SequenceClick -= new Sequence.SequenceClickEventHandler(sequence_SequenceClick);
                     removeSequence.Dispose();
                     sequenceTableLayoutPanel.Controls.Remove(removeSequence);
                 }
@@ -168,7 +168,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
             if (-1 != removeSequenceIndex)
             {
                 Sequence removeSequence = sequenceTableLayoutPanel.Controls[removeSequenceIndex] as Sequence;
-                removeSequence.SequenceClick -= new Views.Sequence.SequenceClickEventHandler(sequence_SequenceClick);
+                removeSequence.SequenceClick -= new Sequence.SequenceClickEventHandler(sequence_SequenceClick);
                 // Disposing a WinForms control also takes it out of its parent's Controls, so the
                 // row after it moves into removeSequenceIndex.
                 removeSequence.Dispose();
@@ -470,7 +470,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
                 // Steps are cleared before each row is unhooked and disposed; the loop runs
                 // backwards for the same reason as in RemoveSequences.
                 removeSequence.ClearSteps();
-                removeSequence.SequenceClick -= new Views.Sequence.SequenceClickEventHandler(sequence_SequenceClick);
+                removeSequence.SequenceClick -= new Sequence.SequenceClickEventHandler(sequence_SequenceClick);
                 removeSequence.Dispose();
 
                 sequenceTableLayoutPanel.Controls.Remove(removeSequence);

@@ -247,7 +247,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
             // before any cleanup happens.
             if (this.InvokeRequired)
             {
-                Delegates.DisposeDelegate d = new Delegates.DisposeDelegate(this.Dispose);
+                Utilities.Delegates.DisposeDelegate d = new Utilities.Delegates.DisposeDelegate(this.Dispose);
                 this.BeginInvoke(d, new object[] { disposing });
                 return;
             }

@@ -47,7 +47,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
 		/// <summary>
         /// Constructor of <see cref="SequenceSubStep"/>
 		/// </summary>
-		public SequenceSubStep(Business.SequenceStepActivity activity, string text)
+		public SequenceSubStep(SequenceStepActivity activity, string text)
 		{
 			InitializeComponent();
 
@@ -75,7 +75,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
 		/// <summary>
         /// Constructor overload of <see cref="SequenceSubStep"/>
 		/// </summary>
-		public SequenceSubStep(Business.SequenceStepActivity activity)
+		public SequenceSubStep(SequenceStepActivity activity)
 			: this(activity, "")
 		{
 		}
@@ -219,28 +219,28 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
         /// Set up for a given step activity
         /// </summary>
         /// <param name="activity"></param>
-        private void SetStepActivity(Business.SequenceStepActivity activity) {
+        private void SetStepActivity(SequenceStepActivity activity) {
 			// Set the justification and image
 			switch (activity) {
-				case Business.SequenceStepActivity.OutsideClose:
+				case SequenceStepActivity.OutsideClose:
 					activityBox.BackgroundImage = EvraTra.Common.ImageFactory.GetImage(EvraTra.Common.ImageFactory.ImageLibrary.CoreUserControls, EvraTra.Common.ImageFactory.ImageCategory.Icon, "HemStepOutsideLow_32");
 					break;
-				case Business.SequenceStepActivity.InsideClose:
+				case SequenceStepActivity.InsideClose:
 					activityBox.BackgroundImage = EvraTra.Common.ImageFactory.GetImage(EvraTra.Common.ImageFactory.ImageLibrary.CoreUserControls, EvraTra.Common.ImageFactory.ImageCategory.Icon, "HemStepInsideLow_32");
 					break;
-                case Business.SequenceStepActivity.Bend:
+                case SequenceStepActivity.Bend:
 					activityBox.BackgroundImage = EvraTra.Common.ImageFactory.GetImage(EvraTra.Common.ImageFactory.ImageLibrary.CoreUserControls, EvraTra.Common.ImageFactory.ImageCategory.Icon, "BendStepLow_32");
 					break;
-				case Business.SequenceStepActivity.Radius:
+				case SequenceStepActivity.Radius:
 					activityBox.BackgroundImage = EvraTra.Common.ImageFactory.GetImage(EvraTra.Common.ImageFactory.ImageLibrary.CoreUserControls, EvraTra.Common.ImageFactory.ImageCategory.Icon, "RadiusStepLow_32");
 					break;
-				case Business.SequenceStepActivity.Flip:
+				case SequenceStepActivity.Flip:
 					activityBox.BackgroundImage = EvraTra.Common.ImageFactory.GetImage(EvraTra.Common.ImageFactory.ImageLibrary.CoreUserControls, EvraTra.Common.ImageFactory.ImageCategory.Icon, "FlipStep_32");
 					break;
-				case Business.SequenceStepActivity.Rotate:
+				case SequenceStepActivity.Rotate:
 					activityBox.BackgroundImage = EvraTra.Common.ImageFactory.GetImage(EvraTra.Common.ImageFactory.ImageLibrary.CoreUserControls, EvraTra.Common.ImageFactory.ImageCategory.Icon, "RotateStep_32");
 					break;
-				case Business.SequenceStepActivity.Turn:
+				case SequenceStepActivity.Turn:
 					activityBox.BackgroundImage = EvraTra.Common.ImageFactory.GetImage(EvraTra.Common.ImageFactory.ImageLibrary.CoreUserControls, EvraTra.Common.ImageFactory.ImageCategory.Icon, "FlipRotateStep_32");
 					break;
 				default:

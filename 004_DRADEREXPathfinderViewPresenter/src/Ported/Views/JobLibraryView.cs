@@ -902,7 +902,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Views {
 
             //
             materialTypeDetailTextBox.Text = clear ? string.Empty : MaterialTypeManager.StringFromMaterialType(e.MaterialType);
-            materialThicknessDetailTextBox.Text = clear ? string.Empty : Formatting.FormatFunctions.ConvertToFormattedString(e.MaterialThickness, NumericTextDisplayFormats.ThicknessFormat, true); ;
+            materialThicknessDetailTextBox.Text = clear ? string.Empty : FormatFunctions.ConvertToFormattedString(e.MaterialThickness, NumericTextDisplayFormats.ThicknessFormat, true); ;
             dueDateDetailTextBox.Text = clear ? string.Empty : e.DueDate.ToShortDateString();
             quantityDetailTextBox.Text = clear ? string.Empty : e.Quantity.ToString();
             confirmedDetailTextBox.Text = clear ? string.Empty : e.ConfirmedCompletions.ToString();

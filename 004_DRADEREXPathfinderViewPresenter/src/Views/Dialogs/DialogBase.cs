@@ -130,7 +130,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs
         /// WndProc - override the windowing message procedure
         /// </summary>
         /// <param name="m">windowing message</param>
-        protected override void WndProc(ref Message m)
+        protected override void WndProc(ref System.Windows.Forms.Message m)
         {
             if (!allowDialogToMove)
             {
@@ -170,7 +170,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs
         {
             if (InvokeRequired)
             {
-                Delegates.BoolDelegate del = UpdateResizability;
+                Utilities.Delegates.BoolDelegate del = UpdateResizability;
                 Invoke( del, new object[] {isResizable} );
             }
             else

@@ -8,7 +8,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
         private System.Windows.Forms.Label stepLabel;
         private bool isDisposed;
         private bool isInAutomaticMode;
-        private DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType parameterType;
+        private MachineStepParameterType parameterType;
         private DRADEREX.Pathfinder.Data.Interfaces.IOperation operation;
         private string description;
         private bool isReadOnly;
@@ -32,7 +32,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
         private void InitializeInstanceVariables()
         {
             this.operation = null;
-            this.parameterType = global::DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.None;
+            this.parameterType = global::MachineStepParameterType.None;
             this.description = string.Empty;
             this.isReadOnly = false;
             this.initialClick = true;
@@ -148,7 +148,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
                 }
             }
         }
-        public global::DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType ParameterType
+        public global::MachineStepParameterType ParameterType
         {
             set
             {
@@ -179,13 +179,13 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
             {
                 switch (parameterType)
                 {
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.NumberOfSteps:
+                    case MachineStepParameterType.NumberOfSteps:
                         dataFPEdit.InitData(value, DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.ConvertToFloatingPointFormat(DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.RadiusNumberOfStepsFormat), isReadOnly);
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.RadiusBendingAngle:
+                    case MachineStepParameterType.RadiusBendingAngle:
                         dataFPEdit.InitData(value, DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.BendAngleFormat, isReadOnly);
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.BackgaugePosition:
+                    case MachineStepParameterType.BackgaugePosition:
                         dataFPEdit.InitData(value, DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.BackgaugePositionFormat, isReadOnly);
                         break;
                 }
@@ -211,14 +211,14 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
         }
         public bool ForceVerify()
         {
-            DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType type = this.parameterType;
-            if ((type == DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.BatchStop))
+            MachineStepParameterType type = this.parameterType;
+            if ((type == MachineStepParameterType.BatchStop))
             {
                 return true;
             }
             else
             {
-                if ((type == DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.Quality))
+                if ((type == MachineStepParameterType.Quality))
                 {
                     return true;
                 }
@@ -244,13 +244,13 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
             this.initialClick = true;
             if ((this.isInAutomaticMode == false))
             {
-                if ((this.parameterType == DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.BatchStop))
+                if ((this.parameterType == MachineStepParameterType.BatchStop))
                 {
                     this.OnControlClicked(this, e);
                 }
                 else
                 {
-                    if ((this.parameterType == DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.Quality))
+                    if ((this.parameterType == MachineStepParameterType.Quality))
                     {
                         this.OnControlClicked(this, e);
                     }
@@ -264,7 +264,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
         }
         private void OnControlClicked(object sender, System.EventArgs e)
         {
-            if ((parameterType == DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.Quality))
+            if ((parameterType == MachineStepParameterType.Quality))
             {
                 if ((sender is System.Windows.Forms.ComboBox == false))
                 {
@@ -273,7 +273,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
             }
             else
             {
-                if ((parameterType == DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.BatchStop))
+                if ((parameterType == MachineStepParameterType.BatchStop))
                 {
                     if (((this.operation != null)
                                 && (this.initialClick == false)))
@@ -311,37 +311,37 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
             {
                 switch (this.parameterType)
                 {
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.BackgaugePosition:
+                    case MachineStepParameterType.BackgaugePosition:
                         this.operation.BackgaugePosition = newValue;
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.BendingAngle:
+                    case MachineStepParameterType.BendingAngle:
                         this.operation.BendingAngle = newValue;
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.ClampOpenPosition:
+                    case MachineStepParameterType.ClampOpenPosition:
                         this.operation.ClampOpenPosition = newValue;
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.BendClampClosePosition:
+                    case MachineStepParameterType.BendClampClosePosition:
                         this.operation.ClampClosedPosition = newValue;
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.ClampClosePosition:
+                    case MachineStepParameterType.ClampClosePosition:
                         this.operation.ClampClosedPosition = newValue;
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.Pressure:
+                    case MachineStepParameterType.Pressure:
                         this.operation.ClampPressure = ((int)(System.Convert.ToInt32(newValue)));
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.OverbendAngle:
+                    case MachineStepParameterType.OverbendAngle:
                         this.operation.OverbendAngle = newValue;
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.Radius:
+                    case MachineStepParameterType.Radius:
                         this.operation.Radius = newValue;
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.Arc:
+                    case MachineStepParameterType.Arc:
                         this.operation.Arc = newValue;
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.BlankWidth:
+                    case MachineStepParameterType.BlankWidth:
                         this.operation.BlankWidth = newValue;
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.ShearTimer:
+                    case MachineStepParameterType.ShearTimer:
                         this.operation.ForwardTimerPercentage = ((int)(System.Convert.ToInt32(newValue)));
                         break;
                 }
@@ -420,52 +420,52 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
             {
                 switch (this.parameterType)
                 {
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.Arc:
+                    case MachineStepParameterType.Arc:
                         this.dataFPEdit.InitData(this.operation.Arc, DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.RadiusArcFormat, controlReadOnlyState);
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.BackgaugePosition:
+                    case MachineStepParameterType.BackgaugePosition:
                         this.dataFPEdit.InitData(this.operation.BackgaugePosition, DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.BackgaugePositionFormat, controlReadOnlyState);
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.BatchStop:
+                    case MachineStepParameterType.BatchStop:
                         this.batchStopPictureBox.Enabled = (controlReadOnlyState == false);
                         this.UpdateBatchStopControl();
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.BendClampClosePosition:
+                    case MachineStepParameterType.BendClampClosePosition:
                         this.dataFPEdit.InitData(this.operation.ClampClosedPosition, DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.ClampPositionFormat, controlReadOnlyState);
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.BendingAngle:
+                    case MachineStepParameterType.BendingAngle:
                         this.dataFPEdit.InitData(this.operation.BendingAngle, DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.BendAngleFormat, controlReadOnlyState);
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.BlankWidth:
+                    case MachineStepParameterType.BlankWidth:
                         this.dataFPEdit.InitData(this.operation.BlankWidth, DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.BlankWidthFormat, controlReadOnlyState);
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.ClampClosePosition:
+                    case MachineStepParameterType.ClampClosePosition:
                         this.dataFPEdit.InitData(this.operation.ClampClosedPosition, DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.ClampPositionFormat, controlReadOnlyState);
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.ClampOpenPosition:
+                    case MachineStepParameterType.ClampOpenPosition:
                         this.dataFPEdit.InitData(this.operation.ClampOpenPosition, DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.ClampPositionFormat, controlReadOnlyState);
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.NumberOfSteps:
+                    case MachineStepParameterType.NumberOfSteps:
                         this.dataFPEdit.InitData(this.operation.NumberOfSubSteps, DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.ConvertToFloatingPointFormat(DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.RadiusNumberOfStepsFormat), this.isReadOnly);
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.OverbendAngle:
+                    case MachineStepParameterType.OverbendAngle:
                         this.dataFPEdit.InitData(this.operation.OverbendAngle, DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.OverbendAngleFormat, controlReadOnlyState);
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.Pressure:
+                    case MachineStepParameterType.Pressure:
                         this.dataFPEdit.InitData(this.operation.ClampPressure, DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.ConvertToFloatingPointFormat(DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.ClampPressure), controlReadOnlyState);
                         this.dataFPEdit.AllowZeroPassThrough = true;
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.Quality:
+                    case MachineStepParameterType.Quality:
                         this.qualityComboBox.SelectedIndex = ((int)(this.operation.Quality));
                         this.qualityComboBox.Enabled = (controlReadOnlyState == false);
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.Radius:
+                    case MachineStepParameterType.Radius:
                         this.dataFPEdit.InitData(this.operation.Radius, DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.RadiusFormat, controlReadOnlyState);
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.RadiusBendingAngle:
+                    case MachineStepParameterType.RadiusBendingAngle:
                         this.dataFPEdit.InitData(this.operation.BendingAngle, DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.BendAngleFormat, controlReadOnlyState);
                         break;
-                    case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.ShearTimer:
+                    case MachineStepParameterType.ShearTimer:
                         this.dataFPEdit.InitData(this.operation.ForwardTimerPercentage, DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.ConvertToFloatingPointFormat(DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.PercentageFormat), controlReadOnlyState);
                         break;
                 }
@@ -475,68 +475,68 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
         {
             switch (this.parameterType)
             {
-                case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.BackgaugePosition:
+                case MachineStepParameterType.BackgaugePosition:
                     this.description = DRADEREX.Pathfinder.ViewPresenter.Resources.FormResource.BackgaugePosition;
                     this.activityPictureBox.Image = EvraTra.Common.ImageFactory.GetImage(global::EvraTra.Common.ImageFactory.ImageLibrary.Sequencer16, global::EvraTra.Common.ImageFactory.ImageCategory.ManualMode, "BackgaugePosition_48");
                     break;
-                case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.BendingAngle:
+                case MachineStepParameterType.BendingAngle:
                     this.description = DRADEREX.Pathfinder.ViewPresenter.Resources.FormResource.BendingAngle;
                     this.activityPictureBox.Image = EvraTra.Common.ImageFactory.GetImage(global::EvraTra.Common.ImageFactory.ImageLibrary.Sequencer16, global::EvraTra.Common.ImageFactory.ImageCategory.ManualMode, "BendAngle_48");
                     break;
-                case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.ClampOpenPosition:
+                case MachineStepParameterType.ClampOpenPosition:
                     this.description = DRADEREX.Pathfinder.ViewPresenter.Resources.FormResource.ClampOpenPosition;
                     this.activityPictureBox.Image = EvraTra.Common.ImageFactory.GetImage(global::EvraTra.Common.ImageFactory.ImageLibrary.Sequencer16, global::EvraTra.Common.ImageFactory.ImageCategory.ManualMode, "ClampOpenPosition_48");
                     break;
-                case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.ClampClosePosition:
+                case MachineStepParameterType.ClampClosePosition:
                     this.description = DRADEREX.Pathfinder.ViewPresenter.Resources.FormResource.ClampClosedPosition;
                     this.activityPictureBox.Image = EvraTra.Common.ImageFactory.GetImage(global::EvraTra.Common.ImageFactory.ImageLibrary.Sequencer16, global::EvraTra.Common.ImageFactory.ImageCategory.ManualMode, "ClampClosePosition_48");
                     break;
-                case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.Pressure:
+                case MachineStepParameterType.Pressure:
                     this.description = DRADEREX.Pathfinder.ViewPresenter.Resources.FormResource.Pressure;
                     this.activityPictureBox.Image = EvraTra.Common.ImageFactory.GetImage(global::EvraTra.Common.ImageFactory.ImageLibrary.Sequencer16, global::EvraTra.Common.ImageFactory.ImageCategory.ManualMode, "Pressure_48");
                     break;
-                case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.OverbendAngle:
+                case MachineStepParameterType.OverbendAngle:
                     this.description = DRADEREX.Pathfinder.ViewPresenter.Resources.FormResource.OverbendAngle;
                     this.activityPictureBox.Image = EvraTra.Common.ImageFactory.GetImage(global::EvraTra.Common.ImageFactory.ImageLibrary.Sequencer16, global::EvraTra.Common.ImageFactory.ImageCategory.ManualMode, "OverbendAngle_48");
                     break;
-                case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.BatchStop:
+                case MachineStepParameterType.BatchStop:
                     this.description = DRADEREX.Pathfinder.ViewPresenter.Resources.FormResource.BatchStop;
                     this.activityPictureBox.Image = EvraTra.Common.ImageFactory.GetImage(global::EvraTra.Common.ImageFactory.ImageLibrary.Sequencer16, global::EvraTra.Common.ImageFactory.ImageCategory.ManualMode, "BatchStop_48");
                     this.editControlTableLayoutPanel.Controls.Remove(this.dataFPEdit);
                     this.editControlTableLayoutPanel.Controls.Add(this.batchStopPictureBox, 0, 1);
                     break;
-                case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.Radius:
+                case MachineStepParameterType.Radius:
                     this.description = DRADEREX.Pathfinder.ViewPresenter.Resources.FormResource.Radius;
                     this.activityPictureBox.Image = EvraTra.Common.ImageFactory.GetImage(global::EvraTra.Common.ImageFactory.ImageLibrary.Sequencer16, global::EvraTra.Common.ImageFactory.ImageCategory.ManualMode, "Outline_Radius_48");
                     break;
-                case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.Arc:
+                case MachineStepParameterType.Arc:
                     this.description = DRADEREX.Pathfinder.ViewPresenter.Resources.FormResource.Arc;
                     this.activityPictureBox.Image = EvraTra.Common.ImageFactory.GetImage(global::EvraTra.Common.ImageFactory.ImageLibrary.Sequencer16, global::EvraTra.Common.ImageFactory.ImageCategory.ManualMode, "OutlineArcAngle_48");
                     break;
-                case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.Quality:
+                case MachineStepParameterType.Quality:
                     this.description = DRADEREX.Pathfinder.ViewPresenter.Resources.FormResource.RadiusQuality;
                     this.tableLayoutPanel.Controls.Remove(this.activityPictureBox);
                     this.editControlTableLayoutPanel.Controls.Remove(this.dataFPEdit);
                     this.editControlTableLayoutPanel.Controls.Add(this.qualityComboBox, 0, 1);
                     break;
-                case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.NumberOfSteps:
+                case MachineStepParameterType.NumberOfSteps:
                     this.description = DRADEREX.Pathfinder.ViewPresenter.Resources.FormResource.NumberOfRadiusSteps;
                     this.tableLayoutPanel.Controls.Remove(this.activityPictureBox);
                     this.tableLayoutPanel.Controls.Add(this.stepLabel, 2, 0);
                     break;
-                case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.ShearTimer:
+                case MachineStepParameterType.ShearTimer:
                     this.description = DRADEREX.Pathfinder.ViewPresenter.Resources.FormResource.ShearTimer;
                     this.activityPictureBox.Image = EvraTra.Common.ImageFactory.GetImage(global::EvraTra.Common.ImageFactory.ImageLibrary.Sequencer16, global::EvraTra.Common.ImageFactory.ImageCategory.ManualMode, "ShearTimer_48");
                     break;
-                case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.BlankWidth:
+                case MachineStepParameterType.BlankWidth:
                     this.description = DRADEREX.Pathfinder.ViewPresenter.Resources.FormResource.BlankWidth;
                     this.activityPictureBox.Image = EvraTra.Common.ImageFactory.GetImage(global::EvraTra.Common.ImageFactory.ImageLibrary.Sequencer16, global::EvraTra.Common.ImageFactory.ImageCategory.ManualMode, "BlankWidth_48");
                     break;
-                case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.BendClampClosePosition:
+                case MachineStepParameterType.BendClampClosePosition:
                     this.description = DRADEREX.Pathfinder.ViewPresenter.Resources.FormResource.ClampClosedPosition;
                     this.activityPictureBox.Image = EvraTra.Common.ImageFactory.GetImage(global::EvraTra.Common.ImageFactory.ImageLibrary.Sequencer16, global::EvraTra.Common.ImageFactory.ImageCategory.ManualMode, "ClampClosePosition_48");
                     break;
-                case DRADEREX.Pathfinder.Data.Enums.MachineStepParameterType.RadiusBendingAngle:
+                case MachineStepParameterType.RadiusBendingAngle:
                     this.description = DRADEREX.Pathfinder.ViewPresenter.Resources.FormResource.BendingAngle;
                     this.activityPictureBox.Image = EvraTra.Common.ImageFactory.GetImage(global::EvraTra.Common.ImageFactory.ImageLibrary.Sequencer16, global::EvraTra.Common.ImageFactory.ImageCategory.ManualMode, "BendAngle_48");
                     break;

@@ -114,7 +114,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Parameters
 
         protected void ShowErrorDialog(string message)
         {
-            Presenters.MessageDialogPresenter.ShowOKMessageDialog(message);
+            ViewPresenter.Presenters.MessageDialogPresenter.ShowOKMessageDialog(message);
         }
 
         /// <summary>
