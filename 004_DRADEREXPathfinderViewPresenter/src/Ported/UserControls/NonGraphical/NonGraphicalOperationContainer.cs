@@ -178,7 +178,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (msg.Msg == (int)Win32Messages.WM_KEYDOWN || msg.Msg == (int)Win32Messages.WM_SYSKEYDOWN)
+            if (msg.Msg == NativeMethods.WM_KEYDOWN || msg.Msg == NativeMethods.WM_SYSKEYDOWN)
             {
                 if (keyData == (Keys.LButton | Keys.Back | Keys.Shift))
                 {
