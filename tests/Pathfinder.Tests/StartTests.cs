@@ -1,0 +1,150 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using DRADEREX.Pathfinder;
+using DRADEREX.Pathfinder.Data.DataObjects;
+using DRADEREX.Pathfinder.Data.Enums;
+using DRADEREX.Pathfinder.Data.Global;
+using DRADEREX.Pathfinder.Data.Managers;
+using DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs;
+using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs;
+using Xunit;
+
+namespace Pathfinder.Tests
+{
+    /// <summary>
+    /// The start, from a fresh database to the main dialog with a logged-in user.
+    /// </summary>
+    public class StartTests
+    {
+        [Fact]
+        public void FirstStartRunsSetupThenLoginShowsTheMainDialog()
+        {
+            // The first-start dialogs are modal: a timer answers each one as it comes up.
+            Timer answerer = new Timer();
+            answerer.Interval = 50;
+            answerer.Tick += delegate { AnswerFirstStartDialogs(); };
+            answerer.Start();
+
+            Form mainDialog = Program.Start();
+            answerer.Stop();
+            Assert.NotNull(mainDialog);
+            Assert.False(string.IsNullOrEmpty(GeneralInformation.Instance.CurrentLanguage));
+            Assert.NotNull(CollectionManager.Instance.Parameters);
+
+            try
+            {
+                mainDialog.Show();
+                Form login = WaitFor<LoginDialog>();
+                Assert.False(mainDialog.Enabled);
+
+                Click(login, "loginButton");
+                Pump();
+
+                Assert.Null(Find<LoginDialog>());
+                Assert.True(mainDialog.Visible);
+                Assert.True(mainDialog.Enabled);
+                Assert.Equal(LoginRole.Operator, GlobalData.Instance.CurrentLoginRole);
+                Assert.Contains(LoginRole.Operator.ToString(), Field<Control>(mainDialog, "logOutButton").Text);
+            }
+            finally
+            {
+                mainDialog.Close();
+                Program.Stop();
+                Pump();
+            }
+        }
+
+        [Fact]
+        public void AdministratorNeedsTheMachinePassword()
+        {
+            string password = GeneralInformation.Instance.CurrentMachinePassword ?? string.Empty;
+
+            Assert.True(Program.IsLoginValid(LoginRole.Operator, "anything"));
+            Assert.True(Program.IsLoginValid(LoginRole.Administrator, password));
+            Assert.False(Program.IsLoginValid(LoginRole.Administrator, password + "x"));
+        }
+
+        private static void AnswerFirstStartDialogs()
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form is SelectLanguageDialog)
+                {
+                    SelectFirst(Field<ListControl>(form, "languageListBox"));
+                }
+                else if (form is MachineWizardDialog)
+                {
+                    SelectFirst(Field<ListControl>(form, "machineTypeComboBox"));
+                }
+                else if (!(form is ConnectionWizardDialog))
+                {
+                    continue;
+                }
+                Click(form, "okButton");
+                return;
+            }
+        }
+
+        private static void SelectFirst(ListControl list)
+        {
+            if (list.SelectedIndex < 0)
+            {
+                list.SelectedIndex = 0;
+            }
+        }
+
+        private static void Click(Form form, string buttonName)
+        {
+            Field<Button>(form, buttonName).PerformClick();
+        }
+
+        private static T Field<T>(object owner, string name) where T : class
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                {
+                    return (T)field.GetValue(owner);
+                }
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        private static Form Find<T>() where T : Form
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form is T && form.Visible)
+                {
+                    return form;
+                }
+            }
+            return null;
+        }
+
+        private static Form WaitFor<T>() where T : Form
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                Pump();
+                Form form = Find<T>();
+                if (form != null)
+                {
+                    return form;
+                }
+                System.Threading.Thread.Sleep(20);
+            }
+            throw new TimeoutException(typeof(T).Name + " did not come up");
+        }
+
+        private static void Pump()
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                Application.DoEvents();
+            }
+        }
+    }
+}
