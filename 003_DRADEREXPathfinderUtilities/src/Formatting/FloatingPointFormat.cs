@@ -23,8 +23,8 @@ namespace DRADEREX.Pathfinder.Utilities.Formatting
       private Enums.DisplayFormat format;
       
 
-      public FloatingPointFormat(float lowerLimit, float upperLimit, int maxCharLength,
-         int fractionalDigits, Enums.MeasurementType units, Enums.DisplayFormat format)
+      public FloatingPointFormat(float lowerLimit, float upperLimit = 0, int maxCharLength = 0,
+         int fractionalDigits = 0, Enums.MeasurementType units = default(Enums.MeasurementType), Enums.DisplayFormat format = default(Enums.DisplayFormat))
       {
          this.upperLimit = upperLimit;
          this.lowerLimit = lowerLimit;

@@ -12,7 +12,7 @@ using System.Globalization;
 
 namespace DRADEREX.Pathfinder.Utilities.Formatting
 {
-   public class FormatFunctions
+   public static class FormatFunctions
    {
       #region Fields
 
@@ -115,7 +115,7 @@ namespace DRADEREX.Pathfinder.Utilities.Formatting
       /// <summary>
       /// Passes AppendTextUnits as false, so symbol suffixes are used.
       /// </summary>
-      public static string ConvertToFormattedString(float value, FloatingPointFormat fpf, bool AppendUnits)
+      public static string ConvertToFormattedString(this float value, FloatingPointFormat fpf, bool AppendUnits)
       {
          return ConvertToFormattedString(value, fpf, AppendUnits, false);
       }

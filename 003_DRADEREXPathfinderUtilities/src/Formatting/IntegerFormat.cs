@@ -18,7 +18,7 @@ namespace DRADEREX.Pathfinder.Utilities.Formatting
       /// Arguments come in the same order as for FloatingPointFormat without fractionalDigits; a
       /// maxCharLength of 4 later yields the format string "###0".
       /// </summary>
-      public IntegerFormat(int lowerLimit, int upperLimit, int maxCharLength, Enums.MeasurementType units, Enums.DisplayFormat format)
+      public IntegerFormat(int lowerLimit, int upperLimit, int maxCharLength, Enums.MeasurementType units = default(Enums.MeasurementType), Enums.DisplayFormat format = default(Enums.DisplayFormat))
       {
           this.upperLimit = upperLimit;
           this.lowerLimit = lowerLimit;

@@ -173,9 +173,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
 
         private void TranslateUIText()
         {
-            featuresTabPage.Text = FormResource.Steps;
-            machineStepsTabPage.Text = FormResource.OperationBend;
-            removeButton.Text = FormResource.DeleteSelectedMeasurement;
+            machineStepsTabPage.Text = FormResource.Steps;
         }
 
         #endregion

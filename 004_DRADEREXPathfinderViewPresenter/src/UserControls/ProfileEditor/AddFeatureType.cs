@@ -12,6 +12,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileEditor
         OpenHem         = 0x8,
         TeardropHem     = 0x10,
         Radius          = 0x20,
-        Mirror          = 0x40
+        Mirror          = 0x40,
+        // Names the feature panel uses for the same features.
+        Length          = Segment,
+        Hem             = ClosedHem,
+        Teardrop        = TeardropHem,
+        Arc             = Radius
     }
 }
