@@ -16,6 +16,7 @@ using DRADEREX.Pathfinder.Data.DataObjects;
 using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Managers;
+using DRADEREX.Pathfinder.Data.Resources;
 using DRADEREX.Pathfinder.Utilities.Delegates;
 using DRADEREX.Pathfinder.Utilities.XmlProcessing.DataObjects;
 using MelneDex;
