@@ -196,7 +196,7 @@ namespace DRADEREX.Pathfinder.CoreUserControls.EditControls
         /// <param name="initialValue">The initial floating point value provided.</param>
         /// <param name="format">The formatting object for formatting floating point values.</param>
         ///<param name="readOnly">Flag to make edit control readonly or not</param>
-        public void InitData(float initialValue, FloatingPointFormat format, bool readOnly)
+        public void InitData(float initialValue, FloatingPointFormat format, bool readOnly = false)
         {           
             // Initialize base control's UI.
             InitData(format.MaxCharLength, format.FractionalDigits, TextJustification.TJ_RIGHT, readOnly);

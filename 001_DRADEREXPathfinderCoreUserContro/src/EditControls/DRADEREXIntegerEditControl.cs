@@ -74,7 +74,7 @@ namespace DRADEREX.Pathfinder.CoreUserControls.EditControls
         /// <param name="initialValue">The initial integer value provided.</param>
         /// <param name="format">The formatting object for formatting integer values.</param>
         /// <param name="readOnly">Flag to make edit control readonly or not</param>
-        public void InitData(int initialValue, IntegerFormat format, bool readOnly)
+        public void InitData(int initialValue, IntegerFormat format, bool readOnly = false)
         {
             InitData(format.MaxCharLength, 0, TextJustification.TJ_RIGHT, readOnly);
             InitTextBoxText(FormatFunctions.ConvertToFormattedString(initialValue, format, false));

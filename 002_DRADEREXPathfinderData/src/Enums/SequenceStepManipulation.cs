@@ -19,6 +19,11 @@ namespace DRADEREX.Pathfinder.Data.Enums
         Flip = FLIP,
         Rotate = ROTATE,
         BatchEndCode = BATCH_STOP,
-        Raised = HALFBEND
+        Raised = HALFBEND,
+        Count = ROTATE,
+        Reverse = HEMTURNED,
+        FlipOut = HEMINSIDE,
+        ClampingBeamFrontHem = HEMINSIDE,
+        ClampingBeamBackHem = HEMTURNED
     }
 }

@@ -10,13 +10,11 @@ using System;
 using DRADEREX.Pathfinder.ViewPresenter.ViewInterfaces.Dialogs;
 using DRADEREX.Pathfinder.ViewPresenter.PresenterInterfaces.Dialogs;
 using DRADEREX.Pathfinder.Utilities.Delegates;
-using DRADEREX.Pathfinder.ViewPresenter.ViewInterfaces.DataContainers;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.Data.Global;
 using DRADEREX.Pathfinder.Data.DataObjects;
 using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs;
-using DRADEREX.Pathfinder.ViewPresenter.ViewInterfaces.Sections;
 using DRADEREX.Pathfinder.ViewPresenter.UserControls;
 using DRADEREX.Pathfinder.ViewPresenter.Delegates;
 

@@ -7,7 +7,6 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls
     using DRADEREX.Pathfinder.CoreUserControls;
     using DRADEREX.Pathfinder.CoreUserControls.Images;
     using DRADEREX.Pathfinder.Data;
-    using DRADEREX.Pathfinder.DataTypes;
     using DRADEREX.Pathfinder.Utilities;
     using DRADEREX.Pathfinder.Utilities.Delegates;
     using DRADEREX.Pathfinder.ViewPresenter.Resources;

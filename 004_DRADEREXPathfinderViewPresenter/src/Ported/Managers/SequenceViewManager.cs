@@ -25,6 +25,7 @@ using DRADEREX.Pathfinder.ViewPresenter.Ported.Views;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls;
 using DRADEREX.Pathfinder.ViewPresenter.Resources;
 using DRADEREX.Pathfinder.Sequencer;
+using Sequence = DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Sequence;
 
 namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Managers
 {

@@ -13,8 +13,6 @@ using System;
 using System.Windows.Forms;
 
 using DRADEREX.Pathfinder.CoreUserControls;
-using DRADEREX.Pathfinder.Sequencer.Managers;
-using DRADEREX.Pathfinder.Sequencer.OperationsTools.DataObjects;
 using DRADEREX.Pathfinder.Data;
 using DRADEREX.Pathfinder.Business.Managers;
 using DRADEREX.Pathfinder.Data.DataObjects;

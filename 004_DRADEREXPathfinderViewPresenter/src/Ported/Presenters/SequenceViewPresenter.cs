@@ -12,7 +12,6 @@ using DRADEREX.Pathfinder.Utilities.Delegates;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.Managers;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.Views;
 using DRADEREX.Pathfinder.ViewPresenter.Presenters;
-using DRADEREX.Pathfinder.ViewPresenter.PresenterInterfaces.Presenters;
 using DRADEREX.Pathfinder.ViewPresenter.PresenterInterfaces.Views;
 using DRADEREX.Pathfinder.ViewPresenter.Resources;
 using DRADEREX.Pathfinder.Utilities;

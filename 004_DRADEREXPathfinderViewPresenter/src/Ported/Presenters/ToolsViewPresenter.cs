@@ -11,11 +11,9 @@ using System;
 
 using DRADEREX.Pathfinder.Data.Global;
 using DRADEREX.Pathfinder.Data.Managers;
-using DRADEREX.Pathfinder.Data.Output;
 using DRADEREX.Pathfinder.Utilities;
 using DRADEREX.Pathfinder.Utilities.Delegates;
 using DRADEREX.Pathfinder.ViewPresenter.Delegates;
-using DRADEREX.Pathfinder.ViewPresenter.Managers;
 using DRADEREX.Pathfinder.ViewPresenter.PresenterInterfaces.Views;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.Managers;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.Views;

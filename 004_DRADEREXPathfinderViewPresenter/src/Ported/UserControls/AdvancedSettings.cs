@@ -10,7 +10,6 @@ using DRADEREX.Pathfinder.Data.DataObjects;
 using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.Utilities.Delegates;
 using DRADEREX.Pathfinder.Utilities.Formatting;
-using DRADEREX.Pathfinder.Utilities.Providers;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs;
 using DRADEREX.Pathfinder.ViewPresenter.Resources;
 

@@ -16,7 +16,6 @@ using Common = EvraTra.Common;
 using Data = DRADEREX.Pathfinder.Data;
 using Business = DRADEREX.Pathfinder.Business;
 using Delegates = DRADEREX.Pathfinder.Utilities.Delegates;
-using Common2 = DRADEREX.Pathfinder.Utilities.Common;
 
 namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
 {
@@ -161,7 +160,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
                                 // Manipulation is tested as a bit flag: any value with the
                                 // Hem_Inside bit set gets the inside icon, and everything else,
                                 // including no flags at all, gets the outside icon.
-                                if ((sequenceStep.Manipulation & Data.Enums.StepManipulation.Hem_Inside) != 0)
+                                if ((sequenceStep.Manipulation & Data.Enums.SequenceStepManipulation.HEMINSIDE) != 0)
                                     this.Image = Common.ImageFactory.GetImage(Common.ImageFactory.ImageLibrary.Pathfinder, Common.ImageFactory.ImageCategory.Misc, "HemInsideLow_48");
                                 else
                                     this.Image = Common.ImageFactory.GetImage(Common.ImageFactory.ImageLibrary.Pathfinder, Common.ImageFactory.ImageCategory.Misc, "HemOutsideLow_48");
@@ -184,7 +183,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
                                 this.Image = Common.ImageFactory.GetImage(Common.ImageFactory.ImageLibrary.Pathfinder, Common.ImageFactory.ImageCategory.Misc, "BendLowRedOn_48");
                                 break;
                             case Data.Enums.SequenceStepType.Hem:
-                                if ((sequenceStep.Manipulation & Data.Enums.StepManipulation.Hem_Inside) != 0)
+                                if ((sequenceStep.Manipulation & Data.Enums.SequenceStepManipulation.HEMINSIDE) != 0)
                                     this.Image = Common.ImageFactory.GetImage(Common.ImageFactory.ImageLibrary.Pathfinder, Common.ImageFactory.ImageCategory.Misc, "HemInsideLowRedOn_48");
                                 else
                                     this.Image = Common.ImageFactory.GetImage(Common.ImageFactory.ImageLibrary.Pathfinder, Common.ImageFactory.ImageCategory.Misc, "HemOutsideLowRedOn_48");
@@ -204,7 +203,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
                                 this.Image = Common.ImageFactory.GetImage(Common.ImageFactory.ImageLibrary.Pathfinder, Common.ImageFactory.ImageCategory.Misc, "BendLowGreenOn_48");
                                 break;
                             case Data.Enums.SequenceStepType.Hem:
-                                if ((sequenceStep.Manipulation & Data.Enums.StepManipulation.Hem_Inside) != 0)
+                                if ((sequenceStep.Manipulation & Data.Enums.SequenceStepManipulation.HEMINSIDE) != 0)
                                     this.Image = Common.ImageFactory.GetImage(Common.ImageFactory.ImageLibrary.Pathfinder, Common.ImageFactory.ImageCategory.Misc, "HemInsideLowGreenOn_48");
                                 else
                                     this.Image = Common.ImageFactory.GetImage(Common.ImageFactory.ImageLibrary.Pathfinder, Common.ImageFactory.ImageCategory.Misc, "HemOutsideLowGreenOn_48");

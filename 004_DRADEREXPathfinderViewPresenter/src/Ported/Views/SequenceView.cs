@@ -16,6 +16,7 @@ using EvraTra.WindowsForms;
 using DRADEREX.Pathfinder.CoreUserControls.UserControls;
 using DRADEREX.Pathfinder.Sequencer;
 using System.Drawing;
+using Sequence = DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Sequence;
 namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Views
 {
 	internal class SequenceView : PortedViewBase

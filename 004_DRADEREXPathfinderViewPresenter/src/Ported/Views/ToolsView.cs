@@ -18,9 +18,7 @@ using DRADEREX.Pathfinder.ViewPresenter.Resources;
 using EvraTra.Common;
 
 using DRADEREX.Pathfinder.Business.Managers;
-using DRADEREX.Pathfinder.ViewPresenter.Managers;
 using DRADEREX.Pathfinder.ViewPresenter.UserControls.AxisPosition;
-using EvraTra.Controls;
 
 using DRADEREX.Pathfinder.Sequencer;
 
@@ -30,6 +28,7 @@ using DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Calibration;
 using DRADEREX.Pathfinder.Utilities.Delegates;
 using DRADEREX.Pathfinder.ViewPresenter.UserControls;
 using DRADEREX.Pathfinder.ViewPresenter.Delegates;
+using DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Tools;
 
 
 namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Views

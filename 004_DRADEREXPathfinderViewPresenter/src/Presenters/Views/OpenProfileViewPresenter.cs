@@ -21,17 +21,8 @@ using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.ViewPresenter.Delegates;
-using DRADEREX.Pathfinder.Data.Interfaces.Repositories;
 using DRADEREX.Pathfinder.Data.Global;
-using DRADEREX.Pathfinder.ViewPresenter.Presenters.Interfaces;
-using DRADEREX.Pathfinder.Data.Interfaces.Repositories.Table_by_Table;
-using DRADEREX.Pathfinder.Data.Parameters;
 using DRADEREX.Pathfinder.Utilities;
-using DRADEREX.Pathfinder.Data.InterfaceRepositoryAdapters;
-using DRADEREX.Pathfinder.ViewPresenter.ViewInterfaces.Reports;
-using DRADEREX.Pathfinder.ViewPresenter.Reports;
-using DRADEREX.Pathfinder.Utilities.Services.Interfaces;
-using DRADEREX.Pathfinder.Utilities.Services;
 
 namespace DRADEREX.Pathfinder.ViewPresenter.Presenters.Views
 {

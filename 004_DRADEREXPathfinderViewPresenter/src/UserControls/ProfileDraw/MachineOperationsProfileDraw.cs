@@ -2,7 +2,6 @@ using System;
 using System.Drawing.Drawing2D;
 
 using DRADEREX.Pathfinder.Data.Interfaces;
-using DRADEREX.Pathfinder.CoreUserControls.Interfaces;
 using DRADEREX.Pathfinder.Utilities;
 using DRADEREX.Pathfinder.Business.Managers.DataObjects;
 

@@ -5,9 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 
-using DRADEREX.Pathfinder.Business.Comparers;
 using DRADEREX.Pathfinder.Business.Managers;
-using DRADEREX.Pathfinder.Data.Constants;
 using DRADEREX.Pathfinder.Data.DataObjects;
 using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Interfaces;

@@ -32,7 +32,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
         private void InitializeInstanceVariables()
         {
             this.operation = null;
-            this.parameterType = global::MachineStepParameterType.None;
+            this.parameterType = MachineStepParameterType.None;
             this.description = string.Empty;
             this.isReadOnly = false;
             this.initialClick = true;
@@ -148,7 +148,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
                 }
             }
         }
-        public global::MachineStepParameterType ParameterType
+        public MachineStepParameterType ParameterType
         {
             set
             {

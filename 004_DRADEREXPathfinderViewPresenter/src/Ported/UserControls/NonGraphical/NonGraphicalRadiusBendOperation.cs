@@ -2,15 +2,12 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DRADEREX.Pathfinder.Business.Entities;
 using DRADEREX.Pathfinder.Business.Managers;
 using DRADEREX.Pathfinder.Data.Collections;
-using DRADEREX.Pathfinder.Data.Entities;
 using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.Utilities.Delegates;
 using DRADEREX.Pathfinder.Utilities.Enums;
-using DRADEREX.Pathfinder.Utilities.Managers;
 using DRADEREX.Pathfinder.Utilities.Math;
 using DRADEREX.Pathfinder.ViewPresenter.Resources;
 

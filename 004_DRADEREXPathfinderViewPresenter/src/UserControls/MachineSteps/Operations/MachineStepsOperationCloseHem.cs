@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using DRADEREX.Pathfinder.MachineStepsConfiguration;
 using DRADEREX.Pathfinder.CoreUserControls;
 using DRADEREX.Pathfinder.CoreUserControls.Images;
 using DRADEREX.Pathfinder.Utilities;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using DRADEREX.Pathfinder.CoreUserControls;
 using DRADEREX.Pathfinder.CoreUserControls.Images;
-using DRADEREX.Pathfinder.Data.Tables;
 using DRADEREX.Pathfinder.Utilities.Delegates;
 using DRADEREX.Pathfinder.ViewPresenter.Resources;
 

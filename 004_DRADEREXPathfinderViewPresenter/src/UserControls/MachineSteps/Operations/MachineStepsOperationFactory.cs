@@ -1,6 +1,5 @@
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Enums;
-using DRADEREX.Pathfinder.Data.DataContainers;
 
 namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations
 {

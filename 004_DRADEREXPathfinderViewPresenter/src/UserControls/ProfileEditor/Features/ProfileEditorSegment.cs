@@ -8,7 +8,6 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileEditor.Features
     using DRADEREX.Pathfinder.CoreUserControls.EditControls;
     using DRADEREX.Pathfinder.CoreUserControls.Images;
     using DRADEREX.Pathfinder.Data;
-    using DRADEREX.Pathfinder.DataTypes;
     using DRADEREX.Pathfinder.Utilities;
     using DRADEREX.Pathfinder.Utilities.Delegates;
     using DRADEREX.Pathfinder.ViewPresenter.Resources;

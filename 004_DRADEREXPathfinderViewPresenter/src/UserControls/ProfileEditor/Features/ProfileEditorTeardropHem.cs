@@ -3,13 +3,9 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using DRADEREX.Pathfinder.Utilities;
-using DRADEREX.Pathfinder.Business.Parts;
-using DRADEREX.Pathfinder.Business.Selection;
 using DRADEREX.Pathfinder.CoreUserControls;
 using DRADEREX.Pathfinder.CoreUserControls.EditControls;
 using DRADEREX.Pathfinder.CoreUserControls.Images;
-using DRADEREX.Pathfinder.Data.SystemVariables;
-using DRADEREX.Pathfinder.Data.Translation;
 using DRADEREX.Pathfinder.Utilities.Delegates;
 using DRADEREX.Pathfinder.Utilities.Formatting;
 

@@ -8,7 +8,6 @@
 using System;
 using System.Windows.Forms;
 
-using DRADEREX.Pathfinder.ViewPresenter.Forms;
 
 namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Message
 {

@@ -7,7 +7,6 @@ using DRADEREX.Pathfinder.CoreUserControls.EditControls;
 using DRADEREX.Pathfinder.Utilities;
 using DRADEREX.Pathfinder.Utilities.Delegates;
 using DRADEREX.Pathfinder.Utilities.Formatting;
-using DRADEREX.Pathfinder.Utilities.Messages.Common;
 using DRADEREX.Pathfinder.ViewPresenter.Presenters;
 using DRADEREX.Pathfinder.ViewPresenter.Resources;
 
