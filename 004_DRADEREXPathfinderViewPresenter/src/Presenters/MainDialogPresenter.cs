@@ -412,7 +412,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             if (shutdownApplication)
             {
                 Fire(this.MainDialogClosed, shutdownMachine);
-                this.view.Close();
+                ((Form)this.view).Close();
                 return;
             }
 
@@ -643,7 +643,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         {
             this.CloseCurrentView();
             this.oneStepPresenter = (IOneStepViewPresenter)PresenterFactory.GetPresenter(PresenterType.OneStepView);
-            this.oneStepPresenter.MaxBendingAngle = CollectionManager.Instance.Parameters.BendingBeamMaximumAngle;
+            this.oneStepPresenter.MaxBendingAngle = CollectionManager.Instance.Parameters.BendingBeamMaximumAngle.CurrentValue;
+            this.oneStepPresenter.MinBackgauge = CollectionManager.Instance.Parameters.BackgaugeMinimumPosition.CurrentValue;
+            this.oneStepPresenter.MaxBackgauge = CollectionManager.Instance.Parameters.BackgaugeMaximumPosition.CurrentValue;
             this.oneStepPresenter.IsPressureAllowed = MachineManager.Instance.IsHydraulicWithPressure;
             this.oneStepPresenter.IsRadiusAdjustmentAllowed = MachineManager.Instance.IsRadiusAdjustmentEnabled;
             this.oneStepPresenter.IsShearAllowed = MachineManager.Instance.IsShearEnabled;
@@ -731,7 +733,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         private void toolsPresenter_StopApplication()
         {
             Fire(this.MainDialogClosed, false);
-            this.view.Close();
+            ((Form)this.view).Close();
         }
 
         private void toolsPresenter_ChangeMachineTypeRequested()
