@@ -66,15 +66,17 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Business
         {
             string currentLanguage = string.Empty;
             currentLanguage = GeneralInformation.Instance.CurrentLanguage;
-            SelectLanguageDialog languagePicker = new SelectLanguageDialog(currentLanguage, forceSelection);
-            if (languagePicker.ShowDialog() == DialogResult.OK)
+            using (SelectLanguageDialog languagePicker = new SelectLanguageDialog(currentLanguage, forceSelection))
             {
-                if (selectedLanguage == null || selectedLanguage.Name != languagePicker.SelectedLanguage.Name)
+                if (languagePicker.ShowDialog() == DialogResult.OK)
                 {
-                    selectedLanguage = languagePicker.SelectedLanguage;
-                    return true;
+                    if (selectedLanguage == null || selectedLanguage.Name != languagePicker.SelectedLanguage.Name)
+                    {
+                        selectedLanguage = languagePicker.SelectedLanguage;
+                        return true;
+                    }
+                    return false;
                 }
-                return false;
             }
             return false;
         }
