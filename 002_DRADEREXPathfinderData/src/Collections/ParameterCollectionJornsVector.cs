@@ -196,7 +196,10 @@ namespace DRADEREX.Pathfinder.Data.Collections
 			parameterCollection.Remove(Parameters.ClampingBeamMaximumOutputPressture);
 			parameterCollection.Remove(Parameters.ClampingBeamRelaxationTime);
 			parameterCollection.Remove(Parameters.ClampingBeamPressureRampTime);
-			ValueParameter<float> clampingBeamClampPressure = parameterCollection[Parameters.ClampingBeamClampPressure] as ValueParameter<float>;
+			// The base binds no clamp pressure (311); the Jorns machine has one, so it is bound here.
+			ValueParameter<float> clampingBeamClampPressure = new ValueParameter<float>();
+			clampingBeamClampPressure.ID = Parameters.ClampingBeamClampPressure;
+			parameterCollection.Add(Parameters.ClampingBeamClampPressure, clampingBeamClampPressure);
 			clampingBeamClampPressure.DefaultValue = 1.9f;
 		}
         #region Radius Adjustment Parameter Accessors
