@@ -292,12 +292,14 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs
         {
             this.materials = materials;
             FillComboBox(materialComboBox, materials);
+            materialComboBox_SelectedIndexChanged(this, EventArgs.Empty);
         }
 
         public void LoadCategories(IList<Pair<String, IList<String>>> categories)
         {
             this.categories = categories;
             FillComboBox(categoryComboBox, categories);
+            categoryComboBox_SelectedIndexChanged(this, EventArgs.Empty);
         }
 
         public void SetSelectedCategory(string categoryName, string subCategoryName)
