@@ -90,42 +90,19 @@ namespace Pathfinder.Tests
 	}
 
 	/// <summary>
-	/// Points the program's local database at a new temporary file holding the GeneralInformation row the
-	/// data layer reads at start-up (version 2.16, local database only).
+	/// Points the program's local database at a new temporary file, which the program creates with its own schema
+	/// and seed on first use, unless another test pointed it at one already (the data layer opens one database per
+	/// run).
 	/// </summary>
 	internal static class TestDatabase
 	{
-		private static bool prepared;
-
 		public static void Prepare()
 		{
-			if (prepared)
+			if (Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting) == null)
 			{
-				return;
+				Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting,
+					Path.Combine(Path.GetTempPath(), "pathfinder-test-" + Guid.NewGuid().ToString("N") + ".sdf"));
 			}
-			prepared = true;
-
-			string path = Path.Combine(Path.GetTempPath(), "pathfinder-test-" + Guid.NewGuid().ToString("N") + ".sdf");
-			string connectionString = "Data Source=" + path + ";";
-			new SqlCeEngine(connectionString).CreateDatabase();
-			using (SqlCeConnection connection = new SqlCeConnection(connectionString))
-			{
-				connection.Open();
-				foreach (string sql in new[]
-				{
-					"CREATE TABLE GeneralInformation (DatabaseConnectionMode INT, SharedDatabaseInstance NVARCHAR(100), " +
-					"SharedDatabaseName NVARCHAR(100), MachineName NVARCHAR(100), MachinePassword NVARCHAR(100), " +
-					"VersionMajor SMALLINT, VersionMinor SMALLINT)",
-					"INSERT INTO GeneralInformation VALUES (0, '', '', '', '', 2, 16)"
-				})
-				{
-					using (SqlCeCommand command = new SqlCeCommand(sql, connection))
-					{
-						command.ExecuteNonQuery();
-					}
-				}
-			}
-			Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting, path);
 		}
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -23,11 +22,7 @@ namespace Pathfinder.Tests
 	{
 		public ViewPresenterTests()
 		{
-			if (Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting) == null)
-			{
-				Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting,
-					Path.Combine(Path.GetTempPath(), "PathfinderViewTests-" + Guid.NewGuid().ToString("N") + ".sdf"));
-			}
+			TestDatabase.Prepare();
 		}
 
 		static T Open<T>() where T : Form
