@@ -305,6 +305,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs
             this.Visible = false;
 
             this.SuspendLayout();
+            menuToolStrip.SuspendLayout();
 
             UnregisterUIEvents();
 
