@@ -1,7 +1,9 @@
 using System;
+using System.Drawing;
 using System.IO;
 using DRADEREX.Pathfinder.Business.Managers;
 using DRADEREX.Pathfinder.Data.Collections;
+using DRADEREX.Pathfinder.Data.DataObjects;
 using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Managers;
@@ -10,18 +12,14 @@ using Xunit;
 namespace Pathfinder.Tests
 {
 	/// <summary>
-	/// Name checks of CurrentProfileManager against a local database (a file of its own unless another
-	/// test opened one first).
+	/// Name checks of CurrentProfileManager against the local database, machine capabilities from the
+	/// parameters of a machine type, and the system log.
 	/// </summary>
 	public class BusinessTests
 	{
 		public BusinessTests()
 		{
-			if (Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting) == null)
-			{
-				Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting,
-					Path.Combine(Path.GetTempPath(), "PathfinderBusinessTests-" + Guid.NewGuid().ToString("N") + ".sdf"));
-			}
+			TestDatabase.Prepare();
 		}
 
 		[Fact]
@@ -30,6 +28,7 @@ namespace Pathfinder.Tests
 			IProfile saved = SequencerTests.BuildProfile(SequencerTests.Leg(2), SequencerTests.Bend(90), SequencerTests.Leg(3));
 			saved.Name = "Channel " + Guid.NewGuid().ToString("N");
 			saved.ProfileType = ProfileType.Local;
+			saved.Thumbnail = new Bitmap(8, 8);
 			Assert.True(DatabaseStoreManager.Instance.InsertProfile(ref saved, false));
 			string error;
 
@@ -52,6 +51,36 @@ namespace Pathfinder.Tests
 			Assert.False(MachineManager.Instance.CanReferenceBendingBeamEncoder);
 			Assert.False(MachineManager.Instance.CanReferenceClampingBeamEncoder);
 			Assert.True(MachineManager.Instance.IsSomethingTwoSpeed);
+		}
+
+		[Fact]
+		public void TheSmartPathRulesAreReadFromTheMachineProfileAndParameters()
+		{
+			MachineProfile.Instance.SmartPathAvoidFlipPercent = 73;
+			MachineProfile.Instance.SmartPathAllowHalfBends = true;
+
+			SequenceManager.Instance.UpdateSequencerSettings();
+
+			Assert.Equal(73, SequenceManager.Instance.Settings.AvoidFlipPercent);
+			Assert.True(SequenceManager.Instance.Settings.AllowHalfBends);
+			Assert.Equal(CollectionManager.Instance.Parameters.BackgaugeMaximumPosition.CurrentValue,
+				SequenceManager.Instance.Settings.BackgaugeMaximumPosition);
+		}
+
+		[Fact]
+		public void SystemEventsReachTheLogFileInTheLogFolderOnceFlushed()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "PathfinderLogs-" + Guid.NewGuid().ToString("N"));
+			LoggingManager.Instance.LogFolder = folder;
+
+			LoggingManager.Instance.LogSystemEventString(new DateTime(2026, 12, 18, 9, 30, 0), "grid error");
+			Assert.False(File.Exists(Path.Combine(folder, "DRADEREX_System.log")));
+			LoggingManager.Instance.FlushLogBuffers();
+
+			Assert.Equal("2026-12-18 09:30:00.000 grid error" + Environment.NewLine, File.ReadAllText(Path.Combine(folder, "DRADEREX_System.log")));
+			Assert.True(LoggingManager.Instance.LockSystemLogFile());
+			LoggingManager.Instance.UnlockSystemLogFile();
+			Directory.Delete(folder, true);
 		}
 
 		[Fact]

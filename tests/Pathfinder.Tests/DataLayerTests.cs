@@ -90,19 +90,23 @@ namespace Pathfinder.Tests
 	}
 
 	/// <summary>
-	/// Points the program's local database at a new temporary file, which the program creates with its own schema
-	/// and seed on first use, unless another test pointed it at one already (the data layer opens one database per
-	/// run).
+	/// Points the program's local database at a new temporary file, which the data layer creates on first use
+	/// from its own schema and seed (CREATE_DATABASE.txt), as the program does on a new machine.
 	/// </summary>
 	internal static class TestDatabase
 	{
+		private static bool prepared;
+
 		public static void Prepare()
 		{
-			if (Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting) == null)
+			if (prepared)
 			{
-				Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting,
-					Path.Combine(Path.GetTempPath(), "pathfinder-test-" + Guid.NewGuid().ToString("N") + ".sdf"));
+				return;
 			}
+			prepared = true;
+
+			string path = Path.Combine(Path.GetTempPath(), "pathfinder-test-" + Guid.NewGuid().ToString("N") + ".sdf");
+			Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting, path);
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using DRADEREX.Pathfinder.Data.Collections;
 using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Utilities.Enums;
@@ -71,6 +72,29 @@ namespace DRADEREX.Pathfinder.Data.DataObjects
         }
         #endregion
 
+        /// <summary>
+        /// Creates the parameter collection of the current machine type, which loads its values from the
+        /// database; a machine type without a collection of its own gets the shared parameters only.
+        /// </summary>
+        internal ParameterCollectionBase CreateParameterCollection()
+        {
+            switch (CurrentMachineType)
+            {
+                case MachineType.Jorns: return new ParameterCollectionJornsVector();
+                case MachineType.Schechtl: return new ParameterCollectionSchechtl();
+                case MachineType.Premel: return new ParameterCollectionPremel();
+                case MachineType.Ralsaza: return new ParameterCollectionRalsaza();
+                case MachineType.Jouanel: return new ParameterCollectionJouanel();
+                case MachineType.JouanelHydraulic: return new ParameterCollectionJouanelHydraulic();
+                case MachineType.Roper: return new ParameterCollectionRoper();
+                case MachineType.Schechtl305: return new ParameterCollectionSchechtl305();
+                case MachineType.Thalmann: return new ParameterCollectionThalmann();
+                case MachineType.ASC: return new ParameterCollectionASC();
+                case MachineType.Tensol: return new ParameterCollectionTensol();
+                default: return new ParameterCollectionOrderDesk();
+            }
+        }
+
         private DRADEREXBlackBox currentBlackBoxType;
         public MachineType CurrentMachineType { 
             get{
@@ -104,6 +128,7 @@ namespace DRADEREX.Pathfinder.Data.DataObjects
                 {
                     currentMachineType = value;
                     DatabaseStoreManager.Instance.UpdateGeneralInformation();
+                    CollectionManager.Instance.Parameters = CreateParameterCollection();
                 }
             }
         }
