@@ -108,6 +108,31 @@ namespace Pathfinder.Tests
 		}
 
 		[Fact]
+		public void TheRulesWeightsChooseBetweenGaugingOnAFlangeAndTurningThePart()
+		{
+			SmartPathSettings rules = SequenceManager.Instance.Settings;
+			rules.AvoidAngledBackgaugeSurfacePercent = 100;
+			rules.AvoidRotatePercent = rules.AvoidInterferencePercent = 0;
+			Profile channel = BuildProfile(Leg(2), Bend(90), Leg(3), Bend(90), Leg(2));
+			string text;
+
+			Assert.Equal(AutoGenerateOperationsType.Success, SequenceManager.Instance.FindSequenceAndOperations(channel, out text));
+			Assert.All(channel.Sequences[0].Steps, step => Assert.Equal(0, (int)(step.Manipulation & SequenceStepManipulation.BACKGAUGESURFACE)));
+		}
+
+		[Fact]
+		public void TheEditorIsToldWhichWayUpABendGoesAndWhichHemsPairUp()
+		{
+			Profile zHems = BuildProfile(Leg(3), new ClosedHem { AngleDirection = 0 }, Leg(1), new ClosedHem { AngleDirection = 360 }, Leg(3));
+
+			Assert.True(SequenceManager.Instance.IsValidActivityByOrientation(zHems, true, 1));
+			Assert.False(SequenceManager.Instance.IsValidActivityByOrientation(zHems, true, 3));
+			Assert.True(SequenceManager.Instance.IsPairAZHem(zHems, 1, 3));
+			Assert.Contains(SequenceManager.Instance.GetAllRequiredSteps(zHems),
+				step => step.StepType == SequenceStepType.End && step.ProfileFeatureIndex == 1 && step.AdjacentProfileFeatureIndex == 3);
+		}
+
+		[Fact]
 		public void SmartPathSwitchedOffLeavesAProfileWithoutSequenceAlone()
 		{
 			SequenceManager.Instance.Settings.IsSmartPathEnabled = false;
@@ -148,6 +173,30 @@ namespace Pathfinder.Tests
 			AssertPoint(new PointF(2, 3), lines[2].EndPoint);
 			AssertPoint(new PointF(0, 3), lines[3].EndPoint);
 			Assert.Equal(new[] { 0, 2, 4 }, new[] { lines[1].Index, lines[2].Index, lines[3].Index });
+		}
+
+		[Fact]
+		public void TheSequenceWireframeShowsThePartInTheMachineBeforeAndAfterTheStep()
+		{
+			Profile channel = BuildProfile(Leg(2), Bend(90), Leg(3), Bend(90), Leg(2));
+			ISequence sequence = new Sequence();
+			foreach (ISequenceStep step in SequenceManager.Instance.GetAllRequiredSteps(channel))
+			{
+				sequence.Steps.Add(step);
+			}
+
+			// Second step: the first flange stands up behind the bend line, the last leg folds up in front.
+			List<WireframeLine> lines = new List<WireframeLine>(WireframeManager.Instance.BuildSequenceWireframeList(
+				channel.ProfileFeatures, 0, sequence, 1, SequencerDirection.Forward, 0, false, true));
+
+			List<WireframeLine> before = lines.FindAll(l => l.Type == WireframeType.Linear);
+			List<WireframeLine> after = lines.FindAll(l => l.Type == WireframeType.AfterBendProfile);
+			Assert.Equal(3, before.Count);
+			AssertPoint(new PointF(-3, 0), before[0].EndPoint);
+			AssertPoint(new PointF(-3, 2), before[1].EndPoint);
+			AssertPoint(new PointF(2, 0), before[2].EndPoint);
+			Assert.Single(after);
+			AssertPoint(new PointF(0, 2), after[0].EndPoint);
 		}
 
 		private static void AssertPoint(PointF expected, PointF actual)
