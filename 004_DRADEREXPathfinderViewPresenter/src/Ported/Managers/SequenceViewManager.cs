@@ -25,6 +25,7 @@ using DRADEREX.Pathfinder.ViewPresenter.Ported.Views;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls;
 using DRADEREX.Pathfinder.ViewPresenter.Resources;
 using DRADEREX.Pathfinder.Sequencer;
+using Sequence = DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Sequence;
 
 namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Managers
 {
@@ -60,7 +61,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Managers
 		/// Raised only by Fire_ViewClosed: true when the chosen default sequence should be loaded
 		/// into production, false for a plain exit.
 		/// </summary>
-		public event Delegates.BoolDelegate ViewClosed;
+		public event Utilities.Delegates.BoolDelegate ViewClosed;
 
 		#endregion Events
 

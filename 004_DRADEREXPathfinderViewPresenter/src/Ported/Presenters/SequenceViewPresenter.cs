@@ -12,10 +12,8 @@ using DRADEREX.Pathfinder.Utilities.Delegates;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.Managers;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.Views;
 using DRADEREX.Pathfinder.ViewPresenter.Presenters;
-using DRADEREX.Pathfinder.ViewPresenter.PresenterInterfaces.Presenters;
 using DRADEREX.Pathfinder.ViewPresenter.PresenterInterfaces.Views;
 using DRADEREX.Pathfinder.ViewPresenter.Resources;
-using DRADEREX.Pathfinder.ViewPresenter.Utilities;
 using DRADEREX.Pathfinder.Utilities;
 using DRADEREX.Pathfinder.ViewPresenter.ViewInterfaces;
 
