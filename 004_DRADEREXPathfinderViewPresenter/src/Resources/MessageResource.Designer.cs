@@ -437,6 +437,12 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Resources {
             }
         }
         
+        internal static string NoUpdatesFound {
+            get {
+                return ResourceManager.GetString("NoUpdatesFound", resourceCulture);
+            }
+        }
+        
         internal static string NumberOfFilesFound {
             get {
                 return ResourceManager.GetString("NumberOfFilesFound", resourceCulture);
