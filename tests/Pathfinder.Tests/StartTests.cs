@@ -20,6 +20,8 @@ namespace Pathfinder.Tests
         [Fact]
         public void FirstStartRunsSetupThenLoginShowsTheMainDialog()
         {
+            LocalDatabaseTests.StartInNewFolder();
+
             // The first-start dialogs are modal: a timer answers each one as it comes up.
             Timer answerer = new Timer();
             answerer.Interval = 50;
@@ -30,6 +32,7 @@ namespace Pathfinder.Tests
             answerer.Stop();
             Assert.NotNull(mainDialog);
             Assert.False(string.IsNullOrEmpty(GeneralInformation.Instance.CurrentLanguage));
+            Assert.Equal(MachineType.Jorns, GeneralInformation.Instance.CurrentMachineType);
             Assert.NotNull(CollectionManager.Instance.Parameters);
 
             try
@@ -96,7 +99,9 @@ namespace Pathfinder.Tests
 
         private static void Click(Form form, string buttonName)
         {
-            Field<Button>(form, buttonName).PerformClick();
+            // OnClick, as a touch does: PerformClick skips a button Mono thinks unselectable.
+            typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Field<Button>(form, buttonName), new object[] { EventArgs.Empty });
         }
 
         private static T Field<T>(object owner, string name) where T : class
