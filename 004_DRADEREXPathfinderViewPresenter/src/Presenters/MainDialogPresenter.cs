@@ -583,6 +583,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         {
             this.CloseCurrentView();
             this.openProfilePresenter = (IOpenProfileViewPresenter)PresenterFactory.GetPresenter(PresenterType.OpenProfileView);
+            this.openProfilePresenter.ProfileDisplayQuantityType = MachineProfile.Instance.LibraryProfileDisplayQuantityType;
+            this.openProfilePresenter.ProfileSearchType = MachineProfile.Instance.LibraryProfileSearchType;
             this.openProfilePresenter.ViewClosed += this.openProfilePresenter_ViewClosed;
             this.openProfilePresenter.DeleteProfile += this.openProfilePresenter_DeleteProfile;
             this.openProfilePresenter.CopyProfile += this.openProfilePresenter_CopyProfile;
@@ -591,6 +593,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
 
         private void openProfilePresenter_ViewClosed(bool loadProfile)
         {
+            // The library keeps the page layout and profile type the operator chose.
+            MachineProfile.Instance.LibraryProfileDisplayQuantityType = this.openProfilePresenter.ProfileDisplayQuantityType;
+            MachineProfile.Instance.LibraryProfileSearchType = this.openProfilePresenter.ProfileSearchType;
             if (loadProfile)
             {
                 IProfile selected = this.openProfilePresenter.SelectedProfile;
