@@ -412,6 +412,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             if (shutdownApplication)
             {
                 Fire(this.MainDialogClosed, shutdownMachine);
+                // Enabled again first: Mono ignores the close of a disabled window.
+                this.view.EnableApplication(true);
                 ((Form)this.view).Close();
                 return;
             }
