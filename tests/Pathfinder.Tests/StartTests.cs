@@ -8,6 +8,7 @@ using DRADEREX.Pathfinder.Data.Global;
 using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs;
 using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs;
+using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Message;
 using Xunit;
 
 namespace Pathfinder.Tests
@@ -59,6 +60,42 @@ namespace Pathfinder.Tests
         }
 
         [Fact]
+        public void LogOutBringsBackTheLoginWhoseExitEndsTheProgram()
+        {
+            LocalDatabaseTests.StartInNewFolder();
+            Timer answerer = new Timer();
+            answerer.Interval = 50;
+            answerer.Tick += delegate { AnswerFirstStartDialogs(); };
+            answerer.Start();
+
+            Form mainDialog = Program.Start();
+            try
+            {
+                mainDialog.Show();
+                Click(WaitFor<LoginDialog>(), "loginButton");
+                Pump();
+
+                Click(mainDialog, "logOutButton");
+                Form login = WaitFor<LoginDialog>();
+                Assert.False(mainDialog.Enabled);
+
+                // Exit asks Yes/No (answered by the timer); Yes closes the main dialog.
+                Click(login, "shutdownButton");
+                Pump();
+
+                Assert.Null(Find<LoginDialog>());
+                Assert.False(mainDialog.Visible);
+            }
+            finally
+            {
+                answerer.Stop();
+                mainDialog.Close();
+                Program.Stop();
+                Pump();
+            }
+        }
+
+        [Fact]
         public void AdministratorNeedsTheMachinePassword()
         {
             string password = GeneralInformation.Instance.CurrentMachinePassword ?? string.Empty;
@@ -79,6 +116,11 @@ namespace Pathfinder.Tests
                 else if (form is MachineWizardDialog)
                 {
                     SelectFirst(Field<ListControl>(form, "machineTypeComboBox"));
+                }
+                else if (form is YesNoMessageDialog)
+                {
+                    Click(form, "yesButton");
+                    return;
                 }
                 else if (!(form is ConnectionWizardDialog))
                 {
