@@ -8,6 +8,7 @@ using DRADEREX.Pathfinder.Data.Global;
 using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs;
 using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs;
+using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Message;
 using Xunit;
 
 namespace Pathfinder.Tests
@@ -20,6 +21,8 @@ namespace Pathfinder.Tests
         [Fact]
         public void FirstStartRunsSetupThenLoginShowsTheMainDialog()
         {
+            LocalDatabaseTests.StartInNewFolder();
+
             // The first-start dialogs are modal: a timer answers each one as it comes up.
             Timer answerer = new Timer();
             answerer.Interval = 50;
@@ -30,6 +33,7 @@ namespace Pathfinder.Tests
             answerer.Stop();
             Assert.NotNull(mainDialog);
             Assert.False(string.IsNullOrEmpty(GeneralInformation.Instance.CurrentLanguage));
+            Assert.Equal(MachineType.Jorns, GeneralInformation.Instance.CurrentMachineType);
             Assert.NotNull(CollectionManager.Instance.Parameters);
 
             try
@@ -49,6 +53,42 @@ namespace Pathfinder.Tests
             }
             finally
             {
+                mainDialog.Close();
+                Program.Stop();
+                Pump();
+            }
+        }
+
+        [Fact]
+        public void LogOutBringsBackTheLoginWhoseExitEndsTheProgram()
+        {
+            LocalDatabaseTests.StartInNewFolder();
+            Timer answerer = new Timer();
+            answerer.Interval = 50;
+            answerer.Tick += delegate { AnswerFirstStartDialogs(); };
+            answerer.Start();
+
+            Form mainDialog = Program.Start();
+            try
+            {
+                mainDialog.Show();
+                Click(WaitFor<LoginDialog>(), "loginButton");
+                Pump();
+
+                Click(mainDialog, "logOutButton");
+                Form login = WaitFor<LoginDialog>();
+                Assert.False(mainDialog.Enabled);
+
+                // Exit asks Yes/No (answered by the timer); Yes closes the main dialog.
+                Click(login, "shutdownButton");
+                Pump();
+
+                Assert.Null(Find<LoginDialog>());
+                Assert.False(mainDialog.Visible);
+            }
+            finally
+            {
+                answerer.Stop();
                 mainDialog.Close();
                 Program.Stop();
                 Pump();
@@ -77,6 +117,11 @@ namespace Pathfinder.Tests
                 {
                     SelectFirst(Field<ListControl>(form, "machineTypeComboBox"));
                 }
+                else if (form is YesNoMessageDialog)
+                {
+                    Click(form, "yesButton");
+                    return;
+                }
                 else if (!(form is ConnectionWizardDialog))
                 {
                     continue;
@@ -96,7 +141,9 @@ namespace Pathfinder.Tests
 
         private static void Click(Form form, string buttonName)
         {
-            Field<Button>(form, buttonName).PerformClick();
+            // OnClick, as a touch does: PerformClick skips a button Mono thinks unselectable.
+            typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Field<Button>(form, buttonName), new object[] { EventArgs.Empty });
         }
 
         private static T Field<T>(object owner, string name) where T : class
