@@ -149,6 +149,22 @@ namespace Pathfinder.Tests
 		}
 
 		[Fact]
+		public void EditedJobIsArchivedThenCancelled()
+		{
+			IJob job = CreateJob("J-500");
+			job.Quantity = 6;
+			Assert.True(DatabaseStoreManager.Instance.InsertOrUpdateJob(user, ref job, ""));
+			Assert.Equal(6, JobList(JobFilterType.NotStarted)[0].Quantity);
+
+			Assert.True(DatabaseStoreManager.Instance.ArchiveOrUnarchiveJob(user, job));
+			Assert.Empty(JobList(JobFilterType.All));
+			Assert.Equal(new[] { "J-500" }, DatabaseLoadManager.Instance.GetAllActiveJobIdentifiers());
+
+			Assert.True(DatabaseDeleteManager.Instance.DeleteOrCancelJob(user, job));
+			Assert.Empty(DatabaseLoadManager.Instance.GetAllActiveJobIdentifiers());
+		}
+
+		[Fact]
 		public void EventFromAnUnregisteredMachineIsRefused()
 		{
 			IJob job = CreateJob("J-400");
