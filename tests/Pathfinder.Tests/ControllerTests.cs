@@ -19,7 +19,7 @@ namespace Pathfinder.Tests
 		/// <summary>
 		/// A free port P whose neighbour P+1 is free on loopback too (the program binds P, the controller P+1).
 		/// </summary>
-		private static int FreePortPair()
+		internal static int FreePortPair()
 		{
 			while (true)
 			{
