@@ -56,6 +56,7 @@ namespace Pathfinder.Tests
 		[Fact]
 		public void TheSmartPathRulesAreReadFromTheMachineProfileAndParameters()
 		{
+			CollectionManager.Instance.Parameters = new ParameterCollectionJouanel();
 			MachineProfile.Instance.SmartPathAvoidFlipPercent = 73;
 			MachineProfile.Instance.SmartPathAllowHalfBends = true;
 
