@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.Utilities.Structures;
+using DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Tools;
+using DRADEREX.Pathfinder.ViewPresenter.Resources;
 using DRADEREX.Pathfinder.ViewPresenter.Presenters;
 using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs;
 using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Job;
@@ -156,6 +158,37 @@ namespace Pathfinder.Tests
 				Assert.Equal(2, closed);
 				Assert.True(notesView.IsDisposed && summaryView.IsDisposed);
 			}
+		}
+	
+		[Fact]
+		public void AMaterialsThicknessesAreSavedOnlyWhenNoneRepeats()
+		{
+			using (MaterialDefinitionDisplay page = new MaterialDefinitionDisplay())
+			using (Form form = new Form())
+			{
+				form.Controls.Add(page);
+				form.Show();
+				page.MaterialType = MaterialType.Copper;
+				int saved = CollectionManager.Instance.Materials.Details[(int)MaterialType.Copper].Count;
+
+				// A new thickness starts as a copy of the selected one, so saving it unchanged is refused.
+				Press(form, "addButton");
+				Assert.Equal(MessageResource.MaterialDetailDuplicateThickness, AcknowledgingNotice(() => Press(form, "saveButton")));
+
+				CollectionManager.Instance.Materials.Details[(int)MaterialType.Copper][saved].Thickness = 0.75f;
+				Assert.Null(AcknowledgingNotice(() => Press(form, "saveButton")));
+				CollectionManager.Instance.UpdateMaterials();
+				Assert.Equal(saved + 1, CollectionManager.Instance.Materials.Details[(int)MaterialType.Copper].Count);
+			}
+		}
+
+		[Fact]
+		public void AControllerNameIsOneToFifteenLettersDigitsOrHyphens()
+		{
+			Assert.Null(ControllerName.ValidateName("FOLDER-2"));
+			Assert.Equal(MessageResource.ControllerNameTooShort, ControllerName.ValidateName(""));
+			Assert.Equal(MessageResource.ControllerNameTooLong, ControllerName.ValidateName("FOLDINGMACHINE-12"));
+			Assert.Equal(MessageResource.ControllerNameInvalidCharacters, ControllerName.ValidateName("Folder 2"));
 		}
 	}
 }
