@@ -74,7 +74,6 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Job
             summaryListView.Columns[1].Text = FormResource.ConfirmedCompleted;
             summaryListView.Columns[2].Text = FormResource.UnconfirmedCompleted;
             confirmationListView.Columns[0].Text = FormResource.MachineName;
-            confirmationListView.Columns[1].Text = FormResource.ConfirmedCompleted;
             confirmationListView.Columns[2].Text = FormResource.Quantity;
         }
 
