@@ -21,6 +21,8 @@ namespace Pathfinder.Tests
         [Fact]
         public void FirstStartRunsSetupThenLoginShowsTheMainDialog()
         {
+            TestDatabase.Prepare();
+            string previousDatabase = Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting);
             LocalDatabaseTests.StartInNewFolder();
 
             // The first-start dialogs are modal: a timer answers each one as it comes up.
@@ -56,12 +58,17 @@ namespace Pathfinder.Tests
                 mainDialog.Close();
                 Program.Stop();
                 Pump();
+                // The other tests go on with the database they had.
+                Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting, previousDatabase);
+                LocalDatabaseTests.Restart();
             }
         }
 
         [Fact]
         public void LogOutBringsBackTheLoginWhoseExitEndsTheProgram()
         {
+            TestDatabase.Prepare();
+            string previousDatabase = Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting);
             LocalDatabaseTests.StartInNewFolder();
             Timer answerer = new Timer();
             answerer.Interval = 50;
@@ -92,6 +99,9 @@ namespace Pathfinder.Tests
                 mainDialog.Close();
                 Program.Stop();
                 Pump();
+                // The other tests go on with the database they had.
+                Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting, previousDatabase);
+                LocalDatabaseTests.Restart();
             }
         }
 
