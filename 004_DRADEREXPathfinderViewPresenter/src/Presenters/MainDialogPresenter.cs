@@ -159,7 +159,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         public bool IsCommunicating
         {
             get { return this.isCommunicating; }
-            set { this.isCommunicating = value; this.UpdateEnabledButtons(); }
+            set { this.isCommunicating = value; }
         }
 
         /// <summary>
@@ -1097,14 +1097,6 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             if (!this.isInIdle || this.isInAutomaticMode)
             {
                 enabled = MainDialogButtonType.RunAutomatic | MainDialogButtonType.ProfileCounter;
-            }
-            if (!this.isCommunicating)
-            {
-                enabled &= ~(MainDialogButtonType.RunAutomatic | MainDialogButtonType.RunOneStep | MainDialogButtonType.RunManual);
-                if (this.isInAutomaticMode)
-                {
-                    enabled |= MainDialogButtonType.RunAutomatic;
-                }
             }
             this.view.EnabledToolstripButtons = enabled;
         }
