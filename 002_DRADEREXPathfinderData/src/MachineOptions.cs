@@ -22,8 +22,6 @@ using System;using System.Collections.Generic;using System.Text;namespace DRADER
 		/// Machine is shear enabled.
 		/// </summary>
 		SHEAR = 0x04,
-		None = NONE,
-		RadiusAdjustment = RADIUSADJUSTMENT,
 		BEAM_GUARDING = 0x08,
 		EMP2T = 0x10,
 		STORM = 0x20

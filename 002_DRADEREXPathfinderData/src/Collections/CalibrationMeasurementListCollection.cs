@@ -122,7 +122,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             this.FillCalibrationMeasurements(MachineAxisType.BendingBeam);
             this.FillCalibrationMeasurements(MachineAxisType.Backgauge);
 
-            if ((GeneralInformation.Instance.CurrentMachineOptions & MachineOptions.RadiusAdjustment) > 0)
+            if ((GeneralInformation.Instance.CurrentMachineOptions & MachineOptions.RADIUSADJUSTMENT) > 0)
             {
                 this.FillCalibrationMeasurements(MachineAxisType.RadiusAdjustment);
             }

@@ -55,6 +55,9 @@ namespace DRADEREX.Pathfinder.Data.Collections
             {
                 case DRADEREXBlackBox.GladiatorEthernetPower:
                 case DRADEREXBlackBox.GuardianMarkIIEthernetPower:
+                // the 5223/5225 boxes speak Foldbus over Ethernet (FlashTool_52XX reaches them on the same UDP port)
+                case DRADEREXBlackBox.DRADEREX_5223_REV_A:
+                case DRADEREXBlackBox.DRADEREX_5225_REV_A:
                     this.connectUsingEthernet = true;
                     break;
                 case DRADEREXBlackBox.GladiatorPowerless:
@@ -290,7 +293,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             {
                 ParameterBase paramBase = parameterCollection[keyID];
 
-                if (paramBase.MachineOptions != MachineOptions.None)
+                if (paramBase.MachineOptions != MachineOptions.NONE)
                 {
                     bool containsOption = (GeneralInformation.Instance.CurrentMachineOptions & paramBase.MachineOptions) != 0;
 

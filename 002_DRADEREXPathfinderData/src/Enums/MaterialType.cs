@@ -30,11 +30,12 @@ namespace DRADEREX.Pathfinder.Data.Enums
 		/// The material has an invalid type.
 		/// </summary>
 		InvalidType,
-		MildSteel,
-		StainlessSteel,
-		None,
-		MaterialTypeNone,
-		Undefined,
-		UnderDevelopment
+		/// <summary>
+		/// Other names of the invalid type: no material is chosen.
+		/// </summary>
+		None = InvalidType,
+		MaterialTypeNone = InvalidType,
+		Undefined = InvalidType,
+		UnderDevelopment = InvalidType
 	}
 }

@@ -11,6 +11,8 @@ namespace DRADEREX.Pathfinder.Utilities.Enums
     DRADEREX_5225_REV_A,
     XL250C = DRADEREX_XL250_REV_C,
     XL250D = DRADEREX_XL250_REV_D,
+    AST = DRADEREX_5223_REV_A,
+    MP2T = DRADEREX_5225_REV_A,
     DRADEREX5206,
     DRADEREX5215,
     GladiatorPowerless,
@@ -21,8 +23,6 @@ namespace DRADEREX.Pathfinder.Utilities.Enums
     BLACKBOX_SERVO,
     BLACKBOX_CLASSIC,
     BLACKBOX_BRAKE_CONTROL,
-    AST,
-    MP2T,
     Head,
     Trunk
   } // End enum DRADEREXBlackBox

@@ -493,7 +493,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Managers
                     SetCurrentControl(CurrentToolsControl.MaterialsCopper);
                     break;
 
-                case MaterialType.StainlessSteel:
+                case MaterialType.Stainless:
                     SetCurrentControl(CurrentToolsControl.MaterialsStainless);
                     break;
 

@@ -585,7 +585,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters.Views
             if (MaterialType.None == this.material)
             {
                 // Mild Steel is used instead.
-                this.material = MaterialType.MildSteel;
+                this.material = MaterialType.Steel;
             }
 
             // Now look up the index of the Thickness in the loaded supported Material.
