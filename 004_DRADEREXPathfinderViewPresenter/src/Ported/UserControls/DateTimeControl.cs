@@ -222,6 +222,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
             this.Size = new Size(670, 58);
             this.mainTableLayoutPanel.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion
