@@ -131,6 +131,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Tools
         {
             RegisterUIEvents();
             TranslateUIText();
+            // The thickness chosen before the events were registered.
+            thicknessListBox_SelectedIndexChanged(thicknessListBox, EventArgs.Empty);
         }
 
         private void materialTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -295,6 +297,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Tools
             this.mainTableLayoutPanel.ResumeLayout(false);
             this.buttonFlowLayoutPanel.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion
