@@ -36,11 +36,6 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Business
 
         private const string comLogFile_ = "DRADEREX_Comm.log";
         private const string systemLogFile = "DRADEREX_System.log";
-        /// <summary>
-        /// Fixed source folder for both log files; the file names are concatenated onto it
-        /// directly, so the trailing backslash is required.
-        /// </summary>
-        private const string excludedFolder = "c:\\program files\\draderex controls\\excluded\\";
 
         public event EmptyDelegate StopApplication;
         private BackupDatabaseDelegate backupRestoreDelegate_;
@@ -313,7 +308,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Business
                 {
                     // fileName is a drive root here, so for example the target becomes
                     // "E:\DRADEREX_Comm.log".
-                    File.Copy(excludedFolder + comLogFile_, fileName + comLogFile_, true);
+                    File.Copy(LoggingManager.Instance.CommLogFilePath, Path.Combine(fileName, comLogFile_), true);
                     createdFile = true;
                 }
                 finally
@@ -327,7 +322,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Business
             {
                 try
                 {
-                    File.Copy(excludedFolder + systemLogFile, fileName + systemLogFile, true);
+                    File.Copy(LoggingManager.Instance.SystemLogFilePath, Path.Combine(fileName, systemLogFile), true);
                     createdFile = true;
                 }
                 finally
@@ -363,8 +358,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Business
 
                 // The Archive folder sits beside the startup folder, so "C:\App\Bin" gives
                 // "C:\App\Archive".
-                string folder = String.Format(@"{0}\{1}",
-                                              new DirectoryInfo(Application.StartupPath).Parent.FullName, "Archive");
+                string folder = Path.Combine(new DirectoryInfo(Application.StartupPath).Parent.FullName, "Archive");
                 if (!Directory.Exists(folder))
                 {
                     Directory.CreateDirectory(folder);
@@ -374,9 +368,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Business
                 // The last four characters of the database name are dropped, and month, day and
                 // year are added with the extension. "Data.sdf" becomes "Data-M-D-YYYY.sdf", so a
                 // second restore on the same day overwrites that archive copy.
-                string backupFile = string.Format(@"{0}\{1}-{2}-{3}-{4}{5}", folder,
+                string backupFile = Path.Combine(folder, string.Format("{0}-{1}-{2}-{3}{4}",
                                                   databaseFile.Name.Remove(databaseFile.Name.Length - 4), DateTime.Now.Month,
-                                                  DateTime.Now.Day, DateTime.Now.Year, databaseFile.Extension);
+                                                  DateTime.Now.Day, DateTime.Now.Year, databaseFile.Extension));
                 // The attributes are cleared because the later File.Copy over LocalDatabasePath
                 // with overwrite enabled fails if that file is read-only.
                 File.SetAttributes(DatabaseConnectionManager.Instance.LocalDatabasePath, FileAttributes.Normal);

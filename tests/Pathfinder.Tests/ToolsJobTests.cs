@@ -1,0 +1,120 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DRADEREX.Pathfinder.Data.DataObjects;
+using DRADEREX.Pathfinder.Data.Enums;
+using DRADEREX.Pathfinder.Data.Exceptions;
+using DRADEREX.Pathfinder.Data.Interfaces;
+using DRADEREX.Pathfinder.Data.Lists;
+using DRADEREX.Pathfinder.Data.Managers;
+using DRADEREX.Pathfinder.ViewPresenter.Ported.Business;
+using DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Tools;
+using Xunit;
+
+namespace Pathfinder.Tests
+{
+	/// <summary>
+	/// The jobs of the Tools view: what a page changes is stored and read back after a restart.
+	/// </summary>
+	public class ToolsJobTests
+	{
+		/// <summary>
+		/// OnClick, as a touch does: PerformClick skips a button Mono thinks unselectable.
+		/// </summary>
+		static void Touch(Control page, string buttonName)
+		{
+			typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(page.Controls.Find(buttonName, true).Single(), new object[] { EventArgs.Empty });
+		}
+
+		[Fact]
+		public void MachineParameterChangedIsReadBackAfterARestart()
+		{
+			LocalDatabaseTests.StartInNewFolder();
+			GeneralInformation.Instance.RealMachineType = MachineType.Jorns;
+			((ValueParameter<float>)CollectionManager.Instance.Parameters[123]).CurrentValue = 30f;
+
+			LocalDatabaseTests.Restart();
+
+			Assert.Equal(30f, ((ValueParameter<float>)CollectionManager.Instance.Parameters[123]).CurrentValue);
+		}
+
+		[Fact]
+		public void EveryListOnTheClockAndPreferencePagesStartsOnAValueItOffers()
+		{
+			LocalDatabaseTests.StartInNewFolder();
+			GeneralInformation.Instance.RealMachineType = MachineType.Jorns;
+
+			foreach (int id in CollectionManager.Instance.Parameters.DateTimeKeys.Concat(CollectionManager.Instance.Parameters.PreferenceKeys))
+			{
+				ListParameterBase list = CollectionManager.Instance.Parameters[id] as ListParameterBase;
+				if (list != null)
+				{
+					Assert.InRange(list.CurrentSelectedIndex, 0, list.ValidValues.Length - 1);
+				}
+			}
+		}
+
+		[Fact]
+		public void ThicknessAddedOnTheMaterialPageIsStored()
+		{
+			LocalDatabaseTests.StartInNewFolder();
+			MaterialDefinitionDisplay page = new MaterialDefinitionDisplay();
+			page.AreControlsEditable = true;
+			page.MaterialType = MaterialType.Steel;
+			using (Form form = new Form())
+			{
+				form.Controls.Add(page);
+				form.Show();
+				Application.DoEvents();
+				Touch(page, "addButton");
+				MaterialDetailList steel = CollectionManager.Instance.Materials[MaterialType.Steel];
+				steel[steel.Count - 1].Thickness = 0.05f;
+				Touch(page, "saveButton");
+			}
+
+			LocalDatabaseTests.Restart();
+
+			Assert.Contains(CollectionManager.Instance.Materials[MaterialType.Steel], detail => Math.Abs(detail.Thickness - 0.05f) < 1e-6);
+		}
+
+		[Fact]
+		public void BackupIsACopyOfTheDatabaseThatAnImportReads()
+		{
+			LocalDatabaseTests.StartInNewFolder();
+			MaterialDetailList steel = CollectionManager.Instance.Materials[MaterialType.Steel];
+			IMaterialDetail detail = new MaterialDetail();
+			detail.MaterialType = MaterialType.Steel;
+			detail.Thickness = 0.07f;
+			steel.Add(detail);
+			CollectionManager.Instance.Materials.CommitDetails(MaterialType.Steel);
+			string backup = Path.Combine(Path.GetTempPath(), "pathfinder-" + Guid.NewGuid().ToString("N") + ".sdf");
+			BackupRestoreManager manager = new BackupRestoreManager();
+			typeof(BackupRestoreManager).GetField("waitEvent_", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(manager, new AutoResetEvent(true));
+			Assert.True((bool)typeof(BackupRestoreManager).GetMethod("BackupCurrentDatabase", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(manager, new object[] { backup }));
+
+			LocalDatabaseTests.StartInNewFolder();
+			DatabaseConnectionManager.Instance.TemporaryDatabasePath = backup;
+			Assert.True(DatabaseImportManager.Instance.ImportMaterials());
+			DatabaseConnectionManager.Instance.TemporaryDatabasePath = string.Empty;
+			CollectionManager.Instance.UpdateMaterials();
+
+			Assert.Contains(CollectionManager.Instance.Materials[MaterialType.Steel], d => Math.Abs(d.Thickness - 0.07f) < 1e-6);
+		}
+
+		[Fact]
+		public void ImportOfAFileThatIsNoDatabaseIsRefused()
+		{
+			LocalDatabaseTests.StartInNewFolder();
+			string file = Path.Combine(Path.GetTempPath(), "pathfinder-" + Guid.NewGuid().ToString("N") + ".sdf");
+			File.WriteAllText(file, "no database");
+
+			DRADEREXDataLayerException refused = Assert.Throws<DRADEREXDataLayerException>(() => DatabaseConnectionManager.Instance.TemporaryDatabasePath = file);
+
+			Assert.Equal(DRADEREXDataLayerErrorCodes.UNRESTORABLE_DATABASE_VERSION, refused.ErrorNumber);
+		}
+	}
+}
