@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DRADEREX.Pathfinder.Data.Collections;
 using DRADEREX.Pathfinder.Data.DataObjects;
 using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Exceptions;
@@ -40,6 +41,17 @@ namespace Pathfinder.Tests
 			LocalDatabaseTests.Restart();
 
 			Assert.Equal(30f, ((ValueParameter<float>)CollectionManager.Instance.Parameters[123]).CurrentValue);
+		}
+
+		[Fact]
+		public void MachineTypeChangedToRalsazaBuildsItsParametersAgainAfterARestart()
+		{
+			LocalDatabaseTests.StartInNewFolder();
+			GeneralInformation.Instance.RealMachineType = MachineType.Ralsaza;
+
+			LocalDatabaseTests.Restart();
+
+			Assert.IsType<ParameterCollectionRalsaza>(CollectionManager.Instance.Parameters);
 		}
 
 		[Fact]

@@ -81,11 +81,18 @@ namespace DRADEREX.Pathfinder.Data.Collections
 			
 			// Update min and max range values to be MBL02 (TT) specific.
 			// This is also updated in MBL01 and MBL02 parameter collections, (and any customer specific machines).
+			// The base collection binds neither of these two (no limit to set then).
+			if (parameterCollection.ContainsKey((int)Parameters.BackgaugeFastTransferDistance))
+			{
 			ValueParameter<float> backgaugeFastTransferDistance = parameterCollection[(int)Parameters.BackgaugeFastTransferDistance] as ValueParameter<float>;
             backgaugeFastTransferDistance.UpperLimit = 275;
+			}
 
+			if (parameterCollection.ContainsKey((int)Parameters.BackgaugePointOfNoReturn))
+			{
 			ValueParameter<float> backgaugePointOfNoReturnDistance = parameterCollection[(int)Parameters.BackgaugePointOfNoReturn] as ValueParameter<float>;
             backgaugePointOfNoReturnDistance.UpperLimit = 275;
+			}
 
 		}
 
