@@ -300,6 +300,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
 
         private void instanceSelectButton_Click(object sender, EventArgs e)
         {
+            // Each text dialog is disposed here: left to the finalizer, its cross-thread Dispose ended the program under Mono.
             TextDataDialog dialog = new TextDataDialog(FormResource.SpecifySharedDatabaseInstance, MessageResource.EnterSharedDatabaseInstance);
             dialog.CurrentValue = this.instanceTextBox.Text;
 
@@ -307,6 +308,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
             {
                 this.instanceTextBox.Text = dialog.CurrentValue;
             }
+            dialog.Dispose();
         }
 
         private void databaseSelectButton_Click(object sender, EventArgs e)
@@ -318,6 +320,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
             {
                 this.databaseNameTextBox.Text = dialog.CurrentValue;
             }
+            dialog.Dispose();
         }
 
         private void nameSelectButton_Click(object sender, EventArgs e)
@@ -329,6 +332,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
             {
                 this.machineNameTextBox.Text = dialog.CurrentValue;
             }
+            dialog.Dispose();
         }
 
         private void passwordSelectButton_Click(object sender, EventArgs e)
@@ -341,6 +345,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
             {
                 this.machinePasswordTextBox.Text = dialog.CurrentValue;
             }
+            dialog.Dispose();
         }
 
         private void connectionTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)

@@ -319,6 +319,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
                     this.ConnectionInfoChanged();
                 }
             }
+            // Left to the finalizer, its cross-thread Dispose ended the program under Mono.
+            wizard.Dispose();
         }
 
         #endregion
