@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -13,6 +14,7 @@ using DRADEREX.Pathfinder.Data.Lists;
 using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.Business;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Tools;
+using DRADEREX.Pathfinder.ViewPresenter.Resources;
 using Xunit;
 
 namespace Pathfinder.Tests
@@ -67,6 +69,23 @@ namespace Pathfinder.Tests
 				{
 					Assert.InRange(list.CurrentSelectedIndex, 0, list.ValidValues.Length - 1);
 				}
+			}
+		}
+
+		[Fact]
+		public void LanguageChosenIsLoadedAtTheNextStartAndItsTextsFallBackToTheNeutralOnes()
+		{
+			LocalDatabaseTests.StartInNewFolder();
+			GeneralInformation.Instance.CurrentLanguage = "de";
+			LocalDatabaseTests.Restart();
+			try
+			{
+				Assert.Equal("de", new LanguageManager().LoadLanguage().Name);
+				Assert.Equal(FormResource.ResourceManager.GetString("SettingsOperatorPreferences", CultureInfo.InvariantCulture), FormResource.SettingsOperatorPreferences);
+			}
+			finally
+			{
+				FormResource.Culture = MessageResource.Culture = null;
 			}
 		}
 
