@@ -13,6 +13,7 @@ using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Lists;
 using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.Business;
+using DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Calibration;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Tools;
 using DRADEREX.Pathfinder.ViewPresenter.Resources;
 using Xunit;
@@ -110,6 +111,37 @@ namespace Pathfinder.Tests
 			LocalDatabaseTests.Restart();
 
 			Assert.Contains(CollectionManager.Instance.Materials[MaterialType.Steel], detail => Math.Abs(detail.Thickness - 0.05f) < 1e-6);
+		}
+
+		static ICalibrationMeasurement Measurement(float measured, int reading)
+		{
+			ICalibrationMeasurement measurement = DatabaseLoadManager.Instance.GetNewCalibrationMeasurement();
+			measurement.Measurement = measured;
+			measurement.Count = reading;
+			return measurement;
+		}
+
+		[Fact]
+		public void CalibrationMeasurementsAreStoredWhenThePageIsLeftAndOneAtAReadingAlreadyListedIsRefused()
+		{
+			LocalDatabaseTests.StartInNewFolder();
+			GeneralInformation.Instance.RealMachineType = MachineType.Jorns;
+			CalibrationDetails details = new CalibrationDetails();
+			details.MeasurementAxis = MachineAxisType.Ram;
+			using (Form form = new Form())
+			{
+				form.Controls.Add(details);
+				form.Show();
+				Application.DoEvents();
+				Assert.True(details.AddMeasurement(Measurement(90f, 1200)));
+				Assert.False(details.AddMeasurement(Measurement(45f, 1200)));
+				Assert.True(details.AddMeasurement(Measurement(45f, 600)));
+				Assert.True(details.CheckAndLeave(true));
+			}
+
+			LocalDatabaseTests.Restart();
+
+			Assert.Equal(new[] { 600, 1200 }, CollectionManager.Instance.CalibrationMeasurements[MachineAxisType.Ram].Select(m => m.Count));
 		}
 
 		[Fact]
