@@ -1,10 +1,16 @@
+extern alias standin;
+
 using System;
+using System.Data;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DRADEREX.Pathfinder.Business.Communication;
+using DRADEREX.Pathfinder.Business.Managers;
 using DRADEREX.Pathfinder.Data.Collections;
 using DRADEREX.Pathfinder.Data.DataObjects;
 using DRADEREX.Pathfinder.Data.Enums;
@@ -13,9 +19,12 @@ using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Lists;
 using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.Business;
+using DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Calibration;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Tools;
 using DRADEREX.Pathfinder.ViewPresenter.Resources;
+using MelneDex.Comm_IO;
+using standin::FoldingMachineController;
 using Xunit;
 
 namespace Pathfinder.Tests
@@ -32,6 +41,59 @@ namespace Pathfinder.Tests
 		{
 			typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
 				.Invoke(page.Controls.Find(buttonName, true).Single(), new object[] { EventArgs.Empty });
+		}
+
+		/// <summary>
+		/// Shows the page on a form talking to the controller stand-in until the condition holds.
+		/// </summary>
+		static bool ShownWithTheController<T>(Func<T> newPage, Func<T, bool> condition) where T : Control
+		{
+			int port = ControllerTests.FreePortPair();
+			ICommunicationProxy previous = MachineManager.Instance.CommunicationProxy;
+			using (ControllerStandIn controller = new ControllerStandIn(port))
+			using (CommunicationProxy proxy = new CommunicationProxy(new FoldbusEthernet_IO("127.0.0.1", port)))
+			using (Form form = new Form())
+			{
+				controller.Start();
+				MachineManager.Instance.CommunicationProxy = proxy;
+				T page = newPage();
+				try
+				{
+					form.Controls.Add(page);
+					form.Show();
+					Stopwatch clock = Stopwatch.StartNew();
+					while (!condition(page) && clock.ElapsedMilliseconds < 5000)
+					{
+						Application.DoEvents();
+						Thread.Sleep(20);
+					}
+					return condition(page);
+				}
+				finally
+				{
+					page.Dispose();
+					MachineManager.Instance.CommunicationProxy = previous;
+				}
+			}
+		}
+
+		[Fact]
+		public void IOStatusPageShowsTheControllersFunctionNamesAndTheEmergencyStopInputOn()
+		{
+			DataTable rows = null;
+
+			Assert.True(ShownWithTheController(() => new IOStatus(), page =>
+			{
+				rows = (DataTable)typeof(IOStatus).GetField("ioStatusDataTable", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+				return rows.Select("InputName = 'EmergencyStopStatus' AND InputValue = true").Length == 1;
+			}));
+			Assert.Equal("BackgaugeFront", rows.Rows[0]["OutputName"]);
+		}
+
+		[Fact]
+		public void ExpandedIOPageShowsTheControllersEncoderCount()
+		{
+			Assert.True(ShownWithTheController(() => new ExpandedIOStatus(), page => page.Controls.Find("encoderCountTextBox", true).Single().Text.Length > 0));
 		}
 
 		[Fact]
