@@ -417,7 +417,8 @@ namespace DRADEREX.Pathfinder.Utilities.Formatting
       }
 
       /// <summary>
-      /// GetFormattedTime returns an empty string unless this is Hour12 or Hour24.
+      /// GetFormattedTime gives the current culture's short time for CurrentCultureFormat, else an
+      /// empty string unless this is Hour12 or Hour24.
       /// </summary>
       public static Enums.TimeFormat GlobalTimeFormat
       {
@@ -426,7 +427,8 @@ namespace DRADEREX.Pathfinder.Utilities.Formatting
       }
 
       /// <summary>
-      /// GetFormattedDate returns an empty string unless this is DDMMYY, MMDDYY or YYMMDD.
+      /// GetFormattedDate gives the current culture's short date for CurrentCultureFormat, else an
+      /// empty string unless this is DDMMYY, MMDDYY or YYMMDD.
       /// </summary>
       public static Enums.DateFormat GlobalDateFormat
       {
@@ -476,6 +478,8 @@ namespace DRADEREX.Pathfinder.Utilities.Formatting
             return string.Format("{1}{0}{2}{0}{3}", DateSeperator, month, day, year);
          if (GlobalDateFormat == Enums.DateFormat.YYMMDD)
             return string.Format("{1}{0}{2}{0}{3}", DateSeperator, year, month, day);
+         if (GlobalDateFormat == Enums.DateFormat.CurrentCultureFormat)
+            return dateToFormat.ToShortDateString();
 
          return string.Empty;
 
@@ -505,6 +509,8 @@ namespace DRADEREX.Pathfinder.Utilities.Formatting
             // Both fields are padded here, so 9:05 becomes "09:05".
             return string.Format("{0}:{1}", timeToFormat.Hour.ToString("00"), timeToFormat.Minute.ToString("00"));
          }
+         else if (GlobalTimeFormat == Enums.TimeFormat.CurrentCultureFormat)
+            return timeToFormat.ToShortTimeString();
          else
             return string.Empty;
       }

@@ -151,9 +151,13 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             set { this.isInStampingMode = value; if (this.view != null) this.view.IsInStampingMode = value; }
         }
 
+        /// <summary>
+        /// The host ends a run it cannot start or that stops at a batch stop.
+        /// </summary>
         public bool IsInAutomaticMode
         {
             get { return this.isInAutomaticMode; }
+            set { this.SetAutomaticMode(value); }
         }
 
         public bool IsCommunicating

@@ -18,7 +18,8 @@ namespace MelneDex.CommHelperTypes
 		/// 0x08 calibrate, 0x10 jog fast), reference flags (1 byte: 0x01 reference mode active, 0x02 machine referenced,
 		/// 0x04 raise clamp, 0x08 lower clamp, 0x10 lower bend, 0x20 reference bend, 0x40 reference backgauge),
 		/// inputs (uint), outputs (uint), backgauge, bending beam, clamping beam, radius positions (4 floats),
-		/// pressure (int), captured encoder/analog reading (int), referenced axes (1 byte, bit = JogAxis).
+		/// pressure (int), captured encoder/analog reading (int), referenced axes (1 byte, bit = JogAxis),
+		/// steps completed since power-up (int), busy (1 byte: 1 while an axis moves or a step runs).
 		/// </summary>
 		Status = 0x0020,
 
@@ -81,5 +82,18 @@ namespace MelneDex.CommHelperTypes
 		/// 0x10 pedal jogs clamping beam down).  No reply data.
 		/// </summary>
 		OperationFunctions = 0x0052,
+
+		/// <summary>
+		/// Jog an axis until Halt (RunState) or the limit; request data: the JogAxis (1 byte), the JogDirection
+		/// (1 byte: forward toward larger positions) and the limit the axis stops at (float).  No reply data.
+		/// </summary>
+		Jog = 0x0053,
+
+		/// <summary>
+		/// Run one step on a referenced machine: backgauge to its position, clamp closed, bending beam up to the
+		/// angle and back, clamp open; request data: backgauge position, bending angle, clamp open position,
+		/// radius (4 floats).  The step count of the status reply advances when it is done.  No reply data.
+		/// </summary>
+		Step = 0x0054,
 	}
 }

@@ -36,7 +36,7 @@ namespace DRADEREX.Pathfinder.Business.Communication
         /// </summary>
         private const int ReplyTimeout = 500;
 
-        private const int StatusLength = 36;
+        private const int StatusLength = 41;
         private const int NoAxis = -1;
 
         private readonly FoldingMachinePhysicalDevice device;
@@ -51,6 +51,7 @@ namespace DRADEREX.Pathfinder.Business.Communication
         private volatile bool isDisposed;
         private bool awaitingReply;
         private int referencingAxis = NoAxis;
+        private volatile byte[] lastStatus;
 
         #endregion
 
@@ -119,6 +120,60 @@ namespace DRADEREX.Pathfinder.Business.Communication
         public bool MachineIsReferenced
         {
             get { return this.machineIsReferenced; }
+        }
+
+        /// <summary>
+        /// The backgauge, bending beam, clamping beam and radius positions of the last status reply.
+        /// </summary>
+        public float[] AxisPositions
+        {
+            get
+            {
+                byte[] status = this.lastStatus;
+                float[] positions = new float[4];
+                for (int axis = 0; status != null && axis < positions.Length; axis++)
+                {
+                    positions[axis] = BitConverter.ToSingle(status, 11 + 4 * axis);
+                }
+                return positions;
+            }
+        }
+
+        /// <summary>
+        /// The clamping pressure of the last status reply.
+        /// </summary>
+        public int Pressure
+        {
+            get { byte[] status = this.lastStatus; return status == null ? 0 : BitConverter.ToInt32(status, 27); }
+        }
+
+        /// <summary>
+        /// Steps the controller has completed since it was powered up.
+        /// </summary>
+        public int CompletedSteps
+        {
+            get { byte[] status = this.lastStatus; return status == null ? 0 : BitConverter.ToInt32(status, 36); }
+        }
+
+        /// <summary>
+        /// The controller is in Halt with no axis moving and no step running.
+        /// </summary>
+        public bool IsIdle
+        {
+            get { byte[] status = this.lastStatus; return status == null || (status[0] == (byte)ControllerRunState.Halt && status[40] == 0); }
+        }
+
+        /// <summary>
+        /// The power mode (0x01) and stamping mode (0x02) flags of the last status reply.
+        /// </summary>
+        public bool IsPowerModeActive
+        {
+            get { byte[] status = this.lastStatus; return status != null && (status[1] & 0x01) != 0; }
+        }
+
+        public bool IsStampingModeActive
+        {
+            get { byte[] status = this.lastStatus; return status != null && (status[1] & 0x02) != 0; }
         }
 
         #endregion
@@ -314,6 +369,47 @@ namespace DRADEREX.Pathfinder.Business.Communication
             });
         }
 
+        /// <summary>
+        /// Changes the controller's run state: Halt stops every move, the reference states reference an axis.
+        /// </summary>
+        public void ChangeRunState(ControllerRunState runState)
+        {
+            Enqueue(delegate { Exchange(FoldbusFunctionCode.RunState, new byte[] { (byte)runState }, 0); });
+        }
+
+        /// <summary>
+        /// Turns a mode (power, stamping, reference, fast jog) on or off.
+        /// </summary>
+        public void ChangeMode(CurrentModeCommands command)
+        {
+            Enqueue(delegate { Exchange(FoldbusFunctionCode.Mode, new byte[] { (byte)command }, 0); });
+        }
+
+        /// <summary>
+        /// Moves the axis in the direction until Halt or the limit.
+        /// </summary>
+        public void Jog(JogAxis axis, JogDirection direction, float limit)
+        {
+            byte[] data = new byte[6];
+            data[0] = (byte)axis;
+            data[1] = (byte)direction;
+            BitConverter.GetBytes(limit).CopyTo(data, 2);
+            Enqueue(delegate { Exchange(FoldbusFunctionCode.Jog, data, 0); });
+        }
+
+        /// <summary>
+        /// Runs one step; CompletedSteps advances when the controller has done it.
+        /// </summary>
+        public void RunStep(float backgauge, float bendingAngle, float clampOpenPosition, float radius)
+        {
+            byte[] data = new byte[16];
+            BitConverter.GetBytes(backgauge).CopyTo(data, 0);
+            BitConverter.GetBytes(bendingAngle).CopyTo(data, 4);
+            BitConverter.GetBytes(clampOpenPosition).CopyTo(data, 8);
+            BitConverter.GetBytes(radius).CopyTo(data, 12);
+            Enqueue(delegate { Exchange(FoldbusFunctionCode.Step, data, 0); });
+        }
+
         #endregion
 
         #region Poll thread
@@ -418,6 +514,7 @@ namespace DRADEREX.Pathfinder.Business.Communication
                 return;
             }
 
+            this.lastStatus = status;
             ControllerRunState runState = (ControllerRunState)status[0];
             byte reference = status[2];
             this.machineIsReferenced = (reference & 0x02) != 0;

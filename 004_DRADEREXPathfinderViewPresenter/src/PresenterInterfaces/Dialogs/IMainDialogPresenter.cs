@@ -22,7 +22,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.PresenterInterfaces.Dialogs
         bool ShowStampingMode { get; set; }
         bool AllowStampingMode { get; set; }
         bool IsInStampingMode { get; set; }
-        bool IsInAutomaticMode { get; }
+        bool IsInAutomaticMode { get; set; }
         bool IsCommunicating { get; set; }
         bool IsInIdle { get; set; }
         bool IsConnectedToSharedDatabase { get; set; }

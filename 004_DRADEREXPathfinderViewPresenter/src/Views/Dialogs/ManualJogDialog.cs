@@ -313,7 +313,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs {
 			// ManualJogDialog
 			// 
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-			this.AutoSize = true;
+			// Not AutoSize: its only child fills it, and Mono shrinks such a form to 1x1 past its MinimumSize.
+			this.AutoSize = false;
 			this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.ClientSize = new System.Drawing.Size (494, 494);
 			this.Controls.Add (this.mainTableLayoutPanel);
