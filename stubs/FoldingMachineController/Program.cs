@@ -1,5 +1,5 @@
 // Stands in for the folding machine's controller (a device): the console program that runs the stand-in until
-// it is stopped (Ctrl+C).
+// it is stopped (Ctrl+C); a line 'pedal' on its input steps on the operator's pedal.
 
 using System;
 using System.Threading;
@@ -24,6 +24,16 @@ namespace FoldingMachineController
 			ControllerStandIn standIn = new ControllerStandIn(port);
 			standIn.Start();
 			Console.WriteLine("Folding machine controller stand-in listening on 127.0.0.1:{0} (program port {1}); Ctrl+C stops it.", standIn.ListenPort, port);
+			Console.WriteLine("Type 'pedal' and Enter to step on the pedal (bends the loaded step).");
+
+			string line;
+			while ((line = Console.ReadLine()) != null)
+			{
+				if (line.Trim() == "pedal")
+				{
+					Console.WriteLine(standIn.Machine.PressPedal() ? "pedal: bending" : "pedal: no step waits, or the axes still move");
+				}
+			}
 			Thread.Sleep(Timeout.Infinite);
 			return 0;
 		}

@@ -115,7 +115,7 @@ namespace Pathfinder.Tests
             Assert.False(Program.IsLoginValid(LoginRole.Administrator, password + "x"));
         }
 
-        private static void AnswerFirstStartDialogs()
+        internal static void AnswerFirstStartDialogs()
         {
             foreach (Form form in Application.OpenForms)
             {
@@ -181,7 +181,7 @@ namespace Pathfinder.Tests
             return null;
         }
 
-        private static Form WaitFor<T>() where T : Form
+        internal static Form WaitFor<T>() where T : Form
         {
             for (int i = 0; i < 100; i++)
             {
@@ -196,7 +196,7 @@ namespace Pathfinder.Tests
             throw new TimeoutException(typeof(T).Name + " did not come up");
         }
 
-        private static void Pump()
+        internal static void Pump()
         {
             for (int i = 0; i < 10; i++)
             {

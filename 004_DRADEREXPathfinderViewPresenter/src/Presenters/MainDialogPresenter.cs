@@ -605,8 +605,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             if (loadProfile)
             {
                 IProfile selected = this.openProfilePresenter.SelectedProfile;
-                CurrentProfileManager.Instance.CurrentProfile =
-                    DatabaseLoadManager.Instance.GetProfileByIDAndType(selected.ID, selected.ProfileType);
+                IProfile loaded = DatabaseLoadManager.Instance.GetProfileByIDAndType(selected.ID, selected.ProfileType);
+                // The profile rows come without features, sequences or operations.
+                DatabaseLoadManager.Instance.GetProfileDetails(ref loaded);
+                CurrentProfileManager.Instance.CurrentProfile = loaded;
             }
             this.ShowCurrentProfileView();
         }

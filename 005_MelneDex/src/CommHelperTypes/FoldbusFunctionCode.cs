@@ -90,9 +90,10 @@ namespace MelneDex.CommHelperTypes
 		Jog = 0x0053,
 
 		/// <summary>
-		/// Run one step on a referenced machine: backgauge to its position, clamp closed, bending beam up to the
-		/// angle and back, clamp open; request data: backgauge position, bending angle, clamp open position,
-		/// radius (4 floats).  The step count of the status reply advances when it is done.  No reply data.
+		/// Load one step on a referenced machine: backgauge, radius and clamp go to the step's positions; the
+		/// operator's pedal then bends it (clamp closed, bending beam up to the angle and back, clamp open).
+		/// Request data: backgauge position, bending angle, clamp open position, radius (4 floats).  The step count
+		/// of the status reply advances when the bend is done.  No reply data.
 		/// </summary>
 		Step = 0x0054,
 	}

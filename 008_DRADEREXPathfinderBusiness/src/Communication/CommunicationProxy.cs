@@ -398,7 +398,8 @@ namespace DRADEREX.Pathfinder.Business.Communication
         }
 
         /// <summary>
-        /// Runs one step; CompletedSteps advances when the controller has done it.
+        /// Loads one step: the controller sets the backgauge, radius and clamp opening, and bends
+        /// when the operator steps on the pedal; CompletedSteps advances when the bend is done.
         /// </summary>
         public void RunStep(float backgauge, float bendingAngle, float clampOpenPosition, float radius)
         {

@@ -1,0 +1,326 @@
+extern alias standin;
+
+using System;
+using System.Diagnostics;
+using System.Reflection;
+using System.Windows.Forms;
+using DRADEREX.Pathfinder;
+using DRADEREX.Pathfinder.Business.Communication;
+using DRADEREX.Pathfinder.Business.Managers;
+using DRADEREX.Pathfinder.Data.Collections;
+using DRADEREX.Pathfinder.Data.DataObjects;
+using DRADEREX.Pathfinder.Data.Enums;
+using DRADEREX.Pathfinder.Data.Interfaces;
+using DRADEREX.Pathfinder.Data.Managers;
+using DRADEREX.Pathfinder.ViewPresenter.Resources;
+using DRADEREX.Pathfinder.ViewPresenter.UserControls;
+using DRADEREX.Pathfinder.ViewPresenter.UserControls.AxisPosition;
+using DRADEREX.Pathfinder.ViewPresenter.ViewInterfaces.Dialogs;
+using DRADEREX.Pathfinder.ViewPresenter.ViewInterfaces.Dialogs.Message;
+using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs;
+using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Message;
+using MelneDex.Comm_IO;
+using ControllerStandIn = standin::FoldingMachineController.ControllerStandIn;
+using Xunit;
+
+namespace Pathfinder.Tests
+{
+	/// <summary>
+	/// The production jobs from the program's start, against the controller stand-in: the main dialog's
+	/// requests reach the controller through the host, and the controller's state comes back to the views.
+	/// </summary>
+	public class ProductionJobTests
+	{
+		[Fact]
+		public void StatusBarShowsControllerUserAndTheViewsLiveAxisPositions()
+		{
+			Run(delegate (ControllerStandIn controller, Form mainDialog)
+			{
+				Assert.Equal(FormResource.On, Field<Control>(mainDialog, "controllerStatusMessageLabel").Text, true);
+				Assert.Contains(LoginRole.Operator.ToString(), Field<Control>(mainDialog, "logOutButton").Text);
+
+				Field<ToolStripButton>(mainDialog, "runManualToolStripButton").PerformClick();
+				Form manualJog = Find<ManualJogDialog>();
+				Program.OnJogStateChanged(JogState.JogBackgaugeFront);
+				Pump(400);
+				Program.OnJogStateChanged(JogState.JogHalt);
+				Pump(300);
+				float shown = Field<VerticalAxisPosition>(manualJog, "verticalAxisPosition").BackgaugePosition;
+				Assert.InRange(shown, 0.5f, 31f);
+				Assert.Equal(Proxy.AxisPositions[0], shown);
+			});
+		}
+
+		[Fact]
+		public void ReferencingBendingBeamThenBackgaugeReferencesTheMachine()
+		{
+			Run(delegate (ControllerStandIn controller, Form mainDialog)
+			{
+				Assert.False(Proxy.MachineIsReferenced);
+				Reference();
+				Assert.True(Proxy.MachineIsReferenced);
+			});
+		}
+
+		[Fact]
+		public void JogPastTheParameterLimitStopsAtTheLimit()
+		{
+			Run(delegate (ControllerStandIn controller, Form mainDialog)
+			{
+				CollectionManager.Instance.Parameters.BackgaugeMaximumPosition.CurrentValue = 35f;
+				Program.OnJogSpeedChanged(false);
+				Program.OnJogStateChanged(JogState.JogBackgaugeRear);
+				Pump(1500);
+				Assert.Equal(35f, Proxy.AxisPositions[0], 3);
+			});
+		}
+
+		[Fact]
+		public void PowerAndStampingModeButtonsSwitchTheControllersModes()
+		{
+			Run(delegate (ControllerStandIn controller, Form mainDialog)
+			{
+				ClickButton(mainDialog, "powerModeButton");
+				ClickButton(mainDialog, "stampingModeButton");
+				Pump(600);
+				Assert.True(Proxy.IsPowerModeActive);
+				Assert.True(Proxy.IsStampingModeActive);
+
+				ClickButton(mainDialog, "powerModeButton");
+				Pump(600);
+				Assert.False(Proxy.IsPowerModeActive);
+			});
+		}
+
+		[Fact]
+		public void OneStepBendsOnceWhenThePedalIsPressed()
+		{
+			Run(delegate (ControllerStandIn controller, Form mainDialog)
+			{
+				Reference();
+				Program.OnRunOneStep(Profile(20f));
+				Pump(1000);
+				Assert.Equal(20f, Proxy.AxisPositions[0], 3);
+
+				Assert.True(controller.Machine.PressPedal());
+				Assert.True(PumpUntil(() => Proxy.CompletedSteps == 1, 6000));
+				Assert.False(controller.Machine.PressPedal());
+			});
+		}
+
+		[Fact]
+		public void TwoBendProfileRunToItsEndAdvancesTheProducedCountByOne()
+		{
+			Run(delegate (ControllerStandIn controller, Form mainDialog)
+			{
+				IMainDialog view = (IMainDialog)mainDialog;
+				view.IsInProfileCountDownMode = false;
+				Reference();
+				CurrentProfileManager.Instance.CurrentProfile = Profile(12f, 6f);
+				Field<ToolStripButton>(mainDialog, "runAutomaticToolStripButton").PerformClick();
+
+				BendAt(controller, 12f);
+				Assert.Equal(0, view.CurrentProducedOrRemainingProfileCount);
+				BendAt(controller, 6f);
+				Assert.Equal(1, view.CurrentProducedOrRemainingProfileCount);
+				Pump(1000);
+				Assert.Equal(12f, Proxy.AxisPositions[0], 3);
+			});
+		}
+
+		[Fact]
+		public void RunOfAnUnreferencedMachineIsRefusedWithTheProgramsMessage()
+		{
+			Run(delegate (ControllerStandIn controller, Form mainDialog)
+			{
+				string shown = null;
+				Timer answerer = new Timer();
+				answerer.Interval = 50;
+				answerer.Tick += delegate
+				{
+					Form message = Find<OKMessageDialog>();
+					if (message != null)
+					{
+						shown = ((IMessageDialog)message).Message;
+						Click(message, "okButton");
+					}
+				};
+				answerer.Start();
+				CurrentProfileManager.Instance.CurrentProfile = Profile(12f, 6f);
+				Field<ToolStripButton>(mainDialog, "runAutomaticToolStripButton").PerformClick();
+				answerer.Stop();
+
+				Assert.Equal(MessageResource.MachineReferenceAllAxes, shown);
+				Assert.False(((IMainDialog)mainDialog).IsInAutomaticMode);
+				Pump(600);
+				Assert.Equal(31.25f, Proxy.AxisPositions[0], 3);
+			});
+		}
+
+		[Fact]
+		public void CountingDownToZeroEndsTheRun()
+		{
+			Run(delegate (ControllerStandIn controller, Form mainDialog)
+			{
+				IMainDialog view = (IMainDialog)mainDialog;
+				view.IsInProfileCountDownMode = true;
+				view.CurrentProducedOrRemainingProfileCount = 1;
+				Reference();
+				CurrentProfileManager.Instance.CurrentProfile = Profile(12f);
+				Field<ToolStripButton>(mainDialog, "runAutomaticToolStripButton").PerformClick();
+
+				BendAt(controller, 12f);
+				Assert.Equal(0, view.CurrentProducedOrRemainingProfileCount);
+				Assert.False(view.IsInAutomaticMode);
+				Pump(600);
+				Assert.False(controller.Machine.PressPedal());
+			});
+		}
+
+		#region Helpers
+
+		private static CommunicationProxy Proxy
+		{
+			get { return (CommunicationProxy)MachineManager.Instance.CommunicationProxy; }
+		}
+
+		/// <summary>
+		/// Starts the program on a new database with the stand-in, logs in as the operator and runs the job.
+		/// </summary>
+		private static void Run(Action<ControllerStandIn, Form> job)
+		{
+			string previousDatabase = Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting);
+			LocalDatabaseTests.StartInNewFolder();
+			int port = ControllerTests.FreePortPair();
+			using (ControllerStandIn controller = new ControllerStandIn(port))
+			{
+				controller.Start();
+				MachineManager.Instance.CommunicationProxy = new CommunicationProxy(new FoldbusEthernet_IO("127.0.0.1", port));
+
+				Timer answerer = new Timer();
+				answerer.Interval = 50;
+				answerer.Tick += delegate { StartTests.AnswerFirstStartDialogs(); };
+				answerer.Start();
+				Form mainDialog = Program.Start();
+				answerer.Stop();
+				try
+				{
+					mainDialog.Show();
+					Click(StartTests.WaitFor<LoginDialog>(), "loginButton");
+					Pump(600);
+					Assert.True(Proxy.IsCommEnabled);
+					job(controller, mainDialog);
+				}
+				finally
+				{
+					mainDialog.Close();
+					Program.Stop();
+					StartTests.Pump();
+					Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting, previousDatabase);
+					LocalDatabaseTests.Restart();
+				}
+			}
+		}
+
+		/// <summary>
+		/// Pumps the window messages for a while, with the host's look at the controller every 50 ms.
+		/// </summary>
+		private static void Pump(int milliseconds)
+		{
+			PumpUntil(() => false, milliseconds);
+		}
+
+		private static bool PumpUntil(Func<bool> condition, int milliseconds)
+		{
+			Stopwatch clock = Stopwatch.StartNew();
+			while (!condition() && clock.ElapsedMilliseconds < milliseconds)
+			{
+				Program.UpdateControllerStatus();
+				Program.UpdateMachineState();
+				StartTests.Pump();
+				System.Threading.Thread.Sleep(50);
+			}
+			return condition();
+		}
+
+		private static void Reference()
+		{
+			Program.OnReferenceModeActiveChanged(true);
+			Program.OnReferenceStateChanged(ReferenceState.ReferenceBendingBeam);
+			Pump(1200);
+			Program.OnReferenceStateChanged(ReferenceState.ReferenceBackgauge);
+			Pump(2000);
+			Program.OnReferenceModeActiveChanged(false);
+			Pump(300);
+		}
+
+		/// <summary>
+		/// Waits for the backgauge to reach the loaded step, steps on the pedal and waits for the bend.
+		/// </summary>
+		private static void BendAt(ControllerStandIn controller, float backgauge)
+		{
+			Pump(1200);
+			Assert.Equal(backgauge, Proxy.AxisPositions[0], 3);
+			int steps = Proxy.CompletedSteps;
+			Assert.True(controller.Machine.PressPedal());
+			Assert.True(PumpUntil(() => Proxy.CompletedSteps > steps, 6000));
+			Pump(300);
+		}
+
+		/// <summary>
+		/// A profile of 90 degree bends at the backgauge positions.
+		/// </summary>
+		private static IProfile Profile(params float[] backgauge)
+		{
+			IProfile profile = DatabaseStoreManager.Instance.NewProfile();
+			profile.IsNonGraphicalProfile = true;
+			foreach (float position in backgauge)
+			{
+				IOperation bend = new OperationNormalBend();
+				bend.IsEnabled = true;
+				bend.BackgaugePosition = position;
+				bend.BendingAngle = 90f;
+				bend.ClampOpenPosition = 2f;
+				profile.Operations.Add(bend);
+			}
+			return profile;
+		}
+
+		private static Form Find<T>() where T : Form
+		{
+			foreach (Form form in Application.OpenForms)
+			{
+				if (form is T)
+				{
+					return form;
+				}
+			}
+			return null;
+		}
+
+		private static void ClickButton(Form form, string name)
+		{
+			typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Button>(form, name), new object[] { EventArgs.Empty });
+		}
+
+		private static void Click(Form form, string name)
+		{
+			ClickButton(form, name);
+		}
+
+		private static T Field<T>(object owner, string name) where T : class
+		{
+			for (Type type = owner.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+				if (field != null)
+				{
+					return (T)field.GetValue(owner);
+				}
+			}
+			throw new MissingFieldException(owner.GetType().Name, name);
+		}
+
+		#endregion
+	}
+}
