@@ -177,6 +177,44 @@ namespace Pathfinder.Tests
 			});
 		}
 
+		[Fact]
+		public void RunPausesAfterABatchStopStep()
+		{
+			Run(delegate (ControllerStandIn controller, Form mainDialog)
+			{
+				Reference();
+				IProfile profile = Profile(12f, 6f);
+				profile.Operations[0].IsBatchStop = true;
+				CurrentProfileManager.Instance.CurrentProfile = profile;
+				Field<ToolStripButton>(mainDialog, "runAutomaticToolStripButton").PerformClick();
+
+				BendAt(controller, 12f);
+				Assert.False(((IMainDialog)mainDialog).IsInAutomaticMode);
+				Assert.Equal(1, OperationManager.Instance.CurrentOperationIndex);
+				Assert.False(controller.Machine.PressPedal());
+			});
+		}
+
+		[Fact]
+		public void PartIsFlippedRotatedOrTurnedWhereTheSequenceStepsDiffer()
+		{
+			ISequence sequence = new Sequence();
+			SequenceStepManipulation[] manipulations = { SequenceStepManipulation.None, SequenceStepManipulation.FLIP,
+				SequenceStepManipulation.FLIP | SequenceStepManipulation.ROTATE, SequenceStepManipulation.FLIP | SequenceStepManipulation.ROTATE };
+			IOperation[] steps = new IOperation[manipulations.Length];
+			for (int i = 0; i < manipulations.Length; i++)
+			{
+				ISequenceStep step = new SequenceStep();
+				step.Manipulation = manipulations[i];
+				sequence.Steps.Add(step);
+				steps[i] = new OperationNormalBend(null, sequence, i);
+			}
+
+			Assert.Equal(ProfileManipulationDisplayType.Flip, Program.GetManipulation(steps[0], steps[1]));
+			Assert.Equal(ProfileManipulationDisplayType.Rotate, Program.GetManipulation(steps[1], steps[2]));
+			Assert.Equal(ProfileManipulationDisplayType.None, Program.GetManipulation(steps[2], steps[3]));
+		}
+
 		#region Helpers
 
 		private static CommunicationProxy Proxy

@@ -554,6 +554,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 this.nonGraphicalProfilePresenter.IsPressureAllowed = MachineManager.Instance.IsHydraulicWithPressure;
                 this.nonGraphicalProfilePresenter.IsShearAllowed = MachineManager.Instance.IsShearEnabled;
                 this.nonGraphicalProfilePresenter.IsRadiusAdjustmentAllowed = MachineManager.Instance.IsRadiusAdjustmentEnabled;
+                this.nonGraphicalProfilePresenter.IsBatchStopAllowed = true;
                 this.nonGraphicalProfilePresenter.IsInAutomaticMode = this.isInAutomaticMode;
                 this.nonGraphicalProfilePresenter.EditButtonClick += this.profilePresenter_EditButtonClick;
                 this.SetView(this.nonGraphicalProfilePresenter, this.nonGraphicalProfilePresenter.ShowNonGraphicalProfileView());
@@ -565,6 +566,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 this.graphicalProfilePresenter = (IGraphicalProfileViewPresenter)PresenterFactory.GetPresenter(PresenterType.GraphicalProfileView);
                 this.graphicalProfilePresenter.IsPressureAllowed = MachineManager.Instance.IsHydraulicWithPressure;
                 this.graphicalProfilePresenter.IsRadiusAdjustmentAllowed = MachineManager.Instance.IsRadiusAdjustmentEnabled;
+                this.graphicalProfilePresenter.IsBatchStopAllowed = true;
                 this.graphicalProfilePresenter.IsInAutomaticMode = this.isInAutomaticMode;
                 this.graphicalProfilePresenter.EditButtonClick += this.profilePresenter_EditButtonClick;
                 this.graphicalProfilePresenter.JobNoteButtonClick += this.ShowJobNoteDialog;
