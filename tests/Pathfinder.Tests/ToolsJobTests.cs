@@ -97,6 +97,24 @@ namespace Pathfinder.Tests
 		}
 
 		[Fact]
+		public void SERCOSPageShowsTheDrivesPhaseAndChangesIt()
+		{
+			bool sent = false;
+
+			Assert.True(ShownWithTheController(() => new SERCOSDiagnostics(), page =>
+			{
+				Control phase = page.Controls.Find("currentPhaseTextBox", true).Single();
+				if (!sent && phase.Text == "4")
+				{
+					((RadioButton)page.Controls.Find("phase2RadioButton", true).Single()).Checked = true;
+					Touch(page, "phaseSendButton");
+					sent = true;
+				}
+				return sent && phase.Text == "2";
+			}));
+		}
+
+		[Fact]
 		public void MachineParameterChangedIsReadBackAfterARestart()
 		{
 			LocalDatabaseTests.StartInNewFolder();
