@@ -97,6 +97,14 @@ namespace Pathfinder.Tests
 		}
 
 		[Fact]
+		public void SystemInformationPageShowsTheControllersSoftwareAndThatTheWriteFilterIsOutOfReach()
+		{
+			Assert.True(ShownWithTheController(() => new SystemInfo(), page =>
+				page.Controls.Find("bbFileNameTextBox", true).Single().Text == "5225BB.S19"
+				&& page.Controls.Find("filterEnabledLabel", true).Single().Text == "ERROR"));
+		}
+
+		[Fact]
 		public void SERCOSPageShowsTheDrivesPhaseAndChangesIt()
 		{
 			bool sent = false;
