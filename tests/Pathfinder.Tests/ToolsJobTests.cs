@@ -179,6 +179,24 @@ namespace Pathfinder.Tests
 		}
 
 		[Fact]
+		public void QuickSearchLevelChosenOnItsPageIsReadBackAfterARestart()
+		{
+			LocalDatabaseTests.StartInNewFolder();
+			SearchSettings page = new SearchSettings();
+			using (Form form = new Form())
+			{
+				form.Controls.Add(page);
+				form.Show();
+				Application.DoEvents();
+				((ComboBox)typeof(SearchSettings).GetField("search01ComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page)).SelectedIndex = (int)MainSearchType.ProfileName;
+			}
+
+			LocalDatabaseTests.Restart();
+
+			Assert.Equal(MainSearchType.ProfileName, MachineProfile.Instance.MainSearchType01);
+		}
+
+		[Fact]
 		public void ThicknessAddedOnTheMaterialPageIsStored()
 		{
 			LocalDatabaseTests.StartInNewFolder();
