@@ -178,22 +178,40 @@ namespace Pathfinder.Tests
 			}
 		}
 
-		[Fact]
-		public void QuickSearchLevelChosenOnItsPageIsReadBackAfterARestart()
+		/// <summary>
+		/// Shows the settings page on a form and chooses an item of one of its lists, as the operator does.
+		/// </summary>
+		static void Choose(Control page, string comboBoxName, int index)
 		{
-			LocalDatabaseTests.StartInNewFolder();
-			SearchSettings page = new SearchSettings();
 			using (Form form = new Form())
 			{
 				form.Controls.Add(page);
 				form.Show();
 				Application.DoEvents();
-				((ComboBox)typeof(SearchSettings).GetField("search01ComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page)).SelectedIndex = (int)MainSearchType.ProfileName;
+				((ComboBox)page.GetType().GetField(comboBoxName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page)).SelectedIndex = index;
 			}
+		}
+
+		[Fact]
+		public void QuickSearchLevelChosenOnItsPageIsReadBackAfterARestart()
+		{
+			LocalDatabaseTests.StartInNewFolder();
+			Choose(new SearchSettings(), "search01ComboBox", (int)MainSearchType.ProfileName);
 
 			LocalDatabaseTests.Restart();
 
 			Assert.Equal(MainSearchType.ProfileName, MachineProfile.Instance.MainSearchType01);
+		}
+
+		[Fact]
+		public void TitleBarShownOnTheAdvancedSettingsPageIsReadBackAfterARestart()
+		{
+			LocalDatabaseTests.StartInNewFolder();
+			Choose(new AdvancedSettings(), "showTitleBarComboBox", 1);
+
+			LocalDatabaseTests.Restart();
+
+			Assert.True(MachineProfile.Instance.ShowTitleBar);
 		}
 
 		[Fact]
