@@ -233,7 +233,15 @@ namespace DRADEREX.Pathfinder.Data.Managers
                 DatabaseUpdateManager.CreateNewLocalDatabase(BuildConnectionString(localDatabasePath));
             }
             DatabaseUpdateManager.UpdateLocalDatabaseToCurrentVersion(DatabaseConnectionType.Local);
+            ReadConnectionSettings();
+        }
 
+        /// <summary>
+        /// Reads the connection mode and the shared database settings from the local GeneralInformation
+        /// row again (after the connection wizard changed them); the next use opens the connections anew.
+        /// </summary>
+        public void ReadConnectionSettings()
+        {
             // Read directly: GeneralInformation itself needs the connection mode before it can load.
             IDbCommand command = CommonDatabaseUtilities.CreateCommand(DatabaseConnectionType.Local);
             command.CommandText = "SELECT DatabaseConnectionMode, SharedDatabaseInstance, SharedDatabaseName, MachineName, MachinePassword " +
@@ -251,6 +259,7 @@ namespace DRADEREX.Pathfinder.Data.Managers
                 builder.Password = Convert.ToString(row["MachinePassword"]);
                 networkConnectionString = builder.ConnectionString;
             }
+            DropNetworkConnection();
         }
 
         /// <summary>

@@ -568,6 +568,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 this.SetView(this.graphicalProfilePresenter, this.graphicalProfilePresenter.ShowGraphicalProfileView());
                 this.graphicalProfilePresenter.SetProfile(profile);
                 this.graphicalProfilePresenter.SetMaterial(material, materialDetail);
+                IJob job = CurrentJobManager.Instance.CurrentJob;
+                if (job != null)
+                {
+                    this.graphicalProfilePresenter.ShowJobDetails(job.JobIdentifier, job.HasUnreadNotesForPathfinder);
+                }
             }
         }
 
@@ -683,7 +688,19 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         {
             if (loadJob)
             {
+                // The job is loaded on this machine: its shared profile comes up and the counter counts
+                // down the parts that remain.
                 CurrentJobManager.Instance.CurrentJob = this.jobLibraryPresenter.LoadedJob;
+                CurrentJobManager.Instance.RefreshCurrentJob();
+                IJob job = CurrentJobManager.Instance.CurrentJob;
+                DatabaseStoreManager.Instance.LoadJob(GlobalData.Instance.CurrentUser, job);
+                IProfile profile = DatabaseLoadManager.Instance.GetProfileByIDAndType(job.ProfileID, ProfileType.Network);
+                if (profile != null)
+                {
+                    CurrentProfileManager.Instance.CurrentProfile = profile;
+                }
+                this.view.IsInProfileCountDownMode = true;
+                this.view.CurrentProducedOrRemainingProfileCount = job.QuantityRemaining;
             }
             this.ShowCurrentProfileView();
         }

@@ -307,6 +307,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
             {
                 this.instanceTextBox.Text = dialog.CurrentValue;
             }
+            dialog.Dispose();
         }
 
         private void databaseSelectButton_Click(object sender, EventArgs e)
@@ -318,6 +319,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
             {
                 this.databaseNameTextBox.Text = dialog.CurrentValue;
             }
+            dialog.Dispose();
         }
 
         private void nameSelectButton_Click(object sender, EventArgs e)
@@ -329,6 +331,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
             {
                 this.machineNameTextBox.Text = dialog.CurrentValue;
             }
+            dialog.Dispose();
         }
 
         private void passwordSelectButton_Click(object sender, EventArgs e)
@@ -341,6 +344,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
             {
                 this.machinePasswordTextBox.Text = dialog.CurrentValue;
             }
+            dialog.Dispose();
         }
 
         private void connectionTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)

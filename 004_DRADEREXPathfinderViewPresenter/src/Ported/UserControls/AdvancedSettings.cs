@@ -319,6 +319,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
                     this.ConnectionInfoChanged();
                 }
             }
+            wizard.Dispose();
         }
 
         #endregion

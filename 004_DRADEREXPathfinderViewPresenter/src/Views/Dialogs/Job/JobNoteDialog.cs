@@ -83,15 +83,19 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Job
                 notesListBox.Items.Clear();
                 foreach (IJobNote note in value)
                 {
-                    AddNote(note);
+                    jobNotes.Add(note);
+                    notesListBox.Items.Add(FormatNote(note));
                 }
             }
         }
 
+        /// <summary>
+        /// A new note goes first, as the notes are listed newest first.
+        /// </summary>
         public void AddNote(IJobNote jobNote)
         {
-            jobNotes.Add(jobNote);
-            notesListBox.Items.Add(FormatNote(jobNote));
+            jobNotes.Insert(0, jobNote);
+            notesListBox.Items.Insert(0, FormatNote(jobNote));
         }
 
         bool IView.Focus()
