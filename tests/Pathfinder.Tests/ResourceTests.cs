@@ -15,7 +15,7 @@ namespace Pathfinder.Tests
 	{
 		[Theory]
 		[InlineData(typeof(FormResource), 389)]
-		[InlineData(typeof(MessageResource), 124)]
+		[InlineData(typeof(MessageResource), 125)]
 		[InlineData(typeof(Captions), 1)]
 		[InlineData(typeof(ParameterResource), 286)]
 		public void EveryStringPropertyReturnsText(Type resource, int count)

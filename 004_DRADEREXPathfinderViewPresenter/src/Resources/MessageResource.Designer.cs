@@ -443,6 +443,12 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Resources {
             }
         }
         
+        internal static string ProfilesCopied {
+            get {
+                return ResourceManager.GetString("ProfilesCopied", resourceCulture);
+            }
+        }
+        
         internal static string NumberOfFilesFound {
             get {
                 return ResourceManager.GetString("NumberOfFilesFound", resourceCulture);

@@ -18,6 +18,7 @@ using DRADEREX.Pathfinder.Business.Managers;
 using DRADEREX.Pathfinder.Data.DataObjects;
 using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Global;
+using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.Utilities;
 using DRADEREX.Pathfinder.ViewPresenter.Delegates;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.Managers;
@@ -712,6 +713,24 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Managers
             {
                 CheckForUpdatesRequested();                
             }
+        }
+
+        /// <summary>
+        /// Once the operator agrees, copies the graphical profiles of the local database (read as the
+        /// temporary database) that the shared database lacks into it and tells how many were copied.
+        /// It has no page of its own: false brings the last page back.
+        /// </summary>
+        protected internal bool CopyProfilesToSharedDatabase()
+        {
+            if (MessageDialogPresenter.ShowYesNoMessageDialog(MessageResource.CopyProfiles))
+            {
+                int profilesCopied = 0;
+                DatabaseConnectionManager.Instance.TemporaryDatabasePath = DatabaseConnectionManager.Instance.LocalDatabasePath;
+                DatabaseImportManager.Instance.CopyProfilesToSharedDatabase(ref profilesCopied);
+                DatabaseConnectionManager.Instance.TemporaryDatabasePath = string.Empty;
+                MessageDialogPresenter.ShowOKMessageDialog(string.Format(MessageResource.ProfilesCopied, profilesCopied));
+            }
+            return false;
         }
 
         #region misc

@@ -140,7 +140,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Views
 			axisPositionControl.IsPressureAvailable = MachineManager.Instance.IsHydraulicWithPressure;			
 			rightTableLayoutPanel.Controls.Add(axisPositionControl, 0, 0);
                         
-            copyProfilesToolStripMenuItem.Visible = false;
+            copyProfilesToolStripMenuItem.Visible = (DatabaseConnectionManager.Instance.ConnectionMode == DRADEREX.Pathfinder.Data.Managers.DatabaseConnectionMode.LocalAndNetwork);
 
 			backgaugePositionToolStripMenuItem.Visible = false;
 						
@@ -970,6 +970,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Views
 					break;
 				case ToolsViewManager.CurrentToolsControl.SystemInformation:
 					success = manager.ShowSysInfoControl();
+					break;
+				case ToolsViewManager.CurrentToolsControl.CopyProfilesToSharedDatabase:
+					success = manager.CopyProfilesToSharedDatabase();
 					break;
 
 				default:
