@@ -7,7 +7,7 @@ CREATE TABLE GeneralInformation (
 	Language NVARCHAR NOT NULL, MachineType INT, MachineOptions INT, BlackBoxType INT, DatabaseConnectionMode INT,
 	SharedDatabaseInstance NVARCHAR NOT NULL, MachineName NVARCHAR NOT NULL, MachinePassword NVARCHAR NOT NULL,
 	MachineGUID UNIQUEIDENTIFIER, LastUpdateDate DATETIME, VersionMajor SMALLINT, VersionMinor SMALLINT);
-INSERT INTO GeneralInformation VALUES ('English', 0, 0, 0, 1, '', '', '', NULL, GETDATE(), 2, 5);
+INSERT INTO GeneralInformation VALUES ('en', 0, 0, 0, 1, '', '', '', NULL, GETDATE(), 2, 5);
 
 CREATE TABLE MachineProfile (SettingName NVARCHAR COLLATE NOCASE, SettingValue NVARCHAR);
 CREATE TABLE Parameter (ParameterID INT, ModelID INT, Value REAL);

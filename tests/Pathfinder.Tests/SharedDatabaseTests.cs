@@ -28,9 +28,21 @@ namespace Pathfinder.Tests
 
 		public SharedDatabaseTests()
 		{
+			int port;
+			server = StartServer(out port);
+			UseSettings(1, "127.0.0.1," + port);
+			DatabaseStoreManager.Instance.RegisterFoldingMachine(user, new MachineDefinition(machine, "Folder 1", "", DateTime.Now));
+			GeneralInformation.Instance.CurrentMachineGUID = machine;
+		}
+
+		/// <summary>
+		/// Starts the stand-in on a free loopback port, with its tables in memory.
+		/// </summary>
+		internal static Process StartServer(out int port)
+		{
 			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
 			probe.Start();
-			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			port = ((IPEndPoint)probe.LocalEndpoint).Port;
 			probe.Stop();
 
 			string folder = AppDomain.CurrentDomain.BaseDirectory;
@@ -41,12 +53,9 @@ namespace Pathfinder.Tests
 			start.WorkingDirectory = folder;
 			start.UseShellExecute = false;
 			start.RedirectStandardOutput = true;
-			server = Process.Start(start);
+			Process server = Process.Start(start);
 			server.StandardOutput.ReadLine();
-
-			UseSettings(1, "127.0.0.1," + port);
-			DatabaseStoreManager.Instance.RegisterFoldingMachine(user, new MachineDefinition(machine, "Folder 1", "", DateTime.Now));
-			GeneralInformation.Instance.CurrentMachineGUID = machine;
+			return server;
 		}
 
 		public void Dispose()
@@ -60,7 +69,7 @@ namespace Pathfinder.Tests
 		/// Writes the connection settings into the local GeneralInformation row and lets the managers start again
 		/// from them, as the program does when it starts.
 		/// </summary>
-		private static void UseSettings(int connectionMode, string instance)
+		internal static void UseSettings(int connectionMode, string instance)
 		{
 			LocalDatabaseTests.StartInNewFolder();
 			DatabaseConnectionManager.Instance.ConnectionMode = DatabaseConnectionMode.LocalOnly;
