@@ -11,6 +11,7 @@ using DRADEREX.Pathfinder.Data.Global;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.ViewPresenter.Presenters;
+using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Message;
 using Xunit;
 
 namespace Pathfinder.Tests
@@ -112,6 +113,50 @@ namespace Pathfinder.Tests
 			DatabaseLoadManager.Instance.GetJobNotesByJob(ref job);
 			Assert.False(job.HasUnreadNotesForPathfinder);
 			Assert.False(DatabaseLoadManager.Instance.AreUnreadOrderDeskJobNotes());
+		}
+
+		[Fact]
+		public void ConfirmingInTheSummaryDialogSettlesThisMachinesCompletions()
+		{
+			IJob job = CreateJob("D-1", "Gutter", "");
+			Assert.True(DatabaseStoreManager.Instance.JobProfileCompleted(GlobalData.Instance.CurrentUser, job));
+			Assert.True(DatabaseStoreManager.Instance.JobProfileCompleted(GlobalData.Instance.CurrentUser, job));
+
+			// The confirmation prompt offers this machine's two completions; a timer accepts them.
+			JobConfirmationSummaryDialogPresenter presenter = new JobConfirmationSummaryDialogPresenter();
+			presenter.Job = job;
+			presenter.ShowDialog();
+			Timer answerer = new Timer();
+			answerer.Interval = 50;
+			answerer.Tick += delegate
+			{
+				foreach (Form form in Application.OpenForms)
+					if (form is JobProfileConfirmationMessageDialog)
+					{
+						Handler(form, "confirmButton_Click");
+						return;
+					}
+			};
+			answerer.Start();
+			try
+			{
+				Handler(typeof(JobConfirmationSummaryDialogPresenter).GetField("view", BindingFlags.Instance | BindingFlags.NonPublic)
+					.GetValue(presenter), "confirmButton_Click");
+			}
+			finally
+			{
+				answerer.Stop();
+				presenter.Dispose();
+			}
+
+			IJobProfileCompletionSummary summary = Assert.Single(DatabaseLoadManager.Instance.GetJobProfileCompletionSummariesByJob(job));
+			Assert.Equal(2, summary.QuantityConfirmed);
+			Assert.Equal(0, summary.QuantityUnconfirmed);
+		}
+
+		private static void Handler(object form, string name)
+		{
+			form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
 		}
 
 		[Fact]
