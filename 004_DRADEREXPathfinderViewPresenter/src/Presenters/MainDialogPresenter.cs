@@ -688,17 +688,14 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         {
             if (loadJob)
             {
-                // The job is loaded on this machine: its shared profile comes up and the counter counts
-                // down the parts that remain.
-                CurrentJobManager.Instance.CurrentJob = this.jobLibraryPresenter.LoadedJob;
-                CurrentJobManager.Instance.RefreshCurrentJob();
-                IJob job = CurrentJobManager.Instance.CurrentJob;
+                // The job is loaded on this machine: its shared profile comes up (none when the shared
+                // database lacks it: ProfileID -1, which would match any) and the counter counts down the
+                // parts that remain.
+                IJob job = this.jobLibraryPresenter.LoadedJob;
+                CurrentJobManager.Instance.CurrentJob = job;
                 DatabaseStoreManager.Instance.LoadJob(GlobalData.Instance.CurrentUser, job);
-                IProfile profile = DatabaseLoadManager.Instance.GetProfileByIDAndType(job.ProfileID, ProfileType.Network);
-                if (profile != null)
-                {
-                    CurrentProfileManager.Instance.CurrentProfile = profile;
-                }
+                CurrentProfileManager.Instance.CurrentProfile = (job.ProfileID == -1) ? null :
+                    DatabaseLoadManager.Instance.GetProfileByIDAndType(job.ProfileID, ProfileType.Network);
                 this.view.IsInProfileCountDownMode = true;
                 this.view.CurrentProducedOrRemainingProfileCount = job.QuantityRemaining;
             }
