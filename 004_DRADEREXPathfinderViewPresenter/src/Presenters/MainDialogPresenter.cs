@@ -702,8 +702,14 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 IJob job = this.jobLibraryPresenter.LoadedJob;
                 CurrentJobManager.Instance.CurrentJob = job;
                 DatabaseStoreManager.Instance.LoadJob(GlobalData.Instance.CurrentUser, job);
-                CurrentProfileManager.Instance.CurrentProfile = (job.ProfileID == -1) ? null :
+                IProfile profile = (job.ProfileID == -1) ? null :
                     DatabaseLoadManager.Instance.GetProfileByIDAndType(job.ProfileID, ProfileType.Network);
+                if (profile != null)
+                {
+                    // The profile rows come without features, sequences or operations.
+                    DatabaseLoadManager.Instance.GetProfileDetails(ref profile);
+                }
+                CurrentProfileManager.Instance.CurrentProfile = profile;
                 this.view.IsInProfileCountDownMode = true;
                 this.view.CurrentProducedOrRemainingProfileCount = job.QuantityRemaining;
             }
