@@ -574,6 +574,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 this.SetView(this.graphicalProfilePresenter, this.graphicalProfilePresenter.ShowGraphicalProfileView());
                 this.graphicalProfilePresenter.SetProfile(profile);
                 this.graphicalProfilePresenter.SetMaterial(material, materialDetail);
+                IJob job = CurrentJobManager.Instance.CurrentJob;
+                if (job != null)
+                {
+                    this.graphicalProfilePresenter.ShowJobDetails(job.JobIdentifier, job.HasUnreadNotesForPathfinder);
+                }
             }
         }
 
@@ -691,7 +696,22 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         {
             if (loadJob)
             {
-                CurrentJobManager.Instance.CurrentJob = this.jobLibraryPresenter.LoadedJob;
+                // The job is loaded on this machine: its shared profile comes up (none when the shared
+                // database lacks it: ProfileID -1, which would match any) and the counter counts down the
+                // parts that remain.
+                IJob job = this.jobLibraryPresenter.LoadedJob;
+                CurrentJobManager.Instance.CurrentJob = job;
+                DatabaseStoreManager.Instance.LoadJob(GlobalData.Instance.CurrentUser, job);
+                IProfile profile = (job.ProfileID == -1) ? null :
+                    DatabaseLoadManager.Instance.GetProfileByIDAndType(job.ProfileID, ProfileType.Network);
+                if (profile != null)
+                {
+                    // The profile rows come without features, sequences or operations.
+                    DatabaseLoadManager.Instance.GetProfileDetails(ref profile);
+                }
+                CurrentProfileManager.Instance.CurrentProfile = profile;
+                this.view.IsInProfileCountDownMode = true;
+                this.view.CurrentProducedOrRemainingProfileCount = job.QuantityRemaining;
             }
             this.ShowCurrentProfileView();
         }
