@@ -709,6 +709,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
 
         private void sequencePresenter_ViewClosed(bool loadSequence)
         {
+            if (loadSequence)
+            {
+                // The steps are built again from the sequence the view made the default.
+                CurrentProfileManager.Instance.CurrentProfile.Operations.Clear();
+            }
             this.ShowCurrentProfileView();
         }
 
@@ -822,10 +827,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             this.profileDetailsPresenter.IsEditedProfile = isEdit;
             this.profileDetailsPresenter.DialogClosed += this.profileDetailsPresenter_DialogClosed;
             this.profileDetailsPresenter.ShowDialog();
-            if (isEdit)
-            {
-                this.profileDetailsPresenter.LoadProfile(profile);
-            }
+            // A new profile's dialog gets the material and category lists from a new profile too.
+            this.profileDetailsPresenter.LoadProfile(isEdit ? profile : DatabaseStoreManager.Instance.NewProfile());
         }
 
         private void profileDetailsPresenter_DialogClosed(bool isCommit)

@@ -1397,7 +1397,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Managers
 			// the operator before the result is reported.
 			if (string.Empty != alertMessage)
 			{
-				MessageDialogPresenter.ShowOKMessageDialog(alertMessage);
+				// shown on the view's thread: a dialog made on this worker thread fails under Mono
+				view.Invoke(new Utilities.Delegates.StringDelegate(MessageDialogPresenter.ShowOKMessageDialog), alertMessage);
 			}
 
 			// report success if a list of auto sequences is available
