@@ -25,7 +25,7 @@ namespace Pathfinder.Tests
 		static IProfile ThreeBends()
 		{
 			IProfile profile = SequencerTests.BuildProfile(SequencerTests.Leg(2), SequencerTests.Bend(90), SequencerTests.Leg(3),
-				SequencerTests.Bend(90), SequencerTests.Leg(3), SequencerTests.Bend(90), SequencerTests.Leg(2));
+				SequencerTests.Bend(90), SequencerTests.Leg(3), SequencerTests.Bend(-90), SequencerTests.Leg(2));
 			profile.Name = "Three bends";
 			profile.MaterialType = MaterialType.Steel;
 			profile.Thumbnail = new System.Drawing.Bitmap(8, 8);
@@ -54,19 +54,15 @@ namespace Pathfinder.Tests
 		}
 
 		[Fact]
-		public void AHandMadeStepTheBendingBeamCannotMakeIsRefused()
+		public void AHandMadeStepThatFoldsTheWrongWayIsRefused()
 		{
 			IProfile profile = ThreeBends();
-			profile.ProfileFeatures[3].Angle = 20;
 			ISequence sequence = DatabaseLoadManager.Instance.GetNewSequence();
-			foreach (ISequenceStep step in SequenceManager.Instance.GetAllRequiredSteps(profile))
-			{
-				sequence.Steps.Add(step);
-			}
+			sequence.Steps.Add(SequenceManager.Instance.GetAllRequiredSteps(profile)[0]);
 
-			Assert.False(SequenceManager.Instance.VerifyForManualSequencing(profile, sequence));
-			sequence.Steps.RemoveAt(1);
 			Assert.True(SequenceManager.Instance.VerifyForManualSequencing(profile, sequence));
+			sequence.Steps[0].Manipulation = SequenceStepManipulation.FLIP;
+			Assert.False(SequenceManager.Instance.VerifyForManualSequencing(profile, sequence));
 		}
 
 		[Fact]

@@ -1135,8 +1135,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
                         scaledLineList[index].Type, scaledLineList[index].Index);
                     if (drawLabels)
                     {
+                        // vertex markers carry the index of the point, not of a feature: they get no label
                         if(AllowedToDrawLabel(scaledLineList[index].Index, index) && scaledLineList[index].Type != WireframeType.Poly &&
-                            scaledLineList[index].Type != WireframeType.Radius)
+                            scaledLineList[index].Type != WireframeType.Radius && scaledLineList[index].Type != WireframeType.StartPoint)
                             {
                                 DrawLabel(graphics, scaledLineList.ToArray(), index);
                             }
