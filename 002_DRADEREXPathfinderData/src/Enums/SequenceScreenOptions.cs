@@ -9,7 +9,8 @@ namespace DRADEREX.Pathfinder.Data.Enums
         Autos,
         Favorites,
         EditorOnly,
-        Neither,
-        None
+        None,
+        // the sequence screen's name for the stored AutoAndFavorites: both lists shown
+        Neither = AutoAndFavorites
     }
 }
