@@ -47,13 +47,6 @@ namespace DRADEREX.Pathfinder.Data.Enums
 		Hem,
 		Radius,
 		Turn,
-		FlipRotate,
-		normalBend,
-		curvedBend,
-		closeHem,
-		shear,
-		flip,
-		rotate,
-		turn
+		FlipRotate
 	}
 }

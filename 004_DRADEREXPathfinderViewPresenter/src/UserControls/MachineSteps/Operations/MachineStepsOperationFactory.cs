@@ -11,7 +11,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations
 
             switch (operation.OperationType)
             {
-                case DRADEREX.Pathfinder.Data.Enums.OperationType.normalBend:
+                case DRADEREX.Pathfinder.Data.Enums.OperationType.NormalBend:
 
                     msOperation = new MachineStepsOperationNormalBend()
                     {
@@ -26,7 +26,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations
 
                     break;
 
-                case DRADEREX.Pathfinder.Data.Enums.OperationType.curvedBend:
+                case DRADEREX.Pathfinder.Data.Enums.OperationType.RadiusBend:
 
                     msOperation = new MachineStepsOperationRadiusBend()
                     {
@@ -45,7 +45,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations
                     };
                     break;
 
-                case DRADEREX.Pathfinder.Data.Enums.OperationType.shear:
+                case DRADEREX.Pathfinder.Data.Enums.OperationType.Shear:
 
                     msOperation = new MachineStepsOperationShear()
                     {
@@ -59,7 +59,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations
                     };
                     break;
 
-                case DRADEREX.Pathfinder.Data.Enums.OperationType.closeHem:
+                case DRADEREX.Pathfinder.Data.Enums.OperationType.CloseHem:
 
                     msOperation = new MachineStepsOperationCloseHem()
                     {
@@ -73,7 +73,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations
                     };
                     break;
 
-                case DRADEREX.Pathfinder.Data.Enums.OperationType.flip:
+                case DRADEREX.Pathfinder.Data.Enums.OperationType.Flip:
 
                     msOperation = new MachineStepsOperationEmpty()
                     {
@@ -81,7 +81,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations
                     };
                     break;
 
-                case DRADEREX.Pathfinder.Data.Enums.OperationType.rotate:
+                case DRADEREX.Pathfinder.Data.Enums.OperationType.Rotate:
 
                     msOperation = new MachineStepsOperationEmpty()
                     {
@@ -89,7 +89,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations
                     };
                     break;
 
-                case DRADEREX.Pathfinder.Data.Enums.OperationType.turn:
+                case DRADEREX.Pathfinder.Data.Enums.OperationType.FlipAndRotate:
 
                     msOperation = new MachineStepsOperationEmpty()
                     {
