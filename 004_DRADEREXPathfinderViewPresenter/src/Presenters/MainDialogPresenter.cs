@@ -842,6 +842,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             if (isCommit)
             {
                 IProfile profile = isEdit ? CurrentProfileManager.Instance.CurrentProfile : DatabaseStoreManager.Instance.NewProfile();
+                // a new profile is inserted on its first save, updated after that
+                profile.IsNewProfile = profile.IsNewProfile || !isEdit;
 
                 profile.Name = details.Name;
                 profile.Description = details.Description;
@@ -895,7 +897,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 profile.Thumbnail = save.Thumbnail;
                 if (profile.IsNewProfile)
                 {
-                    DatabaseTransactionManager.Instance.InsertProfile(ref profile);
+                    profile.IsNewProfile = !DatabaseTransactionManager.Instance.InsertProfile(ref profile);
                 }
                 else
                 {
