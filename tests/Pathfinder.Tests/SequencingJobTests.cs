@@ -54,15 +54,19 @@ namespace Pathfinder.Tests
 		}
 
 		[Fact]
-		public void AHandMadeStepThatFoldsTheWrongWayIsRefused()
+		public void AHandMadeSequenceLoadedGetsItsStepsAndOneThatFoldsTheWrongWayIsRefused()
 		{
 			IProfile profile = ThreeBends();
 			ISequence sequence = DatabaseLoadManager.Instance.GetNewSequence();
 			sequence.Steps.Add(SequenceManager.Instance.GetAllRequiredSteps(profile)[0]);
+			sequence.IsDefault = true;
+			profile.Sequences.Add(sequence);
+			string text;
 
-			Assert.True(SequenceManager.Instance.VerifyForManualSequencing(profile, sequence));
+			Assert.Equal(AutoGenerateOperationsType.Success, SequenceManager.Instance.FindSequenceAndOperations(profile, out text));
+			Assert.Equal(2f, Assert.Single(profile.Operations).BackgaugePosition, 3);
 			sequence.Steps[0].Manipulation = SequenceStepManipulation.FLIP;
-			Assert.False(SequenceManager.Instance.VerifyForManualSequencing(profile, sequence));
+			Assert.Equal(AutoGenerateOperationsType.InvalidProfile, SequenceManager.Instance.FindSequenceAndOperations(profile, out text));
 		}
 
 		[Fact]

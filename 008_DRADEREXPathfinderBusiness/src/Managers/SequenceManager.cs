@@ -128,8 +128,9 @@ namespace DRADEREX.Pathfinder.Business.Managers
 
 		/// <summary>
 		/// Makes sure the profile has a sequence and derives its operations from it: the profile's
-		/// default sequence when it has one, else the cheapest SmartPath sequence, which becomes its
-		/// default. text carries a message for the operator, or is empty.
+		/// default sequence when it has one (checked and brought up to date as a hand-made one),
+		/// else the cheapest SmartPath sequence, which becomes its default. text carries a message
+		/// for the operator, or is empty.
 		/// </summary>
 		public AutoGenerateOperationsType FindSequenceAndOperations(IProfile profile, out string text)
 		{
@@ -165,6 +166,12 @@ namespace DRADEREX.Pathfinder.Business.Managers
 				sequence = sequences[0];
 				sequence.IsDefault = true;
 				profile.Sequences.Add(sequence);
+			}
+			else if (!VerifyForManualSequencing(profile, sequence))
+			{
+				// a sequence made or changed by hand gets its positions here, and is refused when a
+				// step cannot be done
+				return AutoGenerateOperationsType.InvalidProfile;
 			}
 
 			BuildOperations(profile, sequence);

@@ -293,7 +293,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
 		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
 		protected override void Dispose(bool disposing)
 		{
-			if (InvokeRequired)
+			// Mono reports InvokeRequired for a control whose window is gone (a step dropped from its
+			// sequence and finalized); with no window there is nothing to hand to the UI thread
+			if (InvokeRequired && IsHandleCreated)
 			{
 				BeginInvoke(new DisposeDelegate(Dispose), new object[] { disposing });
 			}
