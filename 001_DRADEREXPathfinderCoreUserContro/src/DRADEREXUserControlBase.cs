@@ -35,6 +35,31 @@ namespace DRADEREX.Pathfinder.CoreUserControls
         
         #endregion
         
+        #region - Properties -
+
+        /// <summary>
+        /// Whether a call must be handed to the thread of the window this control draws in; false when
+        /// neither this control nor a parent has a window, as the framework answers (Mono answers true
+        /// for a control whose window is gone, and the Invoke that follows throws: a control finalized
+        /// after its window ended the program).
+        /// </summary>
+        public new bool InvokeRequired
+        {
+            get
+            {
+                for (Control control = this; control != null; control = control.Parent)
+                {
+                    if (control.IsHandleCreated)
+                    {
+                        return base.InvokeRequired;
+                    }
+                }
+                return false;
+            }
+        }
+
+        #endregion
+
         #region - Methods -
 
         /// <summary>

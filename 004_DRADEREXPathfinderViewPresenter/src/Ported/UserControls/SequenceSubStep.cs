@@ -293,9 +293,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
 		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
 		protected override void Dispose(bool disposing)
 		{
-			// Mono reports InvokeRequired for a control whose window is gone (a step dropped from its
-			// sequence and finalized); with no window there is nothing to hand to the UI thread
-			if (InvokeRequired && IsHandleCreated)
+			if (InvokeRequired)
 			{
 				BeginInvoke(new DisposeDelegate(Dispose), new object[] { disposing });
 			}
