@@ -1,9 +1,14 @@
-using System.Collections.Generic;
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using DRADEREX.Pathfinder.Business.Managers;
 using DRADEREX.Pathfinder.Data.DataObjects;
 using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Managers;
+using DRADEREX.Pathfinder.ViewPresenter.Ported.Managers;
+using DRADEREX.Pathfinder.ViewPresenter.Ported.Presenters;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls;
 using Xunit;
 
@@ -34,21 +39,35 @@ namespace Pathfinder.Tests
 		}
 
 		[Fact]
-		public void ASmartPathSequenceLoadedIsStoredWithTheProfile()
+		public void TheSequenceScreenListsSmartPathSequencesAndTheOneLoadedIsStoredWithTheProfile()
 		{
 			IProfile profile = ThreeBends();
-			string alert;
+			SequenceViewPresenter presenter = new SequenceViewPresenter();
+			SequenceViewManager manager = (SequenceViewManager)typeof(SequenceViewPresenter)
+				.GetField("_manager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(presenter);
+			bool loaded = false;
+			presenter.ViewClosed += load => loaded = load;
 
-			IList<ISequence> found = SequenceManager.Instance.GenerateAutoSequences(profile, out alert);
+			using (Form form = new Form())
+			{
+				form.Controls.Add((Control)presenter.ShowSequenceView());
+				form.Show();
+				for (DateTime until = DateTime.Now.AddSeconds(30); manager.SelectedSequence == null && DateTime.Now < until; Thread.Sleep(20))
+				{
+					Application.DoEvents();
+				}
+				Assert.NotEmpty(manager.AutoSequences);
+				Assert.Same(manager.AutoSequences[0], manager.SelectedSequence);
+				manager.OnSequenceLoadButtonClick(null, EventArgs.Empty);
+				presenter.Dispose();
+			}
 
-			Assert.NotEmpty(found);
-			found[0].IsDefault = true;
-			profile.Sequences.Add(found[0]);
+			Assert.True(loaded);
 			Assert.True(DatabaseTransactionManager.Instance.InsertProfile(ref profile));
 			LocalDatabaseTests.Restart();
-			IProfile loaded = DatabaseLoadManager.Instance.GetProfileByIDAndType(profile.ID, ProfileType.Local);
-			DatabaseLoadManager.Instance.GetProfileDetails(ref loaded);
-			ISequence kept = Assert.Single(loaded.Sequences);
+			IProfile stored = DatabaseLoadManager.Instance.GetProfileByIDAndType(profile.ID, ProfileType.Local);
+			DatabaseLoadManager.Instance.GetProfileDetails(ref stored);
+			ISequence kept = Assert.Single(stored.Sequences);
 			Assert.True(kept.IsDefault);
 			Assert.Equal(3, kept.Steps.Count);
 		}
