@@ -1,8 +1,10 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DRADEREX.Pathfinder.Business.Managers;
+using DRADEREX.Pathfinder.CoreUserControls;
 using DRADEREX.Pathfinder.Data.DataObjects;
 using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Interfaces;
@@ -38,24 +40,36 @@ namespace Pathfinder.Tests
 			return profile;
 		}
 
+		/// <summary>
+		/// Shows the sequence screen on a form, as the main window holds it, and runs its messages until the
+		/// search has ended and a sequence is selected (before that, an action may be taken on the screen).
+		/// </summary>
+		static SequenceViewManager ShowSequenceScreen(SequenceViewPresenter presenter, Form form, Action<Control> beforeSearch)
+		{
+			SequenceViewManager manager = (SequenceViewManager)typeof(SequenceViewPresenter)
+				.GetField("_manager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(presenter);
+			Control view = (Control)presenter.ShowSequenceView();
+			form.Controls.Add(view);
+			form.Show();
+			beforeSearch(view);
+			for (DateTime until = DateTime.Now.AddSeconds(30); manager.SelectedSequence == null && DateTime.Now < until; Thread.Sleep(20))
+			{
+				Application.DoEvents();
+			}
+			return manager;
+		}
+
 		[Fact]
 		public void TheSequenceScreenListsSmartPathSequencesAndTheOneLoadedIsStoredWithTheProfile()
 		{
 			IProfile profile = ThreeBends();
 			SequenceViewPresenter presenter = new SequenceViewPresenter();
-			SequenceViewManager manager = (SequenceViewManager)typeof(SequenceViewPresenter)
-				.GetField("_manager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(presenter);
 			bool loaded = false;
 			presenter.ViewClosed += load => loaded = load;
 
 			using (Form form = new Form())
 			{
-				form.Controls.Add((Control)presenter.ShowSequenceView());
-				form.Show();
-				for (DateTime until = DateTime.Now.AddSeconds(30); manager.SelectedSequence == null && DateTime.Now < until; Thread.Sleep(20))
-				{
-					Application.DoEvents();
-				}
+				SequenceViewManager manager = ShowSequenceScreen(presenter, form, view => { });
 				Assert.NotEmpty(manager.AutoSequences);
 				Assert.Same(manager.AutoSequences[0], manager.SelectedSequence);
 				manager.OnSequenceLoadButtonClick(null, EventArgs.Empty);
@@ -70,6 +84,32 @@ namespace Pathfinder.Tests
 			ISequence kept = Assert.Single(stored.Sequences);
 			Assert.True(kept.IsDefault);
 			Assert.Equal(3, kept.Steps.Count);
+		}
+
+		[Fact]
+		public void ACancelledSearchLeavesTheEditorAndTheNextSearchIsListedAgain()
+		{
+			ThreeBends();
+			SequenceViewPresenter presenter = new SequenceViewPresenter();
+			using (Form form = new Form())
+			{
+				SequenceViewManager manager = ShowSequenceScreen(presenter, form, view =>
+				{
+					Control cancel = view.Controls.Find("progressBarPanel", true)[0].Controls.OfType<DRADEREXTextButton>().Single();
+					typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cancel, new object[] { EventArgs.Empty });
+				});
+				Assert.Empty(manager.AutoSequences);
+				Assert.Empty(manager.SelectedSequence.Steps);
+				presenter.Dispose();
+			}
+
+			presenter = new SequenceViewPresenter();
+			using (Form form = new Form())
+			{
+				SequenceViewManager manager = ShowSequenceScreen(presenter, form, view => { });
+				Assert.Same(manager.AutoSequences[0], manager.SelectedSequence);
+				presenter.Dispose();
+			}
 		}
 
 		[Fact]

@@ -8,9 +8,11 @@ namespace DRADEREX.Pathfinder.Data.Enums
         Auto,
         Autos,
         Favorites,
-        EditorOnly,
         None,
         // the sequence screen's name for the stored AutoAndFavorites: both lists shown
-        Neither = AutoAndFavorites
+        Neither = AutoAndFavorites,
+        // what the screen keeps after a search found nothing: no SmartPath list, the favourites (and
+        // the editor); the next search that finds sequences lists both again
+        EditorOnly = Favorites
     }
 }
