@@ -151,9 +151,13 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             set { this.isInStampingMode = value; if (this.view != null) this.view.IsInStampingMode = value; }
         }
 
+        /// <summary>
+        /// The host ends a run it cannot start or that stops at a batch stop.
+        /// </summary>
         public bool IsInAutomaticMode
         {
             get { return this.isInAutomaticMode; }
+            set { this.SetAutomaticMode(value); }
         }
 
         public bool IsCommunicating
@@ -550,6 +554,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 this.nonGraphicalProfilePresenter.IsPressureAllowed = MachineManager.Instance.IsHydraulicWithPressure;
                 this.nonGraphicalProfilePresenter.IsShearAllowed = MachineManager.Instance.IsShearEnabled;
                 this.nonGraphicalProfilePresenter.IsRadiusAdjustmentAllowed = MachineManager.Instance.IsRadiusAdjustmentEnabled;
+                this.nonGraphicalProfilePresenter.IsBatchStopAllowed = true;
                 this.nonGraphicalProfilePresenter.IsInAutomaticMode = this.isInAutomaticMode;
                 this.nonGraphicalProfilePresenter.EditButtonClick += this.profilePresenter_EditButtonClick;
                 this.SetView(this.nonGraphicalProfilePresenter, this.nonGraphicalProfilePresenter.ShowNonGraphicalProfileView());
@@ -561,6 +566,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 this.graphicalProfilePresenter = (IGraphicalProfileViewPresenter)PresenterFactory.GetPresenter(PresenterType.GraphicalProfileView);
                 this.graphicalProfilePresenter.IsPressureAllowed = MachineManager.Instance.IsHydraulicWithPressure;
                 this.graphicalProfilePresenter.IsRadiusAdjustmentAllowed = MachineManager.Instance.IsRadiusAdjustmentEnabled;
+                this.graphicalProfilePresenter.IsBatchStopAllowed = true;
                 this.graphicalProfilePresenter.IsInAutomaticMode = this.isInAutomaticMode;
                 this.graphicalProfilePresenter.EditButtonClick += this.profilePresenter_EditButtonClick;
                 this.graphicalProfilePresenter.JobNoteButtonClick += this.ShowJobNoteDialog;
@@ -568,6 +574,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 this.SetView(this.graphicalProfilePresenter, this.graphicalProfilePresenter.ShowGraphicalProfileView());
                 this.graphicalProfilePresenter.SetProfile(profile);
                 this.graphicalProfilePresenter.SetMaterial(material, materialDetail);
+                IJob job = CurrentJobManager.Instance.CurrentJob;
+                if (job != null)
+                {
+                    this.graphicalProfilePresenter.ShowJobDetails(job.JobIdentifier, job.HasUnreadNotesForPathfinder);
+                }
             }
         }
 
@@ -601,8 +612,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             if (loadProfile)
             {
                 IProfile selected = this.openProfilePresenter.SelectedProfile;
-                CurrentProfileManager.Instance.CurrentProfile =
-                    DatabaseLoadManager.Instance.GetProfileByIDAndType(selected.ID, selected.ProfileType);
+                IProfile loaded = DatabaseLoadManager.Instance.GetProfileByIDAndType(selected.ID, selected.ProfileType);
+                // The profile rows come without features, sequences or operations.
+                DatabaseLoadManager.Instance.GetProfileDetails(ref loaded);
+                CurrentProfileManager.Instance.CurrentProfile = loaded;
             }
             this.ShowCurrentProfileView();
         }
@@ -683,7 +696,22 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         {
             if (loadJob)
             {
-                CurrentJobManager.Instance.CurrentJob = this.jobLibraryPresenter.LoadedJob;
+                // The job is loaded on this machine: its shared profile comes up (none when the shared
+                // database lacks it: ProfileID -1, which would match any) and the counter counts down the
+                // parts that remain.
+                IJob job = this.jobLibraryPresenter.LoadedJob;
+                CurrentJobManager.Instance.CurrentJob = job;
+                DatabaseStoreManager.Instance.LoadJob(GlobalData.Instance.CurrentUser, job);
+                IProfile profile = (job.ProfileID == -1) ? null :
+                    DatabaseLoadManager.Instance.GetProfileByIDAndType(job.ProfileID, ProfileType.Network);
+                if (profile != null)
+                {
+                    // The profile rows come without features, sequences or operations.
+                    DatabaseLoadManager.Instance.GetProfileDetails(ref profile);
+                }
+                CurrentProfileManager.Instance.CurrentProfile = profile;
+                this.view.IsInProfileCountDownMode = true;
+                this.view.CurrentProducedOrRemainingProfileCount = job.QuantityRemaining;
             }
             this.ShowCurrentProfileView();
         }
