@@ -737,6 +737,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
 
         private void sequencePresenter_ViewClosed(bool loadSequence)
         {
+            if (loadSequence)
+            {
+                // The steps are built again from the sequence the view made the default.
+                CurrentProfileManager.Instance.CurrentProfile.Operations.Clear();
+            }
             this.ShowCurrentProfileView();
         }
 
@@ -850,10 +855,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             this.profileDetailsPresenter.IsEditedProfile = isEdit;
             this.profileDetailsPresenter.DialogClosed += this.profileDetailsPresenter_DialogClosed;
             this.profileDetailsPresenter.ShowDialog();
-            if (isEdit)
-            {
-                this.profileDetailsPresenter.LoadProfile(profile);
-            }
+            // A new profile's dialog gets the material and category lists from a new profile too.
+            this.profileDetailsPresenter.LoadProfile(isEdit ? profile : DatabaseStoreManager.Instance.NewProfile());
         }
 
         private void profileDetailsPresenter_DialogClosed(bool isCommit)
@@ -867,6 +870,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             if (isCommit)
             {
                 IProfile profile = isEdit ? CurrentProfileManager.Instance.CurrentProfile : DatabaseStoreManager.Instance.NewProfile();
+                // a new profile is inserted on its first save, updated after that
+                profile.IsNewProfile = profile.IsNewProfile || !isEdit;
 
                 profile.Name = details.Name;
                 profile.Description = details.Description;
@@ -920,7 +925,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 profile.Thumbnail = save.Thumbnail;
                 if (profile.IsNewProfile)
                 {
-                    DatabaseTransactionManager.Instance.InsertProfile(ref profile);
+                    profile.IsNewProfile = !DatabaseTransactionManager.Instance.InsertProfile(ref profile);
                 }
                 else
                 {
