@@ -149,14 +149,14 @@ namespace Pathfinder.Tests
             }
         }
 
-        private static void Click(Form form, string buttonName)
+        internal static void Click(Form form, string buttonName)
         {
             // OnClick, as a touch does: PerformClick skips a button Mono thinks unselectable.
             typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(Field<Button>(form, buttonName), new object[] { EventArgs.Empty });
         }
 
-        private static T Field<T>(object owner, string name) where T : class
+        internal static T Field<T>(object owner, string name) where T : class
         {
             for (Type type = owner.GetType(); type != null; type = type.BaseType)
             {
@@ -181,7 +181,7 @@ namespace Pathfinder.Tests
             return null;
         }
 
-        private static Form WaitFor<T>() where T : Form
+        internal static Form WaitFor<T>() where T : Form
         {
             for (int i = 0; i < 100; i++)
             {
@@ -196,7 +196,7 @@ namespace Pathfinder.Tests
             throw new TimeoutException(typeof(T).Name + " did not come up");
         }
 
-        private static void Pump()
+        internal static void Pump()
         {
             for (int i = 0; i < 10; i++)
             {

@@ -601,8 +601,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             if (loadProfile)
             {
                 IProfile selected = this.openProfilePresenter.SelectedProfile;
-                CurrentProfileManager.Instance.CurrentProfile =
-                    DatabaseLoadManager.Instance.GetProfileByIDAndType(selected.ID, selected.ProfileType);
+                IProfile profile = DatabaseLoadManager.Instance.GetProfileByIDAndType(selected.ID, selected.ProfileType);
+                // Its features and sequences, or its operations.
+                DatabaseLoadManager.Instance.GetProfileDetails(ref profile);
+                CurrentProfileManager.Instance.CurrentProfile = profile;
             }
             this.ShowCurrentProfileView();
         }
@@ -626,6 +628,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 profile.ProfileType != ProfileType.Local, !profile.IsNonGraphicalProfile, canCopyToFromShared, !canCopyToFromShared))
             {
                 IProfile copy = DatabaseLoadManager.Instance.GetProfileByIDAndType(profile.ID, profile.ProfileType);
+                DatabaseLoadManager.Instance.GetProfileDetails(ref copy);
                 copy.ID = -1;
                 copy.Name = name;
                 copy.IsNewProfile = true;
@@ -839,6 +842,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             if (isCommit)
             {
                 IProfile profile = isEdit ? CurrentProfileManager.Instance.CurrentProfile : DatabaseStoreManager.Instance.NewProfile();
+                if (!isEdit)
+                {
+                    // Saved with an insert until then.
+                    profile.IsNewProfile = true;
+                }
 
                 profile.Name = details.Name;
                 profile.Description = details.Description;
@@ -892,7 +900,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 profile.Thumbnail = save.Thumbnail;
                 if (profile.IsNewProfile)
                 {
-                    DatabaseTransactionManager.Instance.InsertProfile(ref profile);
+                    profile.IsNewProfile = !DatabaseTransactionManager.Instance.InsertProfile(ref profile);
                 }
                 else
                 {

@@ -287,16 +287,24 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             view.IsNewProfile = this.isNewUnsavedProfile;
             view.IsEditedProfile = this.isEditedProfile;
 
-            // Lists that are still empty are not sent, so the view is only loaded with lists that
-            // callers filled beforehand.
+            // Lists that callers filled beforehand are sent as they are; empty ones are loaded
+            // from CollectionManager (a new profile).
             if ((this.materialList != null) && (this.materialList.Count > 0))
             {
                 view.LoadMaterials(this.materialList);
+            }
+            else
+            {
+                LoadMaterials();
             }
 
             if ((this.categoryList != null) && (this.categoryList.Count > 0))
             {
                 view.LoadCategories(this.categoryList);
+            }
+            else
+            {
+                LoadCategories(string.Empty, string.Empty);
             }
 
             view.Show();

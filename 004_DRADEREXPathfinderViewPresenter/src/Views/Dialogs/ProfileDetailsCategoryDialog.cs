@@ -79,7 +79,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs
 
             foreach (PaintedSide side in Enum.GetValues(typeof(PaintedSide)))
             {
-                paintedSideComboBox.Items.Add(side);
+                // The enum's other names of NONE give no second entry.
+                if (!paintedSideComboBox.Items.Contains(side))
+                {
+                    paintedSideComboBox.Items.Add(side);
+                }
             }
             keyboard.UseSendKeys = true;
             okButton.Enabled = false;
