@@ -25,9 +25,12 @@ namespace DRADEREX.Pathfinder.Data.Enums
 		/// Copy to our local database
 		/// </summary>
 		CopyToLocal,
-		CopyLocal,
-		CopyShared,
-		Graphical,
-		NonGraphical
+		/// <summary>
+		/// The names the copy dialog sets for the same choices.
+		/// </summary>
+		CopyLocal = CopyToLocal,
+		CopyShared = CopyToShared,
+		Graphical = Normal,
+		NonGraphical = CopyToNonGraphical
 	}
 }

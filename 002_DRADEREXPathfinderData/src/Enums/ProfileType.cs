@@ -5,7 +5,7 @@ namespace DRADEREX.Pathfinder.Data.Enums
         Local,      // Profile only exists in the Local Profile/Part Database
         Network,    // Profile only exists in the Network Profile/Part Database
         Dual,        // Profile exists in both the Network AND the Local Profile/Part Databases
-        Profile,
+        Profile = Local,    // the library's name for a local profile (only these the operator may delete)
         Shared = Network,
         Both = Dual,
         Ideal,
