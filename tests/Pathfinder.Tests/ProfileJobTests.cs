@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DRADEREX.Pathfinder;
 using DRADEREX.Pathfinder.Business.Managers;
@@ -6,8 +10,12 @@ using DRADEREX.Pathfinder.Data.DataObjects;
 using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Managers;
+using DRADEREX.Pathfinder.ViewPresenter.UserControls.Thumbnails;
+using DRADEREX.Pathfinder.ViewPresenter.Views;
 using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs;
+using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Message;
 using Xunit;
+using Timer = System.Windows.Forms.Timer;
 
 namespace Pathfinder.Tests
 {
@@ -72,28 +80,165 @@ namespace Pathfinder.Tests
 			return feature;
 		}
 
+		/// <summary>
+		/// A new profile with two 90-degree bends, saved from the toolbar under its own name.
+		/// </summary>
+		static IProfile SaveNewTwoBendProfile(Form main, string name)
+		{
+			IProfile profile = NewProfile(main, name);
+			profile.ProfileFeatures.Add(Feature(new Segment(), 3f, 0f));
+			profile.ProfileFeatures.Add(Feature(new Angle(), 0f, 90f));
+			profile.ProfileFeatures.Add(Feature(new Segment(), 2f, 0f));
+			profile.ProfileFeatures.Add(Feature(new Angle(), 0f, 90f));
+			profile.ProfileFeatures.Add(Feature(new Segment(), 3f, 0f));
+
+			Toolbar(main, "saveProfileToolStripButton");
+			StartTests.Click(StartTests.WaitFor<SaveDialog>(), "saveButton");
+			StartTests.Pump();
+			return profile;
+		}
+
+		static T Find<T>(Control parent) where T : Control
+		{
+			foreach (Control child in parent.Controls)
+			{
+				T found = (child as T) ?? Find<T>(child);
+				if (found != null)
+				{
+					return found;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Presses a button as the operator would: a disabled one does nothing.
+		/// </summary>
+		static void Press(Control owner, string name)
+		{
+			Button button = StartTests.Field<Button>(owner, name);
+			if (button.Enabled)
+			{
+				typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+				StartTests.Pump();
+			}
+		}
+
+		/// <summary>
+		/// Opens the library, searches for the text and waits for the names found (the search runs in the background).
+		/// </summary>
+		static OpenProfileView Search(Form main, string text, params string[] names)
+		{
+			Toolbar(main, "openProfileToolStripButton");
+			OpenProfileView library = Find<OpenProfileView>(main);
+			StartTests.Field<TextBox>(library, "searchTextBox").Text = text;
+			IList<IProfile> found = StartTests.Field<IList<IProfile>>(library, "profileList");
+			for (int i = 0; i < 200 && string.Join(",", found.Select(p => p.Name)) != string.Join(",", names); i++)
+			{
+				Thread.Sleep(20);
+				StartTests.Pump();
+			}
+			Assert.Equal(names, found.Select(p => p.Name).ToArray());
+			return library;
+		}
+
+		/// <summary>
+		/// Runs the action while a timer answers each modal dialog it opens, the topmost first.
+		/// </summary>
+		static void Answering(Action<Form> answer, Action action)
+		{
+			using (Timer timer = new Timer { Interval = 50 })
+			{
+				timer.Tick += delegate
+				{
+					// The answer runs after the tick, so a dialog it opens in turn is answered too.
+					Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+					if (form != null)
+					{
+						timer.Stop();
+						form.BeginInvoke(new Action(() => { timer.Start(); answer(form); }));
+					}
+				};
+				timer.Start();
+				action();
+			}
+		}
+
 		[Fact]
-		public void ANewTwoBendProfileIsSavedAndLoadsAgain()
+		public void ANewTwoBendProfileIsSavedAndFoundAgainByTheLibrarySearch()
 		{
 			Form main = StartAndLogIn();
 			try
 			{
-				IProfile profile = NewProfile(main, "Gutter");
-				profile.ProfileFeatures.Add(Feature(new Segment(), 3f, 0f));
-				profile.ProfileFeatures.Add(Feature(new Angle(), 0f, 90f));
-				profile.ProfileFeatures.Add(Feature(new Segment(), 2f, 0f));
-				profile.ProfileFeatures.Add(Feature(new Angle(), 0f, 90f));
-				profile.ProfileFeatures.Add(Feature(new Segment(), 3f, 0f));
+				SaveNewTwoBendProfile(main, "Gutter");
 
-				Toolbar(main, "saveProfileToolStripButton");
-				StartTests.Click(StartTests.WaitFor<SaveDialog>(), "saveButton");
-				StartTests.Pump();
+				OpenProfileView library = Search(main, "gutt", "Gutter");
+				StartTests.Field<ProfileThumbnailPanel>(library, "profileThumbnailPanel").SetSelectedThumbnailIndex(0);
+				Press(library, "loadButton");
 
-				Assert.NotEqual(-1, profile.ID);
-				IProfile saved = DatabaseLoadManager.Instance.GetProfileByIDAndType(profile.ID, ProfileType.Local);
-				DatabaseLoadManager.Instance.GetProfileDetails(ref saved);
-				Assert.Equal("Gutter", saved.Name);
-				Assert.Equal(5, saved.ProfileFeatures.Count);
+				IProfile loaded = CurrentProfileManager.Instance.CurrentProfile;
+				Assert.Equal("Gutter", loaded.Name);
+				Assert.Equal(5, loaded.ProfileFeatures.Count);
+				Assert.Equal(2, loaded.BendCount);
+				Assert.NotNull(Find<GraphicalProfileView>(main));
+			}
+			finally
+			{
+				Stop(main);
+			}
+		}
+
+		[Fact]
+		public void ACopyUnderATakenNameIsRefusedAndOneUnderANewNameIsSaved()
+		{
+			Form main = StartAndLogIn();
+			try
+			{
+				SaveNewTwoBendProfile(main, "Gutter");
+				OpenProfileView library = Search(main, "", "Gutter");
+				StartTests.Field<ProfileThumbnailPanel>(library, "profileThumbnailPanel").SetSelectedThumbnailIndex(0);
+
+				string refusal = null;
+				Answering(form =>
+				{
+					if (form is OKMessageDialog)
+					{
+						refusal = ((OKMessageDialog)form).Message;
+						form.DialogResult = DialogResult.OK;
+					}
+					else if (form is ProfileCopyMessageDialog)
+					{
+						// The name offered is the profile's own: refused first, then a new one.
+						if (refusal != null)
+						{
+							StartTests.Field<TextBox>(form, "profileNameTextBox").Text = "Gutter 2";
+						}
+						Press(form, "copyButton");
+					}
+				}, () => Press(library, "copyButton"));
+
+				Assert.Contains("Gutter", refusal);
+				Search(main, "", "Gutter", "Gutter 2");
+			}
+			finally
+			{
+				Stop(main);
+			}
+		}
+
+		[Fact]
+		public void ADeletedProfileIsGoneFromTheLibrary()
+		{
+			Form main = StartAndLogIn();
+			try
+			{
+				SaveNewTwoBendProfile(main, "Gutter");
+				OpenProfileView library = Search(main, "", "Gutter");
+				StartTests.Field<ProfileThumbnailPanel>(library, "profileThumbnailPanel").SetSelectedThumbnailIndex(0);
+
+				Answering(form => Press(form, "yesButton"), () => Press(library, "deleteButton"));
+
+				Search(main, "", new string[0]);
 			}
 			finally
 			{
