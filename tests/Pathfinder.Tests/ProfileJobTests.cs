@@ -189,6 +189,35 @@ namespace Pathfinder.Tests
 		}
 
 		[Fact]
+		public void LeavingAChangedProfileAsksToSaveTheChangesFirst()
+		{
+			Form main = StartAndLogIn();
+			try
+			{
+				IProfile gutter = SaveNewTwoBendProfile(main, "Gutter");
+				gutter.ProfileFeatures[0].Length = 4f;
+
+				Toolbar(main, "newProfileToolStripButton");
+				Form details = StartTests.WaitFor<ProfileDetailsCategoryDialog>();
+				StartTests.Field<TextBox>(details, "profileNameTextBox").Text = "Cap";
+				StartTests.Click(details, "okButton");
+				StartTests.Pump();
+				Assert.Same(gutter, CurrentProfileManager.Instance.CurrentProfile);
+
+				StartTests.Click(StartTests.WaitFor<SaveDialog>(), "saveButton");
+				StartTests.Pump();
+				Assert.Equal("Cap", CurrentProfileManager.Instance.CurrentProfile.Name);
+				IProfile saved = DatabaseLoadManager.Instance.GetProfileByIDAndType(gutter.ID, ProfileType.Local);
+				DatabaseLoadManager.Instance.GetProfileDetails(ref saved);
+				Assert.Equal(4f, saved.ProfileFeatures[0].Length);
+			}
+			finally
+			{
+				Stop(main);
+			}
+		}
+
+		[Fact]
 		public void ACopyUnderATakenNameIsRefusedAndOneUnderANewNameIsSaved()
 		{
 			Form main = StartAndLogIn();

@@ -315,7 +315,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                     this.ShowOpenProfileView();
                     break;
                 case MainDialogButtonType.SaveProfile:
-                    this.ShowSaveDialog();
+                    this.ShowSaveDialog(false);
                     break;
                 case MainDialogButtonType.ViewProfileConfirmation:
                     this.ShowJobConfirmationSummaryDialog(CurrentJobManager.Instance.CurrentJob);
@@ -530,6 +530,20 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             IProfile profile = CurrentProfileManager.Instance.CurrentProfile;
 
             this.CloseCurrentView();
+            if (profile != this.shownProfile)
+            {
+                // Changes count from here on, for the save-or-ignore prompt.
+                if (this.shownProfile != null)
+                {
+                    this.shownProfile.ProfileChanged -= this.currentProfile_ProfileChanged;
+                }
+                this.shownProfile = profile;
+                this.isProfileChanged = false;
+                if (profile != null)
+                {
+                    profile.ProfileChanged += this.currentProfile_ProfileChanged;
+                }
+            }
             if (profile == null)
             {
                 return;
@@ -604,6 +618,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 IProfile profile = DatabaseLoadManager.Instance.GetProfileByIDAndType(selected.ID, selected.ProfileType);
                 // Its features and sequences, or its operations.
                 DatabaseLoadManager.Instance.GetProfileDetails(ref profile);
+                if (this.AskToSaveChanges(profile))
+                {
+                    return;
+                }
                 CurrentProfileManager.Instance.CurrentProfile = profile;
             }
             this.ShowCurrentProfileView();
@@ -863,6 +881,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 profile.PaintedSide = details.PaintedSide;
                 profile.BlankWidth = details.BlankWidth;
 
+                details.Dispose();
+                if (!isEdit && this.AskToSaveChanges(profile))
+                {
+                    return;
+                }
                 CurrentProfileManager.Instance.CurrentProfile = profile;
             }
             details.Dispose();
@@ -873,7 +896,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             }
         }
 
-        private void ShowSaveDialog()
+        /// <summary>
+        /// Save (isSecondarySave false), or save or ignore the changes of the profile being left.
+        /// </summary>
+        private void ShowSaveDialog(bool isSecondarySave)
         {
             IProfile profile = CurrentProfileManager.Instance.CurrentProfile;
             if (profile == null || this.savePresenter != null)
@@ -883,6 +909,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
 
             this.savePresenter = (ISaveDialogPresenter)PresenterFactory.GetPresenter(PresenterType.SaveDialog);
             this.savePresenter.ProfileName = profile.Name;
+            this.savePresenter.IsSecondarySave = isSecondarySave;
             this.savePresenter.DialogClosed += this.savePresenter_DialogClosed;
             this.savePresenter.LoadProfile(profile, profile.IsNewProfile);
         }
@@ -907,8 +934,37 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                     DatabaseTransactionManager.Instance.UpdateProfile(ref profile);
                 }
                 CurrentProfileManager.Instance.CurrentProfile = profile;
+                this.isProfileChanged = false;
             }
             save.Dispose();
+
+            if (this.nextProfile != null)
+            {
+                // The profile that was waiting for the changes to be saved or ignored.
+                CurrentProfileManager.Instance.CurrentProfile = this.nextProfile;
+                this.nextProfile = null;
+                this.ShowCurrentProfileView();
+            }
+        }
+
+        /// <summary>
+        /// Before another profile replaces a changed one: shows the save-or-ignore prompt and keeps
+        /// the next profile until it closes (true), or returns false when nothing changed.
+        /// </summary>
+        private bool AskToSaveChanges(IProfile next)
+        {
+            if (!this.isProfileChanged || this.savePresenter != null)
+            {
+                return false;
+            }
+            this.nextProfile = next;
+            this.ShowSaveDialog(true);
+            return true;
+        }
+
+        private void currentProfile_ProfileChanged()
+        {
+            this.isProfileChanged = true;
         }
 
         private void ShowManualJogDialog()
@@ -1133,6 +1189,12 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         private bool isCommunicating;
         private bool isInIdle;
         private bool isConnectedToSharedDatabase;
+
+        // The profile on screen, whether it changed since it was shown or saved, and the profile
+        // waiting for the save-or-ignore prompt to close.
+        private IProfile shownProfile;
+        private bool isProfileChanged;
+        private IProfile nextProfile;
 
         private IMainDialog view;
         private ILoginDialogPresenter loginPresenter;

@@ -159,6 +159,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters.Views
             this.view.FindProfiles -= new BoolDelegate(this.OnFindProfiles);
 
             this.view.Dispose();
+            // A search still running then finds no view to fill.
+            this.view = null;
         }
 
         #endregion
