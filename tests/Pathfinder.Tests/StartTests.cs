@@ -115,7 +115,7 @@ namespace Pathfinder.Tests
             Assert.False(Program.IsLoginValid(LoginRole.Administrator, password + "x"));
         }
 
-        private static void AnswerFirstStartDialogs()
+        internal static void AnswerFirstStartDialogs()
         {
             foreach (Form form in Application.OpenForms)
             {

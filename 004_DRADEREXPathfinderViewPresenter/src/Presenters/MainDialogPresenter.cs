@@ -151,9 +151,13 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             set { this.isInStampingMode = value; if (this.view != null) this.view.IsInStampingMode = value; }
         }
 
+        /// <summary>
+        /// The host ends a run it cannot start or that stops at a batch stop.
+        /// </summary>
         public bool IsInAutomaticMode
         {
             get { return this.isInAutomaticMode; }
+            set { this.SetAutomaticMode(value); }
         }
 
         public bool IsCommunicating
@@ -564,6 +568,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 this.nonGraphicalProfilePresenter.IsPressureAllowed = MachineManager.Instance.IsHydraulicWithPressure;
                 this.nonGraphicalProfilePresenter.IsShearAllowed = MachineManager.Instance.IsShearEnabled;
                 this.nonGraphicalProfilePresenter.IsRadiusAdjustmentAllowed = MachineManager.Instance.IsRadiusAdjustmentEnabled;
+                this.nonGraphicalProfilePresenter.IsBatchStopAllowed = true;
                 this.nonGraphicalProfilePresenter.IsInAutomaticMode = this.isInAutomaticMode;
                 this.nonGraphicalProfilePresenter.EditButtonClick += this.profilePresenter_EditButtonClick;
                 this.SetView(this.nonGraphicalProfilePresenter, this.nonGraphicalProfilePresenter.ShowNonGraphicalProfileView());
@@ -575,6 +580,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 this.graphicalProfilePresenter = (IGraphicalProfileViewPresenter)PresenterFactory.GetPresenter(PresenterType.GraphicalProfileView);
                 this.graphicalProfilePresenter.IsPressureAllowed = MachineManager.Instance.IsHydraulicWithPressure;
                 this.graphicalProfilePresenter.IsRadiusAdjustmentAllowed = MachineManager.Instance.IsRadiusAdjustmentEnabled;
+                this.graphicalProfilePresenter.IsBatchStopAllowed = true;
                 this.graphicalProfilePresenter.IsInAutomaticMode = this.isInAutomaticMode;
                 this.graphicalProfilePresenter.EditButtonClick += this.profilePresenter_EditButtonClick;
                 this.graphicalProfilePresenter.JobNoteButtonClick += this.ShowJobNoteDialog;
@@ -615,14 +621,14 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             if (loadProfile)
             {
                 IProfile selected = this.openProfilePresenter.SelectedProfile;
-                IProfile profile = DatabaseLoadManager.Instance.GetProfileByIDAndType(selected.ID, selected.ProfileType);
-                // Its features and sequences, or its operations.
-                DatabaseLoadManager.Instance.GetProfileDetails(ref profile);
-                if (this.AskToSaveChanges(profile))
+                IProfile loaded = DatabaseLoadManager.Instance.GetProfileByIDAndType(selected.ID, selected.ProfileType);
+                // The profile rows come without features, sequences or operations.
+                DatabaseLoadManager.Instance.GetProfileDetails(ref loaded);
+                if (this.AskToSaveChanges(loaded))
                 {
                     return;
                 }
-                CurrentProfileManager.Instance.CurrentProfile = profile;
+                CurrentProfileManager.Instance.CurrentProfile = loaded;
             }
             this.ShowCurrentProfileView();
         }
