@@ -596,8 +596,43 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             this.ShowProfileDetailsDialog(true);
         }
 
+        /// <summary>
+        /// Quick search: the machine profile's search kinds in turn (profile identifier, profile
+        /// name); the first profile found opens, else the library.
+        /// </summary>
         private void graphicalProfilePresenter_MainSearchClick(string searchText)
         {
+            int identifier;
+            foreach (MainSearchType searchType in new MainSearchType[] { MachineProfile.Instance.MainSearchType01,
+                MachineProfile.Instance.MainSearchType02, MachineProfile.Instance.MainSearchType03 })
+            {
+                IProfileQueryCriterion criterion = DatabaseLoadManager.Instance.GetNewProfileCriterion();
+                if (searchType == MainSearchType.ProfileIdentifier && int.TryParse(searchText, out identifier))
+                {
+                    criterion.Identifier = identifier;
+                }
+                else if (searchType == MainSearchType.ProfileName)
+                {
+                    criterion.Name = searchText;
+                }
+                else
+                {
+                    continue;
+                }
+
+                IList<IProfile> found = DatabaseLoadManager.Instance.GetProfilesByCriterion(criterion);
+                if (found.Count > 0)
+                {
+                    IProfile profile = found[0];
+                    DatabaseLoadManager.Instance.GetProfileDetails(ref profile);
+                    if (!this.AskToSaveChanges(profile))
+                    {
+                        CurrentProfileManager.Instance.CurrentProfile = profile;
+                        this.ShowCurrentProfileView();
+                    }
+                    return;
+                }
+            }
             this.ShowOpenProfileView();
         }
 

@@ -780,6 +780,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
             this.detailFlowLayoutPanel.Margin = new Padding(0);
             this.detailFlowLayoutPanel.Name = "detailFlowLayoutPanel";
             this.detailFlowLayoutPanel.WrapContents = false;
+            // A fixed size: grown to fit (Mono) it pushed the material, job and search panels out of sight.
+            this.profileDetail.AutoSize = false;
+            this.profileDetail.Size = new Size(310, 70);
             // 
             // editorTabControl
             // 
