@@ -10,6 +10,7 @@ using DRADEREX.Pathfinder.Data.DataObjects;
 using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Managers;
+using DRADEREX.Pathfinder.ViewPresenter.UserControls;
 using DRADEREX.Pathfinder.ViewPresenter.UserControls.Thumbnails;
 using DRADEREX.Pathfinder.ViewPresenter.Views;
 using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs;
@@ -210,6 +211,29 @@ namespace Pathfinder.Tests
 				IProfile saved = DatabaseLoadManager.Instance.GetProfileByIDAndType(gutter.ID, ProfileType.Local);
 				DatabaseLoadManager.Instance.GetProfileDetails(ref saved);
 				Assert.Equal(4f, saved.ProfileFeatures[0].Length);
+			}
+			finally
+			{
+				Stop(main);
+			}
+		}
+
+		[Fact]
+		public void TheQuickSearchOpensTheProfileNamed()
+		{
+			Form main = StartAndLogIn();
+			try
+			{
+				SaveNewTwoBendProfile(main, "Gutter");
+				Toolbar(main, "newProfileToolStripButton");
+				NewProfile(main, "Cap");
+
+				MainSearchControl search = Find<MainSearchControl>(Find<GraphicalProfileView>(main));
+				StartTests.Field<TextBox>(search, "valueTextBox").Text = "Gutter";
+				Press(search, "goButton");
+
+				Assert.Equal("Gutter", CurrentProfileManager.Instance.CurrentProfile.Name);
+				Assert.Equal(5, CurrentProfileManager.Instance.CurrentProfile.ProfileFeatures.Count);
 			}
 			finally
 			{
