@@ -22,8 +22,9 @@ namespace DRADEREX.Pathfinder.Business.Managers.DataObjects
 		EndPoint,
 		/// <summary>The extents of the whole drawing: StartPoint holds the maxima, EndPoint the minima.</summary>
 		Image,
-		/// <summary>A line of the part as it lies in the machine before the current step.</summary>
-		Linear,
+		/// <summary>A line of the part as it lies in the machine before the current step; the
+		/// drawing base draws these plainly, so the finished profile's segments are the same value.</summary>
+		Linear = Segment,
 		/// <summary>A piece of a polygon outline.</summary>
 		Poly,
 		/// <summary>A piece of a radius outline.</summary>
