@@ -104,21 +104,27 @@ namespace DRADEREX.Pathfinder.CoreUserControls.Images
             object art = General.ResourceManager.GetObject(name)
                 ?? IconResources.ResourceManager.GetObject(name)
                 ?? Icon64Resources.ResourceManager.GetObject(name);
-            if (art != null)
-                return new Bitmap((Image)art);
-
+            Bitmap image;
             // A name ending in a size such as 144X96 states its own size.
             Match size = Regex.Match(name, @"(\d+)[xX](\d+)$");
-            if (size.Success)
-                return new Bitmap(int.Parse(size.Groups[1].Value), int.Parse(size.Groups[2].Value));
-
-            int side = 48;
-            if (category == ImageCategory.Icon)
-                side = 32;
-            else if (category == ImageCategory.Button64x64 || category == ImageCategory.NavigationImage
-                || category == ImageCategory.JogSlideControl)
-                side = 64;
-            return new Bitmap(side, side);
+            if (art != null)
+                image = new Bitmap((Image)art);
+            else if (size.Success)
+                image = new Bitmap(int.Parse(size.Groups[1].Value), int.Parse(size.Groups[2].Value));
+            else
+            {
+                int side = 48;
+                if (category == ImageCategory.Icon)
+                    side = 32;
+                else if (category == ImageCategory.Button64x64 || category == ImageCategory.NavigationImage
+                    || category == ImageCategory.JogSlideControl)
+                    side = 64;
+                image = new Bitmap(side, side);
+            }
+            // The screen's resolution: libgdiplus leaves a new bitmap at 0 dpi, which makes its size
+            // in inches (the painted side indicator is drawn in inches) infinite.
+            image.SetResolution(96f, 96f);
+            return image;
         }
 
         #endregion
