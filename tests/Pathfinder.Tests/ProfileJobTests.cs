@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -11,6 +12,9 @@ using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.ViewPresenter.UserControls;
+using DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw;
+using DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileEditor;
+using DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileEditor.Features;
 using DRADEREX.Pathfinder.ViewPresenter.UserControls.Thumbnails;
 using DRADEREX.Pathfinder.ViewPresenter.Views;
 using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs;
@@ -182,6 +186,47 @@ namespace Pathfinder.Tests
 				Assert.Equal(5, loaded.ProfileFeatures.Count);
 				Assert.Equal(2, loaded.BendCount);
 				Assert.NotNull(Find<GraphicalProfileView>(main));
+			}
+			finally
+			{
+				Stop(main);
+			}
+		}
+
+		/// <summary>
+		/// Adds a feature of the type from the feature list's "add" row, at the end of the profile.
+		/// </summary>
+		static void AddFeature(ProfileEditorFeaturePanel panel, AddFeatureType type)
+		{
+			object addRow = StartTests.Field<object>(panel, "addNewFeature");
+			panel.SelectedIndex = StartTests.Field<IList<ProfileEditorFeatureBase>>(panel, "uiFeatureList").Count - 1;
+			addRow.GetType().GetMethod("Fire_SelectFeatureType", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(addRow, new object[] { type });
+			addRow.GetType().GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(addRow, new object[] { null, EventArgs.Empty });
+		}
+
+		[Fact]
+		public void AProfileWithAPaintedSideIsDrawnAndMirrored()
+		{
+			Form main = StartAndLogIn();
+			try
+			{
+				Form details = StartTests.WaitFor<ProfileDetailsCategoryDialog>();
+				StartTests.Field<ComboBox>(details, "paintedSideComboBox").SelectedItem = PaintedSide.UP;
+				IProfile profile = NewProfile(main, "Drip edge");
+				GraphicalProfileView view = Find<GraphicalProfileView>(main);
+				ProfileEditorFeaturePanel panel = Find<ProfileEditorFeaturePanel>(view);
+				AddFeature(panel, AddFeatureType.Segment);
+				AddFeature(panel, AddFeatureType.Angle);
+				AddFeature(panel, AddFeatureType.Segment);
+				Press(view, "mirrorButton");
+
+				Assert.Equal(5, profile.ProfileFeatures.Count);
+				Assert.Equal(2, profile.BendCount);
+				Control draw = Find<FinishedProfileDraw>(view);
+				using (Bitmap picture = new Bitmap(draw.Width, draw.Height))
+				{
+					draw.DrawToBitmap(picture, draw.ClientRectangle);
+				}
 			}
 			finally
 			{
