@@ -11,6 +11,8 @@ using DRADEREX.Pathfinder.Data.DataObjects;
 using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Managers;
+using DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical;
+using DRADEREX.Pathfinder.ViewPresenter.Ported.Views;
 using DRADEREX.Pathfinder.ViewPresenter.UserControls;
 using DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw;
 using DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileEditor;
@@ -227,6 +229,36 @@ namespace Pathfinder.Tests
 				{
 					draw.DrawToBitmap(picture, draw.ClientRectangle);
 				}
+			}
+			finally
+			{
+				Stop(main);
+			}
+		}
+
+		[Fact]
+		public void ANonGraphicalProfileIsSavedWithItsBend()
+		{
+			Form main = StartAndLogIn();
+			try
+			{
+				StartTests.Field<CheckBox>(StartTests.WaitFor<ProfileDetailsCategoryDialog>(), "nonGraphicalCheckBox").Checked = true;
+				IProfile profile = NewProfile(main, "Flat cap");
+				// The new operation row's choice: a bend.
+				Find<NonGraphicalOperationPanel>(Find<NonGraphicalProfileView>(main)).AddNewOperation(OperationType.NormalBend);
+				int operations = profile.Operations.Count;
+				Assert.NotEqual(0, operations);
+				profile.Operations[0].BendingAngle = 90f;
+
+				Toolbar(main, "saveProfileToolStripButton");
+				StartTests.Click(StartTests.WaitFor<SaveDialog>(), "saveButton");
+				StartTests.Pump();
+
+				IProfile saved = DatabaseLoadManager.Instance.GetProfileByIDAndType(profile.ID, ProfileType.Local);
+				DatabaseLoadManager.Instance.GetProfileDetails(ref saved);
+				Assert.True(saved.IsNonGraphicalProfile);
+				Assert.Equal(operations, saved.Operations.Count);
+				Assert.Equal(90f, saved.Operations[0].BendingAngle);
 			}
 			finally
 			{
