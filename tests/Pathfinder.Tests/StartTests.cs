@@ -149,14 +149,14 @@ namespace Pathfinder.Tests
             }
         }
 
-        private static void Click(Form form, string buttonName)
+        internal static void Click(Form form, string buttonName)
         {
             // OnClick, as a touch does: PerformClick skips a button Mono thinks unselectable.
             typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(Field<Button>(form, buttonName), new object[] { EventArgs.Empty });
         }
 
-        private static T Field<T>(object owner, string name) where T : class
+        internal static T Field<T>(object owner, string name) where T : class
         {
             for (Type type = owner.GetType(); type != null; type = type.BaseType)
             {

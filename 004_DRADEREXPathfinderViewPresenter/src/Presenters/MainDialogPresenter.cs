@@ -319,7 +319,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                     this.ShowOpenProfileView();
                     break;
                 case MainDialogButtonType.SaveProfile:
-                    this.ShowSaveDialog();
+                    this.ShowSaveDialog(false);
                     break;
                 case MainDialogButtonType.ViewProfileConfirmation:
                     this.ShowJobConfirmationSummaryDialog(CurrentJobManager.Instance.CurrentJob);
@@ -534,6 +534,20 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             IProfile profile = CurrentProfileManager.Instance.CurrentProfile;
 
             this.CloseCurrentView();
+            if (profile != this.shownProfile)
+            {
+                // Changes count from here on, for the save-or-ignore prompt.
+                if (this.shownProfile != null)
+                {
+                    this.shownProfile.ProfileChanged -= this.currentProfile_ProfileChanged;
+                }
+                this.shownProfile = profile;
+                this.isProfileChanged = false;
+                if (profile != null)
+                {
+                    profile.ProfileChanged += this.currentProfile_ProfileChanged;
+                }
+            }
             if (profile == null)
             {
                 return;
@@ -587,8 +601,43 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             this.ShowProfileDetailsDialog(true);
         }
 
+        /// <summary>
+        /// Quick search: the machine profile's search kinds in turn (profile identifier, profile
+        /// name); the first profile found opens, else the library.
+        /// </summary>
         private void graphicalProfilePresenter_MainSearchClick(string searchText)
         {
+            int identifier;
+            foreach (MainSearchType searchType in new MainSearchType[] { MachineProfile.Instance.MainSearchType01,
+                MachineProfile.Instance.MainSearchType02, MachineProfile.Instance.MainSearchType03 })
+            {
+                IProfileQueryCriterion criterion = DatabaseLoadManager.Instance.GetNewProfileCriterion();
+                if (searchType == MainSearchType.ProfileIdentifier && int.TryParse(searchText, out identifier))
+                {
+                    criterion.Identifier = identifier;
+                }
+                else if (searchType == MainSearchType.ProfileName)
+                {
+                    criterion.Name = searchText;
+                }
+                else
+                {
+                    continue;
+                }
+
+                IList<IProfile> found = DatabaseLoadManager.Instance.GetProfilesByCriterion(criterion);
+                if (found.Count > 0)
+                {
+                    IProfile profile = found[0];
+                    DatabaseLoadManager.Instance.GetProfileDetails(ref profile);
+                    if (!this.AskToSaveChanges(profile))
+                    {
+                        CurrentProfileManager.Instance.CurrentProfile = profile;
+                        this.ShowCurrentProfileView();
+                    }
+                    return;
+                }
+            }
             this.ShowOpenProfileView();
         }
 
@@ -615,6 +664,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 IProfile loaded = DatabaseLoadManager.Instance.GetProfileByIDAndType(selected.ID, selected.ProfileType);
                 // The profile rows come without features, sequences or operations.
                 DatabaseLoadManager.Instance.GetProfileDetails(ref loaded);
+                if (this.AskToSaveChanges(loaded))
+                {
+                    return;
+                }
                 CurrentProfileManager.Instance.CurrentProfile = loaded;
             }
             this.ShowCurrentProfileView();
@@ -639,6 +692,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 profile.ProfileType != ProfileType.Local, !profile.IsNonGraphicalProfile, canCopyToFromShared, !canCopyToFromShared))
             {
                 IProfile copy = DatabaseLoadManager.Instance.GetProfileByIDAndType(profile.ID, profile.ProfileType);
+                DatabaseLoadManager.Instance.GetProfileDetails(ref copy);
                 copy.ID = -1;
                 copy.Name = name;
                 copy.IsNewProfile = true;
@@ -888,6 +942,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 profile.PaintedSide = details.PaintedSide;
                 profile.BlankWidth = details.BlankWidth;
 
+                details.Dispose();
+                if (!isEdit && this.AskToSaveChanges(profile))
+                {
+                    return;
+                }
                 CurrentProfileManager.Instance.CurrentProfile = profile;
             }
             details.Dispose();
@@ -898,7 +957,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             }
         }
 
-        private void ShowSaveDialog()
+        /// <summary>
+        /// Save (isSecondarySave false), or save or ignore the changes of the profile being left.
+        /// </summary>
+        private void ShowSaveDialog(bool isSecondarySave)
         {
             IProfile profile = CurrentProfileManager.Instance.CurrentProfile;
             if (profile == null || this.savePresenter != null)
@@ -908,6 +970,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
 
             this.savePresenter = (ISaveDialogPresenter)PresenterFactory.GetPresenter(PresenterType.SaveDialog);
             this.savePresenter.ProfileName = profile.Name;
+            this.savePresenter.IsSecondarySave = isSecondarySave;
             this.savePresenter.DialogClosed += this.savePresenter_DialogClosed;
             this.savePresenter.LoadProfile(profile, profile.IsNewProfile);
         }
@@ -932,8 +995,37 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                     DatabaseTransactionManager.Instance.UpdateProfile(ref profile);
                 }
                 CurrentProfileManager.Instance.CurrentProfile = profile;
+                this.isProfileChanged = false;
             }
             save.Dispose();
+
+            if (this.nextProfile != null)
+            {
+                // The profile that was waiting for the changes to be saved or ignored.
+                CurrentProfileManager.Instance.CurrentProfile = this.nextProfile;
+                this.nextProfile = null;
+                this.ShowCurrentProfileView();
+            }
+        }
+
+        /// <summary>
+        /// Before another profile replaces a changed one: shows the save-or-ignore prompt and keeps
+        /// the next profile until it closes (true), or returns false when nothing changed.
+        /// </summary>
+        private bool AskToSaveChanges(IProfile next)
+        {
+            if (!this.isProfileChanged || this.savePresenter != null)
+            {
+                return false;
+            }
+            this.nextProfile = next;
+            this.ShowSaveDialog(true);
+            return true;
+        }
+
+        private void currentProfile_ProfileChanged()
+        {
+            this.isProfileChanged = true;
         }
 
         private void ShowManualJogDialog()
@@ -1158,6 +1250,12 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         private bool isCommunicating;
         private bool isInIdle;
         private bool isConnectedToSharedDatabase;
+
+        // The profile on screen, whether it changed since it was shown or saved, and the profile
+        // waiting for the save-or-ignore prompt to close.
+        private IProfile shownProfile;
+        private bool isProfileChanged;
+        private IProfile nextProfile;
 
         private IMainDialog view;
         private ILoginDialogPresenter loginPresenter;

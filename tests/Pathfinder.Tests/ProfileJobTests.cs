@@ -1,0 +1,379 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DRADEREX.Pathfinder;
+using DRADEREX.Pathfinder.Business.Managers;
+using DRADEREX.Pathfinder.Data.DataObjects;
+using DRADEREX.Pathfinder.Data.Enums;
+using DRADEREX.Pathfinder.Data.Interfaces;
+using DRADEREX.Pathfinder.Data.Managers;
+using DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical;
+using DRADEREX.Pathfinder.ViewPresenter.Ported.Views;
+using DRADEREX.Pathfinder.ViewPresenter.UserControls;
+using DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw;
+using DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileEditor;
+using DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileEditor.Features;
+using DRADEREX.Pathfinder.ViewPresenter.UserControls.Thumbnails;
+using DRADEREX.Pathfinder.ViewPresenter.Views;
+using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs;
+using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Message;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+namespace Pathfinder.Tests
+{
+	/// <summary>
+	/// The profile jobs from the main window's toolbar, through the presenters as the program joins them.
+	/// </summary>
+	public class ProfileJobTests
+	{
+		/// <summary>
+		/// Starts the program on a new database past its first start and logs in as Operator, whose first
+		/// view is a new profile's details.
+		/// </summary>
+		static Form StartAndLogIn()
+		{
+			LocalDatabaseTests.StartInNewFolder();
+			GeneralInformation.Instance.CurrentLanguage = "en";
+			GeneralInformation.Instance.RealMachineType = MachineType.Jorns;
+			CurrentProfileManager.Instance.CurrentProfile = null;
+			Form main = Program.Start();
+			main.Show();
+			StartTests.Click(StartTests.WaitFor<LoginDialog>(), "loginButton");
+			StartTests.Pump();
+			return main;
+		}
+
+		static void Stop(Form main)
+		{
+			main.Close();
+			Program.Stop();
+			StartTests.Pump();
+			LocalDatabaseTests.StartInNewFolder();
+		}
+
+		static void Toolbar(Form main, string button)
+		{
+			StartTests.Field<ToolStripButton>(main, button).PerformClick();
+			StartTests.Pump();
+		}
+
+		/// <summary>
+		/// New profile: the details dialog lists the materials; OK shows the profile to draw.
+		/// </summary>
+		static IProfile NewProfile(Form main, string name)
+		{
+			Form details = StartTests.WaitFor<ProfileDetailsCategoryDialog>();
+			ComboBox material = StartTests.Field<ComboBox>(details, "materialComboBox");
+			Assert.Equal(5, material.Items.Count);
+			material.SelectedItem = MaterialType.Steel.ToString();
+			StartTests.Field<TextBox>(details, "profileNameTextBox").Text = name;
+			StartTests.Click(details, "okButton");
+			StartTests.Pump();
+			IProfile profile = CurrentProfileManager.Instance.CurrentProfile;
+			Assert.Equal(name, profile.Name);
+			Assert.Equal(MaterialType.Steel, profile.MaterialType);
+			return profile;
+		}
+
+		static IProfileFeature Feature(IProfileFeature feature, float length, float angle)
+		{
+			feature.Length = length;
+			feature.Angle = angle;
+			return feature;
+		}
+
+		/// <summary>
+		/// A new profile with two 90-degree bends, saved from the toolbar under its own name.
+		/// </summary>
+		static IProfile SaveNewTwoBendProfile(Form main, string name)
+		{
+			IProfile profile = NewProfile(main, name);
+			profile.ProfileFeatures.Add(Feature(new Segment(), 3f, 0f));
+			profile.ProfileFeatures.Add(Feature(new Angle(), 0f, 90f));
+			profile.ProfileFeatures.Add(Feature(new Segment(), 2f, 0f));
+			profile.ProfileFeatures.Add(Feature(new Angle(), 0f, 90f));
+			profile.ProfileFeatures.Add(Feature(new Segment(), 3f, 0f));
+
+			Toolbar(main, "saveProfileToolStripButton");
+			StartTests.Click(StartTests.WaitFor<SaveDialog>(), "saveButton");
+			StartTests.Pump();
+			return profile;
+		}
+
+		static T Find<T>(Control parent) where T : Control
+		{
+			foreach (Control child in parent.Controls)
+			{
+				T found = (child as T) ?? Find<T>(child);
+				if (found != null)
+				{
+					return found;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Presses a button as the operator would: a disabled one does nothing.
+		/// </summary>
+		static void Press(Control owner, string name)
+		{
+			Button button = StartTests.Field<Button>(owner, name);
+			if (button.Enabled)
+			{
+				typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+				StartTests.Pump();
+			}
+		}
+
+		/// <summary>
+		/// Opens the library, searches for the text and waits for the names found (the search runs in the background).
+		/// </summary>
+		static OpenProfileView Search(Form main, string text, params string[] names)
+		{
+			Toolbar(main, "openProfileToolStripButton");
+			OpenProfileView library = Find<OpenProfileView>(main);
+			StartTests.Field<TextBox>(library, "searchTextBox").Text = text;
+			IList<IProfile> found = StartTests.Field<IList<IProfile>>(library, "profileList");
+			for (int i = 0; i < 200 && string.Join(",", found.Select(p => p.Name)) != string.Join(",", names); i++)
+			{
+				Thread.Sleep(20);
+				StartTests.Pump();
+			}
+			Assert.Equal(names, found.Select(p => p.Name).ToArray());
+			return library;
+		}
+
+		/// <summary>
+		/// Runs the action while a timer answers each modal dialog it opens, the topmost first.
+		/// </summary>
+		static void Answering(Action<Form> answer, Action action)
+		{
+			using (Timer timer = new Timer { Interval = 50 })
+			{
+				timer.Tick += delegate
+				{
+					// The answer runs after the tick, so a dialog it opens in turn is answered too.
+					Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+					if (form != null)
+					{
+						timer.Stop();
+						form.BeginInvoke(new Action(() => { timer.Start(); answer(form); }));
+					}
+				};
+				timer.Start();
+				action();
+			}
+		}
+
+		[Fact]
+		public void ANewTwoBendProfileIsSavedAndFoundAgainByTheLibrarySearch()
+		{
+			Form main = StartAndLogIn();
+			try
+			{
+				SaveNewTwoBendProfile(main, "Gutter");
+
+				OpenProfileView library = Search(main, "gutt", "Gutter");
+				StartTests.Field<ProfileThumbnailPanel>(library, "profileThumbnailPanel").SetSelectedThumbnailIndex(0);
+				Press(library, "loadButton");
+
+				IProfile loaded = CurrentProfileManager.Instance.CurrentProfile;
+				Assert.Equal("Gutter", loaded.Name);
+				Assert.Equal(5, loaded.ProfileFeatures.Count);
+				Assert.Equal(2, loaded.BendCount);
+				Assert.NotNull(Find<GraphicalProfileView>(main));
+			}
+			finally
+			{
+				Stop(main);
+			}
+		}
+
+		/// <summary>
+		/// Adds a feature of the type from the feature list's "add" row, at the end of the profile.
+		/// </summary>
+		static void AddFeature(ProfileEditorFeaturePanel panel, AddFeatureType type)
+		{
+			object addRow = StartTests.Field<object>(panel, "addNewFeature");
+			panel.SelectedIndex = StartTests.Field<IList<ProfileEditorFeatureBase>>(panel, "uiFeatureList").Count - 1;
+			addRow.GetType().GetMethod("Fire_SelectFeatureType", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(addRow, new object[] { type });
+			addRow.GetType().GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(addRow, new object[] { null, EventArgs.Empty });
+		}
+
+		[Fact]
+		public void AProfileWithAPaintedSideIsDrawnAndMirrored()
+		{
+			Form main = StartAndLogIn();
+			try
+			{
+				Form details = StartTests.WaitFor<ProfileDetailsCategoryDialog>();
+				StartTests.Field<ComboBox>(details, "paintedSideComboBox").SelectedItem = PaintedSide.UP;
+				IProfile profile = NewProfile(main, "Drip edge");
+				GraphicalProfileView view = Find<GraphicalProfileView>(main);
+				ProfileEditorFeaturePanel panel = Find<ProfileEditorFeaturePanel>(view);
+				AddFeature(panel, AddFeatureType.Segment);
+				AddFeature(panel, AddFeatureType.Angle);
+				AddFeature(panel, AddFeatureType.Segment);
+				Press(view, "mirrorButton");
+
+				Assert.Equal(5, profile.ProfileFeatures.Count);
+				Assert.Equal(2, profile.BendCount);
+				Control draw = Find<FinishedProfileDraw>(view);
+				using (Bitmap picture = new Bitmap(draw.Width, draw.Height))
+				{
+					draw.DrawToBitmap(picture, draw.ClientRectangle);
+				}
+			}
+			finally
+			{
+				Stop(main);
+			}
+		}
+
+		[Fact]
+		public void ANonGraphicalProfileIsSavedWithItsBend()
+		{
+			Form main = StartAndLogIn();
+			try
+			{
+				StartTests.Field<CheckBox>(StartTests.WaitFor<ProfileDetailsCategoryDialog>(), "nonGraphicalCheckBox").Checked = true;
+				IProfile profile = NewProfile(main, "Flat cap");
+				// The new operation row's choice: a bend.
+				Find<NonGraphicalOperationPanel>(Find<NonGraphicalProfileView>(main)).AddNewOperation(OperationType.NormalBend);
+				int operations = profile.Operations.Count;
+				Assert.NotEqual(0, operations);
+				profile.Operations[0].BendingAngle = 90f;
+
+				Toolbar(main, "saveProfileToolStripButton");
+				StartTests.Click(StartTests.WaitFor<SaveDialog>(), "saveButton");
+				StartTests.Pump();
+
+				IProfile saved = DatabaseLoadManager.Instance.GetProfileByIDAndType(profile.ID, ProfileType.Local);
+				DatabaseLoadManager.Instance.GetProfileDetails(ref saved);
+				Assert.True(saved.IsNonGraphicalProfile);
+				Assert.Equal(operations, saved.Operations.Count);
+				Assert.Equal(90f, saved.Operations[0].BendingAngle);
+			}
+			finally
+			{
+				Stop(main);
+			}
+		}
+
+		[Fact]
+		public void LeavingAChangedProfileAsksToSaveTheChangesFirst()
+		{
+			Form main = StartAndLogIn();
+			try
+			{
+				IProfile gutter = SaveNewTwoBendProfile(main, "Gutter");
+				gutter.ProfileFeatures[0].Length = 4f;
+
+				Toolbar(main, "newProfileToolStripButton");
+				Form details = StartTests.WaitFor<ProfileDetailsCategoryDialog>();
+				StartTests.Field<TextBox>(details, "profileNameTextBox").Text = "Cap";
+				StartTests.Click(details, "okButton");
+				StartTests.Pump();
+				Assert.Same(gutter, CurrentProfileManager.Instance.CurrentProfile);
+
+				StartTests.Click(StartTests.WaitFor<SaveDialog>(), "saveButton");
+				StartTests.Pump();
+				Assert.Equal("Cap", CurrentProfileManager.Instance.CurrentProfile.Name);
+				IProfile saved = DatabaseLoadManager.Instance.GetProfileByIDAndType(gutter.ID, ProfileType.Local);
+				DatabaseLoadManager.Instance.GetProfileDetails(ref saved);
+				Assert.Equal(4f, saved.ProfileFeatures[0].Length);
+			}
+			finally
+			{
+				Stop(main);
+			}
+		}
+
+		[Fact]
+		public void TheQuickSearchOpensTheProfileNamed()
+		{
+			Form main = StartAndLogIn();
+			try
+			{
+				SaveNewTwoBendProfile(main, "Gutter");
+				Toolbar(main, "newProfileToolStripButton");
+				NewProfile(main, "Cap");
+
+				MainSearchControl search = Find<MainSearchControl>(Find<GraphicalProfileView>(main));
+				StartTests.Field<TextBox>(search, "valueTextBox").Text = "Gutter";
+				Press(search, "goButton");
+
+				Assert.Equal("Gutter", CurrentProfileManager.Instance.CurrentProfile.Name);
+				Assert.Equal(5, CurrentProfileManager.Instance.CurrentProfile.ProfileFeatures.Count);
+			}
+			finally
+			{
+				Stop(main);
+			}
+		}
+
+		[Fact]
+		public void ACopyUnderATakenNameIsRefusedAndOneUnderANewNameIsSaved()
+		{
+			Form main = StartAndLogIn();
+			try
+			{
+				SaveNewTwoBendProfile(main, "Gutter");
+				OpenProfileView library = Search(main, "", "Gutter");
+				StartTests.Field<ProfileThumbnailPanel>(library, "profileThumbnailPanel").SetSelectedThumbnailIndex(0);
+
+				string refusal = null;
+				Answering(form =>
+				{
+					if (form is OKMessageDialog)
+					{
+						refusal = ((OKMessageDialog)form).Message;
+						form.DialogResult = DialogResult.OK;
+					}
+					else if (form is ProfileCopyMessageDialog)
+					{
+						// The name offered is the profile's own: refused first, then a new one.
+						if (refusal != null)
+						{
+							StartTests.Field<TextBox>(form, "profileNameTextBox").Text = "Gutter 2";
+						}
+						Press(form, "copyButton");
+					}
+				}, () => Press(library, "copyButton"));
+
+				Assert.Contains("Gutter", refusal);
+				Search(main, "", "Gutter", "Gutter 2");
+			}
+			finally
+			{
+				Stop(main);
+			}
+		}
+
+		[Fact]
+		public void ADeletedProfileIsGoneFromTheLibrary()
+		{
+			Form main = StartAndLogIn();
+			try
+			{
+				SaveNewTwoBendProfile(main, "Gutter");
+				OpenProfileView library = Search(main, "", "Gutter");
+				StartTests.Field<ProfileThumbnailPanel>(library, "profileThumbnailPanel").SetSelectedThumbnailIndex(0);
+
+				Answering(form => Press(form, "yesButton"), () => Press(library, "deleteButton"));
+
+				Search(main, "", new string[0]);
+			}
+			finally
+			{
+				Stop(main);
+			}
+		}
+	}
+}
