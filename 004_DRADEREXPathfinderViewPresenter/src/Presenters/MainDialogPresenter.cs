@@ -909,8 +909,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             this.profileDetailsPresenter.IsEditedProfile = isEdit;
             this.profileDetailsPresenter.DialogClosed += this.profileDetailsPresenter_DialogClosed;
             this.profileDetailsPresenter.ShowDialog();
-            // A new profile's dialog gets the material and category lists from a new profile too.
-            this.profileDetailsPresenter.LoadProfile(isEdit ? profile : DatabaseStoreManager.Instance.NewProfile());
+            if (isEdit)
+            {
+                this.profileDetailsPresenter.LoadProfile(profile);
+            }
         }
 
         private void profileDetailsPresenter_DialogClosed(bool isCommit)
