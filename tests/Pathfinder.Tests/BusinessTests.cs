@@ -19,7 +19,7 @@ namespace Pathfinder.Tests
 	{
 		public BusinessTests()
 		{
-			TestDatabase.Prepare();
+			LocalDatabaseTests.StartInNewFolder();
 		}
 
 		[Fact]

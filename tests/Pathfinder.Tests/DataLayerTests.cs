@@ -18,7 +18,7 @@ namespace Pathfinder.Tests
 	{
 		public DataLayerTests()
 		{
-			TestDatabase.Prepare();
+			LocalDatabaseTests.StartInNewFolder();
 		}
 
 		[Fact]
@@ -86,18 +86,6 @@ namespace Pathfinder.Tests
 			CommonDatabaseUtilities.AssignParameters(command, DatabaseConnectionType.Local,
 				new Dictionary<string, object> { { "@name", name } });
 			Assert.True(CommonDatabaseUtilities.ExecuteSQL(command, DatabaseConnectionType.Local));
-		}
-	}
-
-	/// <summary>
-	/// Points the program's local database at a new temporary file, which the data layer creates on first use
-	/// from its own schema and seed (CREATE_DATABASE.txt), as the program does on a new machine.
-	/// </summary>
-	internal static class TestDatabase
-	{
-		public static void Prepare()
-		{
-			LocalDatabaseTests.StartInNewFolder();
 		}
 	}
 }

@@ -21,7 +21,7 @@ namespace Pathfinder.Tests
         [Fact]
         public void FirstStartRunsSetupThenLoginShowsTheMainDialog()
         {
-            TestDatabase.Prepare();
+            LocalDatabaseTests.StartInNewFolder();
             string previousDatabase = Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting);
             LocalDatabaseTests.StartInNewFolder();
 
@@ -67,7 +67,7 @@ namespace Pathfinder.Tests
         [Fact]
         public void LogOutBringsBackTheLoginWhoseExitEndsTheProgram()
         {
-            TestDatabase.Prepare();
+            LocalDatabaseTests.StartInNewFolder();
             string previousDatabase = Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting);
             LocalDatabaseTests.StartInNewFolder();
             Timer answerer = new Timer();

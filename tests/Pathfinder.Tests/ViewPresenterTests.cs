@@ -24,7 +24,7 @@ namespace Pathfinder.Tests
 	{
 		public ViewPresenterTests()
 		{
-			TestDatabase.Prepare();
+			LocalDatabaseTests.StartInNewFolder();
 		}
 
 		static T Open<T>() where T : Form
