@@ -1,10 +1,19 @@
 extern alias standin;
 
 using System;
+using System.Configuration;
 using System.IO;
+using System.Reflection;
 using System.Threading.Tasks;
-using standin::FoldingMachineController;
+using System.Windows.Forms;
+using ControllerStandIn = standin::FoldingMachineController.ControllerStandIn;
+using DRADEREX.Pathfinder;
+using DRADEREX.Pathfinder.Business.Managers;
+using DRADEREX.Pathfinder.Data.DataObjects;
+using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.Utilities.Enums;
+using DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs;
+using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Message;
 using MelneDex;
 using Xunit;
 
@@ -40,6 +49,86 @@ namespace Pathfinder.Tests
 			finally
 			{
 				Directory.Delete(firmwareFolder, true);
+			}
+		}
+	
+		[Fact]
+		public void TheStartOffersNewerBlackBoxSoftwareAndUpdateNowFlashesIt()
+		{
+			string firmwareFile = DRADEREXBlackBoxHelper.GetUpdateFileName(DRADEREXBlackBox.DRADEREX_5225_REV_A);
+			string previousDatabase = Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting);
+			LocalDatabaseTests.StartInNewFolder();
+			int port = ControllerTests.FreePortPair();
+			// The program's settings as Mono keeps them read (it reads no change of the file).
+			object configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			KeyValueConfigurationCollection settings = ((Configuration)configSystem.GetType()
+				.GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(configSystem)).AppSettings.Settings;
+			settings.Add("ControllerPortNumber", port.ToString());
+			try
+			{
+				Directory.CreateDirectory(Path.GetDirectoryName(firmwareFile));
+				File.WriteAllText(firmwareFile, "S00600004844521B\nS31500000100303132333435363738393A3B3C3D3E3F71\nS70500000000FA\n");
+				using (ControllerStandIn standIn = new ControllerStandIn(port))
+				{
+					standIn.Start();
+					MachineManager.Instance.CommunicationProxy = null;
+					bool wasOffered = false;
+					Timer answerer = new Timer();
+					answerer.Interval = 50;
+					answerer.Tick += delegate
+					{
+						StartTests.AnswerFirstStartDialogs();
+						foreach (Form form in Application.OpenForms)
+						{
+							if (form is AvailableFlashDialog)
+							{
+								wasOffered = true;
+								StartTests.Click(form, "nowButton");
+								return;
+							}
+							if (form is OKMessageDialog)
+							{
+								StartTests.Click(form, "okButton");
+								return;
+							}
+						}
+					};
+					answerer.Start();
+					Form mainDialog = Program.Start();
+					answerer.Stop();
+					mainDialog.Close();
+					Program.Stop();
+					StartTests.Pump();
+
+					Assert.True(wasOffered);
+					Assert.Equal("5.2.1", standIn.Machine.ProgramVersion);
+				}
+			}
+			finally
+			{
+				settings.Remove("ControllerPortNumber");
+				Directory.Delete(Path.GetDirectoryName(firmwareFile), true);
+				Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting, previousDatabase);
+				LocalDatabaseTests.Restart();
+			}
+		}
+	
+		[Fact]
+		public void BlackBoxSoftwareIsNewOnlyWhenTheFileIsNewerThanTheControllersProgram()
+		{
+			string firmwareFile = Path.GetTempFileName();
+			try
+			{
+				File.SetLastWriteTime(firmwareFile, new DateTime(2026, 3, 1, 12, 0, 0));
+				SystemInfoData loadedProgram = new SystemInfoData { AppCreationDate = "2026-03-01", AppCreationTime = "11:59:59" };
+				Assert.True(Program.IsBlackBoxUpdateAvailable(firmwareFile, loadedProgram));
+				loadedProgram.AppCreationTime = "12:00:00";
+				Assert.False(Program.IsBlackBoxUpdateAvailable(firmwareFile, loadedProgram));
+				Assert.False(Program.IsBlackBoxUpdateAvailable(firmwareFile, null));
+			}
+			finally
+			{
+				File.Delete(firmwareFile);
 			}
 		}
 	}
