@@ -14,6 +14,7 @@ using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.Views;
 using DRADEREX.Pathfinder.ViewPresenter.UserControls;
+using DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations;
 using DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw;
 using DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileEditor;
 using DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileEditor.Features;
@@ -369,6 +370,48 @@ namespace Pathfinder.Tests
 				Answering(form => Press(form, "yesButton"), () => Press(library, "deleteButton"));
 
 				Search(main, "", new string[0]);
+			}
+			finally
+			{
+				Stop(main);
+			}
+		}
+
+		/// <summary>
+		/// Shows the machine steps tab of the graphical view, which asks for the profile's steps.
+		/// </summary>
+		static List<MachineStepsOperationBase> MachineSteps(Form main)
+		{
+			GraphicalProfileView view = Find<GraphicalProfileView>(main);
+			StartTests.Field<TabControl>(view, "editorTabControl").SelectedIndex = 1;
+			StartTests.Pump();
+			return StartTests.Field<List<MachineStepsOperationBase>>(view, "operationRows");
+		}
+
+		[Fact]
+		public void AStepAdjustedInTheMachineStepsTabIsSavedAndShownAgain()
+		{
+			Form main = StartAndLogIn();
+			try
+			{
+				SaveNewTwoBendProfile(main, "Gutter");
+				MachineStepsOperationBase row = MachineSteps(main)[0];
+				row.GetType().GetMethod("backgaugeOffsetFPEdit_ValueUpdated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(row, new object[] { 0.125f });
+				row = MachineSteps(main)[0];
+				row.GetType().GetMethod("clampOpenFPEdit_ValueUpdated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(row, new object[] { 0.5f });
+				row.GetType().GetMethod("OnBatchStopClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(row, new object[] { null, EventArgs.Empty });
+				Toolbar(main, "saveProfileToolStripButton");
+				StartTests.Click(StartTests.WaitFor<SaveDialog>(), "saveButton");
+				StartTests.Pump();
+
+				OpenProfileView library = Search(main, "", "Gutter");
+				StartTests.Field<ProfileThumbnailPanel>(library, "profileThumbnailPanel").SetSelectedThumbnailIndex(0);
+				Press(library, "loadButton");
+				row = MachineSteps(main)[0];
+
+				Assert.Equal(0.125f, row.BackgaugeOffset, 3);
+				Assert.Equal(0.5f, row.ClampOpenPosition, 3);
+				Assert.True(row.IsBatchStop);
 			}
 			finally
 			{

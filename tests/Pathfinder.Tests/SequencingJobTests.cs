@@ -119,6 +119,7 @@ namespace Pathfinder.Tests
 			ISequence sequence = DatabaseLoadManager.Instance.GetNewSequence();
 			sequence.Steps.Add(SequenceManager.Instance.GetAllRequiredSteps(profile)[0]);
 			sequence.IsDefault = true;
+			sequence.HasChanged = true;
 			profile.Sequences.Add(sequence);
 			string text;
 

@@ -128,9 +128,10 @@ namespace DRADEREX.Pathfinder.Business.Managers
 
 		/// <summary>
 		/// Makes sure the profile has a sequence and derives its operations from it: the profile's
-		/// default sequence when it has one (checked and brought up to date as a hand-made one),
-		/// else the cheapest SmartPath sequence, which becomes its default. text carries a message
-		/// for the operator, or is empty.
+		/// default sequence when it has one (checked and brought up to date when changed by hand;
+		/// an unchanged one keeps the positions its steps were saved with), else the cheapest
+		/// SmartPath sequence, which becomes its default. text carries a message for the operator,
+		/// or is empty.
 		/// </summary>
 		public AutoGenerateOperationsType FindSequenceAndOperations(IProfile profile, out string text)
 		{
@@ -167,7 +168,7 @@ namespace DRADEREX.Pathfinder.Business.Managers
 				sequence.IsDefault = true;
 				profile.Sequences.Add(sequence);
 			}
-			else if (!VerifyForManualSequencing(profile, sequence))
+			else if (sequence.HasChanged && !VerifyForManualSequencing(profile, sequence))
 			{
 				// a sequence made or changed by hand gets its positions here, and is refused when a
 				// step cannot be done
@@ -416,8 +417,10 @@ namespace DRADEREX.Pathfinder.Business.Managers
 					operation.ClampClosedPosition = step.ClampClosedPosition;
 				}
 				operation.BackgaugePosition = step.BackgaugePosition;
+				operation.BackgaugeOffset = step.BackgaugeOffset;
 				operation.ClampOpenPosition = step.ClampOpenPosition;
 				operation.ClampPressure = step.ClampPressure;
+				operation.IsBatchStop = (step.Manipulation & SequenceStepManipulation.BATCH_STOP) != 0;
 				operations.Add(operation);
 			}
 
