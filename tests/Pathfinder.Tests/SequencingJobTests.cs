@@ -113,6 +113,18 @@ namespace Pathfinder.Tests
 		}
 
 		[Fact]
+		public void ARadiusIsBentInStepsWithTheClampClosedOnTheSheet()
+		{
+			IProfile curved = SequencerTests.BuildProfile(SequencerTests.Leg(2), new Radius { Radius = 1, Arc = 90 }, SequencerTests.Leg(2));
+			string text;
+
+			Assert.Equal(AutoGenerateOperationsType.Success, SequenceManager.Instance.FindSequenceAndOperations(curved, out text));
+			IOperation radius = Assert.Single(curved.Operations);
+			Assert.Equal(OperationType.RadiusBend, radius.OperationType);
+			Assert.Equal(0.03f, radius.ClampClosedPosition, 3);
+		}
+
+		[Fact]
 		public void AHandMadeSequenceLoadedGetsItsStepsAndOneThatFoldsTheWrongWayIsRefused()
 		{
 			IProfile profile = ThreeBends();

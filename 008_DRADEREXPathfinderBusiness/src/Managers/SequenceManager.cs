@@ -400,6 +400,7 @@ namespace DRADEREX.Pathfinder.Business.Managers
 					operation.Quality = feature.Quality;
 					operation.Radius = feature.Radius;
 					operation.Arc = Math.Abs(feature.Arc);
+					operation.ClampClosedPosition = step.ClampClosedPosition;
 				}
 				else if (step.StepType == SequenceStepType.Hem || step.StepType == SequenceStepType.End)
 				{
