@@ -412,6 +412,10 @@ namespace Pathfinder.Tests
 				Assert.Equal(0.125f, row.BackgaugeOffset, 3);
 				Assert.Equal(0.5f, row.ClampOpenPosition, 3);
 				Assert.True(row.IsBatchStop);
+				row = MachineSteps(main)[1];
+				row.GetType().GetMethod("OnMakeOperationCurrentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(row, new object[] { null, EventArgs.Empty });
+				Assert.Same(CurrentProfileManager.Instance.CurrentProfile, OperationManager.Instance.CurrentProfile);
+				Assert.Equal(1, OperationManager.Instance.CurrentOperationIndex);
 			}
 			finally
 			{

@@ -1009,14 +1009,18 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters.Views
         #region Methods
 
         /// <summary>
-        /// Subscribes the new profile's features and sends the name, blank width, orientation and
-        /// painted side to the view. A null profile clears _profile and leaves the view as it was.
+        /// Subscribes the new profile's features, makes it OperationManager's profile and sends the
+        /// name, blank width, orientation and painted side to the view. A null profile clears _profile and leaves the view as it was.
         /// </summary>
         public void SetProfile(IProfile profile)
         {
             _profile = profile;
             if (_profile != null)
             {
+                // As in the non-graphical view: OperationManager holds this profile's steps, so a
+                // step chosen here is the one a run starts from (another profile starts at its first).
+                OperationManager.Instance.CurrentProfile = profile;
+
                 // Subscription comes first, so a feature that changes while the labels are being
                 // set is already connected.
                 InitializeProfileFeatures(_profile.ProfileFeatures);
