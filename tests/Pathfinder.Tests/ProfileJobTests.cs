@@ -188,6 +188,7 @@ namespace Pathfinder.Tests
 				Assert.Equal("Gutter", loaded.Name);
 				Assert.Equal(5, loaded.ProfileFeatures.Count);
 				Assert.Equal(2, loaded.BendCount);
+				Assert.Equal(8f, loaded.BlankWidth);
 				Assert.NotNull(Find<GraphicalProfileView>(main));
 			}
 			finally

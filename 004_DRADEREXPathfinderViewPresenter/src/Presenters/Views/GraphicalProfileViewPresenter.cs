@@ -1020,6 +1020,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters.Views
                 // As in the non-graphical view: OperationManager holds this profile's steps, so a
                 // step chosen here is the one a run starts from (another profile starts at its first).
                 OperationManager.Instance.CurrentProfile = profile;
+                // A graphical profile's blank is as wide as its features laid flat.
+                profile.CalculateBlankWidthDelegate = delegate { return profile.ProfileFeatures.Sum(feature => Sequencer.Sequencer.FeatureLength(feature)); };
 
                 // Subscription comes first, so a feature that changes while the labels are being
                 // set is already connected.
