@@ -12,6 +12,7 @@ using DRADEREX.Pathfinder.Data.DataObjects;
 using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Managers;
+using DRADEREX.Pathfinder.ViewPresenter.Ported.Views;
 using DRADEREX.Pathfinder.ViewPresenter.Resources;
 using DRADEREX.Pathfinder.ViewPresenter.UserControls;
 using DRADEREX.Pathfinder.ViewPresenter.UserControls.AxisPosition;
@@ -213,6 +214,24 @@ namespace Pathfinder.Tests
 			Assert.Equal(ProfileManipulationDisplayType.Flip, Program.GetManipulation(steps[0], steps[1]));
 			Assert.Equal(ProfileManipulationDisplayType.Rotate, Program.GetManipulation(steps[1], steps[2]));
 			Assert.Equal(ProfileManipulationDisplayType.None, Program.GetManipulation(steps[2], steps[3]));
+		}
+
+		[Fact]
+		public void ANonGraphicalFlipRotateOrTurnStepIsPromptedBeforeItIsDone()
+		{
+			IOperation bend = new OperationNormalBend();
+			Assert.Equal(ProfileManipulationDisplayType.Flip, Program.GetManipulation(bend, new OperationFlip()));
+			Assert.Equal(ProfileManipulationDisplayType.Rotate, Program.GetManipulation(bend, new OperationRotate()));
+			Assert.Equal(ProfileManipulationDisplayType.Turn, Program.GetManipulation(bend, new OperationTurn()));
+			Assert.Equal(ProfileManipulationDisplayType.None, Program.GetManipulation(new OperationFlip(), bend));
+		}
+
+		[Fact]
+		public void ANonGraphicalViewClosedOutOfARunDisposesItsPromptNotLeavingItToTheFinalizer()
+		{
+			NonGraphicalProfileView view = new NonGraphicalProfileView();
+			view.Dispose();
+			Assert.True(Field<Control>(view, "profileManipulationDisplay").IsDisposed);
 		}
 
 		#region Helpers

@@ -244,10 +244,12 @@ namespace Pathfinder.Tests
 			{
 				StartTests.Field<CheckBox>(StartTests.WaitFor<ProfileDetailsCategoryDialog>(), "nonGraphicalCheckBox").Checked = true;
 				IProfile profile = NewProfile(main, "Flat cap");
-				// The new operation row's choice: a bend.
-				Find<NonGraphicalOperationPanel>(Find<NonGraphicalProfileView>(main)).AddNewOperation(OperationType.NormalBend);
-				int operations = profile.Operations.Count;
-				Assert.NotEqual(0, operations);
+				// The new operation row's choice: a bend (its first item), taken with Enter.
+				int operations = profile.Operations.Count + 1;
+				typeof(NonGraphicalOperationSelection).GetMethod("operationComboBox_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+					.Invoke(Find<NonGraphicalOperationSelection>(Find<NonGraphicalProfileView>(main)), new object[] { null, new KeyEventArgs(Keys.Enter) });
+				Assert.Equal(operations, profile.Operations.Count);
+				Assert.Equal(OperationType.NormalBend, profile.Operations[operations - 1].OperationType);
 				profile.Operations[0].BendingAngle = 90f;
 
 				Toolbar(main, "saveProfileToolStripButton");

@@ -43,10 +43,6 @@ namespace DRADEREX.Pathfinder.Data.Enums
 		/// FlipAndRotate operation. This requires a flip avd rotate parameter
 		/// </summary>
 		FlipAndRotate,
-		Bend,
-		Hem,
-		Radius,
-		Turn,
-		FlipRotate
+		Turn
 	}
 }

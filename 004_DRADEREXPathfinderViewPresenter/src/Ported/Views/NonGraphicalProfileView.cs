@@ -157,6 +157,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Views
       numberPad.Dispose();
       nonGraphicalOperationPanel.Dispose();
       operationButtons.Dispose();
+      operationsProfileManipulationDisplayPanel.Dispose();
     }
 
     /// <summary>

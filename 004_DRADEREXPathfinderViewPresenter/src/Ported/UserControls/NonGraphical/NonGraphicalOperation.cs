@@ -332,7 +332,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
         {
             switch (operation.OperationType)
             {
-                case OperationType.Hem:
+                case OperationType.CloseHem:
                     {
                         activityPictureBox.Image = ImageFactory.GetImage(ImageFactory.ImageLibrary.Pathfinder,
                                                                                      ImageFactory.ImageCategory.PFStepIcon,
@@ -349,7 +349,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
                                                                                      "FlipStep_48");
                     }
                     break;
-                case OperationType.FlipRotate:
+                case OperationType.FlipAndRotate:
                     {
                         activityPictureBox.Image = ImageFactory.GetImage(ImageFactory.ImageLibrary.Pathfinder,
                                                                                      ImageFactory.ImageCategory.PFStepIcon,
@@ -474,7 +474,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
                             statusMessage = FormResource.OperationRotateStatus;
                         }
                         break;
-                    case OperationType.FlipRotate:
+                    case OperationType.FlipAndRotate:
                         {
                             statusMessage = FormResource.OperationTurnStatus;
                         }

@@ -229,13 +229,13 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical {
 
                 if (AddOperation != null) {
                     if (button == bendButton) {
-                        AddOperation(OperationType.Bend);
+                        AddOperation(OperationType.NormalBend);
                     }
                     else if (button == hemButton) {
-                        AddOperation(OperationType.Hem);
+                        AddOperation(OperationType.CloseHem);
                     }
                     else if (button == radiusButton) {
-                        AddOperation(OperationType.Radius);
+                        AddOperation(OperationType.RadiusBend);
                     }
                     else if (button == flipButton) {
                         AddOperation(OperationType.Flip);

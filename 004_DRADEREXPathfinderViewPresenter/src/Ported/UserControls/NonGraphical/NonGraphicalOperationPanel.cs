@@ -163,7 +163,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
                         NonGraphicalOperation nonGraphicalOperation = control as NonGraphicalOperation;
                         if (null != nonGraphicalOperation)
                         {
-                            if ((isInAutomaticMode) && (nonGraphicalOperation.ContainsFocus) && (PD.Enums.OperationType.Radius == nonGraphicalOperation.Operation.OperationType))
+                            if ((isInAutomaticMode) && (nonGraphicalOperation.ContainsFocus) && (PD.Enums.OperationType.RadiusBend == nonGraphicalOperation.Operation.OperationType))
                             {
                                 OnFlowLayoutControlStatusTextChanged(string.Format(FormResource.RadiusSubStepOf, nonGraphicalOperation.Operation.CurrentSubStep, nonGraphicalOperation.Operation.NumberOfSubSteps));
                             }
@@ -325,7 +325,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
 					case PD.Enums.OperationType.NormalBend:
 						operation = new OperationNormalBend();
 						break;
-					case PD.Enums.OperationType.Radius:
+					case PD.Enums.OperationType.RadiusBend:
 						operation = new OperationRadiusBend();
 						break;
 					case PD.Enums.OperationType.Reclamp:
@@ -492,7 +492,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
 
         private void OnFlowLayoutControlSelected(Object sender, EventArgs e)
         {
-            if ((null != selectedOperation) && (PD.Enums.OperationType.Radius == selectedOperation.Operation.OperationType))
+            if ((null != selectedOperation) && (PD.Enums.OperationType.RadiusBend == selectedOperation.Operation.OperationType))
             {
                 selectedOperation.Operation.CurrentSubStep = 1;
             }

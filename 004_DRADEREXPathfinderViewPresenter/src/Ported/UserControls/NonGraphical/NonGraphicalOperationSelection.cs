@@ -223,13 +223,13 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical {
             if (AddOperation != null) {
                 switch (operationComboBox.SelectedIndex) {
                     case 0:
-                        AddOperation(OperationType.Bend);
+                        AddOperation(OperationType.NormalBend);
                         break;
                     case 1:
-                        AddOperation(OperationType.Hem);
+                        AddOperation(OperationType.CloseHem);
                         break;
                     case 2:
-                        AddOperation(OperationType.Radius);
+                        AddOperation(OperationType.RadiusBend);
                         break;
                     case 3:
                         AddOperation(OperationType.Flip);
