@@ -50,6 +50,21 @@ namespace Pathfinder.Tests
 		internal static Angle Bend(float angle) { return new Angle { Angle = angle }; }
 
 		[Fact]
+		public void ABatchStopStaysWithItsStepWhenTheOperationsAreBuiltAgain()
+		{
+			Profile channel = BuildProfile(Leg(2), Bend(90), Leg(3), Bend(90), Leg(2));
+			string text;
+			SequenceManager.Instance.FindSequenceAndOperations(channel, out text);
+			channel.Operations[0].IsBatchStop = true;
+
+			// A reopened profile comes with its sequence only; its operations are built again.
+			channel.Operations.Clear();
+			Assert.Equal(AutoGenerateOperationsType.Success, SequenceManager.Instance.FindSequenceAndOperations(channel, out text));
+			Assert.True(channel.Operations[0].IsBatchStop);
+			Assert.False(channel.Operations[1].IsBatchStop);
+		}
+
+		[Fact]
 		public void ATwoBendProfileGetsADefaultSequenceAndItsOperations()
 		{
 			Profile channel = BuildProfile(Leg(2), Bend(90), Leg(3), Bend(90), Leg(2));

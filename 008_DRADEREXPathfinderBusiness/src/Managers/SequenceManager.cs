@@ -365,7 +365,7 @@ namespace DRADEREX.Pathfinder.Business.Managers
 		/// <summary>
 		/// Replaces the profile's operations by those of the sequence: before each step the flip,
 		/// rotation or turn it asks for (none before the first), then its bend (a first half bend to
-		/// half the angle), radius bend or hem.
+		/// half the angle), radius bend or hem, a batch stop where the step keeps one.
 		/// </summary>
 		private void BuildOperations(IProfile profile, ISequence sequence)
 		{
@@ -418,6 +418,7 @@ namespace DRADEREX.Pathfinder.Business.Managers
 				operation.BackgaugePosition = step.BackgaugePosition;
 				operation.ClampOpenPosition = step.ClampOpenPosition;
 				operation.ClampPressure = step.ClampPressure;
+				operation.IsBatchStop = (step.Manipulation & SequenceStepManipulation.BatchEndCode) != 0;
 				operations.Add(operation);
 			}
 
