@@ -180,8 +180,22 @@ namespace Pathfinder.Tests
 			{
 				SaveNewTwoBendProfile(main, "Gutter");
 
+				// The library's first search (on a worker thread) is held at the database until the view's window
+				// is being made: the thumbnails' window stands, the view's is not yet owned by a thread (Mono), and
+				// the results must still reach the thumbnails.
+				object database = DatabaseConnectionManager.Instance.GetOpenConnection(DatabaseConnectionType.Local);
+				Monitor.Enter(database);
+				StartTests.Field<Panel>(main, "mainContentPanel").ControlAdded += (sender, e) =>
+				{
+					if (e.Control is OpenProfileView)
+					{
+						StartTests.Field<Label>(e.Control, "profileCountLabel").HandleCreated += delegate { Monitor.Exit(database); Thread.Sleep(500); };
+					}
+				};
 				OpenProfileView library = Search(main, "gutt", "Gutter");
-				StartTests.Field<ProfileThumbnailPanel>(library, "profileThumbnailPanel").SetSelectedThumbnailIndex(0);
+				ProfileThumbnailPanel thumbnails = StartTests.Field<ProfileThumbnailPanel>(library, "profileThumbnailPanel");
+				thumbnails.SetSelectedThumbnailIndex(0);
+				Assert.Equal(0, thumbnails.SelectedIndex);
 				Press(library, "loadButton");
 
 				IProfile loaded = CurrentProfileManager.Instance.CurrentProfile;

@@ -864,7 +864,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
             if (profileThumbnailPanel.InvokeRequired)
             {
                 ProfileListDisplayTypeDelegate @delegate = SetThumbnails;
-                Invoke(@delegate, profileList, displayType);
+                profileThumbnailPanel.Invoke(@delegate, profileList, displayType);
                 return;
             }
 
