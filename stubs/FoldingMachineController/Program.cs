@@ -3,27 +3,32 @@
 
 using System;
 using System.Threading;
+using MelneDex.CommHelperTypes;
 
 namespace FoldingMachineController
 {
 	public static class Program
 	{
 		/// <summary>
-		/// Usage: FoldingMachineController.exe [port].  The port is the program's ControllerPortNumber setting
-		/// (default 1234); the stand-in listens on 127.0.0.1 at port + 1, where the program sends.
+		/// Usage: FoldingMachineController.exe [port [options]].  The port is the program's ControllerPortNumber setting
+		/// (default 1234); the stand-in listens on 127.0.0.1 at port + 1, where the program sends.  The options are the
+		/// CurrentConfigOptions the controller reports (names joined by commas, or the number; default None).
 		/// </summary>
 		public static int Main(string[] args)
 		{
 			int port = 1234;
-			if (args.Length > 0 && !int.TryParse(args[0], out port))
+			CurrentConfigOptions options = CurrentConfigOptions.None;
+			if ((args.Length > 0 && !int.TryParse(args[0], out port)) || (args.Length > 1 && !Enum.TryParse(args[1], out options)))
 			{
-				Console.Error.WriteLine("usage: FoldingMachineController.exe [port]   (the program's ControllerPortNumber, default 1234)");
+				Console.Error.WriteLine("usage: FoldingMachineController.exe [port [options]]   (the program's ControllerPortNumber, default 1234;");
+				Console.Error.WriteLine("       the config options reported, e.g. ShearOption or SERCOS_Backgauge,AutoRadiusAdjOption or 4, default None)");
 				return 2;
 			}
 
 			ControllerStandIn standIn = new ControllerStandIn(port);
+			standIn.Machine.ConfigOptions = (uint)options;
 			standIn.Start();
-			Console.WriteLine("Folding machine controller stand-in listening on 127.0.0.1:{0} (program port {1}); Ctrl+C stops it.", standIn.ListenPort, port);
+			Console.WriteLine("Folding machine controller stand-in listening on 127.0.0.1:{0} (program port {1}, options {2}); Ctrl+C stops it.", standIn.ListenPort, port, options);
 			Console.WriteLine("Type 'pedal' and Enter to step on the pedal (bends the loaded step).");
 
 			string line;

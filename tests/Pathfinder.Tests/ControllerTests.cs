@@ -8,6 +8,7 @@ using System.Threading;
 using DRADEREX.Pathfinder.Business.Communication;
 using DRADEREX.Pathfinder.Data.DataObjects;
 using DRADEREX.Pathfinder.Data.Enums;
+using MelneDex.CommHelperTypes;
 using MelneDex.Comm_IO;
 using standin::FoldingMachineController;
 using Xunit;
@@ -66,6 +67,7 @@ namespace Pathfinder.Tests
 			using (ControllerStandIn controller = new ControllerStandIn(port))
 			using (CommunicationProxy proxy = new CommunicationProxy(new FoldbusEthernet_IO("127.0.0.1", port)))
 			{
+				controller.Machine.ConfigOptions = (uint)(CurrentConfigOptions.SERCOS_Backgauge | CurrentConfigOptions.ShearOption);
 				controller.Start();
 				SystemInfoData info = null;
 				proxy.SystemInfoAvailable += data => info = data;

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DRADEREX.Pathfinder;
 using DRADEREX.Pathfinder.Business.Communication;
 using DRADEREX.Pathfinder.Business.Managers;
+using DRADEREX.Pathfinder.CoreUserControls.EditControls;
 using DRADEREX.Pathfinder.Data.Collections;
 using DRADEREX.Pathfinder.Data.DataObjects;
 using DRADEREX.Pathfinder.Data.Enums;
@@ -18,8 +19,10 @@ using DRADEREX.Pathfinder.ViewPresenter.UserControls;
 using DRADEREX.Pathfinder.ViewPresenter.UserControls.AxisPosition;
 using DRADEREX.Pathfinder.ViewPresenter.ViewInterfaces.Dialogs;
 using DRADEREX.Pathfinder.ViewPresenter.ViewInterfaces.Dialogs.Message;
+using DRADEREX.Pathfinder.ViewPresenter.Views;
 using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs;
 using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Message;
+using MelneDex.CommHelperTypes;
 using MelneDex.Comm_IO;
 using ControllerStandIn = standin::FoldingMachineController.ControllerStandIn;
 using Xunit;
@@ -107,6 +110,24 @@ namespace Pathfinder.Tests
 				Assert.True(PumpUntil(() => Proxy.CompletedSteps == 1, 6000));
 				Assert.False(controller.Machine.PressPedal());
 			});
+		}
+
+		[Fact]
+		public void OneStepShearOfABlankWidthIsOfferedWhenTheControllerReportsAShear()
+		{
+			Run(delegate (ControllerStandIn controller, Form mainDialog)
+			{
+				Reference();
+				Field<ToolStripButton>(mainDialog, "runOneStepToolStripButton").PerformClick();
+				Pump(300);
+				OneStepView oneStep = Child<OneStepView>(mainDialog);
+				Field<TabControl>(oneStep, "operationTabControl").SelectedTab = Field<TabPage>(oneStep, "shearTabPage");
+				DRADEREXFloatingPointEditControl blankWidth = Field<DRADEREXFloatingPointEditControl>(oneStep, "blankWidthFPEdit");
+				Field<TextBox>(blankWidth, "valueInput").Text = "25";
+				Assert.True(blankWidth.ForceVerify());
+				Pump(1500);
+				Assert.Equal(CollectionManager.Instance.Parameters.GetShearOffsetBlankWidthBackgaugePosition(25f), Proxy.AxisPositions[0], 3);
+			}, CurrentConfigOptions.ShearOption);
 		}
 
 		[Fact]
@@ -244,13 +265,14 @@ namespace Pathfinder.Tests
 		/// <summary>
 		/// Starts the program on a new database with the stand-in, logs in as the operator and runs the job.
 		/// </summary>
-		private static void Run(Action<ControllerStandIn, Form> job)
+		private static void Run(Action<ControllerStandIn, Form> job, CurrentConfigOptions options = CurrentConfigOptions.None)
 		{
 			string previousDatabase = Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting);
 			LocalDatabaseTests.StartInNewFolder();
 			int port = ControllerTests.FreePortPair();
 			using (ControllerStandIn controller = new ControllerStandIn(port))
 			{
+				controller.Machine.ConfigOptions = (uint)options;
 				controller.Start();
 				MachineManager.Instance.CommunicationProxy = new CommunicationProxy(new FoldbusEthernet_IO("127.0.0.1", port));
 
@@ -350,6 +372,19 @@ namespace Pathfinder.Tests
 				if (form is T)
 				{
 					return form;
+				}
+			}
+			return null;
+		}
+
+		private static T Child<T>(Control parent) where T : Control
+		{
+			foreach (Control child in parent.Controls)
+			{
+				T found = child as T ?? Child<T>(child);
+				if (found != null)
+				{
+					return found;
 				}
 			}
 			return null;
