@@ -42,7 +42,6 @@ namespace DRADEREX.Pathfinder.Data.Enums
 		/// <summary>
 		/// FlipAndRotate operation. This requires a flip avd rotate parameter
 		/// </summary>
-		FlipAndRotate,
-		Turn
+		FlipAndRotate
 	}
 }

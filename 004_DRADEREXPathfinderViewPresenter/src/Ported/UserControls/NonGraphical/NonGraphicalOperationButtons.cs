@@ -244,7 +244,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical {
                         AddOperation(OperationType.Rotate);
                     }
                     else if (button == turnButton) {
-                        AddOperation(OperationType.Turn);
+                        AddOperation(OperationType.FlipAndRotate);
                     }
                     else if (button == shearButton) {
                         AddOperation(OperationType.Shear);

@@ -319,7 +319,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
 					case PD.Enums.OperationType.Flip:
 						operation = new OperationFlip();
 						break;
-					case PD.Enums.OperationType.Turn:
+					case PD.Enums.OperationType.FlipAndRotate:
 						operation = new OperationTurn();
 						break;
 					case PD.Enums.OperationType.NormalBend:

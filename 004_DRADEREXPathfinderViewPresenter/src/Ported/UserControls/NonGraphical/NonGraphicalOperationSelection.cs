@@ -238,7 +238,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical {
                         AddOperation(OperationType.Rotate);
                         break;
                     case 5:
-                        AddOperation(OperationType.Turn);
+                        AddOperation(OperationType.FlipAndRotate);
                         break;
                     case 6:
                         AddOperation(OperationType.Shear);
