@@ -25,6 +25,7 @@ using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Message;
 using MelneDex.CommHelperTypes;
 using MelneDex.Comm_IO;
 using ControllerStandIn = standin::FoldingMachineController.ControllerStandIn;
+using StandInFunctionCode = standin::MelneDex.CommHelperTypes.FoldbusFunctionCode;
 using Xunit;
 
 namespace Pathfinder.Tests
@@ -90,6 +91,26 @@ namespace Pathfinder.Tests
 				Assert.True(Proxy.IsPowerModeActive);
 				Assert.True(Proxy.IsStampingModeActive);
 
+				ClickButton(mainDialog, "powerModeButton");
+				Pump(600);
+				Assert.False(Proxy.IsPowerModeActive);
+			});
+		}
+
+		[Fact]
+		public void PowerAndStampingModeButtonsFollowTheControllerAndThePreference()
+		{
+			Run(delegate (ControllerStandIn controller, Form mainDialog)
+			{
+				Button stampingMode = Field<Button>(mainDialog, "stampingModeButton");
+				Assert.False(stampingMode.Enabled);
+				CollectionManager.Instance.Parameters.StampingMode.CurrentSelectedIndex = (int)Choice.Yes;
+				Pump(300);
+				Assert.True(stampingMode.Enabled);
+
+				controller.Machine.Answer(StandInFunctionCode.Mode, new byte[] { (byte)CurrentModeCommands.PowerModeActive });
+				Pump(600);
+				Assert.True((bool)Field<object>(mainDialog, "isInPowerMode"));
 				ClickButton(mainDialog, "powerModeButton");
 				Pump(600);
 				Assert.False(Proxy.IsPowerModeActive);
