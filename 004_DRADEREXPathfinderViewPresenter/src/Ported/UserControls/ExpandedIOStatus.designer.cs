@@ -93,7 +93,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
             this.commTableLayoutPanel.Controls.Add(this.totalPacketTextLabel, 2, 0);
             this.commTableLayoutPanel.Controls.Add(this.badPacketTextBox, 1, 1);
             this.commTableLayoutPanel.Controls.Add(this.goodPacketTextBox, 1, 0);
-            this.commTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.commTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.commTableLayoutPanel.Location = new System.Drawing.Point(10, 23);
             this.commTableLayoutPanel.Name = "commTableLayoutPanel";
             this.commTableLayoutPanel.RowCount = 2;
@@ -195,7 +195,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
             this.digitalTableLayoutPanel.Controls.Add(this.switchInputTextLabel, 2, 0);
             this.digitalTableLayoutPanel.Controls.Add(this.homePositionTextBox, 1, 1);
             this.digitalTableLayoutPanel.Controls.Add(this.encoderCountTextBox, 1, 0);
-            this.digitalTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.digitalTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.digitalTableLayoutPanel.Location = new System.Drawing.Point(10, 23);
             this.digitalTableLayoutPanel.Name = "digitalTableLayoutPanel";
             this.digitalTableLayoutPanel.RowCount = 2;
@@ -298,7 +298,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
             this.analogTableLayoutPanel.Controls.Add(this.inputTwoTextBox, 1, 1);
             this.analogTableLayoutPanel.Controls.Add(this.inputThreeTextLabel, 2, 0);
             this.analogTableLayoutPanel.Controls.Add(this.inputFourTextLabel, 2, 1);
-            this.analogTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.analogTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.analogTableLayoutPanel.Location = new System.Drawing.Point(10, 23);
             this.analogTableLayoutPanel.Name = "analogTableLayoutPanel";
             this.analogTableLayoutPanel.RowCount = 2;
