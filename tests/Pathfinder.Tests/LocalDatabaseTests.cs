@@ -47,6 +47,7 @@ namespace Pathfinder.Tests
 			typeof(GeneralInformation).GetField("generalInformation", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 			typeof(MachineProfile).GetField("machineProfile", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 			typeof(CollectionManager).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+			DRADEREX.Pathfinder.Business.Managers.SequenceManager.Instance.Settings = null;   // read again from the new machine's limits
 		}
 
 		[Fact]
