@@ -252,6 +252,42 @@ namespace Pathfinder.Tests
 			}
 		}
 
+		/// <summary>
+		/// Adds a feature by touch: the add row, the feature's button (a disabled one does nothing), a double touch
+		/// on the add row.
+		/// </summary>
+		static void AddByTouch(GraphicalProfileView view, string button)
+		{
+			ProfileEditorFeaturePanel panel = Find<ProfileEditorFeaturePanel>(view);
+			object addRow = StartTests.Field<object>(panel, "addNewFeature");
+			panel.SelectedIndex = StartTests.Field<IList<ProfileEditorFeatureBase>>(panel, "uiFeatureList").Count - 1;
+			Press(view, button);
+			addRow.GetType().GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(addRow, new object[] { null, EventArgs.Empty });
+		}
+
+		[Fact]
+		public void AProfileWithAnAngleAHemAndARadiusIsDrawnByTouch()
+		{
+			Form main = StartAndLogIn();
+			try
+			{
+				IProfile profile = NewProfile(main, "Coping");
+				GraphicalProfileView view = Find<GraphicalProfileView>(main);
+				foreach (string button in new[] { "segmentButton", "angleButton", "segmentButton", "closedHemButton", "segmentButton", "radiusButton", "segmentButton" })
+				{
+					AddByTouch(view, button);
+				}
+
+				Assert.Equal(new[] { typeof(Segment), typeof(Angle), typeof(Segment), typeof(ClosedHem), typeof(Segment), typeof(Radius), typeof(Segment) },
+					profile.ProfileFeatures.Select(feature => feature.GetType()).ToArray());
+				Assert.Equal("5.571\"", StartTests.Field<ProfileDetail>(view, "profileDetail").BlankWidth);
+			}
+			finally
+			{
+				Stop(main);
+			}
+		}
+
 		[Fact]
 		public void ANonGraphicalProfileIsSavedWithItsBend()
 		{

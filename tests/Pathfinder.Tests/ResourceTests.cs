@@ -14,7 +14,7 @@ namespace Pathfinder.Tests
 	public class ResourceTests
 	{
 		[Theory]
-		[InlineData(typeof(FormResource), 389)]
+		[InlineData(typeof(FormResource), 394)]
 		[InlineData(typeof(MessageResource), 125)]
 		[InlineData(typeof(Captions), 1)]
 		[InlineData(typeof(ParameterResource), 286)]

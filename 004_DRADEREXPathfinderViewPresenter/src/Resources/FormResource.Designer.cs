@@ -197,6 +197,12 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Resources {
             }
         }
         
+        internal static string Angle {
+            get {
+                return ResourceManager.GetString("Angle", resourceCulture);
+            }
+        }
+        
         internal static string Arc {
             get {
                 return ResourceManager.GetString("Arc", resourceCulture);
@@ -428,6 +434,12 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Resources {
         internal static string Close {
             get {
                 return ResourceManager.GetString("Close", resourceCulture);
+            }
+        }
+        
+        internal static string ClosedHem {
+            get {
+                return ResourceManager.GetString("ClosedHem", resourceCulture);
             }
         }
         
@@ -1331,6 +1343,12 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Resources {
             }
         }
         
+        internal static string OpenHem {
+            get {
+                return ResourceManager.GetString("OpenHem", resourceCulture);
+            }
+        }
+        
         internal static string OperationAddBendStatus {
             get {
                 return ResourceManager.GetString("OperationAddBendStatus", resourceCulture);
@@ -1700,6 +1718,12 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Resources {
         internal static string SearchThirdLevel {
             get {
                 return ResourceManager.GetString("SearchThirdLevel", resourceCulture);
+            }
+        }
+        
+        internal static string Segment {
+            get {
+                return ResourceManager.GetString("Segment", resourceCulture);
             }
         }
         
@@ -2312,6 +2336,12 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Resources {
         internal static string SystemInformation {
             get {
                 return ResourceManager.GetString("SystemInformation", resourceCulture);
+            }
+        }
+        
+        internal static string TeardropHem {
+            get {
+                return ResourceManager.GetString("TeardropHem", resourceCulture);
             }
         }
         

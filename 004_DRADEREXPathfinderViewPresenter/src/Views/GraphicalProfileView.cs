@@ -83,6 +83,13 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
         private DRADEREXTextButton switchButton;
         private DRADEREXTextButton removeButton;
         private DRADEREXTextButton mirrorButton;
+        private DRADEREXTextButton segmentButton;
+        private DRADEREXTextButton angleButton;
+        private DRADEREXTextButton closedHemButton;
+        private DRADEREXTextButton openHemButton;
+        private DRADEREXTextButton teardropHemButton;
+        private DRADEREXTextButton radiusButton;
+        private DRADEREXTextButton[] featureTypeButtons;
         private FlowLayoutPanel operationsFlowLayoutPanel;
         private TableLayoutPanel drawTableLayoutPanel;
         private FinishedProfileDraw profileDraw;
@@ -122,9 +129,14 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
             featurePanel.SelectedFeatureChanged += featurePanel_SelectedFeatureChanged;
             featurePanel.EnableSwitch += featurePanel_EnableSwitch;
             featurePanel.EnableRemove += featurePanel_EnableRemove;
+            featurePanel.AvailableFeaturesChanged += featurePanel_AvailableFeaturesChanged;
             switchButton.Click += switchButton_Click;
             removeButton.Click += removeButton_Click;
             mirrorButton.Click += mirrorButton_Click;
+            foreach (DRADEREXTextButton button in featureTypeButtons)
+            {
+                button.Click += featureTypeButton_Click;
+            }
 
             profileDraw.FeatureClicked += profileDraw_FeatureClicked;
             profileDraw.FeaturesInserted += profileDraw_FeaturesInserted;
@@ -151,9 +163,14 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
             featurePanel.SelectedFeatureChanged -= featurePanel_SelectedFeatureChanged;
             featurePanel.EnableSwitch -= featurePanel_EnableSwitch;
             featurePanel.EnableRemove -= featurePanel_EnableRemove;
+            featurePanel.AvailableFeaturesChanged -= featurePanel_AvailableFeaturesChanged;
             switchButton.Click -= switchButton_Click;
             removeButton.Click -= removeButton_Click;
             mirrorButton.Click -= mirrorButton_Click;
+            foreach (DRADEREXTextButton button in featureTypeButtons)
+            {
+                button.Click -= featureTypeButton_Click;
+            }
 
             profileDraw.FeatureClicked -= profileDraw_FeatureClicked;
             profileDraw.FeaturesInserted -= profileDraw_FeaturesInserted;
@@ -174,6 +191,12 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
         private void TranslateUIText()
         {
             machineStepsTabPage.Text = FormResource.Steps;
+            segmentButton.Text = FormResource.Segment;
+            angleButton.Text = FormResource.Angle;
+            closedHemButton.Text = FormResource.ClosedHem;
+            openHemButton.Text = FormResource.OpenHem;
+            teardropHemButton.Text = FormResource.TeardropHem;
+            radiusButton.Text = FormResource.Radius;
         }
 
         #endregion
@@ -576,6 +599,25 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
             removeButton.Enabled = isEnabled;
         }
 
+        /// <summary>
+        /// Each feature button is enabled while its type can be added at the selected place.
+        /// </summary>
+        private void featurePanel_AvailableFeaturesChanged(AddFeatureType availableFeatures)
+        {
+            foreach (DRADEREXTextButton button in featureTypeButtons)
+            {
+                button.Enabled = (availableFeatures & (AddFeatureType)button.Tag) != 0;
+            }
+        }
+
+        /// <summary>
+        /// A feature button chooses the type the add row adds, as the add row's number keys do.
+        /// </summary>
+        private void featureTypeButton_Click(object sender, EventArgs e)
+        {
+            featurePanel_SelectedFeatureChanged((AddFeatureType)((Control)sender).Tag);
+        }
+
         private void switchButton_Click(object sender, EventArgs e)
         {
             if (SwitchFeature != null && featurePanel.SelectedIndex >= 0) SwitchFeature(featurePanel.SelectedIndex);
@@ -737,6 +779,14 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
             this.switchButton = new DRADEREXTextButton();
             this.removeButton = new DRADEREXTextButton();
             this.mirrorButton = new DRADEREXTextButton();
+            this.segmentButton = new DRADEREXTextButton();
+            this.angleButton = new DRADEREXTextButton();
+            this.closedHemButton = new DRADEREXTextButton();
+            this.openHemButton = new DRADEREXTextButton();
+            this.teardropHemButton = new DRADEREXTextButton();
+            this.radiusButton = new DRADEREXTextButton();
+            this.featureTypeButtons = new DRADEREXTextButton[] { this.segmentButton, this.angleButton,
+                this.closedHemButton, this.openHemButton, this.teardropHemButton, this.radiusButton };
             this.operationsFlowLayoutPanel = new FlowLayoutPanel();
             this.drawTableLayoutPanel = new TableLayoutPanel();
             this.profileDraw = new FinishedProfileDraw();
@@ -803,8 +853,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
             this.featureButtonFlowLayoutPanel.Controls.Add(this.switchButton);
             this.featureButtonFlowLayoutPanel.Controls.Add(this.removeButton);
             this.featureButtonFlowLayoutPanel.Controls.Add(this.mirrorButton);
+            this.featureButtonFlowLayoutPanel.Controls.AddRange(this.featureTypeButtons);
             this.featureButtonFlowLayoutPanel.Dock = DockStyle.Bottom;
-            this.featureButtonFlowLayoutPanel.Height = 58;
+            this.featureButtonFlowLayoutPanel.Height = 166;
             this.featureButtonFlowLayoutPanel.Name = "featureButtonFlowLayoutPanel";
             this.switchButton.Name = "switchButton";
             this.switchButton.Size = new Size(120, 48);
@@ -815,6 +866,22 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
             this.mirrorButton.Name = "mirrorButton";
             this.mirrorButton.Size = new Size(120, 48);
             this.mirrorButton.Text = "Mirror";
+            this.segmentButton.Name = "segmentButton";
+            this.segmentButton.Tag = AddFeatureType.Segment;
+            this.angleButton.Name = "angleButton";
+            this.angleButton.Tag = AddFeatureType.Angle;
+            this.closedHemButton.Name = "closedHemButton";
+            this.closedHemButton.Tag = AddFeatureType.ClosedHem;
+            this.openHemButton.Name = "openHemButton";
+            this.openHemButton.Tag = AddFeatureType.OpenHem;
+            this.teardropHemButton.Name = "teardropHemButton";
+            this.teardropHemButton.Tag = AddFeatureType.TeardropHem;
+            this.radiusButton.Name = "radiusButton";
+            this.radiusButton.Tag = AddFeatureType.Radius;
+            foreach (DRADEREXTextButton button in this.featureTypeButtons)
+            {
+                button.Size = new Size(120, 48);
+            }
             // 
             // machineStepsTabPage
             // 

@@ -17,6 +17,6 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileEditor
         Length          = Segment,
         Hem             = ClosedHem,
         Teardrop        = TeardropHem,
-        Arc             = Radius
+        Arc             = Angle
     }
 }
