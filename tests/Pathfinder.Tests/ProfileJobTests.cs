@@ -289,6 +289,29 @@ namespace Pathfinder.Tests
 		}
 
 		[Fact]
+		public void TheIdentifierBoxRefusesLetters()
+		{
+			Form main = StartAndLogIn();
+			try
+			{
+				Form details = StartTests.WaitFor<ProfileDetailsCategoryDialog>();
+				details.ActiveControl = StartTests.Field<TextBox>(details, "identifierTextBox");
+				Control keyboard = StartTests.Field<Control>(details, "keyboard");
+				foreach (char key in "rc100")
+				{
+					Button button = Find<TableLayoutPanel>(keyboard).Controls.OfType<Button>().First(b => b.Visible && b.Text == key.ToString());
+					typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+				}
+
+				Assert.Equal(100, NewProfile(main, "Sill").Identifier);
+			}
+			finally
+			{
+				Stop(main);
+			}
+		}
+
+		[Fact]
 		public void ANonGraphicalProfileIsSavedWithItsBend()
 		{
 			Form main = StartAndLogIn();

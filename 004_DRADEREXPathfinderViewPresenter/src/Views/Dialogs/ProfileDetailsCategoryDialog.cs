@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 using DRADEREX.Pathfinder.CoreUserControls;
@@ -96,6 +97,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs
         protected override void RegisterUIEvents()
         {
             profileNameTextBox.TextChanged += new EventHandler(profileNameTextBox_TextChanged);
+            identifierTextBox.TextChanged += new EventHandler(identifierTextBox_TextChanged);
             nextAvailableIdentifierCheckBox.CheckedChanged += new EventHandler(nextAvailableIdentifierCheckBox_CheckedChanged);
             materialComboBox.SelectedIndexChanged += new EventHandler(materialComboBox_SelectedIndexChanged);
             categoryComboBox.SelectedIndexChanged += new EventHandler(categoryComboBox_SelectedIndexChanged);
@@ -113,6 +115,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs
         protected override void UnregisterUIEvents()
         {
             profileNameTextBox.TextChanged -= new EventHandler(profileNameTextBox_TextChanged);
+            identifierTextBox.TextChanged -= new EventHandler(identifierTextBox_TextChanged);
             nextAvailableIdentifierCheckBox.CheckedChanged -= new EventHandler(nextAvailableIdentifierCheckBox_CheckedChanged);
             materialComboBox.SelectedIndexChanged -= new EventHandler(materialComboBox_SelectedIndexChanged);
             categoryComboBox.SelectedIndexChanged -= new EventHandler(categoryComboBox_SelectedIndexChanged);
@@ -331,6 +334,21 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs
         private void profileNameTextBox_TextChanged(object sender, EventArgs e)
         {
             okButton.Enabled = (ProfileName.Length != 0);
+        }
+
+        /// <summary>
+        /// The identifier is a number: as the integer edit controls do, the box takes digits only,
+        /// whether typed or sent by the on-screen keyboard, so another character is dropped.
+        /// </summary>
+        private void identifierTextBox_TextChanged(object sender, EventArgs e)
+        {
+            string digits = Regex.Replace(identifierTextBox.Text, "[^0-9]", String.Empty);
+            if (digits != identifierTextBox.Text)
+            {
+                int caret = Math.Max(0, identifierTextBox.SelectionStart - (identifierTextBox.Text.Length - digits.Length));
+                identifierTextBox.Text = digits;
+                identifierTextBox.SelectionStart = caret;
+            }
         }
 
         private void nextAvailableIdentifierCheckBox_CheckedChanged(object sender, EventArgs e)
