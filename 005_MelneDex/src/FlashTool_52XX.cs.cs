@@ -283,7 +283,7 @@ namespace MelneDex
 					}
 
 					byte2 = Convert.ToByte(line.Substring((x*2) + 12, 2), 16);	// get checksum value
-					if (checkSum == byte2)
+					if ((byte) ~checkSum != byte2)
 					{
 						SendFlashErrorEvent(CommLayerError.SRecordChecksumError, checkSum + " " + line);
 						return false;

@@ -15,6 +15,7 @@ using DRADEREX.Pathfinder.Utilities.Enums;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs;
 using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Message;
 using MelneDex;
+using MelneDex.CommHelperTypes;
 using Xunit;
 
 namespace Pathfinder.Tests
@@ -49,6 +50,34 @@ namespace Pathfinder.Tests
 			finally
 			{
 				Directory.Delete(firmwareFolder, true);
+			}
+		}
+
+		[Fact]
+		public void AFirmwareImageWithAWrongChecksumIsRefusedAndNotFlashed()
+		{
+			string firmwareFile = Path.GetTempFileName();
+			int port = ControllerTests.FreePortPair();
+			try
+			{
+				// The data record's checksum is one more than the ones' complement of its bytes' sum (71).
+				File.WriteAllText(firmwareFile, "S00600004844521B\nS31500000100303132333435363738393A3B3C3D3E3F72\nS70500000000FA\n");
+				using (ControllerStandIn standIn = new ControllerStandIn(port))
+				{
+					standIn.Start();
+					FlashTool_52XX flashTool = new FlashTool_52XX(firmwareFile, "127.0.0.1", port);
+					CommErrorEventArgs error = null;
+					flashTool.FlashErrorEvent += (sender, e) => error = e;
+
+					Assert.False(flashTool.UpdateControllerFlashMemory());
+					flashTool.Dispose();
+					Assert.Equal(CommLayerError.SRecordChecksumError, error.Error);
+					Assert.Equal("5.2.0", standIn.Machine.ProgramVersion);
+				}
+			}
+			finally
+			{
+				File.Delete(firmwareFile);
 			}
 		}
 	
