@@ -2,10 +2,12 @@ extern alias standin;
 
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using DRADEREX.Pathfinder.Business.Communication;
+using DRADEREX.Pathfinder.Business.Managers;
 using DRADEREX.Pathfinder.Data.DataObjects;
 using DRADEREX.Pathfinder.Data.Enums;
 using MelneDex.CommHelperTypes;
@@ -78,6 +80,33 @@ namespace Pathfinder.Tests
 				Assert.Equal(controller.Machine.SerialNumber, info.ControllerSerialNumber);
 				Assert.Equal(controller.Machine.ConfigOptions, info.ConfigOptions);
 				Assert.Equal("5225BB.S19", info.AppFileName);
+			}
+		}
+
+		[Fact]
+		public void RequestsAndResponsesGoToTheCommLogInTheLogFolder()
+		{
+			string folder = LoggingManager.Instance.LogFolder;
+			LoggingManager.Instance.LogFolder = Path.Combine(Path.GetTempPath(), "PathfinderLogs-" + Guid.NewGuid().ToString("N"));
+			int port = FreePortPair();
+			try
+			{
+				using (ControllerStandIn controller = new ControllerStandIn(port))
+				using (CommunicationProxy proxy = new CommunicationProxy(new FoldbusEthernet_IO("127.0.0.1", port)))
+				{
+					controller.Start();
+					Assert.True(WaitFor(() => proxy.IsCommEnabled, 3000));
+				}
+				LoggingManager.Instance.FlushLogBuffers();
+
+				string log = File.ReadAllText(LoggingManager.Instance.CommLogFilePath);
+				Assert.Contains(" Request  ", log);
+				Assert.Contains(" Response ", log);
+				Directory.Delete(LoggingManager.Instance.LogFolder, true);
+			}
+			finally
+			{
+				LoggingManager.Instance.LogFolder = folder;
 			}
 		}
 

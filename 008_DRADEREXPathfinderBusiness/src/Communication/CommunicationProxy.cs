@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Threading;
+using DRADEREX.Pathfinder.Business.Managers;
 using DRADEREX.Pathfinder.Data.Collections;
 using DRADEREX.Pathfinder.Data.DataObjects;
 using DRADEREX.Pathfinder.Data.Enums;
@@ -83,11 +84,14 @@ namespace DRADEREX.Pathfinder.Business.Communication
         }
 
         /// <summary>
-        /// Talks to the controller through the given I/O device and starts polling it.
+        /// Talks to the controller through the given I/O device, each request and response going to
+        /// the communication log, and starts polling it.
         /// </summary>
         internal CommunicationProxy(iComm_IO commDevice)
         {
             this.device = new FoldingMachinePhysicalDevice(commDevice);
+            this.device.SetCommLogRequestBinaryCallback(LoggingManager.Instance.LogCommRequest);
+            this.device.SetCommLogResponseBinaryCallback(LoggingManager.Instance.LogCommResponse);
             this.pollThread = new Thread(Poll);
             this.pollThread.IsBackground = true;
             this.pollThread.Name = "CommunicationProxy";

@@ -1,9 +1,10 @@
 /*
  * The program's log files: the system log (events the program notes) and the controller
- * communication log. System events are buffered and written to the file in batches; a backup
- * flushes the buffer and holds a file's lock while it copies the file, so nothing is written to
- * it meanwhile. The logs' folder is the LogFolder setting (appSettings of the program's .config),
- * by default a Logs folder beside the program.
+ * communication log (each request to the controller and its response, in hex). Both are buffered
+ * and written to their files in batches; a backup flushes the buffers and holds a file's lock
+ * while it copies the file, so nothing is written to it meanwhile. The logs' folder is the
+ * LogFolder setting (appSettings of the program's .config), by default a Logs folder beside the
+ * program.
  */
 using System;
 using System.Configuration;
@@ -14,7 +15,7 @@ using System.Threading;
 namespace DRADEREX.Pathfinder.Business.Managers
 {
 	/// <summary>
-	/// Writes the system log and guards the log files.
+	/// Writes the system and communication logs and guards the log files.
 	/// </summary>
 	public class LoggingManager
 	{
@@ -26,8 +27,8 @@ namespace DRADEREX.Pathfinder.Business.Managers
 		internal const string SYSTEM_LOG_FILE = "DRADEREX_System.log";
 		/// <summary>Key of the log folder in the program's appSettings.</summary>
 		private const string LOG_FOLDER_SETTING = "LogFolder";
-		/// <summary>Buffered characters that make a system log write.</summary>
-		private const int SYSTEM_BUFFER_LIMIT = 4096;
+		/// <summary>Buffered characters that make a log write.</summary>
+		private const int BUFFER_LIMIT = 4096;
 		/// <summary>How long a lock is waited for, in milliseconds.</summary>
 		private const int LOCK_TIMEOUT = 5000;
 
@@ -40,6 +41,7 @@ namespace DRADEREX.Pathfinder.Business.Managers
 		private readonly object systemLogLock = new object();
 		private readonly object bufferLock = new object();
 		private readonly StringBuilder systemBuffer = new StringBuilder();
+		private readonly StringBuilder commBuffer = new StringBuilder();
 		private string logFolder;
 
 		#endregion Private Members
@@ -104,19 +106,24 @@ namespace DRADEREX.Pathfinder.Business.Managers
 		/// </summary>
 		public void LogSystemEventString(DateTime eventTime, string eventText)
 		{
-			bool isFull;
-			lock (bufferLock)
-			{
-				systemBuffer.Append(eventTime.ToString("yyyy-MM-dd HH:mm:ss.fff"));
-				systemBuffer.Append(' ');
-				systemBuffer.Append(eventText);
-				systemBuffer.Append(Environment.NewLine);
-				isFull = systemBuffer.Length >= SYSTEM_BUFFER_LIMIT;
-			}
-			if (isFull)
-			{
-				FlushLogBuffers();
-			}
+			LogString(systemBuffer, eventTime, eventText);
+		}
+
+		/// <summary>
+		/// Notes a request sent to the controller (its bytes from the sequence number on) in the
+		/// communication log.
+		/// </summary>
+		public void LogCommRequest(byte[] sendBytes)
+		{
+			LogString(commBuffer, DateTime.Now, "Request  " + BitConverter.ToString(sendBytes));
+		}
+
+		/// <summary>
+		/// Notes the controller's response (header, then data) in the communication log.
+		/// </summary>
+		public void LogCommResponse(byte[] headerBytes, byte[] dataBytes)
+		{
+			LogString(commBuffer, DateTime.Now, "Response " + BitConverter.ToString(headerBytes) + " " + BitConverter.ToString(dataBytes));
 		}
 
 		/// <summary>
@@ -124,21 +131,8 @@ namespace DRADEREX.Pathfinder.Business.Managers
 		/// </summary>
 		public void FlushLogBuffers()
 		{
-			string text;
-			lock (bufferLock)
-			{
-				text = systemBuffer.ToString();
-				systemBuffer.Length = 0;
-			}
-			if (text.Length == 0)
-			{
-				return;
-			}
-			lock (systemLogLock)
-			{
-				Directory.CreateDirectory(logFolder);
-				File.AppendAllText(SystemLogFilePath, text);
-			}
+			FlushLogBuffer(systemBuffer, systemLogLock, SystemLogFilePath);
+			FlushLogBuffer(commBuffer, commLogLock, CommLogFilePath);
 		}
 
 		/// <summary>
@@ -174,5 +168,51 @@ namespace DRADEREX.Pathfinder.Business.Managers
 		}
 
 		#endregion Public Methods
+
+		#region Private Methods
+
+		/// <summary>
+		/// Buffers a line of a log, stamped with the time given; a full buffer is written.
+		/// </summary>
+		private void LogString(StringBuilder buffer, DateTime eventTime, string eventText)
+		{
+			bool isFull;
+			lock (bufferLock)
+			{
+				buffer.Append(eventTime.ToString("yyyy-MM-dd HH:mm:ss.fff"));
+				buffer.Append(' ');
+				buffer.Append(eventText);
+				buffer.Append(Environment.NewLine);
+				isFull = buffer.Length >= BUFFER_LIMIT;
+			}
+			if (isFull)
+			{
+				FlushLogBuffers();
+			}
+		}
+
+		/// <summary>
+		/// Appends what a log's buffer holds to its file, under the file's lock.
+		/// </summary>
+		private void FlushLogBuffer(StringBuilder buffer, object fileLock, string filePath)
+		{
+			string text;
+			lock (bufferLock)
+			{
+				text = buffer.ToString();
+				buffer.Length = 0;
+			}
+			if (text.Length == 0)
+			{
+				return;
+			}
+			lock (fileLock)
+			{
+				Directory.CreateDirectory(logFolder);
+				File.AppendAllText(filePath, text);
+			}
+		}
+
+		#endregion Private Methods
 	}
 }
