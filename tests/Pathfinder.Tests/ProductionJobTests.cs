@@ -11,6 +11,7 @@ using DRADEREX.Pathfinder.CoreUserControls.EditControls;
 using DRADEREX.Pathfinder.Data.Collections;
 using DRADEREX.Pathfinder.Data.DataObjects;
 using DRADEREX.Pathfinder.Data.Enums;
+using DRADEREX.Pathfinder.Data.Global;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.Views;
@@ -148,6 +149,46 @@ namespace Pathfinder.Tests
 				Pump(1000);
 				Assert.Equal(12f, Proxy.AxisPositions[0], 3);
 			});
+		}
+
+		[Fact]
+		public void PartsOfAJobLoadedFromTheLibraryAreItsCompletionsInTheSummary()
+		{
+			int sharedPort;
+			Process server = SharedDatabaseTests.StartServer(out sharedPort);
+			try
+			{
+				Run(delegate (ControllerStandIn controller, Form mainDialog)
+				{
+					// As the connection wizard in Tools: the local and the shared database, the machine registered.
+					GeneralInformation.Instance.CurrentConnectionMode = DatabaseConnectionMode.LocalAndNetwork;
+					GeneralInformation.Instance.CurrentSharedDatabaseInstance = "127.0.0.1," + sharedPort;
+					DatabaseConnectionManager.Instance.ReadConnectionSettings();
+					Program.RegisterFoldingMachine();
+					IJob job = new Job { JobIdentifier = "E-1", ProfileName = "Gutter", MaterialType = MaterialType.Steel,
+						DueDate = DateTime.Now.AddDays(1), Quantity = 3, IsCreatedByOrderDesk = true };
+					Assert.True(DatabaseStoreManager.Instance.InsertOrUpdateJob(GlobalData.Instance.CurrentUser, ref job, ""));
+
+					Field<ToolStripButton>(mainDialog, "viewJobListToolStripButton").PerformClick();
+					JobLibraryView library = Child<JobLibraryView>(mainDialog);
+					typeof(JobLibraryView).GetMethod("jobThumbnailDisplay_JobSelectionChanged", BindingFlags.Instance | BindingFlags.NonPublic)
+						.Invoke(library, new object[] { null, job });
+					typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Button>(library, "loadButton"), new object[] { EventArgs.Empty });
+					Reference();
+					CurrentProfileManager.Instance.CurrentProfile = Profile(12f);
+					Field<ToolStripButton>(mainDialog, "runAutomaticToolStripButton").PerformClick();
+					BendAt(controller, 12f);
+					BendAt(controller, 12f);
+
+					IJobProfileCompletionSummary summary = Assert.Single(DatabaseLoadManager.Instance.GetJobProfileCompletionSummariesByJob(job));
+					Assert.Equal(2, summary.QuantityUnconfirmed);
+				});
+			}
+			finally
+			{
+				server.Kill();
+				server.WaitForExit();
+			}
 		}
 
 		[Fact]

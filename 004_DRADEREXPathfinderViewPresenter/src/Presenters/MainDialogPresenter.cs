@@ -359,6 +359,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 case MainDialogButtonType.LogOut:
                     this.CloseCurrentView();
                     this.CloseDialogs();
+                    this.UnloadJob();
                     this.ShowLogin();
                     break;
             }
@@ -630,6 +631,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 {
                     IProfile profile = found[0];
                     DatabaseLoadManager.Instance.GetProfileDetails(ref profile);
+                    this.UnloadJob();
                     if (!this.AskToSaveChanges(profile))
                     {
                         CurrentProfileManager.Instance.CurrentProfile = profile;
@@ -664,6 +666,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 IProfile loaded = DatabaseLoadManager.Instance.GetProfileByIDAndType(selected.ID, selected.ProfileType);
                 // The profile rows come without features, sequences or operations.
                 DatabaseLoadManager.Instance.GetProfileDetails(ref loaded);
+                this.UnloadJob();
                 if (this.AskToSaveChanges(loaded))
                 {
                     return;
@@ -754,6 +757,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 // database lacks it: ProfileID -1, which would match any) and the counter counts down the
                 // parts that remain.
                 IJob job = this.jobLibraryPresenter.LoadedJob;
+                this.UnloadJob();
                 CurrentJobManager.Instance.CurrentJob = job;
                 DatabaseStoreManager.Instance.LoadJob(GlobalData.Instance.CurrentUser, job);
                 IProfile profile = (job.ProfileID == -1) ? null :
@@ -768,6 +772,20 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 this.view.CurrentProducedOrRemainingProfileCount = job.QuantityRemaining;
             }
             this.ShowCurrentProfileView();
+        }
+
+        /// <summary>
+        /// The job loaded on this machine is unloaded when another job or profile is loaded or the
+        /// user logs out.
+        /// </summary>
+        private void UnloadJob()
+        {
+            IJob job = CurrentJobManager.Instance.CurrentJob;
+            if (job != null)
+            {
+                DatabaseStoreManager.Instance.UnloadJob(GlobalData.Instance.CurrentUser, job);
+                CurrentJobManager.Instance.CurrentJob = null;
+            }
         }
 
         private void ShowSequenceView()
@@ -945,6 +963,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 profile.BlankWidth = details.BlankWidth;
 
                 details.Dispose();
+                if (!isEdit)
+                {
+                    this.UnloadJob();
+                }
                 if (!isEdit && this.AskToSaveChanges(profile))
                 {
                     return;
