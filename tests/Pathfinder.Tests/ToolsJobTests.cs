@@ -19,6 +19,7 @@ using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Lists;
 using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.Business;
+using DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Calibration;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Tools;
@@ -143,6 +144,47 @@ namespace Pathfinder.Tests
 			LocalDatabaseTests.Restart();
 
 			Assert.IsType<ParameterCollectionRalsaza>(CollectionManager.Instance.Parameters);
+		}
+
+		/// <summary>
+		/// Opens the machine wizard as Change machine does, chooses the type at the index and presses OK;
+		/// returns the index shown selected when it opened.
+		/// </summary>
+		static int ChooseInMachineWizard(int index)
+		{
+			int shown = -2;
+			using (MachineWizardDialog wizard = new MachineWizardDialog(true))
+			using (System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer())
+			{
+				answerer.Interval = 50;
+				answerer.Tick += delegate
+				{
+					answerer.Stop();
+					ComboBox machineTypes = StartTests.Field<ComboBox>(wizard, "machineTypeComboBox");
+					shown = machineTypes.SelectedIndex;
+					machineTypes.SelectedIndex = index;
+					StartTests.Click(wizard, "okButton");
+				};
+				answerer.Start();
+				wizard.ShowDialog();
+			}
+			return shown;
+		}
+
+		[Fact]
+		public void EachMachineTypeTheWizardListsIsStoredAsThatTypeAndShownWhenItOpensAgain()
+		{
+			MachineType[] listed = { MachineType.Jorns, MachineType.Schechtl, MachineType.Premel, MachineType.Ralsaza,
+				MachineType.Jouanel, MachineType.JouanelHydraulic, MachineType.Roper, MachineType.Schechtl305, MachineType.Thalmann,
+				MachineType.ThalmannZR, MachineType.ASC, MachineType.Tensol, MachineType.Vector, MachineType.Jouanel15MM };
+			LocalDatabaseTests.StartInNewFolder();
+
+			for (int index = 0; index < listed.Length; index++)
+			{
+				Assert.Equal(index - 1, ChooseInMachineWizard(index));
+				LocalDatabaseTests.Restart();
+				Assert.Equal(listed[index], GeneralInformation.Instance.RealMachineType);
+			}
 		}
 
 		[Fact]

@@ -95,17 +95,17 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
                 this.machineTypeComboBox.SelectedIndex = 0;
             else if (GeneralInformation.Instance.RealMachineType == MachineType.EMPTOR_MACHINE_JORNS_EMP2T)
                 this.machineTypeComboBox.SelectedIndex = 0;
-            else if (GeneralInformation.Instance.RealMachineType == MachineType.EMPTOR_MACHINE_MP2T)
-                this.machineTypeComboBox.SelectedIndex = this.machineTypeComboBox.Items.Count - 8;
-            else if (GeneralInformation.Instance.RealMachineType == MachineType.EMPTOR_MACHINE_ASC305)
-                this.machineTypeComboBox.SelectedIndex = this.machineTypeComboBox.Items.Count - 7;
-            else if (GeneralInformation.Instance.RealMachineType == MachineType.EMPTOR_MACHINE_MP2T305)
-                this.machineTypeComboBox.SelectedIndex = this.machineTypeComboBox.Items.Count - 6;
-            else if (GeneralInformation.Instance.RealMachineType == MachineType.EMPTOR_MACHINE_TENSOL)
-                this.machineTypeComboBox.SelectedIndex = this.machineTypeComboBox.Items.Count - 5;
             else if (GeneralInformation.Instance.RealMachineType == MachineType.EMPTOR_MACHINE_ROPER)
-                this.machineTypeComboBox.SelectedIndex = this.machineTypeComboBox.Items.Count - 4;
+                this.machineTypeComboBox.SelectedIndex = this.machineTypeComboBox.Items.Count - 8;
+            else if (GeneralInformation.Instance.RealMachineType == MachineType.Schechtl305)
+                this.machineTypeComboBox.SelectedIndex = this.machineTypeComboBox.Items.Count - 7;
+            else if (GeneralInformation.Instance.RealMachineType == MachineType.EMPTOR_MACHINE_THALLMAN)
+                this.machineTypeComboBox.SelectedIndex = this.machineTypeComboBox.Items.Count - 6;
+            else if (GeneralInformation.Instance.RealMachineType == MachineType.ThalmannZR)
+                this.machineTypeComboBox.SelectedIndex = this.machineTypeComboBox.Items.Count - 5;
             else if (GeneralInformation.Instance.RealMachineType == MachineType.EMPTOR_MACHINE_ASC)
+                this.machineTypeComboBox.SelectedIndex = this.machineTypeComboBox.Items.Count - 4;
+            else if (GeneralInformation.Instance.RealMachineType == MachineType.EMPTOR_MACHINE_TENSOL)
                 this.machineTypeComboBox.SelectedIndex = this.machineTypeComboBox.Items.Count - 3;
             else if (GeneralInformation.Instance.RealMachineType == MachineType.EMPTOR_MACHINE_VECTOR)
                 this.machineTypeComboBox.SelectedIndex = this.machineTypeComboBox.Items.Count - 2;
@@ -247,10 +247,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
                     break;
 
                 case MachineType.EMPTOR_MACHINE_THALLMAN:
+                case MachineType.ThalmannZR:
                     this.machineOptionsListBox.Items.Add(MachineOptions.STORM.ToString());
                     this.machineOptionsListBox.Items.Add(MachineOptions.BEAM_GUARDING.ToString());
 
-                    if (GeneralInformation.Instance.RealMachineType == MachineType.EMPTOR_MACHINE_THALLMAN)
+                    if (GeneralInformation.Instance.RealMachineType == machineType)
                     {
                         if ((GeneralInformation.Instance.CurrentMachineOptions & MachineOptions.STORM) > 0)
                             this.machineOptionsListBox.SetItemChecked(0, true);
@@ -278,6 +279,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
                 case MachineType.EMPTOR_MACHINE_ASC305:
                 case MachineType.EMPTOR_MACHINE_BROWN:
                 case MachineType.EMPTOR_MACHINE_JOUANEL_15MM:
+                case MachineType.Schechtl:
+                case MachineType.Premel:
+                case MachineType.Jouanel:
+                case MachineType.JouanelHydraulic:
+                case MachineType.Schechtl305:
                     SelectBlackBox(DRADEREXBlackBox.MP2T);
                     break;
                 case MachineType.EMPTOR_MACHINE_WIP_INLINE:
@@ -440,6 +446,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
             {
                 case MachineType.EMPTOR_MACHINE_JORNS:
                 case MachineType.EMPTOR_MACHINE_THALLMAN:
+                case MachineType.ThalmannZR:
                     this.blackBoxComboBox.Items.Add(FormResource.BlackBoxTypeXL250C);
                     this.blackBoxComboBox.Items.Add(FormResource.BlackBoxTypeXL250D);
                     this.blackBoxComboBox.Items.Add(FormResource.BlackBoxType5225A);
@@ -450,6 +457,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
                     break;
                 case MachineType.EMPTOR_MACHINE_BROWN:
                 case MachineType.EMPTOR_MACHINE_JOUANEL_15MM:
+                case MachineType.Schechtl:
+                case MachineType.Premel:
+                case MachineType.Jouanel:
+                case MachineType.JouanelHydraulic:
+                case MachineType.Schechtl305:
                 case MachineType.EMPTOR_MACHINE_ASC:
                 case MachineType.EMPTOR_MACHINE_ASC305:
                 case MachineType.EMPTOR_MACHINE_MP2T:
@@ -482,6 +494,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
             {
                 case MachineType.EMPTOR_MACHINE_JORNS:
                 case MachineType.EMPTOR_MACHINE_THALLMAN:
+                case MachineType.ThalmannZR:
                     if (blackBoxType == DRADEREXBlackBox.XL250C)
                         this.blackBoxComboBox.SelectedIndex = 0;
                     else if (blackBoxType == DRADEREXBlackBox.XL250D)
@@ -531,6 +544,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
             {
                 case MachineType.EMPTOR_MACHINE_JORNS:
                 case MachineType.EMPTOR_MACHINE_THALLMAN:
+                case MachineType.ThalmannZR:
                     if (selectedIndex == 0)
                         blackBoxType = DRADEREXBlackBox.XL250C;
                     else if (selectedIndex == 1)
@@ -581,17 +595,17 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
             else if (this.machineTypeComboBox.SelectedIndex == this.machineTypeComboBox.Items.Count - 2)
                 machineType = MachineType.EMPTOR_MACHINE_VECTOR;
             else if (this.machineTypeComboBox.SelectedIndex == this.machineTypeComboBox.Items.Count - 3)
-                machineType = MachineType.EMPTOR_MACHINE_ASC;
-            else if (this.machineTypeComboBox.SelectedIndex == this.machineTypeComboBox.Items.Count - 4)
-                machineType = MachineType.EMPTOR_MACHINE_ROPER;
-            else if (this.machineTypeComboBox.SelectedIndex == this.machineTypeComboBox.Items.Count - 5)
                 machineType = MachineType.EMPTOR_MACHINE_TENSOL;
+            else if (this.machineTypeComboBox.SelectedIndex == this.machineTypeComboBox.Items.Count - 4)
+                machineType = MachineType.EMPTOR_MACHINE_ASC;
+            else if (this.machineTypeComboBox.SelectedIndex == this.machineTypeComboBox.Items.Count - 5)
+                machineType = MachineType.ThalmannZR;
             else if (this.machineTypeComboBox.SelectedIndex == this.machineTypeComboBox.Items.Count - 6)
-                machineType = MachineType.EMPTOR_MACHINE_MP2T305;
+                machineType = MachineType.EMPTOR_MACHINE_THALLMAN;
             else if (this.machineTypeComboBox.SelectedIndex == this.machineTypeComboBox.Items.Count - 7)
-                machineType = MachineType.EMPTOR_MACHINE_ASC305;
+                machineType = MachineType.Schechtl305;
             else if (this.machineTypeComboBox.SelectedIndex == this.machineTypeComboBox.Items.Count - 8)
-                machineType = MachineType.EMPTOR_MACHINE_MP2T;
+                machineType = MachineType.EMPTOR_MACHINE_ROPER;
             else
                 machineType = (MachineType)(this.machineTypeComboBox.SelectedIndex + 1);
 
