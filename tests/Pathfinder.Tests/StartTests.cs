@@ -106,6 +106,52 @@ namespace Pathfinder.Tests
         }
 
         [Fact]
+        public void ExitInTheFirstStartsConnectionWizardAsksForTheMachineAgainAtTheNextStart()
+        {
+            string previousDatabase = Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting);
+            LocalDatabaseTests.StartInNewFolder();
+            bool machineAsked = false;
+            Timer answerer = new Timer();
+            answerer.Interval = 50;
+            answerer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    machineAsked |= form is MachineWizardDialog;
+                    if (form is ConnectionWizardDialog)
+                    {
+                        Click(form, "cancelButton");
+                        return;
+                    }
+                }
+                AnswerFirstStartDialogs();
+            };
+            answerer.Start();
+
+            Form mainDialog = null;
+            try
+            {
+                Assert.Null(Program.Start());
+                LocalDatabaseTests.Restart();
+                machineAsked = false;
+
+                mainDialog = Program.Start();
+                Assert.True(machineAsked);
+            }
+            finally
+            {
+                answerer.Stop();
+                if (mainDialog != null)
+                {
+                    mainDialog.Close();
+                }
+                Program.Stop();
+                Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting, previousDatabase);
+                LocalDatabaseTests.Restart();
+            }
+        }
+
+        [Fact]
         public void AdministratorNeedsTheMachinePassword()
         {
             string password = GeneralInformation.Instance.CurrentMachinePassword ?? string.Empty;
