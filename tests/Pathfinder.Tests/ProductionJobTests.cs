@@ -1,6 +1,7 @@
 extern alias standin;
 
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
@@ -109,6 +110,18 @@ namespace Pathfinder.Tests
 				Assert.True(controller.Machine.PressPedal());
 				Assert.True(PumpUntil(() => Proxy.CompletedSteps == 1, 6000));
 				Assert.False(controller.Machine.PressPedal());
+			});
+		}
+
+		[Fact]
+		public void TheControllerGetsTheMachineParametersWhenItComesOn()
+		{
+			Run(delegate (ControllerStandIn controller, Form mainDialog)
+			{
+				foreach (KeyValuePair<int, string> parameter in CollectionManager.Instance.Parameters.SendParametersToBlackBox())
+				{
+					Assert.Equal(float.Parse(parameter.Value), controller.Machine.Parameter(parameter.Key));
+				}
 			});
 		}
 

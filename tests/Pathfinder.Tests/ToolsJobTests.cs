@@ -1,6 +1,7 @@
 extern alias standin;
 
 using System;
+using System.Configuration;
 using System.Data;
 using System.Diagnostics;
 using System.Globalization;
@@ -132,6 +133,34 @@ namespace Pathfinder.Tests
 			LocalDatabaseTests.Restart();
 
 			Assert.Equal(30f, ((ValueParameter<float>)CollectionManager.Instance.Parameters[123]).CurrentValue);
+		}
+
+		[Fact]
+		public void MachineParameterChangedIsSentToTheControllerAtOnce()
+		{
+			int port = ControllerTests.FreePortPair();
+			// The program's settings as Mono keeps them read: the proxy the program makes opens this port.
+			object configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			KeyValueConfigurationCollection settings = ((Configuration)configSystem.GetType()
+				.GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(configSystem)).AppSettings.Settings;
+			settings.Add("ControllerPortNumber", port.ToString());
+			try
+			{
+				LocalDatabaseTests.StartInNewFolder();
+				GeneralInformation.Instance.RealMachineType = MachineType.Jorns;
+				using (ControllerStandIn controller = new ControllerStandIn(port))
+				using (new CommunicationProxy())
+				{
+					controller.Start();
+					CollectionManager.Instance.Parameters.BackgaugeMaximumPosition.CurrentValue = 35f;
+					Assert.True(SpinWait.SpinUntil(() => controller.Machine.Parameter((int)Parameters.BackgaugeMaximumPosition) == 35f, 3000));
+				}
+			}
+			finally
+			{
+				settings.Remove("ControllerPortNumber");
+				LocalDatabaseTests.Restart();
+			}
 		}
 
 		[Fact]

@@ -121,7 +121,8 @@ namespace MelneDex.CommHelperTypes
 		IllegalDataValue = 0x04,
 		InvalidState = 0x05,
 		InvalidConfiguration = 0x06,
-		InvalidSercosPhase = 0x07
+		InvalidSercosPhase = 0x07,
+		ParameterID_NotFound = 0x08
 	}
 
 	/// <summary>

@@ -96,5 +96,11 @@ namespace MelneDex.CommHelperTypes
 		/// of the status reply advances when the bend is done.  No reply data.
 		/// </summary>
 		Step = 0x0054,
+
+		/// <summary>
+		/// Write one of the controller's parameters; request data: the parameter id (ushort) and its value (float; a list
+		/// parameter's index).  An id the controller does not have is refused with ParameterID_NotFound.  No reply data.
+		/// </summary>
+		Parameter = 0x0060,
 	}
 }

@@ -411,6 +411,18 @@ namespace DRADEREX.Pathfinder.Business.Communication
             Enqueue(delegate { Exchange(FoldbusFunctionCode.Step, data, 0); });
         }
 
+        /// <summary>
+        /// Sends the controller every parameter it takes, with its value, as the parameter
+        /// collection lists them for the black box in use.
+        /// </summary>
+        public void SendParameters()
+        {
+            foreach (KeyValuePair<int, string> parameter in CollectionManager.Instance.Parameters.SendParametersToBlackBox())
+            {
+                SendParameter(parameter.Key, parameter.Value);
+            }
+        }
+
         #endregion
 
         #region Poll thread
@@ -644,11 +656,30 @@ namespace DRADEREX.Pathfinder.Business.Communication
             return value;
         }
 
+        /// <summary>
+        /// Queues the write of one parameter: its id and its value as a float.
+        /// </summary>
+        private void SendParameter(int id, string value)
+        {
+            byte[] data = new byte[6];
+            BitConverter.GetBytes((ushort)id).CopyTo(data, 0);
+            BitConverter.GetBytes(float.Parse(value)).CopyTo(data, 2);
+            Enqueue(delegate { Exchange(FoldbusFunctionCode.Parameter, data, 0); });
+        }
+
+        /// <summary>
+        /// A parameter the controller takes is sent to it as soon as it is changed.
+        /// </summary>
         private void OnParameterChanged(object sender, int id, string currentValue, string state, bool sendToController)
         {
             if (id == (int)MathematicalParameters.NumericDisplayFormat && NumericDisplayFormatChanged != null)
             {
                 NumericDisplayFormatChanged();
+            }
+            string value;
+            if (sendToController && CollectionManager.Instance.Parameters.SendParametersToBlackBox().TryGetValue(id, out value))
+            {
+                SendParameter(id, value);
             }
         }
 
