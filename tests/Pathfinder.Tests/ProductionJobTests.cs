@@ -126,7 +126,7 @@ namespace Pathfinder.Tests
 		}
 
 		[Fact]
-		public void OneStepShearOfABlankWidthIsOfferedWhenTheControllerReportsAShear()
+		public void OneStepShearOfABlankWidthIsOfferedWhenTheControllerReportsAShearAndTakesItsForwardTimer()
 		{
 			Run(delegate (ControllerStandIn controller, Form mainDialog)
 			{
@@ -138,8 +138,12 @@ namespace Pathfinder.Tests
 				DRADEREXFloatingPointEditControl blankWidth = Field<DRADEREXFloatingPointEditControl>(oneStep, "blankWidthFPEdit");
 				Field<TextBox>(blankWidth, "valueInput").Text = "25";
 				Assert.True(blankWidth.ForceVerify());
+				DRADEREXIntegerEditControl shearTimer = Field<DRADEREXIntegerEditControl>(oneStep, "shearTimerIntEdit");
+				Field<TextBox>(shearTimer, "valueInput").Text = "80";
+				Assert.True(shearTimer.ForceVerify());
 				Pump(1500);
 				Assert.Equal(CollectionManager.Instance.Parameters.GetShearOffsetBlankWidthBackgaugePosition(25f), Proxy.AxisPositions[0], 3);
+				Assert.Equal(80, controller.Machine.StepForwardTimerPercentage);
 			}, CurrentConfigOptions.ShearOption);
 		}
 

@@ -92,8 +92,9 @@ namespace MelneDex.CommHelperTypes
 		/// <summary>
 		/// Load one step on a referenced machine: backgauge, radius and clamp go to the step's positions; the
 		/// operator's pedal then bends it (clamp closed, bending beam up to the angle and back, clamp open).
-		/// Request data: backgauge position, bending angle, clamp open position, radius (4 floats).  The step count
-		/// of the status reply advances when the bend is done.  No reply data.
+		/// Request data: backgauge position, bending angle, clamp open position, radius (4 floats), and the forward timer
+		/// percentage of a shear (int; 0 for a bend).  The step count of the status reply advances when the bend is done.
+		/// No reply data.
 		/// </summary>
 		Step = 0x0054,
 

@@ -399,15 +399,17 @@ namespace DRADEREX.Pathfinder.Business.Communication
 
         /// <summary>
         /// Loads one step: the controller sets the backgauge, radius and clamp opening, and bends
-        /// when the operator steps on the pedal; CompletedSteps advances when the bend is done.
+        /// (or shears, with the shear's forward timer percentage) when the operator steps on the
+        /// pedal; CompletedSteps advances when the bend is done.
         /// </summary>
-        public void RunStep(float backgauge, float bendingAngle, float clampOpenPosition, float radius)
+        public void RunStep(float backgauge, float bendingAngle, float clampOpenPosition, float radius, int forwardTimerPercentage)
         {
-            byte[] data = new byte[16];
+            byte[] data = new byte[20];
             BitConverter.GetBytes(backgauge).CopyTo(data, 0);
             BitConverter.GetBytes(bendingAngle).CopyTo(data, 4);
             BitConverter.GetBytes(clampOpenPosition).CopyTo(data, 8);
             BitConverter.GetBytes(radius).CopyTo(data, 12);
+            BitConverter.GetBytes(forwardTimerPercentage).CopyTo(data, 16);
             Enqueue(delegate { Exchange(FoldbusFunctionCode.Step, data, 0); });
         }
 
