@@ -1,6 +1,7 @@
 extern alias standin;
 
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
@@ -135,7 +136,19 @@ namespace Pathfinder.Tests
 		}
 
 		[Fact]
-		public void OneStepShearOfABlankWidthIsOfferedWhenTheControllerReportsAShear()
+		public void TheControllerGetsTheMachineParametersWhenItComesOn()
+		{
+			Run(delegate (ControllerStandIn controller, Form mainDialog)
+			{
+				foreach (KeyValuePair<int, string> parameter in CollectionManager.Instance.Parameters.SendParametersToBlackBox())
+				{
+					Assert.Equal(float.Parse(parameter.Value), controller.Machine.Parameter(parameter.Key));
+				}
+			});
+		}
+
+		[Fact]
+		public void OneStepShearOfABlankWidthIsOfferedWhenTheControllerReportsAShearAndTakesItsForwardTimer()
 		{
 			Run(delegate (ControllerStandIn controller, Form mainDialog)
 			{
@@ -147,8 +160,12 @@ namespace Pathfinder.Tests
 				DRADEREXFloatingPointEditControl blankWidth = Field<DRADEREXFloatingPointEditControl>(oneStep, "blankWidthFPEdit");
 				Field<TextBox>(blankWidth, "valueInput").Text = "25";
 				Assert.True(blankWidth.ForceVerify());
+				DRADEREXIntegerEditControl shearTimer = Field<DRADEREXIntegerEditControl>(oneStep, "shearTimerIntEdit");
+				Field<TextBox>(shearTimer, "valueInput").Text = "80";
+				Assert.True(shearTimer.ForceVerify());
 				Pump(1500);
 				Assert.Equal(CollectionManager.Instance.Parameters.GetShearOffsetBlankWidthBackgaugePosition(25f), Proxy.AxisPositions[0], 3);
+				Assert.Equal(80, controller.Machine.StepForwardTimerPercentage);
 			}, CurrentConfigOptions.ShearOption);
 		}
 

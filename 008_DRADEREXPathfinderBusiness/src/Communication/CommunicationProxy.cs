@@ -403,16 +403,30 @@ namespace DRADEREX.Pathfinder.Business.Communication
 
         /// <summary>
         /// Loads one step: the controller sets the backgauge, radius and clamp opening, and bends
-        /// when the operator steps on the pedal; CompletedSteps advances when the bend is done.
+        /// (or shears, with the shear's forward timer percentage) when the operator steps on the
+        /// pedal; CompletedSteps advances when the bend is done.
         /// </summary>
-        public void RunStep(float backgauge, float bendingAngle, float clampOpenPosition, float radius)
+        public void RunStep(float backgauge, float bendingAngle, float clampOpenPosition, float radius, int forwardTimerPercentage)
         {
-            byte[] data = new byte[16];
+            byte[] data = new byte[20];
             BitConverter.GetBytes(backgauge).CopyTo(data, 0);
             BitConverter.GetBytes(bendingAngle).CopyTo(data, 4);
             BitConverter.GetBytes(clampOpenPosition).CopyTo(data, 8);
             BitConverter.GetBytes(radius).CopyTo(data, 12);
+            BitConverter.GetBytes(forwardTimerPercentage).CopyTo(data, 16);
             Enqueue(delegate { Exchange(FoldbusFunctionCode.Step, data, 0); });
+        }
+
+        /// <summary>
+        /// Sends the controller every parameter it takes, with its value, as the parameter
+        /// collection lists them for the black box in use.
+        /// </summary>
+        public void SendParameters()
+        {
+            foreach (KeyValuePair<int, string> parameter in CollectionManager.Instance.Parameters.SendParametersToBlackBox())
+            {
+                SendParameter(parameter.Key, parameter.Value);
+            }
         }
 
         #endregion
@@ -648,11 +662,30 @@ namespace DRADEREX.Pathfinder.Business.Communication
             return value;
         }
 
+        /// <summary>
+        /// Queues the write of one parameter: its id and its value as a float.
+        /// </summary>
+        private void SendParameter(int id, string value)
+        {
+            byte[] data = new byte[6];
+            BitConverter.GetBytes((ushort)id).CopyTo(data, 0);
+            BitConverter.GetBytes(float.Parse(value)).CopyTo(data, 2);
+            Enqueue(delegate { Exchange(FoldbusFunctionCode.Parameter, data, 0); });
+        }
+
+        /// <summary>
+        /// A parameter the controller takes is sent to it as soon as it is changed.
+        /// </summary>
         private void OnParameterChanged(object sender, int id, string currentValue, string state, bool sendToController)
         {
             if (id == (int)MathematicalParameters.NumericDisplayFormat && NumericDisplayFormatChanged != null)
             {
                 NumericDisplayFormatChanged();
+            }
+            string value;
+            if (sendToController && CollectionManager.Instance.Parameters.SendParametersToBlackBox().TryGetValue(id, out value))
+            {
+                SendParameter(id, value);
             }
         }
 
