@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DRADEREX.Pathfinder;
@@ -7,6 +9,7 @@ using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Global;
 using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs;
+using DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls;
 using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs;
 using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Message;
 using Xunit;
@@ -100,6 +103,36 @@ namespace Pathfinder.Tests
                 Program.Stop();
                 Pump();
                 // The other tests go on with the database they had.
+                Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting, previousDatabase);
+                LocalDatabaseTests.Restart();
+            }
+        }
+
+        [Fact]
+        public void SystemInformationShowsTheProgramsVersionSetByTheStart()
+        {
+            string previousDatabase = Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting);
+            LocalDatabaseTests.StartInNewFolder();
+            Timer answerer = new Timer();
+            answerer.Interval = 50;
+            answerer.Tick += delegate { AnswerFirstStartDialogs(); };
+            answerer.Start();
+
+            Form mainDialog = Program.Start();
+            answerer.Stop();
+            try
+            {
+                using (SystemInfo page = new SystemInfo())
+                {
+                    Assert.Equal(FileVersionInfo.GetVersionInfo(typeof(Program).Assembly.Location).FileVersion,
+                        page.Controls.Find("pfVersionTextBox", true).Single().Text);
+                }
+            }
+            finally
+            {
+                mainDialog.Close();
+                Program.Stop();
+                Pump();
                 Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting, previousDatabase);
                 LocalDatabaseTests.Restart();
             }
