@@ -1,7 +1,13 @@
+using System;
 using System.CodeDom.Compiler;
 using System.IO;
+using System.Windows.Forms;
+using DRADEREX.Pathfinder;
+using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.Updater.Updaters;
 using DRADEREX.Pathfinder.Utilities.Enums;
+using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs;
+using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Message;
 using Microsoft.CSharp;
 using Xunit;
 
@@ -9,11 +15,11 @@ namespace Pathfinder.Tests
 {
 	public class UpdateManagerTests
 	{
-		static void CompileExe(string fileName, string fileVersion)
+		static void CompileExe(string fileName, string fileVersion, string main = "")
 		{
 			CompilerParameters parameters = new CompilerParameters { GenerateExecutable = true, OutputAssembly = fileName };
 			CompilerResults results = new CSharpCodeProvider().CompileAssemblyFromSource(parameters,
-				"[assembly: System.Reflection.AssemblyFileVersion(\"" + fileVersion + "\")] class P { static void Main() {} }");
+				"[assembly: System.Reflection.AssemblyFileVersion(\"" + fileVersion + "\")] class P { static void Main(string[] args) {" + main + "} }");
 			Assert.False(results.Errors.HasErrors);
 		}
 
@@ -38,6 +44,54 @@ namespace Pathfinder.Tests
 			}
 			finally
 			{
+				Directory.Delete(folder, true);
+			}
+		}
+
+		[Fact]
+		public void UpdateFoundIsStartedAfterYesAndTheProgramCloses()
+		{
+			string folder = UpdateManager.Instance.UpdateFolder;
+			string started = Path.Combine(folder, "started.txt");
+			Directory.CreateDirectory(folder);
+			CompileExe(Path.Combine(folder, "Update.exe"), "9.1.0.0", "System.IO.File.WriteAllText(@\"" + started + "\", args[0]);");
+			string previousDatabase = Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting);
+			LocalDatabaseTests.StartInNewFolder();
+			// The first-start dialogs and the update's Yes/No (or an OK message) are answered by a timer.
+			Timer answerer = new Timer();
+			answerer.Interval = 50;
+			answerer.Tick += delegate
+			{
+				StartTests.AnswerFirstStartDialogs();
+				foreach (Form form in Application.OpenForms)
+					if (form is OKMessageDialog)
+					{
+						StartTests.Click(form, "okButton");
+						return;
+					}
+			};
+			answerer.Start();
+			Form mainDialog = Program.Start();
+			try
+			{
+				mainDialog.Show();
+				StartTests.Click(StartTests.WaitFor<LoginDialog>(), "loginButton");
+				StartTests.Pump();
+
+				Program.OnCheckForUpdatesRequested();
+
+				Assert.True(mainDialog.IsDisposed);
+				for (int i = 0; i < 100 && !File.Exists(started); i++)
+					System.Threading.Thread.Sleep(100);
+				Assert.Equal("Pathfinder", File.ReadAllText(started));
+			}
+			finally
+			{
+				answerer.Stop();
+				Program.Stop();
+				StartTests.Pump();
+				Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting, previousDatabase);
+				LocalDatabaseTests.Restart();
 				Directory.Delete(folder, true);
 			}
 		}
