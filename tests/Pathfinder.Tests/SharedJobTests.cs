@@ -11,6 +11,7 @@ using DRADEREX.Pathfinder.Data.Global;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.ViewPresenter.Presenters;
+using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs;
 using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Message;
 using Xunit;
 
@@ -60,6 +61,55 @@ namespace Pathfinder.Tests
 			IMachineDefinition machine = Assert.Single(DatabaseLoadManager.Instance.GetMachineDefinitions());
 			Assert.Equal("Folder 9", machine.Name);
 			Assert.Equal(GeneralInformation.Instance.CurrentMachineGUID, machine.GUID);
+		}
+
+		[Fact]
+		public void LoginWithTheSharedDatabaseOutOfReachShowsItsErrorAndGoesOnUntilTheCorrectedConnectionRegisters()
+		{
+			// Not a first start; then a location where no server answers, as the connection wizard accepts it.
+			GeneralInformation.Instance.CurrentLanguage = "en";
+			GeneralInformation.Instance.RealMachineType = MachineType.Jorns;
+			GeneralInformation.Instance.CurrentSharedDatabaseInstance = "127.0.0.1,1";
+			DatabaseConnectionManager.Instance.ReadConnectionSettings();
+			bool isErrorShown = false;
+			Timer answerer = new Timer();
+			answerer.Interval = 50;
+			answerer.Tick += delegate
+			{
+				foreach (Form form in Application.OpenForms)
+					if (form is ExceptionMessageDialog)
+					{
+						isErrorShown = true;
+						StartTests.Click(form, "okButton");
+						return;
+					}
+			};
+			answerer.Start();
+			Form mainDialog = Program.Start();
+			try
+			{
+				mainDialog.Show();
+				StartTests.Click(StartTests.WaitFor<LoginDialog>(), "loginButton");
+				StartTests.Pump();
+				Assert.True(isErrorShown);
+				Assert.True(mainDialog.Enabled);
+
+				// Corrected in Advanced settings (the wizard's settings read again), then the next login.
+				GeneralInformation.Instance.CurrentSharedDatabaseInstance = "127.0.0.1," + port;
+				GeneralInformation.Instance.CurrentMachineName = "Folder 9";
+				DatabaseConnectionManager.Instance.ReadConnectionSettings();
+				StartTests.Click(mainDialog, "logOutButton");
+				StartTests.Click(StartTests.WaitFor<LoginDialog>(), "loginButton");
+				StartTests.Pump();
+				Assert.Equal("Folder 9", Assert.Single(DatabaseLoadManager.Instance.GetMachineDefinitions()).Name);
+			}
+			finally
+			{
+				answerer.Stop();
+				mainDialog.Close();
+				Program.Stop();
+				StartTests.Pump();
+			}
 		}
 
 		[Fact]
