@@ -81,6 +81,16 @@ namespace Pathfinder.Tests
 			}
 		}
 	
+		/// <summary>
+		/// The program's settings as Mono keeps them read (it reads no change of the file).
+		/// </summary>
+		internal static KeyValueConfigurationCollection ProgramSettings()
+		{
+			object configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			return ((Configuration)configSystem.GetType()
+				.GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(configSystem)).AppSettings.Settings;
+		}
+
 		[Fact]
 		public void TheStartOffersNewerBlackBoxSoftwareAndUpdateNowFlashesIt()
 		{
@@ -88,10 +98,7 @@ namespace Pathfinder.Tests
 			string previousDatabase = Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting);
 			LocalDatabaseTests.StartInNewFolder();
 			int port = ControllerTests.FreePortPair();
-			// The program's settings as Mono keeps them read (it reads no change of the file).
-			object configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-			KeyValueConfigurationCollection settings = ((Configuration)configSystem.GetType()
-				.GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(configSystem)).AppSettings.Settings;
+			KeyValueConfigurationCollection settings = ProgramSettings();
 			settings.Add("ControllerPortNumber", port.ToString());
 			try
 			{

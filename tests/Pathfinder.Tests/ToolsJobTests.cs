@@ -140,10 +140,8 @@ namespace Pathfinder.Tests
 		public void MachineParameterChangedIsSentToTheControllerAtOnce()
 		{
 			int port = ControllerTests.FreePortPair();
-			// The program's settings as Mono keeps them read: the proxy the program makes opens this port.
-			object configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-			KeyValueConfigurationCollection settings = ((Configuration)configSystem.GetType()
-				.GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(configSystem)).AppSettings.Settings;
+			// The proxy the program makes opens this port.
+			KeyValueConfigurationCollection settings = FirmwareFlashTests.ProgramSettings();
 			settings.Add("ControllerPortNumber", port.ToString());
 			try
 			{
