@@ -48,6 +48,7 @@ namespace Pathfinder.Tests
 			typeof(MachineProfile).GetField("machineProfile", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 			typeof(CollectionManager).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 			DRADEREX.Pathfinder.Business.Managers.SequenceManager.Instance.Settings = null;   // read again from the new machine's limits
+			DRADEREX.Pathfinder.Business.Managers.CurrentJobManager.Instance.CurrentJob = null;
 		}
 
 		[Fact]
