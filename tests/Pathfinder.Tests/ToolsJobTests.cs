@@ -362,6 +362,30 @@ namespace Pathfinder.Tests
 		}
 
 		[Fact]
+		public void BackupOfLogsCopiesBothLogsWhenNoSystemEventWasLogged()
+		{
+			string folder = LoggingManager.Instance.LogFolder;
+			LoggingManager.Instance.LogFolder = Path.Combine(Path.GetTempPath(), "PathfinderLogs-" + Guid.NewGuid().ToString("N"));
+			string drive = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "pathfinder-" + Guid.NewGuid().ToString("N"))).FullName;
+			try
+			{
+				LoggingManager.Instance.FlushLogBuffers();
+				File.Delete(LoggingManager.Instance.SystemLogFilePath);
+
+				Assert.True((bool)typeof(BackupRestoreManager).GetMethod("BackupLogs", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new BackupRestoreManager(), new object[] { drive }));
+
+				Assert.True(File.Exists(Path.Combine(drive, "DRADEREX_Comm.log")));
+				Assert.Equal(string.Empty, File.ReadAllText(Path.Combine(drive, "DRADEREX_System.log")));
+			}
+			finally
+			{
+				Directory.Delete(LoggingManager.Instance.LogFolder, true);
+				Directory.Delete(drive, true);
+				LoggingManager.Instance.LogFolder = folder;
+			}
+		}
+
+		[Fact]
 		public void ImportOfAFileThatIsNoDatabaseIsRefused()
 		{
 			LocalDatabaseTests.StartInNewFolder();

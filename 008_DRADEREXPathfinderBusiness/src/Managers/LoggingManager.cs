@@ -192,7 +192,8 @@ namespace DRADEREX.Pathfinder.Business.Managers
 		}
 
 		/// <summary>
-		/// Appends what a log's buffer holds to its file, under the file's lock.
+		/// Appends what a log's buffer holds to its file, under the file's lock; the file is created,
+		/// empty, when nothing was logged, so a backup finds both logs.
 		/// </summary>
 		private void FlushLogBuffer(StringBuilder buffer, object fileLock, string filePath)
 		{
@@ -201,10 +202,6 @@ namespace DRADEREX.Pathfinder.Business.Managers
 			{
 				text = buffer.ToString();
 				buffer.Length = 0;
-			}
-			if (text.Length == 0)
-			{
-				return;
 			}
 			lock (fileLock)
 			{
