@@ -155,6 +155,49 @@ namespace Pathfinder.Tests
         }
 
         [Fact]
+        public void OKWithNoMachineTypeInTheFirstStartsMachineWizardAsksForTheMachineAgain()
+        {
+            string previousDatabase = Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting);
+            LocalDatabaseTests.StartInNewFolder();
+            // OK in the first machine wizard with no type chosen; the next dialogs are answered.
+            Form firstWizard = null;
+            bool askedAgain = false;
+            Timer answerer = new Timer();
+            answerer.Interval = 50;
+            answerer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form is MachineWizardDialog && firstWizard == null)
+                    {
+                        firstWizard = form;
+                        Click(form, "okButton");
+                        return;
+                    }
+                    askedAgain |= form is MachineWizardDialog && form != firstWizard;
+                }
+                AnswerFirstStartDialogs();
+            };
+            answerer.Start();
+
+            Form mainDialog = Program.Start();
+            answerer.Stop();
+            try
+            {
+                Assert.True(askedAgain);
+                Assert.Equal(MachineType.Jorns, GeneralInformation.Instance.CurrentMachineType);
+            }
+            finally
+            {
+                mainDialog.Close();
+                Program.Stop();
+                Pump();
+                Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting, previousDatabase);
+                LocalDatabaseTests.Restart();
+            }
+        }
+
+        [Fact]
         public void SystemInformationShowsTheProgramsVersionSetByTheStart()
         {
             string previousDatabase = Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting);
