@@ -24,7 +24,10 @@ using DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Calibration;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Tools;
+using DRADEREX.Pathfinder.Utilities.Enums;
 using DRADEREX.Pathfinder.ViewPresenter.Resources;
+using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs;
+using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Message;
 using MelneDex.Comm_IO;
 using standin::FoldingMachineController;
 using Xunit;
@@ -211,6 +214,56 @@ namespace Pathfinder.Tests
 				Assert.Equal(index - 1, ChooseInMachineWizard(index));
 				LocalDatabaseTests.Restart();
 				Assert.Equal(listed[index], GeneralInformation.Instance.RealMachineType);
+			}
+		}
+
+		[Fact]
+		public void MachineChangedToAnotherBlackBoxSaysTheProgramClosesAndClosesIt()
+		{
+			string previousDatabase = Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting);
+			LocalDatabaseTests.StartInNewFolder();
+			bool isChanging = false;
+			string message = null;
+			// The first start's dialogs are answered; Change machine keeps Jorns with the XL250D box (not the 5225A).
+			System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer();
+			answerer.Interval = 50;
+			answerer.Tick += delegate
+			{
+				foreach (Form form in Application.OpenForms)
+				{
+					if (form is OKMessageDialog)
+					{
+						message = StartTests.Field<Label>(form, "messageLabel").Text;
+						StartTests.Click(form, "okButton");
+						return;
+					}
+					if (isChanging && form is MachineWizardDialog)
+						StartTests.Field<ComboBox>(form, "blackBoxComboBox").SelectedIndex = 1;
+				}
+				StartTests.AnswerFirstStartDialogs();
+			};
+			answerer.Start();
+			Form mainDialog = DRADEREX.Pathfinder.Program.Start();
+			try
+			{
+				mainDialog.Show();
+				StartTests.Click(StartTests.WaitFor<LoginDialog>(), "loginButton");
+				StartTests.Pump();
+				isChanging = true;
+
+				DRADEREX.Pathfinder.Program.OnChangeMachineTypeRequested();
+
+				Assert.Equal(DRADEREXBlackBox.XL250D, GeneralInformation.Instance.CurrentBlackBoxType);
+				Assert.Equal(String.Format(MessageResource.ShutdownRestartToUseChanges, Environment.NewLine), message);
+				Assert.True(mainDialog.IsDisposed);
+			}
+			finally
+			{
+				answerer.Stop();
+				DRADEREX.Pathfinder.Program.Stop();
+				StartTests.Pump();
+				Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting, previousDatabase);
+				LocalDatabaseTests.Restart();
 			}
 		}
 
