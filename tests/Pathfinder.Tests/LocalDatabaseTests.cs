@@ -6,6 +6,7 @@ using System.Reflection;
 using DRADEREX.Pathfinder.Data.Collections;
 using DRADEREX.Pathfinder.Data.DataObjects;
 using DRADEREX.Pathfinder.Data.Enums;
+using DRADEREX.Pathfinder.Data.Global;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.Utilities.Attributes;
@@ -47,6 +48,7 @@ namespace Pathfinder.Tests
 			typeof(GeneralInformation).GetField("generalInformation", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 			typeof(MachineProfile).GetField("machineProfile", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 			typeof(CollectionManager).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+			typeof(GlobalData).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);   // the feature defaults last typed, too
 			DRADEREX.Pathfinder.Business.Managers.SequenceManager.Instance.Settings = null;   // read again from the new machine's limits
 			DRADEREX.Pathfinder.Business.Managers.CurrentJobManager.Instance.CurrentJob = null;
 		}
