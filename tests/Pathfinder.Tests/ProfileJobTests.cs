@@ -288,6 +288,62 @@ namespace Pathfinder.Tests
 			}
 		}
 
+		/// <summary>
+		/// Presses the number pad's keys: digits, the separator (.) and Enter (\n).
+		/// </summary>
+		static void Touch(Control pad, string keys)
+		{
+			foreach (char key in keys)
+			{
+				Press(pad, key == '.' ? "buttonFractionSeparator" : key == '\n' ? "buttonEnter" : "button" + key);
+			}
+		}
+
+		[Fact]
+		public void TheNumberPadTypesTheFeatureValuesAndTheQuickSearchFindsTheProfileByItsIdentifier()
+		{
+			Form main = StartAndLogIn();
+			try
+			{
+				StartTests.Field<TextBox>(StartTests.WaitFor<ProfileDetailsCategoryDialog>(), "identifierTextBox").Text = "100";
+				IProfile profile = NewProfile(main, "Cap");
+				GraphicalProfileView view = Find<GraphicalProfileView>(main);
+				Control pad = StartTests.Field<Control>(view, "numberPad");
+				AddByTouch(view, "segmentButton");
+				Touch(pad, "3.5\n");
+				AddByTouch(view, "angleButton");
+				Touch(pad, "90\n");
+				AddByTouch(view, "segmentButton");
+				Touch(pad, "2\n");
+				Assert.Equal(new[] { 3.5f, 0f, 2f }, profile.ProfileFeatures.Select(feature => feature.Length).ToArray());
+				Assert.Equal(90f, profile.ProfileFeatures[1].Angle);
+				Assert.Equal("5.500\"", StartTests.Field<ProfileDetail>(view, "profileDetail").BlankWidth);
+				Toolbar(main, "saveProfileToolStripButton");
+				StartTests.Click(StartTests.WaitFor<SaveDialog>(), "saveButton");
+				StartTests.Pump();
+				// The next one of the material the dialog offers first, Aluminum, whose name is among the widest.
+				Toolbar(main, "newProfileToolStripButton");
+				Form details = StartTests.WaitFor<ProfileDetailsCategoryDialog>();
+				StartTests.Field<TextBox>(details, "profileNameTextBox").Text = "Sill";
+				StartTests.Click(details, "okButton");
+				StartTests.Pump();
+
+				view = Find<GraphicalProfileView>(main);
+				MainSearchControl search = Find<MainSearchControl>(view);
+				StartTests.Field<TextBox>(search, "valueTextBox").Focus();
+				Touch(StartTests.Field<Control>(view, "numberPad"), "100");
+				Control go = StartTests.Field<Control>(search, "goButton");
+				Assert.InRange(view.RectangleToClient(go.RectangleToScreen(go.ClientRectangle)).Right, 0, view.ClientSize.Width);
+				Press(search, "goButton");
+
+				Assert.Equal("Cap", CurrentProfileManager.Instance.CurrentProfile.Name);
+			}
+			finally
+			{
+				Stop(main);
+			}
+		}
+
 		[Fact]
 		public void TheIdentifierBoxRefusesLetters()
 		{

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using DRADEREX.Pathfinder.CoreUserControls;
+using DRADEREX.Pathfinder.CoreUserControls.UserInput;
 using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Utilities.Delegates;
@@ -23,9 +24,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
 {
     /// <summary>
     /// The graphical profile screen: the profile's details on top, the feature editor and the
-    /// machine steps in two tabs on the left, the sketch canvas with pan and zoom on the right and
-    /// the axis positions below. The feature editor and the canvas show the same features and
-    /// keep one selected index.
+    /// machine steps in two tabs on the left, the sketch canvas with pan and zoom on the right, beside
+    /// it the number pad that types into the focused box (in automatic mode the profile manipulation
+    /// display instead), and the axis positions below. The feature editor and the canvas show the
+    /// same features and keep one selected index.
     /// </summary>
     internal class GraphicalProfileView : ViewBase, IGraphicalProfileView
     {
@@ -94,6 +96,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
         private TableLayoutPanel drawTableLayoutPanel;
         private FinishedProfileDraw profileDraw;
         private PanAndZoom panAndZoom;
+        private DRADEREXNumberPad numberPad;
         private ProfileManipulationDisplay profileManipulationDisplay;
         private HorizontalAxisPosition axisPosition;
 
@@ -263,7 +266,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
             {
                 isInAutomaticMode = value;
                 profileDraw.SketchingEnabled = !isInAutomaticMode;
-                featurePanel.Enabled = featureButtonFlowLayoutPanel.Enabled = !isInAutomaticMode;
+                featurePanel.Enabled = featureButtonFlowLayoutPanel.Enabled = numberPad.Visible = !isInAutomaticMode;
+                profileManipulationDisplay.Visible = isInAutomaticMode;
             }
         }
 
@@ -791,6 +795,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
             this.drawTableLayoutPanel = new TableLayoutPanel();
             this.profileDraw = new FinishedProfileDraw();
             this.panAndZoom = new PanAndZoom();
+            this.numberPad = new DRADEREXNumberPad();
             this.profileManipulationDisplay = new ProfileManipulationDisplay();
             this.axisPosition = new HorizontalAxisPosition();
             this.mainTableLayoutPanel.SuspendLayout();
@@ -833,6 +838,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
             // A fixed size: grown to fit (Mono) it pushed the material, job and search panels out of sight.
             this.profileDetail.AutoSize = false;
             this.profileDetail.Size = new Size(310, 70);
+            // Narrower than its own minimum (300), so the search panel's Go button stays on the screen.
+            this.jobDetail.MinimumSize = new Size(200, 40);
             // 
             // editorTabControl
             // 
@@ -900,9 +907,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
             this.drawTableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             this.drawTableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
             this.drawTableLayoutPanel.Controls.Add(this.profileDraw, 0, 0);
-            this.drawTableLayoutPanel.Controls.Add(this.profileManipulationDisplay, 1, 0);
+            this.drawTableLayoutPanel.Controls.Add(this.numberPad, 1, 0);
             this.drawTableLayoutPanel.Controls.Add(this.panAndZoom, 0, 1);
-            this.drawTableLayoutPanel.SetColumnSpan(this.panAndZoom, 2);
+            this.drawTableLayoutPanel.Controls.Add(this.profileManipulationDisplay, 1, 1);
             this.drawTableLayoutPanel.Dock = DockStyle.Fill;
             this.drawTableLayoutPanel.Margin = new Padding(0);
             this.drawTableLayoutPanel.Name = "drawTableLayoutPanel";
@@ -915,6 +922,12 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
             this.panAndZoom.Dock = DockStyle.Fill;
             this.panAndZoom.Name = "panAndZoom";
             this.profileManipulationDisplay.Name = "profileManipulationDisplay";
+            this.profileManipulationDisplay.Visible = false;
+            this.numberPad.AllowDashEntry = true;
+            this.numberPad.AllowFractionEntry = true;
+            this.numberPad.Margin = new Padding(20, 5, 20, 5);
+            this.numberPad.Name = "numberPad";
+            this.numberPad.UseSendKeys = true;
             // 
             // axisPosition
             // 
