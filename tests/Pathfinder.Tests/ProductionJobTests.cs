@@ -297,6 +297,44 @@ namespace Pathfinder.Tests
 		}
 
 		[Fact]
+		public void ARadiusIsBentInAllItsSubStepsAndAFlipRowIsOnlyItsPrompt()
+		{
+			Run(delegate (ControllerStandIn controller, Form mainDialog)
+			{
+				Reference();
+				Field<ToolStripButton>(mainDialog, "newProfileToolStripButton").PerformClick();
+				Form details = StartTests.WaitFor<ProfileDetailsCategoryDialog>();
+				Field<CheckBox>(details, "nonGraphicalCheckBox").Checked = true;
+				Field<TextBox>(details, "profileNameTextBox").Text = "Radius";
+				Click(details, "okButton");
+				((IMainDialog)mainDialog).IsInProfileCountDownMode = false;
+				IProfile profile = CurrentProfileManager.Instance.CurrentProfile;
+				IOperation radius = new OperationRadiusBend();
+				radius.Radius = 0.5f;
+				radius.Arc = 90f;
+				radius.BackgaugePosition = 6f;
+				profile.Operations.Clear();
+				profile.Operations.Add(radius);
+				profile.Operations.Add(new OperationFlip());
+				profile.Operations.Add(Profile(4f).Operations[0]);
+				Field<ToolStripButton>(mainDialog, "runAutomaticToolStripButton").PerformClick();
+
+				// The arc of a 0.5" radius of 90 degrees is pi / 4 long; each sub-step gauges one share further.
+				Assert.InRange(radius.NumberOfSubSteps, 2, 20);
+				for (int subStep = 0; subStep < radius.NumberOfSubSteps; subStep++)
+				{
+					BendAt(controller, 6f + subStep * (float)(Math.PI / 4) / radius.NumberOfSubSteps);
+				}
+				ProfileManipulationDisplay prompt = Field<ProfileManipulationDisplay>(Child<NonGraphicalProfileView>(mainDialog), "profileManipulationDisplay");
+				Assert.Equal(ProfileManipulationDisplayType.Flip, prompt.ProfileManipulation);
+				BendAt(controller, 4f);
+				Assert.Equal(ProfileManipulationDisplayType.None, prompt.ProfileManipulation);
+				Pump(1000);
+				Assert.Equal(6f, Proxy.AxisPositions[0], 3);
+			});
+		}
+
+		[Fact]
 		public void PartIsFlippedRotatedOrTurnedWhereTheSequenceStepsDiffer()
 		{
 			ISequence sequence = new Sequence();
