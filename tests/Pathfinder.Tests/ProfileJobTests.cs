@@ -141,13 +141,29 @@ namespace Pathfinder.Tests
 			OpenProfileView library = Find<OpenProfileView>(main);
 			StartTests.Field<TextBox>(library, "searchTextBox").Text = text;
 			IList<IProfile> found = StartTests.Field<IList<IProfile>>(library, "profileList");
-			for (int i = 0; i < 200 && string.Join(",", found.Select(p => p.Name)) != string.Join(",", names); i++)
+			string seen = null;
+			for (int i = 0; i < 200 && (seen = Names(found)) != string.Join(",", names); i++)
 			{
 				Thread.Sleep(20);
 				StartTests.Pump();
 			}
-			Assert.Equal(names, found.Select(p => p.Name).ToArray());
+			Assert.Equal(string.Join(",", names), seen);
 			return library;
+		}
+
+		/// <summary>
+		/// The names in the view's list, or null while the search's thread is filling it.
+		/// </summary>
+		static string Names(IList<IProfile> found)
+		{
+			try
+			{
+				return string.Join(",", found.Select(p => p.Name));
+			}
+			catch (Exception)
+			{
+				return null;
+			}
 		}
 
 		/// <summary>
