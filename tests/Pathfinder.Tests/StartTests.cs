@@ -25,24 +25,14 @@ namespace Pathfinder.Tests
         public void FirstStartRunsSetupThenLoginShowsTheMainDialog()
         {
             LocalDatabaseTests.StartInNewFolder();
-            string previousDatabase = Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting);
-            LocalDatabaseTests.StartInNewFolder();
-
             // The first-start dialogs are modal: a timer answers each one as it comes up.
-            Timer answerer = new Timer();
-            answerer.Interval = 50;
-            answerer.Tick += delegate { AnswerFirstStartDialogs(); };
-            answerer.Start();
-
-            Form mainDialog = Program.Start();
-            answerer.Stop();
-            Assert.NotNull(mainDialog);
-            Assert.False(string.IsNullOrEmpty(GeneralInformation.Instance.CurrentLanguage));
-            Assert.Equal(MachineType.Jorns, GeneralInformation.Instance.CurrentMachineType);
-            Assert.NotNull(CollectionManager.Instance.Parameters);
-
-            try
+            StartOnNewDatabase(delegate { AnswerFirstStartDialogs(); }, delegate (Form mainDialog)
             {
+                Assert.NotNull(mainDialog);
+                Assert.False(string.IsNullOrEmpty(GeneralInformation.Instance.CurrentLanguage));
+                Assert.Equal(MachineType.Jorns, GeneralInformation.Instance.CurrentMachineType);
+                Assert.NotNull(CollectionManager.Instance.Parameters);
+
                 mainDialog.Show();
                 Form login = WaitFor<LoginDialog>();
                 Assert.False(mainDialog.Enabled);
@@ -55,31 +45,14 @@ namespace Pathfinder.Tests
                 Assert.True(mainDialog.Enabled);
                 Assert.Equal(LoginRole.Operator, GlobalData.Instance.CurrentLoginRole);
                 Assert.Contains(LoginRole.Operator.ToString(), Field<Control>(mainDialog, "logOutButton").Text);
-            }
-            finally
-            {
-                mainDialog.Close();
-                Program.Stop();
-                Pump();
-                // The other tests go on with the database they had.
-                Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting, previousDatabase);
-                LocalDatabaseTests.Restart();
-            }
+            });
         }
 
         [Fact]
         public void LogOutBringsBackTheLoginWhoseExitEndsTheProgram()
         {
             LocalDatabaseTests.StartInNewFolder();
-            string previousDatabase = Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting);
-            LocalDatabaseTests.StartInNewFolder();
-            Timer answerer = new Timer();
-            answerer.Interval = 50;
-            answerer.Tick += delegate { AnswerFirstStartDialogs(); };
-            answerer.Start();
-
-            Form mainDialog = Program.Start();
-            try
+            StartOnNewDatabase(delegate { AnswerFirstStartDialogs(); }, delegate (Form mainDialog)
             {
                 mainDialog.Show();
                 Click(WaitFor<LoginDialog>(), "loginButton");
@@ -95,17 +68,7 @@ namespace Pathfinder.Tests
 
                 Assert.Null(Find<LoginDialog>());
                 Assert.False(mainDialog.Visible);
-            }
-            finally
-            {
-                answerer.Stop();
-                mainDialog.Close();
-                Program.Stop();
-                Pump();
-                // The other tests go on with the database they had.
-                Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting, previousDatabase);
-                LocalDatabaseTests.Restart();
-            }
+            });
         }
 
         [Fact]
@@ -157,14 +120,10 @@ namespace Pathfinder.Tests
         [Fact]
         public void OKWithNoMachineTypeInTheFirstStartsMachineWizardAsksForTheMachineAgain()
         {
-            string previousDatabase = Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting);
-            LocalDatabaseTests.StartInNewFolder();
             // OK in the first machine wizard with no type chosen; the next dialogs are answered.
             Form firstWizard = null;
             bool askedAgain = false;
-            Timer answerer = new Timer();
-            answerer.Interval = 50;
-            answerer.Tick += delegate
+            StartOnNewDatabase(delegate
             {
                 foreach (Form form in Application.OpenForms)
                 {
@@ -177,54 +136,24 @@ namespace Pathfinder.Tests
                     askedAgain |= form is MachineWizardDialog && form != firstWizard;
                 }
                 AnswerFirstStartDialogs();
-            };
-            answerer.Start();
-
-            Form mainDialog = Program.Start();
-            answerer.Stop();
-            try
+            }, delegate
             {
                 Assert.True(askedAgain);
                 Assert.Equal(MachineType.Jorns, GeneralInformation.Instance.CurrentMachineType);
-            }
-            finally
-            {
-                mainDialog.Close();
-                Program.Stop();
-                Pump();
-                Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting, previousDatabase);
-                LocalDatabaseTests.Restart();
-            }
+            });
         }
 
         [Fact]
         public void SystemInformationShowsTheProgramsVersionSetByTheStart()
         {
-            string previousDatabase = Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting);
-            LocalDatabaseTests.StartInNewFolder();
-            Timer answerer = new Timer();
-            answerer.Interval = 50;
-            answerer.Tick += delegate { AnswerFirstStartDialogs(); };
-            answerer.Start();
-
-            Form mainDialog = Program.Start();
-            answerer.Stop();
-            try
+            StartOnNewDatabase(delegate { AnswerFirstStartDialogs(); }, delegate
             {
                 using (SystemInfo page = new SystemInfo())
                 {
                     Assert.Equal(FileVersionInfo.GetVersionInfo(typeof(Program).Assembly.Location).FileVersion,
                         page.Controls.Find("pfVersionTextBox", true).Single().Text);
                 }
-            }
-            finally
-            {
-                mainDialog.Close();
-                Program.Stop();
-                Pump();
-                Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting, previousDatabase);
-                LocalDatabaseTests.Restart();
-            }
+            });
         }
 
         [Fact]
@@ -235,6 +164,38 @@ namespace Pathfinder.Tests
             Assert.True(Program.IsLoginValid(LoginRole.Operator, "anything"));
             Assert.True(Program.IsLoginValid(LoginRole.Administrator, password));
             Assert.False(Program.IsLoginValid(LoginRole.Administrator, password + "x"));
+        }
+
+        /// <summary>
+        /// Starts the program on a new database while a timer answers its dialogs every 50 ms, runs the
+        /// test on the main dialog, then stops the program; the other tests go on with the database they had.
+        /// </summary>
+        internal static void StartOnNewDatabase(EventHandler answer, Action<Form> test)
+        {
+            string previousDatabase = Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting);
+            LocalDatabaseTests.StartInNewFolder();
+            Timer answerer = new Timer();
+            answerer.Interval = 50;
+            answerer.Tick += answer;
+            answerer.Start();
+            Form mainDialog = null;
+            try
+            {
+                mainDialog = Program.Start();
+                test(mainDialog);
+            }
+            finally
+            {
+                answerer.Stop();
+                if (mainDialog != null && !mainDialog.IsDisposed)
+                {
+                    mainDialog.Close();
+                }
+                Program.Stop();
+                Pump();
+                Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting, previousDatabase);
+                LocalDatabaseTests.Restart();
+            }
         }
 
         internal static void AnswerFirstStartDialogs()

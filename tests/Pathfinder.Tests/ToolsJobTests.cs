@@ -220,14 +220,10 @@ namespace Pathfinder.Tests
 		[Fact]
 		public void MachineChangedToAnotherBlackBoxSaysTheProgramClosesAndClosesIt()
 		{
-			string previousDatabase = Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting);
-			LocalDatabaseTests.StartInNewFolder();
 			bool isChanging = false;
 			string message = null;
 			// The first start's dialogs are answered; Change machine keeps Jorns with the XL250D box (not the 5225A).
-			System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer();
-			answerer.Interval = 50;
-			answerer.Tick += delegate
+			StartTests.StartOnNewDatabase(delegate
 			{
 				foreach (Form form in Application.OpenForms)
 				{
@@ -241,10 +237,7 @@ namespace Pathfinder.Tests
 						StartTests.Field<ComboBox>(form, "blackBoxComboBox").SelectedIndex = 1;
 				}
 				StartTests.AnswerFirstStartDialogs();
-			};
-			answerer.Start();
-			Form mainDialog = DRADEREX.Pathfinder.Program.Start();
-			try
+			}, delegate (Form mainDialog)
 			{
 				mainDialog.Show();
 				StartTests.Click(StartTests.WaitFor<LoginDialog>(), "loginButton");
@@ -256,15 +249,7 @@ namespace Pathfinder.Tests
 				Assert.Equal(DRADEREXBlackBox.XL250D, GeneralInformation.Instance.CurrentBlackBoxType);
 				Assert.Equal(String.Format(MessageResource.ShutdownRestartToUseChanges, Environment.NewLine), message);
 				Assert.True(mainDialog.IsDisposed);
-			}
-			finally
-			{
-				answerer.Stop();
-				DRADEREX.Pathfinder.Program.Stop();
-				StartTests.Pump();
-				Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting, previousDatabase);
-				LocalDatabaseTests.Restart();
-			}
+			});
 		}
 
 		[Fact]

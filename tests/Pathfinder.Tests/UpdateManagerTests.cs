@@ -55,43 +55,34 @@ namespace Pathfinder.Tests
 			string started = Path.Combine(folder, "started.txt");
 			Directory.CreateDirectory(folder);
 			CompileExe(Path.Combine(folder, "Update.exe"), "9.1.0.0", "System.IO.File.WriteAllText(@\"" + started + "\", args[0]);");
-			string previousDatabase = Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting);
-			LocalDatabaseTests.StartInNewFolder();
-			// The first-start dialogs and the update's Yes/No (or an OK message) are answered by a timer.
-			Timer answerer = new Timer();
-			answerer.Interval = 50;
-			answerer.Tick += delegate
-			{
-				StartTests.AnswerFirstStartDialogs();
-				foreach (Form form in Application.OpenForms)
-					if (form is OKMessageDialog)
-					{
-						StartTests.Click(form, "okButton");
-						return;
-					}
-			};
-			answerer.Start();
-			Form mainDialog = Program.Start();
 			try
 			{
-				mainDialog.Show();
-				StartTests.Click(StartTests.WaitFor<LoginDialog>(), "loginButton");
-				StartTests.Pump();
+				// The first-start dialogs and the update's Yes/No (or an OK message) are answered by a timer.
+				StartTests.StartOnNewDatabase(delegate
+				{
+					StartTests.AnswerFirstStartDialogs();
+					foreach (Form form in Application.OpenForms)
+						if (form is OKMessageDialog)
+						{
+							StartTests.Click(form, "okButton");
+							return;
+						}
+				}, delegate (Form mainDialog)
+				{
+					mainDialog.Show();
+					StartTests.Click(StartTests.WaitFor<LoginDialog>(), "loginButton");
+					StartTests.Pump();
 
-				Program.OnCheckForUpdatesRequested();
+					Program.OnCheckForUpdatesRequested();
 
-				Assert.True(mainDialog.IsDisposed);
-				for (int i = 0; i < 100 && !File.Exists(started); i++)
-					System.Threading.Thread.Sleep(100);
-				Assert.Equal("Pathfinder", File.ReadAllText(started));
+					Assert.True(mainDialog.IsDisposed);
+					for (int i = 0; i < 100 && !File.Exists(started); i++)
+						System.Threading.Thread.Sleep(100);
+					Assert.Equal("Pathfinder", File.ReadAllText(started));
+				});
 			}
 			finally
 			{
-				answerer.Stop();
-				Program.Stop();
-				StartTests.Pump();
-				Environment.SetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting, previousDatabase);
-				LocalDatabaseTests.Restart();
 				Directory.Delete(folder, true);
 			}
 		}
