@@ -3,6 +3,7 @@ extern alias standin;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DRADEREX.Pathfinder;
@@ -15,6 +16,7 @@ using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Global;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Managers;
+using DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.Views;
 using DRADEREX.Pathfinder.ViewPresenter.Resources;
 using DRADEREX.Pathfinder.ViewPresenter.UserControls;
@@ -144,6 +146,34 @@ namespace Pathfinder.Tests
 				{
 					Assert.Equal(float.Parse(parameter.Value), controller.Machine.Parameter(parameter.Key));
 				}
+			});
+		}
+
+		[Fact]
+		public void AChangeOfMachineTypeOnTheSameBlackBoxSendsTheNewTypesParameters()
+		{
+			Run(delegate (ControllerStandIn controller, Form mainDialog)
+			{
+				Timer answerer = new Timer();
+				answerer.Interval = 50;
+				answerer.Tick += delegate
+				{
+					Form wizard = Find<MachineWizardDialog>();
+					if (wizard != null)
+					{
+						answerer.Stop();
+						Field<ComboBox>(wizard, "machineTypeComboBox").SelectedIndex = 2;
+						Click(wizard, "okButton");
+					}
+				};
+				answerer.Start();
+				Program.OnChangeMachineTypeRequested();
+
+				// Premel's 901 and 453 differ from Jorns'; the black box stays, so the program goes on.
+				Assert.Equal(MachineType.Premel, GeneralInformation.Instance.RealMachineType);
+				Assert.False(mainDialog.IsDisposed);
+				Assert.True(PumpUntil(() => CollectionManager.Instance.Parameters.SendParametersToBlackBox()
+					.All(parameter => float.Parse(parameter.Value) == controller.Machine.Parameter(parameter.Key)), 3000));
 			});
 		}
 
