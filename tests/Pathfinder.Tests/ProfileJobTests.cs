@@ -269,14 +269,17 @@ namespace Pathfinder.Tests
 		}
 
 		/// <summary>
-		/// Adds a feature by touch: the add row, the feature's button (a disabled one does nothing), a double touch
-		/// on the add row.
+		/// Adds a feature by touch: the add row (unless already selected), the feature's button (a disabled one does
+		/// nothing), a double touch on the add row.
 		/// </summary>
-		static void AddByTouch(GraphicalProfileView view, string button)
+		static void AddByTouch(GraphicalProfileView view, string button, bool touchAddRow = true)
 		{
 			ProfileEditorFeaturePanel panel = Find<ProfileEditorFeaturePanel>(view);
 			object addRow = StartTests.Field<object>(panel, "addNewFeature");
-			panel.SelectedIndex = StartTests.Field<IList<ProfileEditorFeatureBase>>(panel, "uiFeatureList").Count - 1;
+			if (touchAddRow)
+			{
+				panel.SelectedIndex = StartTests.Field<IList<ProfileEditorFeatureBase>>(panel, "uiFeatureList").Count - 1;
+			}
 			Press(view, button);
 			addRow.GetType().GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(addRow, new object[] { null, EventArgs.Empty });
 		}
@@ -326,10 +329,16 @@ namespace Pathfinder.Tests
 				GraphicalProfileView view = Find<GraphicalProfileView>(main);
 				Control pad = StartTests.Field<Control>(view, "numberPad");
 				AddByTouch(view, "segmentButton");
+				// The pad's Enter is Return: the value is taken and the add row selected, where the next feature goes.
 				Touch(pad, "3.5\n");
-				AddByTouch(view, "angleButton");
+				AddByTouch(view, "angleButton", false);
 				Touch(pad, "90\n");
-				AddByTouch(view, "segmentButton");
+				AddByTouch(view, "segmentButton", false);
+				// A second point is not taken; a value typed after a touch on the row replaces the row's value.
+				Touch(pad, "2..5\n");
+				Assert.Equal(2.5f, profile.ProfileFeatures[2].Length);
+				object segment = StartTests.Field<IList<ProfileEditorFeatureBase>>(Find<ProfileEditorFeaturePanel>(view), "uiFeatureList")[2];
+				segment.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(segment, new object[] { null, EventArgs.Empty });
 				Touch(pad, "2\n");
 				Assert.Equal(new[] { 3.5f, 0f, 2f }, profile.ProfileFeatures.Select(feature => feature.Length).ToArray());
 				Assert.Equal(90f, profile.ProfileFeatures[1].Angle);

@@ -1,15 +1,15 @@
 /*
  * The base of the on-screen keyboards. The key handlers that DRADEREXKeyboard and
- * DRADEREXNumberPad wire to their buttons type into the text box that has focus in the hosting
- * form (its edit control keeps focus, since the keys are not selectable), then call
- * HandlePostButtonClick. Enter verifies the focused edit control, as Return does, and raises
+ * DRADEREXNumberPad wire to their buttons hand their key to the text box that has focus in the
+ * hosting form (its edit control keeps focus, since the keys are not selectable) as the same key
+ * typed on the keyboard, then call HandlePostButtonClick. Enter is Return, then raises
  * EnterPressed.
  */
 namespace DRADEREX.Pathfinder.CoreUserControls.UserInput
 {
     using System;
     using System.Windows.Forms;
-    using EditControls;
+    using DRADEREX.Pathfinder.Utilities;
 
     /// <summary>
     /// Provides the shared key handling of the on-screen keyboards.
@@ -42,37 +42,37 @@ namespace DRADEREX.Pathfinder.CoreUserControls.UserInput
         /// </summary>
         protected void AlphaButtonClick(object sender, EventArgs e)
         {
-            SendKey(((Control)sender).Text);
+            SendKey((Keys)char.ToUpper(((Control)sender).Text[0]), ((Control)sender).Text[0]);
         }
 
         protected void NumberButtonClick(object sender, EventArgs e)
         {
-            SendKey(((Control)sender).Text);
+            SendKey((Keys)((Control)sender).Text[0], ((Control)sender).Text[0]);
         }
 
         protected void SlashButtonClick(object sender, EventArgs e)
         {
-            SendKey(((Control)sender).Text);
+            SendKey(Keys.OemPipe, ((Control)sender).Text[0]);
         }
 
         protected void CommaButtonClick(object sender, EventArgs e)
         {
-            SendKey(",");
+            SendKey(Keys.Oemcomma, ',');
         }
 
         protected void PeriodButtonClick(object sender, EventArgs e)
         {
-            SendKey(".");
+            SendKey(Keys.OemPeriod, '.');
         }
 
         protected void DashButtonClick(object sender, EventArgs e)
         {
-            SendKey("-");
+            SendKey(Keys.OemMinus, '-');
         }
 
         protected void SpacebarButtonClick(object sender, EventArgs e)
         {
-            SendKey(" ");
+            SendKey(Keys.Space, ' ');
         }
 
         /// <summary>
@@ -80,24 +80,15 @@ namespace DRADEREX.Pathfinder.CoreUserControls.UserInput
         /// </summary>
         protected void BackspaceButtonClick(object sender, EventArgs e)
         {
-            SendKey(null);
+            SendKey(Keys.Back, '\b');
         }
 
         protected void EnterButtonClick(object sender, EventArgs e)
         {
-            for (Control control = FocusedTextBox(); control != null; control = control.Parent)
-            {
-                if (control is DRADEREXEditControlBase)
-                {
-                    ((DRADEREXEditControlBase)control).ForceVerify();
-                    break;
-                }
-            }
+            SendKey(Keys.Return, '\r');
 
             if (EnterPressed != null)
                 EnterPressed(this, e);
-
-            HandlePostButtonClick();
         }
 
         /// <summary>
@@ -125,22 +116,25 @@ namespace DRADEREX.Pathfinder.CoreUserControls.UserInput
         }
 
         /// <summary>
-        /// Types the text over the selection of the focused text box; null is a backspace.
+        /// Hands the key to the focused text box as the keyboard's key reaches it: its key down
+        /// goes through the parents' ProcessCmdKey and the box's KeyDown filter, then, unless taken
+        /// or suppressed there, its character is typed over the selection. (SendKeys types nothing
+        /// under Mono.)
         /// </summary>
-        private void SendKey(string text)
+        private void SendKey(Keys key, char character)
         {
             TextBoxBase box = FocusedTextBox();
             if (box != null)
             {
-                if (text != null || box.SelectionLength > 0)
+                Message message = Message.Create(box.Handle, NativeMethods.WM_KEYDOWN, (IntPtr)key, IntPtr.Zero);
+                if (!box.PreProcessMessage(ref message))
                 {
-                    box.SelectedText = text ?? "";
-                }
-                else if (box.SelectionStart > 0)
-                {
-                    int caret = box.SelectionStart - 1;
-                    box.Text = box.Text.Remove(caret, 1);
-                    box.SelectionStart = caret;
+                    box.WindowTarget.OnMessage(ref message);
+                    message.Msg = NativeMethods.WM_CHAR;
+                    message.WParam = (IntPtr)character;
+                    // Return may have closed the box's dialog (the login's does).
+                    if (!box.IsDisposed)
+                        box.WindowTarget.OnMessage(ref message);
                 }
             }
 
