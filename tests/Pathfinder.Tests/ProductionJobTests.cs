@@ -19,6 +19,7 @@ using DRADEREX.Pathfinder.ViewPresenter.Ported.Views;
 using DRADEREX.Pathfinder.ViewPresenter.Resources;
 using DRADEREX.Pathfinder.ViewPresenter.UserControls;
 using DRADEREX.Pathfinder.ViewPresenter.UserControls.AxisPosition;
+using DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations;
 using DRADEREX.Pathfinder.ViewPresenter.ViewInterfaces.Dialogs;
 using DRADEREX.Pathfinder.ViewPresenter.ViewInterfaces.Dialogs.Message;
 using DRADEREX.Pathfinder.ViewPresenter.Views;
@@ -335,6 +336,44 @@ namespace Pathfinder.Tests
 		}
 
 		[Fact]
+		public void AGraphicalRadiusRowStartsAtTheSubStepChosenAndAgainAtItsFirstOnceARunHasLeftIt()
+		{
+			Run(delegate (ControllerStandIn controller, Form mainDialog)
+			{
+				Reference();
+				Field<ToolStripButton>(mainDialog, "newProfileToolStripButton").PerformClick();
+				Form details = StartTests.WaitFor<ProfileDetailsCategoryDialog>();
+				Field<TextBox>(details, "profileNameTextBox").Text = "Curve";
+				Click(details, "okButton");
+				IProfile profile = CurrentProfileManager.Instance.CurrentProfile;
+				foreach (IProfileFeature feature in new IProfileFeature[] { SequencerTests.Leg(4f), SequencerTests.Bend(90f), SequencerTests.Leg(2f),
+					new Radius { Radius = 0.5f, Arc = 90f }, SequencerTests.Leg(1.5f) })
+				{
+					profile.ProfileFeatures.Add(feature);
+				}
+				GraphicalProfileView view = Child<GraphicalProfileView>(mainDialog);
+				Field<TabControl>(view, "editorTabControl").SelectedIndex = 1;
+				StartTests.Pump();
+				IOperation radius = profile.Operations[0];
+				Assert.Equal(OperationType.RadiusBend, radius.OperationType);
+				radius.IsBatchStop = true;
+				MachineStepsOperationBase row = Field<List<MachineStepsOperationBase>>(view, "operationRows")[0];
+
+				// The last sub-step, typed in the dialog, is the first step sent; the run pauses after the radius.
+				MakeCurrent(row, radius.NumberOfSubSteps.ToString());
+				Field<ToolStripButton>(mainDialog, "runAutomaticToolStripButton").PerformClick();
+				BendAt(controller, radius.CombinedBackgaugePosition + (radius.NumberOfSubSteps - 1) * (float)(Math.PI / 4) / radius.NumberOfSubSteps);
+				Assert.False(((IMainDialog)mainDialog).IsInAutomaticMode);
+
+				// The radius row made current again, its sub-step as the dialog shows it, starts at its first sub-step.
+				MakeCurrent(row, null);
+				Field<ToolStripButton>(mainDialog, "runAutomaticToolStripButton").PerformClick();
+				Pump(1200);
+				Assert.Equal(radius.CombinedBackgaugePosition, Proxy.AxisPositions[0], 3);
+			});
+		}
+
+		[Fact]
 		public void PartIsFlippedRotatedOrTurnedWhereTheSequenceStepsDiffer()
 		{
 			ISequence sequence = new Sequence();
@@ -480,6 +519,31 @@ namespace Pathfinder.Tests
 				profile.Operations.Add(bend);
 			}
 			return profile;
+		}
+
+		/// <summary>
+		/// Touches a radius row's step number and answers the sub-step dialog with OK, after typing the sub-step if one is given.
+		/// </summary>
+		private static void MakeCurrent(MachineStepsOperationBase row, string subStep)
+		{
+			Timer answerer = new Timer();
+			answerer.Interval = 50;
+			answerer.Tick += delegate
+			{
+				Form dialog = Find<RadiusStepMessageDialog>();
+				if (dialog != null)
+				{
+					answerer.Stop();
+					if (subStep != null)
+					{
+						Field<TextBox>(Field<Control>(dialog, "counterIntEdit"), "valueInput").Text = subStep;
+					}
+					Click(dialog, "okButton");
+				}
+			};
+			answerer.Start();
+			row.GetType().GetMethod("OnMakeOperationCurrentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(row, new object[] { null, EventArgs.Empty });
+			answerer.Stop();
 		}
 
 		private static Form Find<T>() where T : Form

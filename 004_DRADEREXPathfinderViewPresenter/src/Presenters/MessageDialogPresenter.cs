@@ -215,8 +215,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         /// <returns>radius step</returns>
         public static int ShowRadiusStepMessageDialog(int currentRadiusStep, int maxRadiusStep)
         {
-            // The instance method returns 1 on any close other than OK, which is the same value as
-            // choosing step 1.
+            // The instance method returns the current step on any close other than OK.
             int returnValue = 1;
 
             using (IMessageDialogPresenter presenter = new MessageDialogPresenter())
@@ -751,8 +750,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         /// <returns>radius step</returns>
         public int ShowRadiusStepMessageDialog()
         {
-            // The method returns 1 unless the dialog closes with OK.
-            int returnValue = 1;
+            // The method returns the current step unless the dialog closes with OK.
+            int returnValue = this.currentRadiusStep;
 
             using (IMessageDialog dialog = new RadiusStepMessageDialog())
             {

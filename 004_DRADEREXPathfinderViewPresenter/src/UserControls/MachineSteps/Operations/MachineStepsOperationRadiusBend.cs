@@ -416,11 +416,13 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations
         }
 
         /// <summary>
-        /// OnMakeOperationCurrentClick
+        /// OnMakeOperationCurrentClick: the row made current asks the sub-step the run starts at.
         /// </summary>
         private void OnMakeOperationCurrentClick(object sender, System.EventArgs e)
         {
             this.Fire_MakeOperationCurrentClick();
+            this.CurrentStep = Presenters.MessageDialogPresenter.ShowRadiusStepMessageDialog(this.CurrentStep, this.NumberOfSteps);
+            this.Fire_ValueChanged(OperationPropertyType.RadiusStep, this.CurrentStep);
         }
 
         /// <summary>
