@@ -155,20 +155,11 @@ namespace Pathfinder.Tests
 		{
 			Run(delegate (ControllerStandIn controller, Form mainDialog)
 			{
-				Timer answerer = new Timer();
-				answerer.Interval = 50;
-				answerer.Tick += delegate
+				Answering<MachineWizardDialog>(delegate (Form wizard)
 				{
-					Form wizard = Find<MachineWizardDialog>();
-					if (wizard != null)
-					{
-						answerer.Stop();
-						Field<ComboBox>(wizard, "machineTypeComboBox").SelectedIndex = 2;
-						Click(wizard, "okButton");
-					}
-				};
-				answerer.Start();
-				Program.OnChangeMachineTypeRequested();
+					Field<ComboBox>(wizard, "machineTypeComboBox").SelectedIndex = 2;
+					Click(wizard, "okButton");
+				}, Program.OnChangeMachineTypeRequested);
 
 				// Premel's 901 and 453 differ from Jorns'; the black box stays, so the program goes on.
 				Assert.Equal(MachineType.Premel, GeneralInformation.Instance.RealMachineType);
@@ -266,21 +257,12 @@ namespace Pathfinder.Tests
 			Run(delegate (ControllerStandIn controller, Form mainDialog)
 			{
 				string shown = null;
-				Timer answerer = new Timer();
-				answerer.Interval = 50;
-				answerer.Tick += delegate
-				{
-					Form message = Find<OKMessageDialog>();
-					if (message != null)
-					{
-						shown = ((IMessageDialog)message).Message;
-						Click(message, "okButton");
-					}
-				};
-				answerer.Start();
 				CurrentProfileManager.Instance.CurrentProfile = Profile(12f, 6f);
-				Field<ToolStripButton>(mainDialog, "runAutomaticToolStripButton").PerformClick();
-				answerer.Stop();
+				Answering<OKMessageDialog>(delegate (Form message)
+				{
+					shown = ((IMessageDialog)message).Message;
+					Click(message, "okButton");
+				}, Field<ToolStripButton>(mainDialog, "runAutomaticToolStripButton").PerformClick);
 
 				Assert.Equal(MessageResource.MachineReferenceAllAxes, shown);
 				Assert.False(((IMainDialog)mainDialog).IsInAutomaticMode);
@@ -556,23 +538,36 @@ namespace Pathfinder.Tests
 		/// </summary>
 		private static void MakeCurrent(MachineStepsOperationBase row, string subStep)
 		{
+			Answering<RadiusStepMessageDialog>(delegate (Form dialog)
+			{
+				if (subStep != null)
+				{
+					Field<TextBox>(Field<Control>(dialog, "counterIntEdit"), "valueInput").Text = subStep;
+				}
+				Click(dialog, "okButton");
+			}, delegate
+			{
+				row.GetType().GetMethod("OnMakeOperationCurrentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(row, new object[] { null, EventArgs.Empty });
+			});
+		}
+
+		/// <summary>
+		/// Runs the action with each dialog of the type that it opens answered, every 50 ms.
+		/// </summary>
+		private static void Answering<T>(Action<Form> answer, Action action) where T : Form
+		{
 			Timer answerer = new Timer();
 			answerer.Interval = 50;
 			answerer.Tick += delegate
 			{
-				Form dialog = Find<RadiusStepMessageDialog>();
+				Form dialog = Find<T>();
 				if (dialog != null)
 				{
-					answerer.Stop();
-					if (subStep != null)
-					{
-						Field<TextBox>(Field<Control>(dialog, "counterIntEdit"), "valueInput").Text = subStep;
-					}
-					Click(dialog, "okButton");
+					answer(dialog);
 				}
 			};
 			answerer.Start();
-			row.GetType().GetMethod("OnMakeOperationCurrentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(row, new object[] { null, EventArgs.Empty });
+			action();
 			answerer.Stop();
 		}
 
