@@ -490,13 +490,17 @@ namespace Pathfinder.Tests
 			return condition();
 		}
 
+		/// <summary>
+		/// References the bending beam, then, once it stands at its switch, the backgauge, and waits until the host
+		/// sees the machine referenced (a run pressed before that shows a message that no test answers).
+		/// </summary>
 		private static void Reference()
 		{
 			Program.OnReferenceModeActiveChanged(true);
 			Program.OnReferenceStateChanged(ReferenceState.ReferenceBendingBeam);
-			Pump(1200);
+			Assert.True(PumpUntil(() => Proxy.AxisPositions[(int)JogAxis.MoveBendingBeam] == 0f, 10000));
 			Program.OnReferenceStateChanged(ReferenceState.ReferenceBackgauge);
-			Pump(2000);
+			Assert.True(PumpUntil(() => Proxy.MachineIsReferenced, 10000));
 			Program.OnReferenceModeActiveChanged(false);
 			Pump(300);
 		}
