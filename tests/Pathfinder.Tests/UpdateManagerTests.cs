@@ -76,7 +76,8 @@ namespace Pathfinder.Tests
 					Program.OnCheckForUpdatesRequested();
 
 					Assert.True(mainDialog.IsDisposed);
-					for (int i = 0; i < 100 && !File.Exists(started); i++)
+					// the update writes its file after creating it: wait for the text, not for the file
+					for (int i = 0; i < 100 && !(File.Exists(started) && new FileInfo(started).Length > 0); i++)
 						System.Threading.Thread.Sleep(100);
 					Assert.Equal("Pathfinder", File.ReadAllText(started));
 				});
