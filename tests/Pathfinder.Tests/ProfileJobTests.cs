@@ -343,6 +343,11 @@ namespace Pathfinder.Tests
 				Assert.Equal(new[] { 3.5f, 0f, 2f }, profile.ProfileFeatures.Select(feature => feature.Length).ToArray());
 				Assert.Equal(90f, profile.ProfileFeatures[1].Angle);
 				Assert.Equal("5.500\"", StartTests.Field<ProfileDetail>(view, "profileDetail").BlankWidth);
+				// Enter on a radius's last field, its quality list, moves on to the add row too.
+				AddByTouch(view, "radiusButton", false);
+				Touch(pad, ".5\n\n\n");
+				ProfileEditorFeaturePanel panel = Find<ProfileEditorFeaturePanel>(view);
+				Assert.Equal(StartTests.Field<IList<ProfileEditorFeatureBase>>(panel, "uiFeatureList").Count - 1, panel.SelectedIndex);
 				Toolbar(main, "saveProfileToolStripButton");
 				StartTests.Click(StartTests.WaitFor<SaveDialog>(), "saveButton");
 				StartTests.Pump();

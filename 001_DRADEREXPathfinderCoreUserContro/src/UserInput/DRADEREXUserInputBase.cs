@@ -1,8 +1,8 @@
 /*
  * The base of the on-screen keyboards. The key handlers that DRADEREXKeyboard and
  * DRADEREXNumberPad wire to their buttons hand their key to the text box that has focus in the
- * hosting form (its edit control keeps focus, since the keys are not selectable) as the same key
- * typed on the keyboard, then call HandlePostButtonClick. Enter is Return, then raises
+ * hosting form, or to the list box or row that has it (its edit control keeps focus, since the keys are not
+ * selectable) as the same key typed on the keyboard, then call HandlePostButtonClick. Enter is Return, then raises
  * EnterPressed.
  */
 namespace DRADEREX.Pathfinder.CoreUserControls.UserInput
@@ -103,27 +103,27 @@ namespace DRADEREX.Pathfinder.CoreUserControls.UserInput
         #region - Private Methods -
 
         /// <summary>
-        /// The text box that has focus in the hosting form, or null if none has or UseSendKeys is
-        /// off.
+        /// The control that has focus in the hosting form (a text box, or a list box such as a radius's), or null if
+        /// none has or UseSendKeys is off.
         /// </summary>
-        private TextBoxBase FocusedTextBox()
+        private Control FocusedControl()
         {
             Control focused = FindForm();
             while (focused is ContainerControl && ((ContainerControl)focused).ActiveControl != null)
                 focused = ((ContainerControl)focused).ActiveControl;
 
-            return UseSendKeys ? focused as TextBoxBase : null;
+            return UseSendKeys && focused != FindForm() ? focused : null;
         }
 
         /// <summary>
-        /// Hands the key to the focused text box as the keyboard's key reaches it: its key down
+        /// Hands the key to the focused control as the keyboard's key reaches it: its key down
         /// goes through the parents' ProcessCmdKey and the box's KeyDown filter, then, unless taken
         /// or suppressed there, its character is typed over the selection. (SendKeys types nothing
         /// under Mono.)
         /// </summary>
         private void SendKey(Keys key, char character)
         {
-            TextBoxBase box = FocusedTextBox();
+            Control box = FocusedControl();
             if (box != null)
             {
                 Message message = Message.Create(box.Handle, NativeMethods.WM_KEYDOWN, (IntPtr)key, IntPtr.Zero);
