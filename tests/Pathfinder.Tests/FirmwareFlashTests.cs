@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using ControllerStandIn = standin::FoldingMachineController.ControllerStandIn;
 using DRADEREX.Pathfinder;
+using DRADEREX.Pathfinder.Business.Communication;
 using DRADEREX.Pathfinder.Business.Managers;
 using DRADEREX.Pathfinder.Data.DataObjects;
 using DRADEREX.Pathfinder.Data.Managers;
@@ -16,6 +17,7 @@ using DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs;
 using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Message;
 using MelneDex;
 using MelneDex.CommHelperTypes;
+using MelneDex.Comm_IO;
 using Xunit;
 
 namespace Pathfinder.Tests
@@ -107,6 +109,12 @@ namespace Pathfinder.Tests
 				using (ControllerStandIn standIn = new ControllerStandIn(port))
 				{
 					standIn.Start();
+					// The first exchange runs the link's and the controller's code for the first time; under load that
+					// took longer than the start waits for the controller's program, and nothing was offered.
+					using (CommunicationProxy link = new CommunicationProxy(new FoldbusEthernet_IO("127.0.0.1", port)))
+					{
+						Assert.True(System.Threading.SpinWait.SpinUntil(() => link.IsCommEnabled, 10000));
+					}
 					MachineManager.Instance.CommunicationProxy = null;
 					bool wasOffered = false;
 					Timer answerer = new Timer();
