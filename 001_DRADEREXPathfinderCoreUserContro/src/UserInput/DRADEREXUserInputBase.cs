@@ -108,11 +108,12 @@ namespace DRADEREX.Pathfinder.CoreUserControls.UserInput
         /// </summary>
         private Control FocusedControl()
         {
-            Control focused = FindForm();
+            Form form = FindForm();
+            Control focused = form;
             while (focused is ContainerControl && ((ContainerControl)focused).ActiveControl != null)
                 focused = ((ContainerControl)focused).ActiveControl;
 
-            return UseSendKeys && focused != FindForm() ? focused : null;
+            return UseSendKeys && focused != form ? focused : null;
         }
 
         /// <summary>
