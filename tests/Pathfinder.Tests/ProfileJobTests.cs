@@ -413,9 +413,13 @@ namespace Pathfinder.Tests
 				Assert.Equal(OperationType.NormalBend, profile.Operations[operations - 1].OperationType);
 				profile.Operations[0].BendingAngle = 90f;
 
+				// Saved under a new name, which the view shows.
 				Toolbar(main, "saveProfileToolStripButton");
-				StartTests.Click(StartTests.WaitFor<SaveDialog>(), "saveButton");
+				Form save = StartTests.WaitFor<SaveDialog>();
+				StartTests.Field<TextBox>(save, "profileNameTextBox").Text = "Flat cap 2";
+				StartTests.Click(save, "saveButton");
 				StartTests.Pump();
+				Assert.Equal("Flat cap 2", StartTests.Field<ProfileDetail>(Find<NonGraphicalProfileView>(main), "profileDetail").Name);
 
 				IProfile saved = DatabaseLoadManager.Instance.GetProfileByIDAndType(profile.ID, ProfileType.Local);
 				DatabaseLoadManager.Instance.GetProfileDetails(ref saved);

@@ -1020,6 +1020,15 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 }
                 CurrentProfileManager.Instance.CurrentProfile = profile;
                 this.isProfileChanged = false;
+                // The view on screen shows the name the profile was saved under.
+                if (this.graphicalProfilePresenter != null)
+                {
+                    this.graphicalProfilePresenter.RefreshProfile();
+                }
+                if (this.nonGraphicalProfilePresenter != null)
+                {
+                    this.nonGraphicalProfilePresenter.RefreshProfile();
+                }
             }
             save.Dispose();
 
