@@ -353,23 +353,12 @@ namespace Pathfinder.Tests
 			Run(delegate (ControllerStandIn controller, Form mainDialog)
 			{
 				Reference();
-				Field<ToolStripButton>(mainDialog, "newProfileToolStripButton").PerformClick();
-				Form details = StartTests.WaitFor<ProfileDetailsCategoryDialog>();
-				Field<TextBox>(details, "profileNameTextBox").Text = "Curve";
-				Click(details, "okButton");
-				IProfile profile = CurrentProfileManager.Instance.CurrentProfile;
-				foreach (IProfileFeature feature in new IProfileFeature[] { SequencerTests.Leg(4f), SequencerTests.Bend(90f), SequencerTests.Leg(2f),
-					new Radius { Radius = 0.5f, Arc = 90f }, SequencerTests.Leg(1.5f) })
-				{
-					profile.ProfileFeatures.Add(feature);
-				}
-				GraphicalProfileView view = Child<GraphicalProfileView>(mainDialog);
-				Field<TabControl>(view, "editorTabControl").SelectedIndex = 1;
-				StartTests.Pump();
+				IProfile profile = GraphicalSteps(mainDialog, SequencerTests.Leg(4f), SequencerTests.Bend(90f), SequencerTests.Leg(2f),
+					new Radius { Radius = 0.5f, Arc = 90f }, SequencerTests.Leg(1.5f));
 				IOperation radius = profile.Operations[0];
 				Assert.Equal(OperationType.RadiusBend, radius.OperationType);
 				radius.IsBatchStop = true;
-				MachineStepsOperationBase row = Field<List<MachineStepsOperationBase>>(view, "operationRows")[0];
+				MachineStepsOperationBase row = Field<List<MachineStepsOperationBase>>(Child<GraphicalProfileView>(mainDialog), "operationRows")[0];
 
 				// The last sub-step, typed in the dialog, is the first step sent; the run pauses after the radius.
 				MakeCurrent(row, radius.NumberOfSubSteps.ToString());
@@ -382,6 +371,31 @@ namespace Pathfinder.Tests
 				Field<ToolStripButton>(mainDialog, "runAutomaticToolStripButton").PerformClick();
 				Pump(1200);
 				Assert.Equal(radius.CombinedBackgaugePosition, Proxy.AxisPositions[0], 3);
+			});
+		}
+
+		[Fact]
+		public void DuringARunTheGraphicalStepRowsTakeNoTouches()
+		{
+			Run(delegate (ControllerStandIn controller, Form mainDialog)
+			{
+				Reference();
+				IList<IOperation> steps = GraphicalSteps(mainDialog, SequencerTests.Leg(4f), SequencerTests.Bend(90f), SequencerTests.Leg(2f),
+					SequencerTests.Bend(90f), SequencerTests.Leg(3f)).Operations;
+				Field<ToolStripButton>(mainDialog, "runAutomaticToolStripButton").PerformClick();
+				Pump(300);
+
+				// The second row's number button, touched while the first step is loaded, makes nothing current.
+				Button number = Field<Button>(Field<List<MachineStepsOperationBase>>(Child<GraphicalProfileView>(mainDialog), "operationRows")[1], "stepNumberButton");
+				if (number.Enabled)
+				{
+					// A touch reaches an enabled control only; it then clicks as OnClick does.
+					ClickButton(number);
+				}
+				Assert.Equal(0, OperationManager.Instance.CurrentOperationIndex);
+				BendAt(controller, steps[0].CombinedBackgaugePosition);
+				Pump(1200);
+				Assert.Equal(steps[1].CombinedBackgaugePosition, Proxy.AxisPositions[0], 3);
 			});
 		}
 
@@ -519,6 +533,25 @@ namespace Pathfinder.Tests
 		}
 
 		/// <summary>
+		/// A new graphical profile of the features, shown on the Steps tab.
+		/// </summary>
+		private static IProfile GraphicalSteps(Form mainDialog, params IProfileFeature[] features)
+		{
+			Field<ToolStripButton>(mainDialog, "newProfileToolStripButton").PerformClick();
+			Form details = StartTests.WaitFor<ProfileDetailsCategoryDialog>();
+			Field<TextBox>(details, "profileNameTextBox").Text = "Steps";
+			Click(details, "okButton");
+			IProfile profile = CurrentProfileManager.Instance.CurrentProfile;
+			foreach (IProfileFeature feature in features)
+			{
+				profile.ProfileFeatures.Add(feature);
+			}
+			Field<TabControl>(Child<GraphicalProfileView>(mainDialog), "editorTabControl").SelectedIndex = 1;
+			StartTests.Pump();
+			return profile;
+		}
+
+		/// <summary>
 		/// A profile of 90 degree bends at the backgauge positions.
 		/// </summary>
 		private static IProfile Profile(params float[] backgauge)
@@ -602,7 +635,12 @@ namespace Pathfinder.Tests
 
 		private static void ClickButton(Form form, string name)
 		{
-			typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Button>(form, name), new object[] { EventArgs.Empty });
+			ClickButton(Field<Button>(form, name));
+		}
+
+		private static void ClickButton(Button button)
+		{
+			typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
 		}
 
 		private static void Click(Form form, string name)

@@ -257,7 +257,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
         }
 
         /// <summary>
-        /// While the machine runs automatically the profile can be neither sketched nor edited.
+        /// While the machine runs automatically the profile can be neither sketched nor edited, and its
+        /// step rows take no touches (the current row still follows the run).
         /// </summary>
         public bool IsInAutomaticMode
         {
@@ -268,6 +269,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
                 profileDraw.SketchingEnabled = !isInAutomaticMode;
                 featurePanel.Enabled = featureButtonFlowLayoutPanel.Enabled = numberPad.Visible = !isInAutomaticMode;
                 profileManipulationDisplay.Visible = isInAutomaticMode;
+                foreach (MachineStepsOperationBase row in operationRows)
+                {
+                    row.Enabled = !isInAutomaticMode;
+                }
             }
         }
 
@@ -497,6 +502,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
             row.IsEnableAllowed = isEnableAllowed;
             row.IsPressureAllowed = isPressureAllowed;
             row.IsSelected = false;
+            row.Enabled = !isInAutomaticMode;
             row.Margin = new Padding(0);
             row.OperationClick += operationRow_OperationClick;
             row.MakeOperationCurrentClick += operationRow_MakeOperationCurrentClick;
