@@ -72,6 +72,33 @@ namespace Pathfinder.Tests
         }
 
         [Fact]
+        public void AdministratorChosenOnTheListLogsInWithThePasswordTypedOnTheOnScreenKeyboard()
+        {
+            StartOnNewDatabase(delegate { AnswerFirstStartDialogs(); }, delegate (Form mainDialog)
+            {
+                GeneralInformation.Instance.CurrentMachinePassword = "Bend49";
+                mainDialog.Show();
+                Form login = WaitFor<LoginDialog>();
+
+                // A touch on the list focuses it and commits the role; then the keys, not the password box, are touched.
+                ComboBox roles = Field<ComboBox>(login, "roleComboBox");
+                roles.Focus();
+                roles.SelectedItem = LoginRole.Administrator.ToString();
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(roles, new object[] { EventArgs.Empty });
+                Control keys = Field<Control>(login, "keyboard").Controls[0];
+                foreach (string key in new[] { "Shift", "B", "e", "n", "d", "4", "9", "Enter" })
+                {
+                    typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(keys.Controls.OfType<Button>().First(b => b.Visible && b.Text == key), new object[] { EventArgs.Empty });
+                }
+                Pump();
+
+                Assert.Null(Find<LoginDialog>());
+                Assert.Equal(LoginRole.Administrator, GlobalData.Instance.CurrentLoginRole);
+            });
+        }
+
+        [Fact]
         public void ExitInTheFirstStartsConnectionWizardAsksForTheMachineAgainAtTheNextStart()
         {
             string previousDatabase = Environment.GetEnvironmentVariable(DatabaseConnectionManager.LocalDatabasePathSetting);

@@ -76,6 +76,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs
             loginButton.Click += new EventHandler(loginButton_Click);
             shutdownButton.Click += new EventHandler(shutdownButton_Click);
             passwordTextBox.KeyDown += new KeyEventHandler(passwordTextBox_KeyDown);
+            roleComboBox.SelectionChangeCommitted += new EventHandler(roleComboBox_SelectionChangeCommitted);
         }
 
         protected override void UnregisterUIEvents()
@@ -83,6 +84,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs
             loginButton.Click -= new EventHandler(loginButton_Click);
             shutdownButton.Click -= new EventHandler(shutdownButton_Click);
             passwordTextBox.KeyDown -= new KeyEventHandler(passwordTextBox_KeyDown);
+            roleComboBox.SelectionChangeCommitted -= new EventHandler(roleComboBox_SelectionChangeCommitted);
         }
 
         private void TranslateUIText()
@@ -202,6 +204,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs
             {
                 loginButton_Click(sender, e);
             }
+        }
+
+        private void roleComboBox_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            passwordTextBox.Focus();
         }
 
         #endregion
