@@ -10,6 +10,7 @@ namespace DRADEREX.Pathfinder.Utilities
     public static class NativeMethods
     {
         public const int WM_KEYDOWN = 0x0100;
+        public const int WM_KEYUP = 0x0101;
         public const int WM_CHAR = 0x0102;
         public const int WM_SYSKEYDOWN = 0x0104;
 

@@ -119,8 +119,8 @@ namespace DRADEREX.Pathfinder.CoreUserControls.UserInput
         /// <summary>
         /// Hands the key to the focused control as the keyboard's key reaches it: its key down
         /// goes through the parents' ProcessCmdKey and the box's KeyDown filter, then, unless taken
-        /// or suppressed there, its character is typed over the selection. (SendKeys types nothing
-        /// under Mono.)
+        /// or suppressed there, its character is typed over the selection; its key up follows (a
+        /// focused button clicks on the space's). (SendKeys types nothing under Mono.)
         /// </summary>
         private void SendKey(Keys key, char character)
         {
@@ -137,6 +137,10 @@ namespace DRADEREX.Pathfinder.CoreUserControls.UserInput
                     if (!box.IsDisposed)
                         box.WindowTarget.OnMessage(ref message);
                 }
+                message.Msg = NativeMethods.WM_KEYUP;
+                message.WParam = (IntPtr)key;
+                if (!box.IsDisposed)
+                    box.WindowTarget.OnMessage(ref message);
             }
 
             HandlePostButtonClick();
