@@ -192,6 +192,32 @@ namespace Pathfinder.Tests
 		}
 
 		[Fact]
+		public void OneStepSettingsAreShownAgainAfterLeavingTheViewAndComingBack()
+		{
+			Run(delegate (ControllerStandIn controller, Form mainDialog)
+			{
+				Reference();
+				ToolStripButton oneStepButton = Field<ToolStripButton>(mainDialog, "runOneStepToolStripButton");
+				oneStepButton.PerformClick();
+				Pump(300);
+				OneStepView oneStep = Child<OneStepView>(mainDialog);
+				foreach (string[] entry in new[] { new[] { "backgaugePositionFPEdit", "8.75" }, new[] { "bendClampOpenFPEdit", "0.25" } })
+				{
+					DRADEREXFloatingPointEditControl edit = Field<DRADEREXFloatingPointEditControl>(oneStep, entry[0]);
+					Field<TextBox>(edit, "valueInput").Text = entry[1];
+					Assert.True(edit.ForceVerify());
+				}
+				Field<ToolStripButton>(mainDialog, "toolsToolStripButton").PerformClick();
+				Pump(300);
+				oneStepButton.PerformClick();
+				Pump(300);
+				oneStep = Child<OneStepView>(mainDialog);
+				Assert.Equal(8.75f, Field<DRADEREXFloatingPointEditControl>(oneStep, "backgaugePositionFPEdit").InitialValue);
+				Assert.Equal(0.25f, Field<DRADEREXFloatingPointEditControl>(oneStep, "bendClampOpenFPEdit").InitialValue);
+			});
+		}
+
+		[Fact]
 		public void TwoBendProfileRunToItsEndAdvancesTheProducedCountByOne()
 		{
 			Run(delegate (ControllerStandIn controller, Form mainDialog)

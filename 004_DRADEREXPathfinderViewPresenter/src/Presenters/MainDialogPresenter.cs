@@ -492,6 +492,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             if (this.oneStepPresenter != null)
             {
                 this.oneStepPresenter.RunOneStep -= this.oneStepPresenter_RunOneStep;
+                this.oneStepPresenter.CloseView();
             }
             if (this.jobLibraryPresenter != null)
             {
