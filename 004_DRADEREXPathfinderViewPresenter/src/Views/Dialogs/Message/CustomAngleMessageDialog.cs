@@ -178,15 +178,12 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Message
         
         private void okButton_Click(object sender, EventArgs e)
         {
+            this.isValidAngle = true;
             this.angleFPEdit.ForceVerify();
 
             if (this.isValidAngle == true)
             {
                 this.DialogResult = DialogResult.OK;
-            }
-            else
-            {
-                this.isValidAngle = true;
             }
         }
 
