@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DRADEREX.Pathfinder.CoreUserControls.EditControls;
 using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.Utilities.Structures;
@@ -69,6 +70,24 @@ namespace Pathfinder.Tests
 				action();
 			}
 			return text;
+		}
+
+		[Fact]
+		public void TheCustomAngleDialogTakesAValidAngleAtTheFirstOKAfterARefusedOne()
+		{
+			using (CustomAngleMessageDialog dialog = new CustomAngleMessageDialog())
+			{
+				dialog.MaxBendingAngle = 180f;
+				dialog.Show();
+				DRADEREXFloatingPointEditControl angle = StartTests.Field<DRADEREXFloatingPointEditControl>(dialog, "angleFPEdit");
+				TextBox input = StartTests.Field<TextBox>(angle, "valueInput");
+				input.Text = "200";
+				// Entered, as Enter does: out of range, refused with a notice.
+				Assert.NotNull(AcknowledgingNotice(() => angle.ForceVerify()));
+				input.Text = "37.5";
+				StartTests.Click(dialog, "okButton");
+				Assert.Equal(DialogResult.OK, dialog.DialogResult);
+			}
 		}
 
 		[Fact]

@@ -185,6 +185,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Message
             {
                 this.DialogResult = DialogResult.OK;
             }
+            else
+            {
+                this.isValidAngle = true;
+            }
         }
 
         private void OnAngleLimitsExceeded(string value, string lowerLimit, string upperLimit)
