@@ -382,12 +382,7 @@ namespace Pathfinder.Tests
 			{
 				Form details = StartTests.WaitFor<ProfileDetailsCategoryDialog>();
 				details.ActiveControl = StartTests.Field<TextBox>(details, "identifierTextBox");
-				Control keyboard = StartTests.Field<Control>(details, "keyboard");
-				foreach (char key in "rc100")
-				{
-					Button button = Find<TableLayoutPanel>(keyboard).Controls.OfType<Button>().First(b => b.Visible && b.Text == key.ToString());
-					typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
-				}
+				StartTests.TouchKeys(StartTests.Field<Control>(details, "keyboard"), "r", "c", "1", "0", "0");
 
 				Assert.Equal(100, NewProfile(main, "Sill").Identifier);
 			}

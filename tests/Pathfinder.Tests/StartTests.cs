@@ -85,12 +85,7 @@ namespace Pathfinder.Tests
                 roles.Focus();
                 roles.SelectedItem = LoginRole.Administrator.ToString();
                 typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(roles, new object[] { EventArgs.Empty });
-                Control keys = Field<Control>(login, "keyboard").Controls[0];
-                foreach (string key in new[] { "Shift", "B", "e", "n", "d", "4", "9", "Enter" })
-                {
-                    typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Invoke(keys.Controls.OfType<Button>().First(b => b.Visible && b.Text == key), new object[] { EventArgs.Empty });
-                }
+                TouchKeys(Field<Control>(login, "keyboard"), "Shift", "B", "e", "n", "d", "4", "9", "Enter");
                 Pump();
 
                 Assert.Null(Find<LoginDialog>());
@@ -256,6 +251,19 @@ namespace Pathfinder.Tests
             if (list.SelectedIndex < 0)
             {
                 list.SelectedIndex = 0;
+            }
+        }
+
+        /// <summary>
+        /// Touches the on-screen keyboard's keys with these labels (the keys are not selectable, so their Click is
+        /// raised directly).
+        /// </summary>
+        internal static void TouchKeys(Control keyboard, params string[] labels)
+        {
+            foreach (string label in labels)
+            {
+                typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(keyboard.Controls[0].Controls.OfType<Button>().First(b => b.Visible && b.Text == label), new object[] { EventArgs.Empty });
             }
         }
 
