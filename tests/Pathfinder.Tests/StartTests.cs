@@ -80,16 +80,20 @@ namespace Pathfinder.Tests
                 mainDialog.Show();
                 Form login = WaitFor<LoginDialog>();
 
-                // A touch on the list focuses it and commits the role; then the keys, not the password box, are touched.
-                ComboBox roles = Field<ComboBox>(login, "roleComboBox");
-                roles.Focus();
-                roles.SelectedItem = LoginRole.Administrator.ToString();
-                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(roles, new object[] { EventArgs.Empty });
+                // A touch on each list focuses it, and the list closes on the choice; then the keys, not the password box, are touched.
+                foreach (object[] choice in new[] { new object[] { "roleComboBox", LoginRole.Administrator.ToString() }, new object[] { "initialViewComboBox", InitialView.OpenProfile } })
+                {
+                    ComboBox list = Field<ComboBox>(login, (string)choice[0]);
+                    list.Focus();
+                    list.SelectedItem = choice[1];
+                    typeof(ComboBox).GetMethod("OnDropDownClosed", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty });
+                }
                 TouchKeys(Field<Control>(login, "keyboard"), "Shift", "B", "e", "n", "d", "4", "9", "Enter");
                 Pump();
 
                 Assert.Null(Find<LoginDialog>());
                 Assert.Equal(LoginRole.Administrator, GlobalData.Instance.CurrentLoginRole);
+                Assert.Equal(InitialView.OpenProfile, MachineProfile.Instance.InitialView);
             });
         }
 

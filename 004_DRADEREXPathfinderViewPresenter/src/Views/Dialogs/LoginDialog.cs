@@ -76,7 +76,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs
             loginButton.Click += new EventHandler(loginButton_Click);
             shutdownButton.Click += new EventHandler(shutdownButton_Click);
             passwordTextBox.KeyDown += new KeyEventHandler(passwordTextBox_KeyDown);
-            roleComboBox.SelectionChangeCommitted += new EventHandler(roleComboBox_SelectionChangeCommitted);
+            roleComboBox.DropDownClosed += new EventHandler(comboBox_DropDownClosed);
+            initialViewComboBox.DropDownClosed += new EventHandler(comboBox_DropDownClosed);
         }
 
         protected override void UnregisterUIEvents()
@@ -84,7 +85,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs
             loginButton.Click -= new EventHandler(loginButton_Click);
             shutdownButton.Click -= new EventHandler(shutdownButton_Click);
             passwordTextBox.KeyDown -= new KeyEventHandler(passwordTextBox_KeyDown);
-            roleComboBox.SelectionChangeCommitted -= new EventHandler(roleComboBox_SelectionChangeCommitted);
+            roleComboBox.DropDownClosed -= new EventHandler(comboBox_DropDownClosed);
+            initialViewComboBox.DropDownClosed -= new EventHandler(comboBox_DropDownClosed);
         }
 
         private void TranslateUIText()
@@ -206,7 +208,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs
             }
         }
 
-        private void roleComboBox_SelectionChangeCommitted(object sender, EventArgs e)
+        private void comboBox_DropDownClosed(object sender, EventArgs e)
         {
             passwordTextBox.Focus();
         }
