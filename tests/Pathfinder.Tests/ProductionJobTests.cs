@@ -207,6 +207,7 @@ namespace Pathfinder.Tests
 					Field<TextBox>(edit, "valueInput").Text = entry[1];
 					Assert.True(edit.ForceVerify());
 				}
+				ClickButton(Field<Button>(oneStep, "degree045Button"));
 				Field<ToolStripButton>(mainDialog, "toolsToolStripButton").PerformClick();
 				Pump(300);
 				oneStepButton.PerformClick();
@@ -214,6 +215,10 @@ namespace Pathfinder.Tests
 				oneStep = Child<OneStepView>(mainDialog);
 				Assert.Equal(8.75f, Field<DRADEREXFloatingPointEditControl>(oneStep, "backgaugePositionFPEdit").InitialValue);
 				Assert.Equal(0.25f, Field<DRADEREXFloatingPointEditControl>(oneStep, "bendClampOpenFPEdit").InitialValue);
+				// The step sent on opening carries them: the backgauge drives to 8.75, not to the -1 marker's end stop.
+				Pump(1200);
+				Assert.Equal(8.75f, Proxy.AxisPositions[0], 3);
+				Assert.Equal(45f, OperationManager.Instance.CurrentProfile.Operations[0].BendingAngle);
 			});
 		}
 

@@ -324,6 +324,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters.Views
             this.view.OperationTypeChanged += this.OnOperationTypeChanged;
             this.view.LimitsExceeded += OnLimitsExceeded;
 
+            // Saved values replace the -1 markers here, so the view always shows concrete numbers,
+            // such as a 90 degree angle when nothing was saved. They come before the materials,
+            // whose selection sends the step to the controller.
+            this.LoadSelectedProperties();
+
             // The view receives materials only when at least one exists. LoadSelectedMaterial sets
             // material and materialDetail and returns the enum value as an int together with the
             // thickness index, or -1 when that material has no thicknesses.
@@ -336,9 +341,6 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters.Views
                 this.view.SetMaterialOverbend(this.BuildFormattedOverbend(this.materialDetail.OverbendAngle));
             }
 
-            // Saved values replace the -1 markers here, so the view always shows concrete numbers,
-            // such as a 90 degree angle when nothing was saved.
-            this.LoadSelectedProperties();
             this.view.SetCurrentAngle(this.angle);
             this.view.SetCurrentBackgauge(this.backgaugePosition);
             this.view.SetCurrentClampOpen(this.clampOpenPosition);
