@@ -421,6 +421,13 @@ namespace Pathfinder.Tests
 				Assert.True(saved.IsNonGraphicalProfile);
 				Assert.Equal(operations, saved.Operations.Count);
 				Assert.Equal(90f, saved.Operations[0].BendingAngle);
+
+				// A bend row's angle changed: opening another profile asks to save or ignore it first.
+				profile.Operations[0].BendingAngle = 95f;
+				OpenProfileView library = Search(main, "", "Flat cap 2");
+				StartTests.Field<ProfileThumbnailPanel>(library, "profileThumbnailPanel").SetSelectedThumbnailIndex(0);
+				Press(library, "loadButton");
+				StartTests.WaitFor<SaveDialog>();
 			}
 			finally
 			{
@@ -464,6 +471,8 @@ namespace Pathfinder.Tests
 			try
 			{
 				SaveNewTwoBendProfile(main, "Gutter");
+				// Its steps only looked at: the sequence found for them is no change to save.
+				MachineSteps(main);
 				Toolbar(main, "newProfileToolStripButton");
 				NewProfile(main, "Cap");
 
@@ -577,6 +586,13 @@ namespace Pathfinder.Tests
 				row.GetType().GetMethod("OnMakeOperationCurrentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(row, new object[] { null, EventArgs.Empty });
 				Assert.Same(CurrentProfileManager.Instance.CurrentProfile, OperationManager.Instance.CurrentProfile);
 				Assert.Equal(1, OperationManager.Instance.CurrentOperationIndex);
+
+				// A step changed on the Steps tab: opening another profile asks to save or ignore it first.
+				row.GetType().GetMethod("clampOpenFPEdit_ValueUpdated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(row, new object[] { 0.3f });
+				library = Search(main, "", "Gutter");
+				StartTests.Field<ProfileThumbnailPanel>(library, "profileThumbnailPanel").SetSelectedThumbnailIndex(0);
+				Press(library, "loadButton");
+				StartTests.WaitFor<SaveDialog>();
 			}
 			finally
 			{

@@ -542,12 +542,14 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 if (this.shownProfile != null)
                 {
                     this.shownProfile.ProfileChanged -= this.currentProfile_ProfileChanged;
+                    this.shownProfile.ProfileSequencesOrOperationsChanged -= this.currentProfile_ProfileSequencesOrOperationsChanged;
                 }
                 this.shownProfile = profile;
                 this.isProfileChanged = false;
                 if (profile != null)
                 {
                     profile.ProfileChanged += this.currentProfile_ProfileChanged;
+                    profile.ProfileSequencesOrOperationsChanged += this.currentProfile_ProfileSequencesOrOperationsChanged;
                 }
             }
             if (profile == null)
@@ -1060,6 +1062,15 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         private void currentProfile_ProfileChanged()
         {
             this.isProfileChanged = true;
+        }
+
+        /// <summary>
+        /// Edited steps or operations are a change, but not the sequence that the graphical view
+        /// finds for steps it first shows (no operations built yet): that one is the program's own.
+        /// </summary>
+        private void currentProfile_ProfileSequencesOrOperationsChanged()
+        {
+            this.isProfileChanged |= this.graphicalProfilePresenter == null || this.shownProfile.Operations.Count > 0;
         }
 
         private void ShowManualJogDialog()
