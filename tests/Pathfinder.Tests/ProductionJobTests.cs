@@ -259,12 +259,20 @@ namespace Pathfinder.Tests
 					IJob job = new Job { JobIdentifier = "E-1", ProfileName = "Gutter", MaterialType = MaterialType.Steel,
 						DueDate = DateTime.Now.AddDays(1), Quantity = 3, IsCreatedByOrderDesk = true };
 					Assert.True(DatabaseStoreManager.Instance.InsertOrUpdateJob(GlobalData.Instance.CurrentUser, ref job, ""));
+					// A new profile edited: loading the job asks to save or ignore it first.
+					Form details = StartTests.WaitFor<ProfileDetailsCategoryDialog>();
+					Field<TextBox>(details, "profileNameTextBox").Text = "Cap";
+					Click(details, "okButton");
+					CurrentProfileManager.Instance.CurrentProfile.ProfileFeatures.Add(new Segment());
 
 					Field<ToolStripButton>(mainDialog, "viewJobListToolStripButton").PerformClick();
 					JobLibraryView library = Child<JobLibraryView>(mainDialog);
 					typeof(JobLibraryView).GetMethod("jobThumbnailDisplay_JobSelectionChanged", BindingFlags.Instance | BindingFlags.NonPublic)
 						.Invoke(library, new object[] { null, job });
 					typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Button>(library, "loadButton"), new object[] { EventArgs.Empty });
+					Click(StartTests.WaitFor<SaveDialog>(), "cancelButton");
+					// The job's shared profile is missing, so none replaces the one ignored.
+					Assert.Null(CurrentProfileManager.Instance.CurrentProfile);
 					Reference();
 					CurrentProfileManager.Instance.CurrentProfile = Profile(12f);
 					Field<ToolStripButton>(mainDialog, "runAutomaticToolStripButton").PerformClick();

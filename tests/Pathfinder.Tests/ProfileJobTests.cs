@@ -457,6 +457,18 @@ namespace Pathfinder.Tests
 				IProfile saved = DatabaseLoadManager.Instance.GetProfileByIDAndType(gutter.ID, ProfileType.Local);
 				DatabaseLoadManager.Instance.GetProfileDetails(ref saved);
 				Assert.Equal(4f, saved.ProfileFeatures[0].Length);
+
+				// An edit, then Log out: the prompt comes first; after Ignore the login, and the next user is asked nothing.
+				CurrentProfileManager.Instance.CurrentProfile.ProfileFeatures.Add(Feature(new Segment(), 3f, 0f));
+				StartTests.Click(main, "logOutButton");
+				StartTests.Click(StartTests.WaitFor<SaveDialog>(), "cancelButton");
+				StartTests.Pump();
+				StartTests.Click(StartTests.WaitFor<LoginDialog>(), "loginButton");
+				StartTests.Pump();
+				OpenProfileView library = Search(main, "", "Gutter");
+				StartTests.Field<ProfileThumbnailPanel>(library, "profileThumbnailPanel").SetSelectedThumbnailIndex(0);
+				Press(library, "loadButton");
+				Assert.Equal("Gutter", CurrentProfileManager.Instance.CurrentProfile.Name);
 			}
 			finally
 			{

@@ -357,6 +357,12 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                     this.ChangeProfileCounter();
                     break;
                 case MainDialogButtonType.LogOut:
+                    // An edit not yet saved is saved or ignored first; the log-out goes on when the prompt closes.
+                    this.isLoggingOut = this.AskToSaveChanges(null);
+                    if (this.isLoggingOut)
+                    {
+                        break;
+                    }
                     this.CloseCurrentView();
                     this.CloseDialogs();
                     this.UnloadJob();
@@ -770,9 +776,13 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                     // The profile rows come without features, sequences or operations.
                     DatabaseLoadManager.Instance.GetProfileDetails(ref profile);
                 }
-                CurrentProfileManager.Instance.CurrentProfile = profile;
                 this.view.IsInProfileCountDownMode = true;
                 this.view.CurrentProducedOrRemainingProfileCount = job.QuantityRemaining;
+                if (this.AskToSaveChanges(profile))
+                {
+                    return;
+                }
+                CurrentProfileManager.Instance.CurrentProfile = profile;
             }
             this.ShowCurrentProfileView();
         }
@@ -1035,9 +1045,15 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             }
             save.Dispose();
 
-            if (this.nextProfile != null)
+            if (this.isLoggingOut)
             {
-                // The profile that was waiting for the changes to be saved or ignored.
+                // The next user is not asked about this user's edit.
+                this.isProfileChanged = false;
+                this.view_ButtonClick(MainDialogButtonType.LogOut);
+            }
+            else if (save.IsSecondarySave)
+            {
+                // The profile (none for a job without one) that was waiting for the changes to be saved or ignored.
                 CurrentProfileManager.Instance.CurrentProfile = this.nextProfile;
                 this.nextProfile = null;
                 this.ShowCurrentProfileView();
@@ -1301,6 +1317,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         private IProfile shownProfile;
         private bool isProfileChanged;
         private IProfile nextProfile;
+        private bool isLoggingOut;
 
         private IMainDialog view;
         private ILoginDialogPresenter loginPresenter;
