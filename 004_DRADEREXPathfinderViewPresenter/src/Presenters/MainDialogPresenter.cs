@@ -366,6 +366,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                     this.CloseCurrentView();
                     this.CloseDialogs();
                     this.UnloadJob();
+                    // The next user is not asked about this user's edit (a prompt left open included).
+                    this.isProfileChanged = false;
                     this.ShowLogin();
                     break;
             }
@@ -1047,7 +1049,6 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
 
             if (this.isLoggingOut)
             {
-                // The next user is not asked about this user's edit.
                 this.isProfileChanged = false;
                 this.view_ButtonClick(MainDialogButtonType.LogOut);
             }
