@@ -152,6 +152,16 @@ namespace Pathfinder.Tests
 		}
 
 		/// <summary>
+		/// Opens the saved profile of that name from the library, as the operator loads it.
+		/// </summary>
+		static void OpenFromLibrary(Form main, string name)
+		{
+			OpenProfileView library = Search(main, "", name);
+			StartTests.Field<ProfileThumbnailPanel>(library, "profileThumbnailPanel").SetSelectedThumbnailIndex(0);
+			Press(library, "loadButton");
+		}
+
+		/// <summary>
 		/// The names in the view's list, or null while the search's thread is filling it.
 		/// </summary>
 		static string Names(IList<IProfile> found)
@@ -424,9 +434,7 @@ namespace Pathfinder.Tests
 
 				// A bend row's angle changed: opening another profile asks to save or ignore it first.
 				profile.Operations[0].BendingAngle = 95f;
-				OpenProfileView library = Search(main, "", "Flat cap 2");
-				StartTests.Field<ProfileThumbnailPanel>(library, "profileThumbnailPanel").SetSelectedThumbnailIndex(0);
-				Press(library, "loadButton");
+				OpenFromLibrary(main, "Flat cap 2");
 				StartTests.WaitFor<SaveDialog>();
 			}
 			finally
@@ -465,9 +473,7 @@ namespace Pathfinder.Tests
 				StartTests.Pump();
 				StartTests.Click(StartTests.WaitFor<LoginDialog>(), "loginButton");
 				StartTests.Pump();
-				OpenProfileView library = Search(main, "", "Gutter");
-				StartTests.Field<ProfileThumbnailPanel>(library, "profileThumbnailPanel").SetSelectedThumbnailIndex(0);
-				Press(library, "loadButton");
+				OpenFromLibrary(main, "Gutter");
 				Assert.Equal("Gutter", CurrentProfileManager.Instance.CurrentProfile.Name);
 			}
 			finally
@@ -586,9 +592,7 @@ namespace Pathfinder.Tests
 				StartTests.Click(StartTests.WaitFor<SaveDialog>(), "saveButton");
 				StartTests.Pump();
 
-				OpenProfileView library = Search(main, "", "Gutter");
-				StartTests.Field<ProfileThumbnailPanel>(library, "profileThumbnailPanel").SetSelectedThumbnailIndex(0);
-				Press(library, "loadButton");
+				OpenFromLibrary(main, "Gutter");
 				row = MachineSteps(main)[0];
 
 				Assert.Equal(0.125f, row.BackgaugeOffset, 3);
@@ -601,9 +605,7 @@ namespace Pathfinder.Tests
 
 				// A step changed on the Steps tab: opening another profile asks to save or ignore it first.
 				row.GetType().GetMethod("clampOpenFPEdit_ValueUpdated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(row, new object[] { 0.3f });
-				library = Search(main, "", "Gutter");
-				StartTests.Field<ProfileThumbnailPanel>(library, "profileThumbnailPanel").SetSelectedThumbnailIndex(0);
-				Press(library, "loadButton");
+				OpenFromLibrary(main, "Gutter");
 				StartTests.WaitFor<SaveDialog>();
 			}
 			finally
