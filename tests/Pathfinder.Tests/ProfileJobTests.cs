@@ -452,29 +452,38 @@ namespace Pathfinder.Tests
 				IProfile gutter = SaveNewTwoBendProfile(main, "Gutter");
 				gutter.ProfileFeatures[0].Length = 4f;
 
-				Toolbar(main, "newProfileToolStripButton");
-				Form details = StartTests.WaitFor<ProfileDetailsCategoryDialog>();
-				StartTests.Field<TextBox>(details, "profileNameTextBox").Text = "Cap";
-				StartTests.Click(details, "okButton");
-				StartTests.Pump();
-				Assert.Same(gutter, CurrentProfileManager.Instance.CurrentProfile);
+				// A new profile, then another chosen under the prompt: the latest waits, and Save stores the edit under its name.
+				foreach (string name in new[] { "Cap", "Cap 2" })
+				{
+					Toolbar(main, "newProfileToolStripButton");
+					Form details = StartTests.WaitFor<ProfileDetailsCategoryDialog>();
+					StartTests.Field<TextBox>(details, "profileNameTextBox").Text = name;
+					StartTests.Click(details, "okButton");
+					StartTests.Pump();
+					Assert.Same(gutter, CurrentProfileManager.Instance.CurrentProfile);
+				}
 
 				StartTests.Click(StartTests.WaitFor<SaveDialog>(), "saveButton");
 				StartTests.Pump();
-				Assert.Equal("Cap", CurrentProfileManager.Instance.CurrentProfile.Name);
+				Assert.Equal("Cap 2", CurrentProfileManager.Instance.CurrentProfile.Name);
 				IProfile saved = DatabaseLoadManager.Instance.GetProfileByIDAndType(gutter.ID, ProfileType.Local);
 				DatabaseLoadManager.Instance.GetProfileDetails(ref saved);
+				Assert.Equal("Gutter", saved.Name);
 				Assert.Equal(4f, saved.ProfileFeatures[0].Length);
 
-				// An edit, then Log out: the prompt comes first; after Ignore the login, and the next user is asked nothing.
-				CurrentProfileManager.Instance.CurrentProfile.ProfileFeatures.Add(Feature(new Segment(), 3f, 0f));
+				// An edit, then Log out: the prompt comes first; after Ignore the login, and the next user has the
+				// profile as saved and is asked nothing.
+				OpenFromLibrary(main, "Gutter");
+				CurrentProfileManager.Instance.CurrentProfile.ProfileFeatures[0].Length = 5f;
 				StartTests.Click(main, "logOutButton");
 				StartTests.Click(StartTests.WaitFor<SaveDialog>(), "cancelButton");
 				StartTests.Pump();
 				StartTests.Click(StartTests.WaitFor<LoginDialog>(), "loginButton");
 				StartTests.Pump();
+				IProfile shown = CurrentProfileManager.Instance.CurrentProfile;
+				Assert.Equal(4f, shown.ProfileFeatures[0].Length);
 				OpenFromLibrary(main, "Gutter");
-				Assert.Equal("Gutter", CurrentProfileManager.Instance.CurrentProfile.Name);
+				Assert.NotSame(shown, CurrentProfileManager.Instance.CurrentProfile);
 			}
 			finally
 			{
@@ -603,10 +612,13 @@ namespace Pathfinder.Tests
 				Assert.Same(CurrentProfileManager.Instance.CurrentProfile, OperationManager.Instance.CurrentProfile);
 				Assert.Equal(1, OperationManager.Instance.CurrentOperationIndex);
 
-				// A step changed on the Steps tab: opening another profile asks to save or ignore it first.
+				// A step changed on the Steps tab: opening a profile asks to save or ignore it first; saved, the
+				// same profile comes up with it.
 				row.GetType().GetMethod("clampOpenFPEdit_ValueUpdated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(row, new object[] { 0.3f });
 				OpenFromLibrary(main, "Gutter");
-				StartTests.WaitFor<SaveDialog>();
+				StartTests.Click(StartTests.WaitFor<SaveDialog>(), "saveButton");
+				StartTests.Pump();
+				Assert.Equal(0.3f, MachineSteps(main)[1].ClampOpenPosition, 3);
 			}
 			finally
 			{

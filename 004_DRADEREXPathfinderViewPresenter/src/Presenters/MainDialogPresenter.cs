@@ -357,16 +357,29 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                     this.ChangeProfileCounter();
                     break;
                 case MainDialogButtonType.LogOut:
-                    // An edit not yet saved is saved or ignored first; the log-out goes on when the prompt closes.
-                    this.isLoggingOut = this.AskToSaveChanges(null);
-                    if (this.isLoggingOut)
+                    // An edit not yet saved is saved or ignored first (a prompt already open is dropped); the
+                    // log-out goes on when the prompt closes.
+                    if (!this.isLoggingOut && this.savePresenter == null && this.AskToSaveChanges(null))
                     {
+                        this.isLoggingOut = true;
                         break;
                     }
+                    this.isLoggingOut = false;
                     this.CloseCurrentView();
                     this.CloseDialogs();
                     this.UnloadJob();
-                    // The next user is not asked about this user's edit (a prompt left open included).
+                    // The next user is not asked about this user's edit (a prompt left open included), and gets
+                    // the profile as last saved (none, for one never saved).
+                    IProfile edited = CurrentProfileManager.Instance.CurrentProfile;
+                    if (this.isProfileChanged && edited != null)
+                    {
+                        IProfile saved = edited.IsNewProfile ? null : DatabaseLoadManager.Instance.GetProfileByIDAndType(edited.ID, edited.ProfileType);
+                        if (saved != null)
+                        {
+                            DatabaseLoadManager.Instance.GetProfileDetails(ref saved);
+                        }
+                        CurrentProfileManager.Instance.CurrentProfile = saved;
+                    }
                     this.isProfileChanged = false;
                     this.ShowLogin();
                     break;
@@ -1035,6 +1048,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 }
                 CurrentProfileManager.Instance.CurrentProfile = profile;
                 this.isProfileChanged = false;
+                // A waiting profile that is this one (same database) comes up as saved.
+                if (!profile.IsNewProfile && this.nextProfile != null && this.nextProfile.ID == profile.ID && this.nextProfile.ProfileType == profile.ProfileType)
+                {
+                    this.nextProfile = profile;
+                }
                 // The view on screen shows the name the profile was saved under.
                 if (this.graphicalProfilePresenter != null)
                 {
@@ -1049,7 +1067,6 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
 
             if (this.isLoggingOut)
             {
-                this.isProfileChanged = false;
                 this.view_ButtonClick(MainDialogButtonType.LogOut);
             }
             else if (save.IsSecondarySave)
@@ -1063,10 +1080,16 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
 
         /// <summary>
         /// Before another profile replaces a changed one: shows the save-or-ignore prompt and keeps
-        /// the next profile until it closes (true), or returns false when nothing changed.
+        /// the next profile until it closes (true), or returns false when nothing changed. While the
+        /// prompt is open, the latest profile chosen waits for it instead.
         /// </summary>
         private bool AskToSaveChanges(IProfile next)
         {
+            if (this.savePresenter != null && this.savePresenter.IsSecondarySave)
+            {
+                this.nextProfile = next;
+                return true;
+            }
             if (!this.isProfileChanged || this.savePresenter != null)
             {
                 return false;
