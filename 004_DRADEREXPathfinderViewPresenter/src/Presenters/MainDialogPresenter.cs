@@ -373,12 +373,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                     IProfile edited = CurrentProfileManager.Instance.CurrentProfile;
                     if (this.isProfileChanged && edited != null)
                     {
-                        IProfile saved = edited.IsNewProfile ? null : DatabaseLoadManager.Instance.GetProfileByIDAndType(edited.ID, edited.ProfileType);
-                        if (saved != null)
-                        {
-                            DatabaseLoadManager.Instance.GetProfileDetails(ref saved);
-                        }
-                        CurrentProfileManager.Instance.CurrentProfile = saved;
+                        CurrentProfileManager.Instance.CurrentProfile = edited.IsNewProfile ? null : LoadSavedProfile(edited.ID, edited.ProfileType);
                     }
                     this.isProfileChanged = false;
                     this.ShowLogin();
@@ -784,13 +779,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 this.UnloadJob();
                 CurrentJobManager.Instance.CurrentJob = job;
                 DatabaseStoreManager.Instance.LoadJob(GlobalData.Instance.CurrentUser, job);
-                IProfile profile = (job.ProfileID == -1) ? null :
-                    DatabaseLoadManager.Instance.GetProfileByIDAndType(job.ProfileID, ProfileType.Network);
-                if (profile != null)
-                {
-                    // The profile rows come without features, sequences or operations.
-                    DatabaseLoadManager.Instance.GetProfileDetails(ref profile);
-                }
+                IProfile profile = (job.ProfileID == -1) ? null : LoadSavedProfile(job.ProfileID, ProfileType.Network);
                 this.view.IsInProfileCountDownMode = true;
                 this.view.CurrentProducedOrRemainingProfileCount = job.QuantityRemaining;
                 if (this.AskToSaveChanges(profile))
@@ -800,6 +789,20 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                 CurrentProfileManager.Instance.CurrentProfile = profile;
             }
             this.ShowCurrentProfileView();
+        }
+
+        /// <summary>
+        /// The saved profile with its features, sequences and operations (the profile rows come
+        /// without them), or null when the database has none.
+        /// </summary>
+        private static IProfile LoadSavedProfile(int profileID, ProfileType profileType)
+        {
+            IProfile profile = DatabaseLoadManager.Instance.GetProfileByIDAndType(profileID, profileType);
+            if (profile != null)
+            {
+                DatabaseLoadManager.Instance.GetProfileDetails(ref profile);
+            }
+            return profile;
         }
 
         /// <summary>
