@@ -156,7 +156,7 @@ namespace Pathfinder.Tests
 		/// </summary>
 		static void OpenFromLibrary(Form main, string name)
 		{
-			OpenProfileView library = Search(main, "", name);
+			OpenProfileView library = Search(main, name, name);
 			StartTests.Field<ProfileThumbnailPanel>(library, "profileThumbnailPanel").SetSelectedThumbnailIndex(0);
 			Press(library, "loadButton");
 		}
@@ -462,6 +462,10 @@ namespace Pathfinder.Tests
 					StartTests.Pump();
 					Assert.Same(gutter, CurrentProfileManager.Instance.CurrentProfile);
 				}
+				// Run under the prompt starts nothing: the host, with the machine not referenced, would have said so.
+				Form asked = null;
+				Answering(form => { asked = form; form.Close(); }, () => Toolbar(main, "runAutomaticToolStripButton"));
+				Assert.Null(asked);
 
 				StartTests.Click(StartTests.WaitFor<SaveDialog>(), "saveButton");
 				StartTests.Pump();
@@ -484,6 +488,48 @@ namespace Pathfinder.Tests
 				Assert.Equal(4f, shown.ProfileFeatures[0].Length);
 				OpenFromLibrary(main, "Gutter");
 				Assert.NotSame(shown, CurrentProfileManager.Instance.CurrentProfile);
+			}
+			finally
+			{
+				Stop(main);
+			}
+		}
+
+		[Fact]
+		public void AProfileOpenedUnderTheSaveFormWaitsForIt()
+		{
+			Form main = StartAndLogIn();
+			try
+			{
+				SaveNewTwoBendProfile(main, "Gutter");
+				Toolbar(main, "newProfileToolStripButton");
+				IProfile cap = SaveNewTwoBendProfile(main, "Cap");
+				cap.ProfileFeatures[0].Length = 4f;
+
+				// Save stores the form's profile under its name; the one opened under the form comes after, as saved.
+				Toolbar(main, "saveProfileToolStripButton");
+				Form save = StartTests.WaitFor<SaveDialog>();
+				OpenFromLibrary(main, "Gutter");
+				Assert.Same(cap, CurrentProfileManager.Instance.CurrentProfile);
+				StartTests.Click(save, "saveButton");
+				StartTests.Pump();
+				IProfile gutter = CurrentProfileManager.Instance.CurrentProfile;
+				Assert.Equal("Gutter", gutter.Name);
+				Assert.Equal(3f, gutter.ProfileFeatures[0].Length);
+				IProfile saved = DatabaseLoadManager.Instance.GetProfileByIDAndType(cap.ID, ProfileType.Local);
+				DatabaseLoadManager.Instance.GetProfileDetails(ref saved);
+				Assert.Equal("Cap", saved.Name);
+				Assert.Equal(4f, saved.ProfileFeatures[0].Length);
+
+				// An edit, and the form cancelled with a profile waiting: the edit is still saved or ignored first.
+				gutter.ProfileFeatures[0].Length = 5f;
+				Toolbar(main, "saveProfileToolStripButton");
+				save = StartTests.WaitFor<SaveDialog>();
+				OpenFromLibrary(main, "Cap");
+				StartTests.Click(save, "cancelButton");
+				StartTests.Click(StartTests.WaitFor<SaveDialog>(), "cancelButton");
+				StartTests.Pump();
+				Assert.Equal("Cap", CurrentProfileManager.Instance.CurrentProfile.Name);
 			}
 			finally
 			{

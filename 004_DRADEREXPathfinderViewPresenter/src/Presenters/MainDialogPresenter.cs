@@ -376,6 +376,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                         CurrentProfileManager.Instance.CurrentProfile = edited.IsNewProfile ? null : LoadSavedProfile(edited.ID, edited.ProfileType);
                     }
                     this.isProfileChanged = false;
+                    this.isNextProfileWaiting = false;
                     this.ShowLogin();
                     break;
             }
@@ -1072,11 +1073,17 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             {
                 this.view_ButtonClick(MainDialogButtonType.LogOut);
             }
-            else if (save.IsSecondarySave)
+            else if (this.isNextProfileWaiting)
             {
+                // After Cancel on the Save form, changes are still saved or ignored before the waiting profile comes.
+                if (!isSave && !save.IsSecondarySave && this.AskToSaveChanges(this.nextProfile))
+                {
+                    return;
+                }
                 // The profile (none for a job without one) that was waiting for the changes to be saved or ignored.
                 CurrentProfileManager.Instance.CurrentProfile = this.nextProfile;
                 this.nextProfile = null;
+                this.isNextProfileWaiting = false;
                 this.ShowCurrentProfileView();
             }
         }
@@ -1084,21 +1091,20 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         /// <summary>
         /// Before another profile replaces a changed one: shows the save-or-ignore prompt and keeps
         /// the next profile until it closes (true), or returns false when nothing changed. While the
-        /// prompt is open, the latest profile chosen waits for it instead.
+        /// prompt or the Save form is open, the latest profile chosen waits for it instead.
         /// </summary>
         private bool AskToSaveChanges(IProfile next)
         {
-            if (this.savePresenter != null && this.savePresenter.IsSecondarySave)
+            if (this.savePresenter == null)
             {
-                this.nextProfile = next;
-                return true;
-            }
-            if (!this.isProfileChanged || this.savePresenter != null)
-            {
-                return false;
+                if (!this.isProfileChanged)
+                {
+                    return false;
+                }
+                this.ShowSaveDialog(true);
             }
             this.nextProfile = next;
-            this.ShowSaveDialog(true);
+            this.isNextProfileWaiting = true;
             return true;
         }
 
@@ -1241,7 +1247,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         private void ToggleAutomaticRun()
         {
             IProfile profile = CurrentProfileManager.Instance.CurrentProfile;
-            if (profile == null)
+            // No run starts under the Save form or the prompt: the profile shown after it runs.
+            if (profile == null || (this.savePresenter != null && !this.isInAutomaticMode))
             {
                 return;
             }
@@ -1340,10 +1347,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         private bool isConnectedToSharedDatabase;
 
         // The profile on screen, whether it changed since it was shown or saved, and the profile
-        // waiting for the save-or-ignore prompt to close.
+        // waiting for the save-or-ignore prompt or the Save form to close (if one waits).
         private IProfile shownProfile;
         private bool isProfileChanged;
         private IProfile nextProfile;
+        private bool isNextProfileWaiting;
         private bool isLoggingOut;
 
         private IMainDialog view;
