@@ -349,6 +349,26 @@ namespace Pathfinder.Tests
 		}
 
 		[Fact]
+		public void LogOutDuringARunStopsTheRun()
+		{
+			Run(delegate (ControllerStandIn controller, Form mainDialog)
+			{
+				Reference();
+				CurrentProfileManager.Instance.CurrentProfile = Profile(12f);
+				Field<ToolStripButton>(mainDialog, "runAutomaticToolStripButton").PerformClick();
+				Pump(1200);
+
+				Click(mainDialog, "logOutButton");
+				Form login = StartTests.WaitFor<LoginDialog>();
+				Pump(600);
+				Assert.False(controller.Machine.PressPedal());
+				Click(login, "loginButton");
+				Pump(600);
+				Assert.False(((IMainDialog)mainDialog).IsInAutomaticMode);
+			});
+		}
+
+		[Fact]
 		public void ARadiusIsBentInAllItsSubStepsAndAFlipRowIsOnlyItsPrompt()
 		{
 			Run(delegate (ControllerStandIn controller, Form mainDialog)

@@ -357,6 +357,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
                     this.ChangeProfileCounter();
                     break;
                 case MainDialogButtonType.LogOut:
+                    // A run is stopped first, as a Run press does.
+                    if (this.isInAutomaticMode)
+                    {
+                        this.ToggleAutomaticRun();
+                    }
                     // An edit not yet saved is saved or ignored first (a prompt already open is dropped); the
                     // log-out goes on when the prompt closes.
                     if (!this.isLoggingOut && this.savePresenter == null && this.AskToSaveChanges(null))
