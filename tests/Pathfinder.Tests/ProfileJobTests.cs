@@ -179,7 +179,7 @@ namespace Pathfinder.Tests
 		/// <summary>
 		/// Runs the action while a timer answers each modal dialog it opens, the topmost first.
 		/// </summary>
-		static void Answering(Action<Form> answer, Action action)
+		internal static void Answering(Action<Form> answer, Action action)
 		{
 			using (Timer timer = new Timer { Interval = 50 })
 			{

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.Reflection;
@@ -10,6 +11,7 @@ using DRADEREX.Pathfinder.Data.Enums;
 using DRADEREX.Pathfinder.Data.Global;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Managers;
+using DRADEREX.Pathfinder.Data.SQL;
 using DRADEREX.Pathfinder.ViewPresenter.Presenters;
 using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs;
 using DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Message;
@@ -61,6 +63,23 @@ namespace Pathfinder.Tests
 			IMachineDefinition machine = Assert.Single(DatabaseLoadManager.Instance.GetMachineDefinitions());
 			Assert.Equal("Folder 9", machine.Name);
 			Assert.Equal(GeneralInformation.Instance.CurrentMachineGUID, machine.GUID);
+		}
+
+		[Fact]
+		public void TheProgramsEndDisconnectsTheMachineForTheLastUser()
+		{
+			Program.Stop();
+
+			IDbCommand command = CommonDatabaseUtilities.CreateCommand(DatabaseConnectionType.Network);
+			command.CommandText = "SELECT MAX(IsConnected) || ' ' || (SELECT UserLastName FROM Event WHERE EventType = 'DisconnectFoldingMachine') FROM MachineDefinition";
+			Assert.Equal("0 Operator", CommonDatabaseUtilities.ExecuteScalarSQL(command, DatabaseConnectionType.Network));
+
+			// The shared database out of reach then: its error is shown, and the program still ends.
+			GeneralInformation.Instance.CurrentSharedDatabaseInstance = "127.0.0.1,1";
+			DatabaseConnectionManager.Instance.ReadConnectionSettings();
+			Form shown = null;
+			ProfileJobTests.Answering(form => { shown = form; StartTests.Click(form, "okButton"); }, Program.Stop);
+			Assert.IsType<ExceptionMessageDialog>(shown);
 		}
 
 		[Fact]
