@@ -780,9 +780,9 @@ namespace DRADEREX.Pathfinder.CoreUserControls.EditControls
         /// </summary>
         protected override void Dispose(bool disposing) 
         {
-            // Disposal is marshalled to the owning thread, because CleanupControls hides the
-            // control and detaches handlers from the text box.
-            if (this.InvokeRequired)
+            // Explicit disposal is marshalled to the owning thread, because CleanupControls hides
+            // the control and detaches handlers from the text box.
+            if (disposing && this.InvokeRequired)
             {
                 DisposeDelegate del = new DisposeDelegate(Dispose);
                 Invoke(del, new object[] { disposing });
@@ -792,7 +792,7 @@ namespace DRADEREX.Pathfinder.CoreUserControls.EditControls
             {
                 // isDisposed guards CleanupControls and components so a second Dispose skips them,
                 // while base.Dispose still runs every time.
-                if (!isDisposed)
+                if (!isDisposed && disposing)
                 {
                     CleanupControls();
                     // components is released only on the explicit path; when disposing is false
