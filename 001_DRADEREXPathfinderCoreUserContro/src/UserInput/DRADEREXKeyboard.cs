@@ -122,8 +122,8 @@ namespace DRADEREX.Pathfinder.CoreUserControls.UserInput
                     ConfigureEnglishKeyboard();
                     break;
 
-                // zh-CHS gets the English layout. RefreshMultiPurposeButtonEvents has no zh-CHS
-                // case, so its handlers stay as configured.
+                // zh-CHS gets the English layout, and RefreshMultiPurposeButtonEvents swaps its
+                // handlers as for English.
                 case "zh-CHS":
                     ConfigureEnglishKeyboard();
                     break;
@@ -183,7 +183,9 @@ namespace DRADEREX.Pathfinder.CoreUserControls.UserInput
 
             // Only DRADEREXTextButton children are handled. Any image a layout assigned is disposed
             // together with its button.
-            foreach (var control in keyboardTableLayoutPanel.Controls)
+            var controls = new Control[keyboardTableLayoutPanel.Controls.Count];
+            keyboardTableLayoutPanel.Controls.CopyTo(controls, 0);
+            foreach (var control in controls)
             {
                 var button = control as DRADEREXTextButton;
                 if (button != null)
@@ -348,8 +350,8 @@ namespace DRADEREX.Pathfinder.CoreUserControls.UserInput
             bool shiftOn = (isCapsLockOn && !isShiftOn) || (!isCapsLockOn && isShiftOn);
             
             // Only layouts with a key whose shifted symbol needs another handler appear here. Any
-            // other name, including zh-CHS and region-specific names, keeps the handlers set at
-            // configuration.
+            // other name, including zh-CHS and region-specific names, builds the English layout
+            // and takes the English handling.
             switch (selectedLanguageName)
             {
                 case ("en"):
@@ -423,7 +425,7 @@ namespace DRADEREX.Pathfinder.CoreUserControls.UserInput
                     if (shiftOn)
                     {
                         button3_9.Click += CommaButtonClick;
-                        if (isInExpandedMode)
+                        if (isInExpandedMode && selectedLanguageName == "ru")
                         {
                             button3_10.Click += SlashButtonClick;
                         }
@@ -439,6 +441,10 @@ namespace DRADEREX.Pathfinder.CoreUserControls.UserInput
                     }
 
                     break;
+
+                default:
+                    // Every other name builds the English layout, so it takes the same handling.
+                    goto case ("es");
             }
         }
 
