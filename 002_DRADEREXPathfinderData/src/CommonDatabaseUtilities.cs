@@ -272,6 +272,15 @@ using System;using System.Collections.Generic;using System.Data;using System.Dat
 					dataAdapter = new SqlCeDataAdapter();
 					break;
 			}
+			// If we're in a transaction then grab the proper transaction object and assign it to the command object.
+			if(localTransactionInProgress != null && connectionType == DatabaseConnectionType.Local)
+			{
+				selectCommand.Transaction = localTransactionInProgress;
+			}
+			if(networkTransactionInProgress != null && connectionType == DatabaseConnectionType.Network)
+			{
+				selectCommand.Transaction = networkTransactionInProgress;
+			}
 			dataAdapter.SelectCommand = selectCommand;
 			try
 			{
@@ -292,7 +301,13 @@ using System;using System.Collections.Generic;using System.Data;using System.Dat
 			}
 			finally
 			{
-				DatabaseConnectionManager.Instance.CloseConnection(connectionType);
+				// If we're supposed to have a transaction in progress then leave the connection open until the caller
+				// commits or rollsback. If we're not in a transaction then close and release this guy now.
+				if( (localTransactionInProgress == null && connectionType == DatabaseConnectionType.Local) ||
+					(networkTransactionInProgress == null &&  connectionType == DatabaseConnectionType.Network) )
+				{
+					DatabaseConnectionManager.Instance.CloseConnection(connectionType);
+				}
 			}
 			return resultantDataSet;
 		}
