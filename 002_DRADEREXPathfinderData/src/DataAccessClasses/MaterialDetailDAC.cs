@@ -130,7 +130,7 @@ namespace DRADEREX.Pathfinder.Data.DataAccessClasses
 
             if (connect)
             {
-                bool result = false;
+                bool result = true;
 
                 // Prepare the SQL command to run
                 IDbCommand localCommand = CommonDatabaseUtilities.CreateCommand(localConnectionType);
