@@ -70,8 +70,10 @@ namespace DRADEREX.Pathfinder.Data.DataObjects
             {
                 if (isEnabled != value)
                 {
-                    isEnabled = value;
-                    SaveChangedValue(isEnabled);
+                    if (SaveChangedValue(value))
+                    {
+                        isEnabled = value;
+                    }
                 }
             }
         }
