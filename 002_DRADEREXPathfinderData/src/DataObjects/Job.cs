@@ -591,7 +591,7 @@ namespace DRADEREX.Pathfinder.Data.DataObjects
                 {
                     var memStream = new System.IO.MemoryStream();
                     profileThumbnail.Save(memStream, System.Drawing.Imaging.ImageFormat.Png);
-                    byteArray = memStream.GetBuffer();
+                    byteArray = memStream.ToArray();
                 }
 
                 return byteArray;
