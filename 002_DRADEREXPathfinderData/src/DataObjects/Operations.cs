@@ -254,7 +254,7 @@ namespace DRADEREX.Pathfinder.Data.DataObjects {
             {
                clampPressure = value;
                SendPropertyChanged();
-               if( ValidProfileDefined == true )
+               if( ValidSequenceDefined == true )
                {
                   relativeSequence.Steps[relativeSequenceStepIndex].ClampPressure = clampPressure;
                }
@@ -298,7 +298,8 @@ namespace DRADEREX.Pathfinder.Data.DataObjects {
             if (value != quality)
             {
                quality = value;
-               UpdateRadiusInternals();
+               if (operationType == OperationType.RadiusBend)
+                  UpdateRadiusInternals();
                SendPropertyChanged();
                if (ValidProfileDefined == true)
                {
