@@ -48,6 +48,8 @@ namespace DRADEREX.Pathfinder.Data.DataObjects {
          this.measurementType = measurementType;
          this.sendToController = sendToController;
          this.isEnabled = isEnabled;
+         this.machineOptions = MachineOptions.NONE;
+         this.onWithMachineOptions = true;
       }
 
       public bool IsLoaded
