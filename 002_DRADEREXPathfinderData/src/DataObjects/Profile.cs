@@ -456,7 +456,7 @@ namespace DRADEREX.Pathfinder.Data.DataObjects
 			    {
 			        MemoryStream ms = new MemoryStream();
 			        thumbnail.Save(ms, ImageFormat.Png);
-			        thumbArray = ms.GetBuffer();
+			        thumbArray = ms.ToArray();
 			    }
 			    return thumbArray;
 			}
@@ -675,7 +675,7 @@ namespace DRADEREX.Pathfinder.Data.DataObjects
             // All these scalar values must match first; entry date, thumbnail, id, identifier and
             // profile type are not compared.
             if (name == other.Name && description == other.Description && category == other.Category &&
-                subCategory == other.SubCategory && blankWidth == other.BlankWidth && thickness == other.Thickness &&
+                subCategory == other.SubCategory && BlankWidth == other.BlankWidth && thickness == other.Thickness &&
                 materialType == other.MaterialType && paintedSide == other.PaintedSide &&
                 IsNonGraphicalProfile == other.IsNonGraphicalProfile && orientationAngle == other.OrientationAngle)
 			{
