@@ -320,7 +320,7 @@ namespace DRADEREX.Pathfinder.Data.DataObjects
             }
             set 
             {
-                this.angle = 180 - value;
+                this.Angle = (this.angle < 0) ? (value - 180) : (180 - value);
             }
         }
         //For the programming of the kvalue, not for display
