@@ -98,7 +98,7 @@ namespace DRADEREX.Pathfinder.Data.DataObjects
         public int ProfileFeatureIndex { get { return profileFeatureIndex; } set { if (value != profileFeatureIndex) { profileFeatureIndex = value; SendPropertyChanged(); } } }
         public int AdjacentProfileFeatureIndex { get { return adjacentProfileFeatureIndex; } set { if (value != adjacentProfileFeatureIndex) { adjacentProfileFeatureIndex = value; SendPropertyChanged(); } } }
 
-        public float BackgaugePosition { get { return backgaugePosition; } set { if (value != backgaugePosition) { backgaugePosition = value; } } }
+        public float BackgaugePosition { get { return backgaugePosition; } set { if (value != backgaugePosition) { backgaugePosition = value; SendPropertyChanged(); } } }
         public float BackgaugeOffset { get { return backgaugeOffset; } set { if (value != backgaugeOffset) { backgaugeOffset = value; SendPropertyChanged(); } } }
 
         public float ClampOpenPosition { get { return clampOpenPosition; } set { if (value != clampOpenPosition) { clampOpenPosition = value; SendPropertyChanged(); } } }
