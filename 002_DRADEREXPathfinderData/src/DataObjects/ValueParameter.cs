@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using DRADEREX.Pathfinder.Utilities.Formatting.Enums;
 using DRADEREX.Pathfinder.Utilities.Formatting;
 using DRADEREX.Pathfinder.Data.Managers;
@@ -80,7 +81,7 @@ namespace DRADEREX.Pathfinder.Data.DataObjects
             set
             {
                 // if the new value is different than the current value - change the current value and if this parameter is loaded - save the change and fire the value changed event
-                if( this.currentValue.GetType() == typeof( float ) && (float)(object)value != (float)(object)this.currentValue )
+                if( !EqualityComparer<T>.Default.Equals( value, this.currentValue ) )
                 {
                     this.currentValue = value;
                     if( this.IsLoaded )
@@ -132,9 +133,8 @@ namespace DRADEREX.Pathfinder.Data.DataObjects
         /// <returns>true if the passed value is within the limits, else false if it is out of bounds</returns>
         public bool IsWithinLimits( T newValue )
         {
-            if( newValue is float )
-                if( (float)(object)this.lowerLimit <= (float)(object)newValue && (float)(object)newValue <= (float)(object)this.upperLimit )
-                    return true;
+            if( Comparer<T>.Default.Compare( this.lowerLimit, newValue ) <= 0 && Comparer<T>.Default.Compare( newValue, this.upperLimit ) <= 0 )
+                return true;
             return false;
         }
 
