@@ -83,8 +83,14 @@ namespace DRADEREX.Pathfinder.Data.DatabaseUpdater
         public static void CreateNewLocalDatabase(string connectionString)
         {
             SqlCeEngine engine = new SqlCeEngine(connectionString);
-            engine.CreateDatabase();
-            engine.Dispose();
+            try
+            {
+                engine.CreateDatabase();
+            }
+            finally
+            {
+                engine.Dispose();
+            }
 
             ApplySQLStatementsFromResource("DRADEREX.Pathfinder.Data.DatabaseUpdater.CREATE_DATABASE.txt", DatabaseConnectionType.Local);
         }
@@ -112,7 +118,7 @@ namespace DRADEREX.Pathfinder.Data.DatabaseUpdater
         {
             DatabaseVersionAttribute firstRestorableVersion = new DatabaseVersionAttribute(1, 20);
             currentVersion = UtilityQueries.GetDatabaseVersion(connectionType);
-            if (firstRestorableVersion < currentVersion)
+            if (firstRestorableVersion <= currentVersion)
             {
                 return true;
             }
@@ -237,6 +243,8 @@ namespace DRADEREX.Pathfinder.Data.DatabaseUpdater
 
             StringBuilder CurrentStatement = new StringBuilder();
 
+            try
+            {
             while (!sr.EndOfStream)
             {
                 string newText = sr.ReadLine();
@@ -263,6 +271,16 @@ namespace DRADEREX.Pathfinder.Data.DatabaseUpdater
             }
 
                 
+            if (CurrentStatement.ToString().Length > 0)
+            {
+                text.Add(CurrentStatement.ToString());
+            }
+            }
+            finally
+            {
+                sr.Dispose();
+            }
+
             return text;
    
         }
@@ -336,6 +354,10 @@ namespace DRADEREX.Pathfinder.Data.DatabaseUpdater
                     if (machineOption == "0x0")
                     {
                         previousMachineOptions = MachineOptions.NONE;
+                    }
+                    else if (machineOption.StartsWith("0x"))
+                    {
+                        previousMachineOptions = (MachineOptions)Convert.ToInt32(machineOption, 16);
                     }
                     else
                     {
