@@ -66,7 +66,7 @@ using System;using DRADEREX.Pathfinder.Data.Enums;using DRADEREX.Pathfinder.Data
 				{
 					if(searchText != string.Empty)
 					{
-						materialThickness = Convert.ToSingle(searchText);
+						if(!float.TryParse(searchText, out materialThickness)) materialThickness = -1;
 					}
 				}
 				string JobListCommand = string.Format(
