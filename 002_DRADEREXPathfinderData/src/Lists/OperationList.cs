@@ -45,6 +45,8 @@ namespace DRADEREX.Pathfinder.Data.Lists
          if (this.Items.Contains(item) == true)
          {
             returnValue = this.Items.Remove(item);
+
+            item.PropertyChanged -= new EventHandler(item_PropertyChanged);
          }
 
          this.SendListItemAddedRemoved();
@@ -60,6 +62,8 @@ namespace DRADEREX.Pathfinder.Data.Lists
 
          if (index > -1 && index < this.Items.Count)
          {
+            this.Items[index].PropertyChanged -= new EventHandler(item_PropertyChanged);
+
             this.Items.RemoveAt(index);
 
             returnValue = (oldCount - 1) == Count;
@@ -75,6 +79,11 @@ namespace DRADEREX.Pathfinder.Data.Lists
 
       public new void Clear()
       {
+         foreach (IOperation item in this.Items)
+         {
+            item.PropertyChanged -= new EventHandler(item_PropertyChanged);
+         }
+
          this.Items.Clear();
 
          this.SendListItemAddedRemoved();
