@@ -79,6 +79,13 @@ namespace DRADEREX.Pathfinder.Data.Lists
          if (this.Items.Contains(item) == true)
          {
             returnValue = this.Items.Remove(item);
+
+            if (returnValue == true)
+            {
+               item.PropertyChanged -= new BoolBoolDelegate(SendItemPropertyChanged);
+
+               item.SequencePropertyChanged -= new EmptyDelegate(SendItemSequencePropertyChanged);
+            }
          }
 
          if (notify == true)
@@ -97,7 +104,13 @@ namespace DRADEREX.Pathfinder.Data.Lists
 
          if (index > -1 && index < this.Items.Count)
          {
+            IProfileFeature removedItem = this.Items[index];
+
             this.Items.RemoveAt(index);
+
+            removedItem.PropertyChanged -= new BoolBoolDelegate(SendItemPropertyChanged);
+
+            removedItem.SequencePropertyChanged -= new EmptyDelegate(SendItemSequencePropertyChanged);
 
             returnValue = (oldCount - 1) == Count;
 
