@@ -53,6 +53,13 @@ namespace DRADEREX.Pathfinder.Data.Lists
          if (this.Items.Contains(item) == true)
          {
             returnValue = this.Items.Remove(item);
+
+            if (returnValue == true)
+            {
+               item.PropertyChanged -= new EventHandler(item_PropertyChanged);
+
+               item.StepListItemAddedOrRemoved -= new EventHandler(item_StepListItemAddedOrRemoved);
+            }
          }
 
          SendListItemAddedRemoved();
@@ -68,7 +75,13 @@ namespace DRADEREX.Pathfinder.Data.Lists
 
          if (index > -1 && index < this.Items.Count)
          {
+            ISequence item = this.Items[index];
+
             this.Items.RemoveAt(index);
+
+            item.PropertyChanged -= new EventHandler(item_PropertyChanged);
+
+            item.StepListItemAddedOrRemoved -= new EventHandler(item_StepListItemAddedOrRemoved);
 
             returnValue = (oldCount - 1) == Count;
 
@@ -84,6 +97,13 @@ namespace DRADEREX.Pathfinder.Data.Lists
       public new void Clear()
       {
          bool notify = this.Items.Count > 0;
+
+         foreach (ISequence item in this.Items)
+         {
+            item.PropertyChanged -= new EventHandler(item_PropertyChanged);
+
+            item.StepListItemAddedOrRemoved -= new EventHandler(item_StepListItemAddedOrRemoved);
+         }
 
          this.Items.Clear();
 
