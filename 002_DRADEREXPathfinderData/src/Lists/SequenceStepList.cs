@@ -39,6 +39,7 @@ namespace DRADEREX.Pathfinder.Data.Lists
 
          if (this.Items.Contains(item) == true)
          {
+            item.PropertyChanged -= new EventHandler(item_PropertyChanged);
             returnValue = this.Items.Remove(item);
          }
 
@@ -53,6 +54,7 @@ namespace DRADEREX.Pathfinder.Data.Lists
 
          if (index > -1 && index < this.Items.Count)
          {
+            this.Items[index].PropertyChanged -= new EventHandler(item_PropertyChanged);
             this.Items.RemoveAt(index);
 
             returnValue = (oldCount - 1) == Count;
@@ -63,6 +65,11 @@ namespace DRADEREX.Pathfinder.Data.Lists
 
       public new void Clear()
       {
+         foreach (ISequenceStep step in this.Items)
+         {
+            step.PropertyChanged -= new EventHandler(item_PropertyChanged);
+         }
+
          this.Items.Clear();
       }
 
