@@ -605,6 +605,10 @@ namespace DRADEREX.Pathfinder.Data.Managers
                     profile.LocalDetailProfileID = profile.ID;
                     profile.ID = tempLocalID;
                 }
+                else
+                {
+                    profile.LocalDetailProfileID = localID;
+                }
 
                 profile.ProfileType = ProfileType.Dual;
             }
@@ -663,7 +667,7 @@ namespace DRADEREX.Pathfinder.Data.Managers
                 // if was saved to network, save to local
                 if (retVal)
                 {
-                    PhysicalSegmentDAC.InsertPhysicalSegment(profile.LocalDetailProfileID, sequenceNumber, feature, DatabaseConnectionType.Local);
+                    retVal = PhysicalSegmentDAC.InsertPhysicalSegment(profile.LocalDetailProfileID, sequenceNumber, feature, DatabaseConnectionType.Local);
                 }
             }
             // local only
@@ -779,7 +783,7 @@ namespace DRADEREX.Pathfinder.Data.Managers
             {
                 job.ID = JobDAC.GetJobIDByIdentifier(job.JobIdentifier);
             }
-            return (job.ID != -1);
+            return success && (job.ID != -1);
         }
 
         /// <summary>
