@@ -71,6 +71,10 @@ using System;using System.Data;using System.Text;using DRADEREX.Pathfinder.Data.
 			{
 				/* Do nothing, this is expected in a previous version. */
 			}
+			catch (SqlCeException)
+			{
+				/* Do nothing, this is expected in a previous version. */
+			}
 			if(sqlDataReader != null)
 			{
 				using (sqlDataReader)
