@@ -99,6 +99,11 @@ namespace DRADEREX.Pathfinder.Utilities.XmlProcessing
                 loader = new XmlLoader(XmlProcessType.MachineDefinition, xmlFileName, isInResource);
             }
 
+            if (loader == null)
+            {
+                return null;
+            }
+
             // Load the MachineDefinition
             MachineDefinitionType machineDefinition = (MachineDefinitionType)loader.ReadXmlIntoSchemaClasses();
 
