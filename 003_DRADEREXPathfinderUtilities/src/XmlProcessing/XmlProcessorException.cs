@@ -1,6 +1,6 @@
 /*
  * Carries an XmlProcessorErrorCode and a message for failures while loading XML. The message and
- * inner exception are kept in its own fields and are not passed to the Exception base. Message
+ * inner exception are kept in its own fields and are also passed to the Exception base. Message
  * declared here hides the base property, so code that reads Message through an Exception reference
  * gets the base text instead.
  */
@@ -26,7 +26,8 @@ namespace DRADEREX.Pathfinder.Utilities.XmlProcessing
 			this(errorCode, message, null) { }
 
 
-		public XmlProcessorException(XmlProcessorErrorCode errorCode, string message, Exception e)
+		public XmlProcessorException(XmlProcessorErrorCode errorCode, string message, Exception e) :
+			base(message, e)
 		{
 			this.errorCode = errorCode;
 			this.message = message;
