@@ -3,9 +3,9 @@
  * local database, restoring the local database from a file, or importing data from another
  * database. The chosen job is started on a thread-pool thread with BeginInvoke, and then the UI
  * thread shows a modal ProgressDialog. The worker and its callback send their result messages to
- * the dialog with Control.Invoke. The database backup worker first blocks on waitEvent_ until the
- * dialog's Shown event sets it. A successful restore or settings import sets shutDown_, and when
- * the dialog closes, FormClosed raises StopApplication.
+ * the dialog with Control.Invoke. Each worker first blocks on waitEvent_ until the dialog's Shown
+ * event sets it. A successful restore or settings import sets shutDown_, and when the dialog
+ * closes, FormClosed raises StopApplication.
  */
 using System;
 using System.IO;
@@ -56,7 +56,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Business
         private bool shutDown_ = false;
         /// <summary>
         /// Auto-reset, so one Set from the dialog's Shown event releases exactly one WaitOne in
-        /// BackupCurrentDatabase.
+        /// the running worker.
         /// </summary>
         private AutoResetEvent waitEvent_;
         private bool isDisposed = false;
@@ -97,7 +97,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Business
                 if (file != null && !(file == string.Empty))
                 {
                     checkUpdateDialog_.Title = string.Format(MessageResource.BackupLogFiles, Environment.NewLine);
-                    backupRestoreDelegate_ = new BackupDatabaseDelegate(BackupLogs);
+                    // The log copy first waits for the dialog's Shown event, as the other workers do.
+                    backupRestoreDelegate_ = new BackupDatabaseDelegate(delegate (string drive) { waitEvent_.WaitOne(); return BackupLogs(drive); });
                     AsyncCallback callback = new AsyncCallback(BackupCallback);
                     // The worker is started before ShowDialog because ShowDialog does not return
                     // until the dialog closes.
@@ -113,6 +114,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Business
                 {
                     // The overwrite question is asked here on the UI thread, because the worker
                     // must not show dialogs and reads only the stored answer.
+                    if (new FileInfo(file).Extension == string.Empty)
+                    {
+                        file = file + ".sdf";
+                    }
                     if (File.Exists(file))
                     {
                         string question = string.Format(MessageResource.FileExistsOverwrite, file);
@@ -196,8 +201,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Business
 
         /// <summary>
         /// Runs on the worker thread. EndInvoke returns the worker's result and rethrows any
-        /// exception it raised. If EndInvoke was already called, rtnCode stays false and the
-        /// cancelled message is shown.
+        /// exception it raised, which leaves rtnCode false. If EndInvoke was already called,
+        /// rtnCode stays false and the cancelled message is shown.
         /// </summary>
         private void BackupCallback(IAsyncResult asyncResult)
         {
@@ -206,7 +211,14 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Business
             bool rtnCode = false;
             if (!result.EndInvokeCalled)
             {
-                rtnCode = dlg.EndInvoke(asyncResult);
+                try
+                {
+                    rtnCode = dlg.EndInvoke(asyncResult);
+                }
+                catch (Exception)
+                {
+                    rtnCode = false;
+                }
             }
 
             StringDelegate showDlg = new StringDelegate(checkUpdateDialog_.ShowMessage);
@@ -229,7 +241,14 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Business
             bool rtnCode = false;
             if (!result.EndInvokeCalled)
             {
-                rtnCode = dlg.EndInvoke(asyncResult);
+                try
+                {
+                    rtnCode = dlg.EndInvoke(asyncResult);
+                }
+                catch (Exception)
+                {
+                    rtnCode = false;
+                }
             }
 
             StringDelegate showDlg = new StringDelegate(checkUpdateDialog_.ShowMessage);
@@ -336,6 +355,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Business
 
         private bool RestoreAllData(string restoreDbFile)
         {
+            waitEvent_.WaitOne();
             if ((restoreDbFile != string.Empty) && File.Exists(restoreDbFile))
             {
                 try
@@ -393,6 +413,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Business
         private bool ImportData(string fileName, bool materials, bool settings, bool profiles)
         {
             bool rtnCode = false;
+            waitEvent_.WaitOne();
 
             // shutDown_ is reset here so a failed import does not stop the application.
             if (fileName != string.Empty && File.Exists(fileName))
@@ -491,14 +512,16 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Business
                         {
                             return driveInfo.RootDirectory.Name;
                         }
-                        CustomFileDialog openFileDialog__ = new CustomFileDialog(mode, driveInfo.RootDirectory.FullName,
-                                                                                 EXTENSION);
-                        DialogResult result = openFileDialog__.ShowDialog();
-                        if (result == DialogResult.OK)
+                        using (CustomFileDialog openFileDialog__ = new CustomFileDialog(mode, driveInfo.RootDirectory.FullName,
+                                                                                 EXTENSION))
                         {
-                            return openFileDialog__.FileName;
+                            DialogResult result = openFileDialog__.ShowDialog();
+                            if (result == DialogResult.OK)
+                            {
+                                return openFileDialog__.FileName;
+                            }
+                            return string.Empty;
                         }
-                        return string.Empty;
                     }
                 }
             }
