@@ -112,6 +112,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Controls {
         public void InitializeThumbnails(IList<DRADEREX.Pathfinder.Data.Interfaces.IJob> jobList, int totalFoundJobs) {
             controlBrush = Brushes.Black;
 
+            if (selectedPen != null)
+                selectedPen.Dispose();
+
             selectedPen = new Pen(Color.Blue, 6.0f);
             this.jobList = jobList;
             this.totalFoundJobs = totalFoundJobs;
@@ -122,8 +125,12 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Controls {
 
         public void SetSelectedThumbnailIndex(int selectedIndex) {
             if (selectedIndex < thumbnails.Count) {
-                thumbnails[selectedIndex].IsSelected = true;
-                this.selectedIndex = selectedIndex;
+                if (this.selectedIndex > -1 && this.selectedIndex < thumbnails.Count)
+                    thumbnails[this.selectedIndex].IsSelected = false;
+                if (selectedIndex > -1)
+                    thumbnails[selectedIndex].IsSelected = true;
+                this.selectedIndex = selectedIndex < 0 ? -1 : selectedIndex;
+                Invalidate();
             }
         }
         #endregion
@@ -287,7 +294,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Controls {
                 layoutRect = new DrawingRectangleF(x, y, size.Width, size.Height);
             } else {
                 layoutRect = new DrawingRectangleF(
-                    x, y, thumbnail.Bounds.Width, thumbnail.Bounds.Height - y);
+                    x, y, thumbnail.Bounds.Width, thumbnail.Bounds.Bottom - y);
             }
 
             graphicsObject.DrawString(thumbnail.ProfileName, this.Font,
@@ -348,6 +355,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Controls {
                 }
 
                 graphicsObject.DrawString(coText, boldFont, Brushes.Red, layoutRect, sFormat);
+                boldFont.Dispose();
             } else if (thumbnail.IsUnconfirmed) {
                 string ucoText = DRADEREX.Pathfinder.ViewPresenter.Resources.FormResource.JobUnconfirmed;
                 Font boldFont = new Font(this.Font.FontFamily, this.Font.Size * 1.5f, FontStyle.Bold);
@@ -363,7 +371,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Controls {
                 }
 
                 graphicsObject.DrawString(ucoText, boldFont, Brushes.Green, layoutRect, sFormat);
+                boldFont.Dispose();
             }
+
+            sFormat.Dispose();
         }
 
         /// <summary>
@@ -414,6 +425,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Controls {
                     jobList[i].QuantityRemaining, jobList[i].IsComplete, 
                     jobList[i].IsCompleteButUnconfirmed,
                     new DrawingRectangleF(horOffset, vertOffset, width, height)));
+                if (i == selectedIndex)
+                    thumbnails[thumbnails.Count - 1].IsSelected = true;
                 horOffset += width + spacing;
             }
         }
