@@ -134,7 +134,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
 
         private void TranslateUIText()
         {
-            this.Text = FormResource.ChangeConnectionConfiguration;
+            this.Text = this.isNetworkOnly ? FormResource.ConfigureSharedDatabaseConnection : FormResource.ChangeConnectionConfiguration;
             this.connectionTypeTextLabel.Text = FormResource.ConnectionType;
             this.sharedDatabaseTextLabel.Text = FormResource.SharedDatabaseLocation;
             this.databaseNameTextLabel.Text = FormResource.SharedDatabaseName;
@@ -279,7 +279,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
                                           : DatabaseConnectionMode.Dual;
             }
 
-            if (this.connectionMode == DatabaseConnectionMode.NetworkOnly)
+            if (this.connectionMode == DatabaseConnectionMode.NetworkOnly || this.connectionMode == DatabaseConnectionMode.Dual)
             {
                 if (this.instanceTextBox.Text == string.Empty || this.databaseNameTextBox.Text == string.Empty
                     || this.machineNameTextBox.Text == string.Empty || this.machinePasswordTextBox.Text == string.Empty)
@@ -391,16 +391,16 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
         /// <param name = "disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
-            if (this.InvokeRequired)
+            if (disposing && this.InvokeRequired)
             {
                 this.BeginInvoke(new DisposeDelegate(this.Dispose), new object[] { disposing });
                 return;
             }
 
-            if (!this.isDisposed)
+            if (!this.isDisposed && disposing)
             {
                 this.CleanupControls();
-                if (disposing && this.components != null)
+                if (this.components != null)
                 {
                     this.components.Dispose();
                 }
