@@ -179,8 +179,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
         private void CustomFileDialog_Load(object sender, EventArgs e)
         {
             RegisterUIEvents();
-            InitializeOnLoad();
             TranslateUIText();
+            InitializeOnLoad();
         }
 
 
@@ -256,9 +256,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
         private void upDirectoryButton_Click(object sender, EventArgs e)
         {
             int lastBackSlash = rootFolder.FullName.LastIndexOf('\\');
-            if (lastBackSlash > -1)
+            if (lastBackSlash > -1 && rootFolder.Parent != null)
             {
-                rootFolder = new DirectoryInfo(rootFolder.FullName.Substring(0, lastBackSlash));
+                rootFolder = rootFolder.Parent;
                 PopulateListView();
                 availableFilesTextLabel.Text = string.Format(FormResource.AvailableFilesInDirectory, rootFolder.FullName);
             }
@@ -319,6 +319,12 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
         /// <param name="e">The <see cref="System.Windows.Forms.LabelEditEventArgs"/> instance containing the event data.</param>
         private void fileListView_AfterLabelEdit(object sender, LabelEditEventArgs e)
         {
+            if (!isCreatingFolder || fileListView.Items[e.Item] != newFolderItem)
+            {
+                e.CancelEdit = true;
+                return;
+            }
+
             if (e.Label != null && e.Label.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) > -1)
             {
                 string msg = string.Format(MessageResource.FolderNameInvalidCharacters, 
