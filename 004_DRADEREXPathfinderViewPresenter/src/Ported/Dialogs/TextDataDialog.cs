@@ -197,7 +197,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs
 
         private void okButton_Click(object sender, EventArgs e)
         {
-            if (this.currentValue != string.Empty)
+            if (!string.IsNullOrEmpty(this.currentValue))
             {
                 this.DialogResult = DialogResult.OK;
             }
