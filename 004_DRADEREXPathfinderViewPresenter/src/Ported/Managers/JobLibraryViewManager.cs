@@ -114,6 +114,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Managers
         /// </summary>
         ~JobLibraryViewManager()
         {
+            // The view is a window control and must not be disposed from the finalizer thread.
+            _isDisposed = true;
             Dispose();
         }
 
@@ -370,11 +372,29 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Managers
                 // EndInvoke yields the total count. The two Invoke calls then draw the thumbnails
                 // and turn off progress on the view's thread, in that order, and each waits until
                 // it finishes.
-                int numResults = searchDelegate.EndInvoke(iAsyncResult);
+                try
+                {
+                    int numResults = searchDelegate.EndInvoke(iAsyncResult);
 
-                // Display / show the results.
-                (view as JobLibraryView).Invoke(_drawThumbnailsDelegate, new object[] { _currentPageOfJobs, numResults });
-                (view as JobLibraryView).Invoke(_toggleProgressDelegate, new object[] { false });
+                    // Display / show the results.
+                    (view as JobLibraryView).Invoke(_drawThumbnailsDelegate, new object[] { _currentPageOfJobs, numResults });
+                    (view as JobLibraryView).Invoke(_toggleProgressDelegate, new object[] { false });
+                }
+                catch (Exception)
+                {
+                    // The query failed or the view was closed, so turn off progress if the view is still up.
+                    JobLibraryView libraryView = view as JobLibraryView;
+                    if (libraryView != null && !libraryView.IsDisposed && libraryView.IsHandleCreated)
+                    {
+                        try
+                        {
+                            libraryView.Invoke(_toggleProgressDelegate, new object[] { false });
+                        }
+                        catch (InvalidOperationException)
+                        {
+                        }
+                    }
+                }
             }
 
             // This is cleared only after the view has been updated, and also when EndInvoke had
