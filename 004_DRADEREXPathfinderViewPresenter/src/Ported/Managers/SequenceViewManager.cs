@@ -384,7 +384,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Managers
 				// first button becomes the starting point.
 				if (step == selectedStep)
 				{
-					currentSelectedStep = i;
+					currentSelectedStep = buttons.Count;
 				}
 				// A step already done exactly (same type and both feature indices) gets no button
 				// at all.
@@ -441,6 +441,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Managers
 						}
 						else if (ActivityPerformedOnSegment(SequenceStepType.Hem, midPoint, 0, false))
 						{
+							buttons[buttons.Count - 1].Enabled = true;
+							bCanInsert = true;
 							// Both end features are recorded so that, after the loop, their
 							// single-feature buttons are disabled.
 							revisionList.Add(step.ProfileFeatureIndex);
@@ -494,6 +496,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Managers
 						break;
 					}
 				}
+			}
+
+			if (currentSelectedStep >= buttons.Count)
+			{
+				currentSelectedStep = buttons.Count - 1;
 			}
 
 			// With no matching button, the search starts at index 0.
@@ -699,7 +706,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Managers
 		internal void CheckForEditorSequenceChange()
 		{
 			// if the last editor sequence matches the selected sequence, exit
-			if (this.lastEditorSequence != this.selectedSequence)
+			if (HasEditorSequenceChanged())
 			{
 				// display message
 				string message = string.Format(MessageResource.SequenceKeepChanges, this.selectedSequence.Name, Environment.NewLine);
@@ -1088,10 +1095,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Managers
 			}
 
 			// if the sequence has been changed from what it is like when editing
-			if ((null != this.lastEditorSequence) && (this.lastEditorSequence != this.selectedSequence))
+			if (HasEditorSequenceChanged())
 			{
-				// The reference comparison against the stored clone marks the sequence as changed
-				// whenever an editor baseline exists.
+				// The sequence is marked as changed when its name or steps differ from the stored
+				// clone.
 				this.selectedSequence.HasChanged = true;
 			}
 
@@ -1719,6 +1726,32 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Managers
 			{
 				if (step.StepType == newStep.StepType &&
 					step.ProfileFeatureIndex == newStep.ProfileFeatureIndex)
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
+		private bool HasEditorSequenceChanged()
+		{
+			if ((null == this.lastEditorSequence) || (null == this.selectedSequence))
+			{
+				return false;
+			}
+			if ((this.lastEditorSequence.Name != this.selectedSequence.Name) ||
+				(this.lastEditorSequence.Steps.Count != this.selectedSequence.Steps.Count))
+			{
+				return true;
+			}
+			for (int i = 0; i < this.selectedSequence.Steps.Count; i++)
+			{
+				ISequenceStep before = this.lastEditorSequence.Steps[i];
+				ISequenceStep after = this.selectedSequence.Steps[i];
+				if (before.StepType != after.StepType ||
+					before.ProfileFeatureIndex != after.ProfileFeatureIndex ||
+					before.AdjacentProfileFeatureIndex != after.AdjacentProfileFeatureIndex ||
+					before.Manipulation != after.Manipulation)
 				{
 					return true;
 				}
