@@ -115,6 +115,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Managers
         {
             if (view != null)
             {
+                MachineManager.Instance.CommunicationProxy.NumericDisplayFormatChanged -= OnNumericDisplayFormatChanged;
                 ((ToolsView)view).Dispose();
             }
         }
@@ -191,6 +192,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Managers
             ((ToolsView)view).IsOperatorLogin = isOperatorLogin;
 
             //Register for changes to numeric display format.
+            MachineManager.Instance.CommunicationProxy.NumericDisplayFormatChanged -= OnNumericDisplayFormatChanged;
             MachineManager.Instance.CommunicationProxy.NumericDisplayFormatChanged += OnNumericDisplayFormatChanged;
 
             return view;
