@@ -134,9 +134,13 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Presenters
         /// </returns>
         public IView ShowJobLibraryView()
         {
-            // Handlers are attached only after the view exists; each call adds one more
+            // Handlers are attached only after the view exists; each call keeps a single
             // subscription of each handler.
             _view = (JobLibraryView)_manager.CreateView();
+
+            _manager.JobLoaded                   -= OnJobLoaded;
+            _manager.JobNoteButtonClicked        -= OnJobNoteButtonClicked;
+            _manager.JobConfirmationsButtonClicked -= OnJobConfirmationsButtonClicked;
 
             _manager.JobLoaded                   += OnJobLoaded;
             _manager.JobNoteButtonClicked        += OnJobNoteButtonClicked;
