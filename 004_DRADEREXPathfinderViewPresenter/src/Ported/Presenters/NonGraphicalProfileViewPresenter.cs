@@ -259,7 +259,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Presenters
             {
                 // The change check means the view is told only when the mode actually flips;
                 // setting true twice updates it once. With no view, the value is stored only, and
-                // ShowNonGraphicalProfileView does not copy it into a new view.
+                // ShowNonGraphicalProfileView copies it into a new view.
                 if (value != this.isInAutomaticMode)
                 {
                     this.isInAutomaticMode = value;
@@ -476,6 +476,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Presenters
 
             this.view.IsEnableAllowed = this.isEnableAllowed;
 
+            this.view.IsInAutomaticMode = this.isInAutomaticMode;
+
             // The view's click is relayed through OnEditButtonClick, so subscribers to the
             // presenter never need the view. DisposeView removes this handler.
             this.view.EditButtonClick += this.OnEditButtonClick;
@@ -533,6 +535,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Presenters
             this.view.EditButtonClick -= this.OnEditButtonClick;
 
             this.view.Dispose();
+
+            this.view = null;
         }
 
         #endregion IDisposable implementation.
