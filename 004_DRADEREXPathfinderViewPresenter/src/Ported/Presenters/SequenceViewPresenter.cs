@@ -2,8 +2,7 @@
  * Opens the feature-sequencing view only when the current profile has at least three features,
  * creating it through a manager built at construction. The manager's close notice goes through
  * OnViewClosed to this presenter's ViewClosed event with the same load flag. Dispose and the
- * finalizer share one path, which detaches from the manager and disposes it once a view has been
- * created.
+ * finalizer share one path, which detaches from the manager and disposes it.
  */
 using System;
 using DRADEREX.Pathfinder.Business.Managers;
@@ -41,9 +40,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Presenters
         {
             if (!isDisposed)
             {
-                // The manager is released only after ShowSequenceView has created a view, because
-                // that is when the close handler gets attached.
-                if (_view != null)
+                // The manager is released whether or not ShowSequenceView has created a view.
+                if (_manager != null)
                 {
                     DisposeView();
                 }
@@ -81,6 +79,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Presenters
             }
             // CreateView's result must be a SequenceView, or this cast throws.
             _view = (SequenceView)_manager.CreateView();
+            _manager.ViewClosed -= OnViewClosed;
             _manager.ViewClosed += OnViewClosed;
             return _view;
         }
