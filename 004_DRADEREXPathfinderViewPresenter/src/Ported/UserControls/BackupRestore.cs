@@ -286,7 +286,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
         #region IDisposable Members
         protected override void Dispose(bool disposing)
         {
-            if (InvokeRequired)
+            if (disposing && InvokeRequired)
             {
                 DisposeDelegate del = new DisposeDelegate(Dispose);
                 BeginInvoke(del, new object[] { disposing });
@@ -295,7 +295,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
             {
                 if (!isDisposed)
                 {
-                    CleanupControls();
+                    if (disposing) CleanupControls();
                     if (disposing && components != null) components.Dispose();
                 }
                 isDisposed = true;
