@@ -168,12 +168,16 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Calibration
             {
                 // Use the delegate (cast through a generic delegate to invoke
                 BeginInvoke((Utilities.Delegates.DisposeDelegate)this.Dispose, new object[] { disposing });
+                return;
             }
             // Only dispose once !!
             else if (!this.isDisposed)
             {
-                // Always dispose of unmanaged or external objects first
-                this.CleanupControls();
+                // Child controls and images are managed and only released when disposing explicitly
+                if (disposing)
+                {
+                    this.CleanupControls();
+                }
 
                 // Dispose of all managed objects 
                 if (disposing)
