@@ -402,8 +402,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Calibration
                     case MachineAxisType.BackGauge:         text = FormResource.BackgaugePosition; break;
                     case MachineAxisType.Ram:               text = FormResource.BendingBeamPosition; break;
                     case MachineAxisType.ClampRam:          text = FormResource.ClampingBeamPosition; break;
-                    case MachineAxisType.ClampRamPressure:  text = FormResource.RadiusAdjustmentPosition; break;
-                    case MachineAxisType.Radius:            text = FormResource.ClampingBeamPressure; break;
+                    case MachineAxisType.ClampRamPressure:  text = FormResource.ClampingBeamPressure; break;
+                    case MachineAxisType.Radius:            text = FormResource.RadiusAdjustmentPosition; break;
                 }
 
                 // All done 
@@ -422,20 +422,20 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Calibration
         {
             // This routine could be called from a thread other than the GUI...must check this out and if a different
             // thread is involved, use the Invoke method to call to a delegate version of this routine
-            if (InvokeRequired)
+            if (disposing && InvokeRequired)
             {
                 // Use the delegate (cast through a generic delegate to invoke
                 BeginInvoke((Utilities.Delegates.DisposeDelegate)this.Dispose, new object[] { disposing });
+                return;
             }
             // Only dispose once !!
             else if (!this.isDisposed)
             {
-                // Always dispose of unmanaged or external objects first
-                this.CleanupControls();
-
                 // Dispose of all managed objects 
                 if (disposing)
                 {
+                    // Clean up the controls and their events
+                    this.CleanupControls();
                     // Dispose of non-null objects only
                     if (null != this.components)
                     {
