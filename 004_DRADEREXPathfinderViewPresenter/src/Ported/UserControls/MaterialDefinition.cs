@@ -385,6 +385,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
         private void fpEditMaterialThickness_ValueUpdated(float newValue)
         {
             materialDetail.Thickness = newValue;
+            materialDetail.ClampClosingDistance = newValue;
+            materialDetail.RadiusAdjustmentPosition = newValue;
             fpEditClampClosedPosition.InitData(newValue, NumericTextDisplayFormats.ClampPositionFormat, false);
             fpEditRadiusAdjustment.InitData(newValue, NumericTextDisplayFormats.ThicknessFormat, false);
         }
