@@ -398,14 +398,15 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
 
         protected override void Dispose(bool disposing)
         {
-            if (InvokeRequired)
+            if (disposing && InvokeRequired)
                 BeginInvoke(new DisposeDelegate(Dispose), disposing);
 
             else
             {
                 if (!isDisposed)
                 {
-                    CleanupControls();
+                    if (disposing)
+                        CleanupControls();
 
                     if (disposing && components != null)
                         components.Dispose();
