@@ -115,6 +115,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
 
             if (operationDetails != null)
                 operationDetails.Dispose();
+
+            stepNumberFont.Dispose();
         }
 
         protected override void UnregisterUIEvents()
@@ -266,7 +268,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
             // Do not draw a line if the child operation is empty
             if (operationDetails != null)
             {
-                e.Graphics.DrawLine(new Pen(Brushes.Black, 1.5f), 70, 3, 70, 56);
+                using (Pen linePen = new Pen(Brushes.Black, 1.5f))
+                    e.Graphics.DrawLine(linePen, 70, 3, 70, 56);
             }
 
             if (isSelected)
