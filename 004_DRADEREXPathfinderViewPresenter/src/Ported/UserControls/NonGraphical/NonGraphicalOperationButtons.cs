@@ -254,14 +254,14 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical {
         }
 
         protected override void Dispose(bool disposing) {
-            if (InvokeRequired) {
+            if (disposing && InvokeRequired) {
                 // Call dispose from the control's message thread. Needed because this is a user control and may be 
                 // getting disposed from a message thread (not sure when) which is different from this user control's 
                 // message thread.
                 BeginInvoke(new DisposeDelegate(Dispose), disposing);
             }
             else {
-                if (!isDisposed) {
+                if (!isDisposed && disposing) {
                     CleanupControls();
                     if (disposing && (components != null)) {
                         components.Dispose();
