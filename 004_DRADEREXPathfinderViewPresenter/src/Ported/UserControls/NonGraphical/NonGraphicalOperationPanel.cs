@@ -109,7 +109,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
             {
                 newOperationSelection.Dispose();
             }
-            foreach (Control control in flowLayoutPanel.Controls)
+            foreach (Control control in new System.Collections.ArrayList(flowLayoutPanel.Controls))
             {
                 NonGraphicalOperation nonGraphicalOperation = control as NonGraphicalOperation;
                 if (null != nonGraphicalOperation)
@@ -244,6 +244,24 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
 
         public void SetOperations()
         {
+            this.UnregisterUIEvents();
+            if (null != newOperationSelection)
+            {
+                newOperationSelection.Dispose();
+            }
+            foreach (Control control in new System.Collections.ArrayList(flowLayoutPanel.Controls))
+            {
+                NonGraphicalOperation oldOperation = control as NonGraphicalOperation;
+                if (null != oldOperation)
+                {
+                    oldOperation.ControlSelected -= new EventHandler(this.OnFlowLayoutControlSelected);
+                    oldOperation.FirstParameterSelected -= new EmptyDelegate(this.OnFirstParameterSelected);
+                    oldOperation.StatusTextChanged -= new StringDelegate(this.OnFlowLayoutControlStatusTextChanged);
+                    oldOperation.Advance -= new EmptyDelegate(this.OnAdvanceOperation);
+                    oldOperation.Retreat -= new EmptyDelegate(this.OnRetreatOperation);
+                    oldOperation.Dispose();
+                }
+            }
             flowLayoutPanel.Controls.Clear();
 
             if (null != CurrentProfileManager.Instance.CurrentProfile)
@@ -461,6 +479,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
         private void focusingTimer_Tick(object sender, EventArgs e)
         {
             this.focusingTimer.Enabled = false;
+
+            if (null == CurrentProfileManager.Instance.CurrentProfile)
+            {
+                return;
+            }
 
             if (0 == CurrentProfileManager.Instance.CurrentProfile.Operations.Count)
             {
