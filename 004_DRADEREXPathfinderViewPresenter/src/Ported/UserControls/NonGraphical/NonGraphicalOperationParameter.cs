@@ -298,7 +298,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
         {
             if ((e.KeyData == System.Windows.Forms.Keys.Return))
             {
-                bool setFocus = this.Parent.SelectNextControl(this, true, true, false, false);
+                bool setFocus = this.Parent.SelectNextControl(this, true, true, false, true);
                 if ((setFocus == false))
                 {
                     throw new System.InvalidOperationException("Something here is wrong!");
@@ -377,7 +377,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
                 tableLayoutPanel.Click += new System.EventHandler(OnControlClicked);
                 editControlTableLayoutPanel.Click += new System.EventHandler(OnControlClicked);
                 activityPictureBox.Click += new System.EventHandler(OnControlClicked);
-                this.dataFPEdit.Enter += new System.EventHandler(this.OnControlClicked);
+                this.dataFPEdit.MouseEnter += new System.EventHandler(this.OnControlClicked);
                 this.dataFPEdit.ValueUpdated += new DRADEREX.Pathfinder.Utilities.Delegates.FloatDelegate(this.UpdateOperationValue);
                 this.batchStopPictureBox.Click += new System.EventHandler(this.OnControlClicked);
                 this.qualityComboBox.Click += new System.EventHandler(this.OnControlClicked);
@@ -390,7 +390,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
             tableLayoutPanel.Click -= new System.EventHandler(OnControlClicked);
             editControlTableLayoutPanel.Click -= new System.EventHandler(OnControlClicked);
             activityPictureBox.Click -= new System.EventHandler(OnControlClicked);
-            this.dataFPEdit.Enter -= new System.EventHandler(this.OnControlClicked);
+            this.dataFPEdit.MouseEnter -= new System.EventHandler(this.OnControlClicked);
             this.dataFPEdit.ValueUpdated -= new DRADEREX.Pathfinder.Utilities.Delegates.FloatDelegate(this.UpdateOperationValue);
             this.batchStopPictureBox.Click -= new System.EventHandler(this.OnControlClicked);
             this.qualityComboBox.Click -= new System.EventHandler(this.OnControlClicked);
@@ -446,7 +446,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
                         this.dataFPEdit.InitData(this.operation.ClampOpenPosition, DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.ClampPositionFormat, controlReadOnlyState);
                         break;
                     case MachineStepParameterType.NumberOfSteps:
-                        this.dataFPEdit.InitData(this.operation.NumberOfSubSteps, DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.ConvertToFloatingPointFormat(DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.RadiusNumberOfStepsFormat), this.isReadOnly);
+                        this.dataFPEdit.InitData(this.operation.NumberOfSubSteps, DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.ConvertToFloatingPointFormat(DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.RadiusNumberOfStepsFormat), controlReadOnlyState);
                         break;
                     case MachineStepParameterType.OverbendAngle:
                         this.dataFPEdit.InitData(this.operation.OverbendAngle, DRADEREX.Pathfinder.Utilities.Formatting.NumericTextDisplayFormats.OverbendAngleFormat, controlReadOnlyState);
