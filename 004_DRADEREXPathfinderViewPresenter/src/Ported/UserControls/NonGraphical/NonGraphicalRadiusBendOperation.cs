@@ -688,6 +688,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
             {
                 numberOfSteps.Value = 0;
                 bendingAngle.Value = 0;
+
+                // Update model
+                operation.NumberOfSubSteps = 0;
+                operation.BendingAngle = 0;
             }
             else
             {
@@ -731,13 +735,13 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
                 // Ensure no re-entrancy when disposing ourselves
                 if (!isDisposed)
                 {
-                    //
-                    // Additional, UI level, clean up here
-                    //
-                    CleanupControls();
-
                     if (disposing)
                     {
+                        //
+                        // Additional, UI level, clean up here
+                        //
+                        CleanupControls();
+
                         if (components != null)
                         {
                             components.Dispose();
