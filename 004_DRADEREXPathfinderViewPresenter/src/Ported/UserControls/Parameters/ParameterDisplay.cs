@@ -186,6 +186,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Parameters
                 {
                     searchSettingsControl.Dispose();
                 }
+                else if (scrollingContentPanel.Controls[cIndex] is TableLayoutPanel)
+                {
+                    scrollingContentPanel.Controls[cIndex].Dispose();
+                }
             }
 
             scrollingContentPanel.Controls.Clear();
@@ -891,7 +895,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Parameters
 
         protected override void Dispose(bool disposing)
         {
-            if (this.InvokeRequired == true)
+            if (disposing && this.InvokeRequired == true)
             {
                 DisposeDelegate del = new DisposeDelegate(this.Dispose);
                 this.BeginInvoke(del, new object[] { disposing });
@@ -899,11 +903,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Parameters
             }
             if (!isDisposed)
             {
-                CleanupControls();
-
                 // The container is only released when disposing explicitly.
                 if (disposing)
                 {
+                    CleanupControls();
+
                     if (components != null)
                     {
                         components.Dispose();
