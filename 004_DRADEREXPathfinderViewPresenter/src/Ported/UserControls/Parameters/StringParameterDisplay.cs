@@ -310,7 +310,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Parameters
 
         private void ValueInput_Enter(object sender, EventArgs e)
         {
-            if (!this.valueEditControl.Enabled)
+            if (this.valueEditControl.Enabled)
             {
                 this.Fire_EditControlEntered(this.valueEditControl.Handle);
             }
