@@ -138,6 +138,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
                 if (value != areControlsEditable)
                 {
                     areControlsEditable = value;
+                    SetAreControlsEditable(value);
                 }
             }
 
@@ -270,9 +271,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
 
             if (!isDisposed)
             {
-                CleanupControls();
                 if (disposing)
                 {
+                    CleanupControls();
                     if (components != null)
                     {
                         components.Dispose();
