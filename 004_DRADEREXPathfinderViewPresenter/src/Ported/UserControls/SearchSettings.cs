@@ -258,7 +258,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
 
             if (!isDisposed)
             {
-                CleanupControls();
+                if (disposing)
+                    CleanupControls();
                 if (disposing && components != null)
                 {
                     components.Dispose();
