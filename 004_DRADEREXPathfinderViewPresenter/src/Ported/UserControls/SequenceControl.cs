@@ -302,7 +302,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
 
                 if (this.isSelected == true)
                 {
-                    this.costLabel.Font = new Font(this.costLabel.Font.FontFamily, 14f, FontStyle.Bold);
+                    this.ReplaceCostLabelFont(14f, FontStyle.Bold);
                     this.BackColor = selectedColor;
                 }
 
@@ -314,7 +314,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
                         this.selectedStep = null;
                     }
 
-                    this.costLabel.Font = new Font(this.costLabel.Font.FontFamily, 10f, FontStyle.Regular);
+                    this.ReplaceCostLabelFont(10f, FontStyle.Regular);
 
                     if (this.profileSequence.IsDefault == true)
                     {
@@ -325,6 +325,23 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
                         this.BackColor = this.unselectedColor;
                     }
                 }
+            }
+        }
+
+        private void ReplaceCostLabelFont(float emSize, FontStyle style)
+        {
+            Font oldFont = this.costLabel.Font;
+            Font newFont = new Font(oldFont.FontFamily, emSize, style);
+
+            this.costLabel.Font = newFont;
+
+            if (object.ReferenceEquals(this.costLabel.Font, newFont) == true)
+            {
+                oldFont.Dispose();
+            }
+            else
+            {
+                newFont.Dispose();
             }
         }
 
@@ -396,6 +413,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
                 sequenceStep.StepClick -= new SequenceStep.StepClickedEventHandler(this.sequenceStep_StepClick);
 
                 this.sequenceTableLayout.Controls.Remove(sequenceStep);
+                sequenceStep.Dispose();
 
                 this.totalSteps--;
             }
@@ -404,8 +422,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
         public void ClearSteps()
         {
             // remove all control/resources assigned to the previously loaded sequence steps
-            foreach (Control control in this.sequenceTableLayout.Controls)
+            for (int i = this.sequenceTableLayout.Controls.Count - 1; i >= 0; i--)
             {
+                Control control = this.sequenceTableLayout.Controls[i];
                 if (control is SequenceStep)
                 {
                     SequenceStep sequenceStep = control as SequenceStep;
@@ -588,9 +607,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
             if (this.InvokeRequired == true)
             {
                 DisposeDelegate d = new DisposeDelegate(this.Dispose);
-                const bool DisposingBoolIgnored = false;
-                object[] args = new object[] { DisposingBoolIgnored };
+                object[] args = new object[] { disposing };
                 this.BeginInvoke(d, args);
+                return;
             }
             else
             {
@@ -874,6 +893,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
 
             graphics.DrawLine(borderPen, 0, 5, 0, this.Height - 5);
             graphics.DrawLine(borderPen, this.Width - 1, 5, this.Width - 1, this.Height - 5);
+            borderPen.Dispose();
         }
 
         protected override void Dispose(bool disposing)
@@ -895,9 +915,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
             if (this.InvokeRequired == true)
             {
                 DisposeDelegate d = new DisposeDelegate(this.Dispose);
-                const bool DisposingBoolIgnored = false;
-                object[] args = new object[] { DisposingBoolIgnored };
+                object[] args = new object[] { disposing };
                 this.BeginInvoke(d, args);
+                return;
             }
             else
             {
