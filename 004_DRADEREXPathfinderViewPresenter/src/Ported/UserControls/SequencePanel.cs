@@ -135,6 +135,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
                 Sequence removeSequence = sequenceTableLayoutPanel.Controls[i] as Sequence;
                 if (removeSequence.IsEditable == isEditable)
                 {
+                    if (removeSequence == selectedSequence)
+                    {
+                        selectedSequence = null;
+                        ResetSelectedSequence();
+                    }
                     removeSequence.SequenceClick -= new Sequence.SequenceClickEventHandler(sequence_SequenceClick);
                     removeSequence.Dispose();
                     sequenceTableLayoutPanel.Controls.Remove(removeSequence);
