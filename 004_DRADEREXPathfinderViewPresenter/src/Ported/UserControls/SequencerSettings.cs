@@ -242,7 +242,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
         this.hemOutsideValueTrackBar.Enabled = areControlsEditable;
         this.hemClampedValueTrackBar.Enabled = areControlsEditable;
         this.doubleBendPictureBox.Enabled = areControlsEditable;
+        this.doubleBendTextLabel.Enabled = areControlsEditable;
         this.halfBendPictureBox.Enabled = areControlsEditable;
+        this.halfBendTextLabel.Enabled = areControlsEditable;
         this.resetButton.Enabled = areControlsEditable;
       }
     }
