@@ -387,6 +387,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Views {
             // Unregister UI Events
             UnregisterUIEvents();
 
+            // Stop and release the timers
+            searchDelayTimer.Dispose();
+            noteFlashingTimer.Dispose();
+
             //
             if (draderexKeyboard != null) {
                 draderexKeyboard.Dispose();
@@ -659,6 +663,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Views {
             else {
                 searchTextBox.Enabled = true;
                 searchTextBox.Focus();
+
+                //
+                if (searchTextBox.Text.Length > 0) {
+                    GetJobs(true);
+                }
             }
         }
 
@@ -730,6 +739,14 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Views {
 
             //
             if (!e.IsComplete) {
+                if (e.IsCompleteButUnconfirmed) {
+                    string warningMessage = string.Format(MessageResource.JobMayBeCompleted, Environment.NewLine);
+
+                    if (!MessageDialogPresenter.ShowYesNoMessageDialog(warningMessage)) {
+                        return;
+                    }
+                }
+
                 Fire_ViewClosed(true);
             }
         }
