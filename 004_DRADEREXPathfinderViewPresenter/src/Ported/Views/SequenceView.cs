@@ -287,6 +287,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Views
 				libraryRightTableLayoutPanel.Controls.Add(thumbnailProfileDrawControl, 0, 1);
 
 				sequenceStepList.ClearAllSteps();
+				for (int i = editorSequencePanel.Controls.Count - 1; i >= 0; i--)
+					editorSequencePanel.Controls[i].Dispose();
 				editorSequencePanel.Controls.Clear();
 				manager.ResetOrientation();
 				LibrarySequence.SelectSequence();
@@ -918,6 +920,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Views
 				// An animation needs at least two steps.
 				if (stepCount > 1)
 					libraryStartPauseButton.Enabled = true;
+				else
+					libraryStartPauseButton.Enabled = false;
 			}
 			else
 			{
@@ -946,11 +950,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Views
 			// Check to see if Dispose has already been called.
 			if(!this.isDisposed)
 			{
-				CleanupControls();
-
 				// If disposing equals true, dispose all managed and unmanaged resources.
 				if(disposing)
 				{
+					CleanupControls();
 					// Dispose all managed resources.
 					if (components != null)
 					{
