@@ -571,6 +571,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Views
 					(currentControl as MachineReference).Dispose();
 				}
 				
+				if (currentControl as SERCOSDiagnostics != null)
+				{
+					(currentControl as SERCOSDiagnostics).Dispose();
+				}
+				
 				if (currentControl as CalibrationBendingBeam != null)
 				{
 					(currentControl as CalibrationBendingBeam).Dispose();
@@ -983,13 +988,13 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Views
 
 		protected override void Dispose(bool disposing)
 		{
-			if (InvokeRequired)
+			if (disposing && InvokeRequired)
 			{
 				this.BeginInvoke(new DisposeDelegate(Dispose), disposing);
 				return;
 			}
 			
-			if (!isDisposed)
+			if (!isDisposed && disposing)
 			{
 				CleanupControls();
 
