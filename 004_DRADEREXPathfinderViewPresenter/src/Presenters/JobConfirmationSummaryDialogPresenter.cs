@@ -100,6 +100,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             view.ConfirmButtonClicked -= OnConfirmButtonClicked;
 
             view.Dispose();
+            view = null;
         }
 
         #endregion
