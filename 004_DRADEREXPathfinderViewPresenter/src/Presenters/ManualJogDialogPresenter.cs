@@ -150,6 +150,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         /// </summary>
         public void ShowDialog()
         {
+            if (view != null) DisposeView();
             view = new ManualJogDialog();
             view.DialogClosed += OnDialogClosed;
             view.JogStateChanged += OnJogStateChanged;
