@@ -430,7 +430,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         private void OnChangeCategoryRequested(int categoryIndex)
         {
             // Double-Check the index (-1 caused by None option don't use same indexing)
-            if ((categoryIndex) < CollectionManager.Instance.Categories.Count)
+            if ((categoryIndex >= 0) && (categoryIndex < CollectionManager.Instance.Categories.Count))
             {
                 IProfileCategory profileCategory = CollectionManager.Instance.Categories[categoryIndex];
 
@@ -448,7 +448,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         private void OnRemoveCategoryRequested(int categoryIndex)
         {
             // Double-Check the index (-1 caused by None option don't use same indexing)
-            if (categoryIndex < CollectionManager.Instance.Categories.Count)
+            if ((categoryIndex >= 0) && (categoryIndex < CollectionManager.Instance.Categories.Count))
             {
                 IProfileCategory profileCateogry = CollectionManager.Instance.Categories[categoryIndex];
 
@@ -500,7 +500,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         {
             string subCategory = string.Empty;
             // Double-Check the index (-1 caused by None option don't use same indexing)
-            if (categoryIndex < CollectionManager.Instance.Categories.Count)
+            if ((categoryIndex >= 0) && (categoryIndex < CollectionManager.Instance.Categories.Count))
             {
                 IProfileCategory profileCategory = CollectionManager.Instance.Categories[categoryIndex];
 
@@ -519,7 +519,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         private void OnChangeSubCategoryRequested(int categoryIndex, int subCategoryIndex)
         {
             // Double-Check the index (-1 caused by None option don't use same indexing)
-            if (categoryIndex < CollectionManager.Instance.Categories.Count )
+            if ((categoryIndex >= 0) && (subCategoryIndex >= 0) && (categoryIndex < CollectionManager.Instance.Categories.Count))
             {
                 IProfileCategory profileCategory = CollectionManager.Instance.Categories[categoryIndex];
                 
@@ -543,7 +543,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         private void OnRemoveSubCategoryRequested(int categoryIndex, int subCategoryIndex)
         {
             // Double-Check the index (-1 caused by None option don't use same indexing)
-            if (categoryIndex < CollectionManager.Instance.Categories.Count)
+            if ((categoryIndex >= 0) && (subCategoryIndex >= 0) && (categoryIndex < CollectionManager.Instance.Categories.Count))
             {
                 IProfileCategory profileCategory = CollectionManager.Instance.Categories[categoryIndex];
                 
