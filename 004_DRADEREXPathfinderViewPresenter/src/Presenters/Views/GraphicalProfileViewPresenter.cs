@@ -1014,6 +1014,13 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters.Views
         /// </summary>
         public void SetProfile(IProfile profile)
         {
+            if (_profile != null)
+            {
+                foreach (IProfileFeature feature in _profile.ProfileFeatures)
+                {
+                    feature.ProfileEditorFeatureChanged -= OnProfileFeatureChanged;
+                }
+            }
             _profile = profile;
             if (_profile != null)
             {
@@ -1198,6 +1205,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters.Views
             _view.IsPressureAllowed = _isPressureAllowed;
             _view.IsBatchStopAllowed = _isBatchStopAllowed;
             _view.IsEnableAllowed = _isEnableAllowed;
+            _view.IsInAutomaticMode = _isInAutomaticMode;
             // Both interference-polygon options follow GlobalData.Instance.IsGodLogin at the time
             // the view is created.
             _view.CanViewInnerInterferencePolygons = GlobalData.Instance.IsGodLogin;
@@ -1255,6 +1263,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters.Views
             if (_view != null)
             {
                 DisposeView();
+                _view = null;
             }
         }
 
