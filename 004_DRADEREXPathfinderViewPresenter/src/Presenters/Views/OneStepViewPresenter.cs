@@ -130,6 +130,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters.Views
         /// </summary>
         ~OneStepViewPresenter()
         {
+            this.view = null;
             this.Dispose();
         }
 
@@ -304,6 +305,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters.Views
             // Each call creates a new view; the flags and limits are copied into it before the
             // handlers are attached.
             this.view = new OneStepView();
+            this.currentProfileManipulation = ProfileManipulationDisplayType.None;
 
             // Populate view.
             this.view.IsRadiusAdjustmentAllowed = this.isRadiusAdjustmentAllowed;
@@ -338,7 +340,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters.Views
                 this.view.LoadMaterials(this.materialList);
                 Pair<int, int> selectedMaterial = this.LoadSelectedMaterial();
                 this.view.SetInitialMaterial(selectedMaterial);
-                this.view.SetMaterialOverbend(this.BuildFormattedOverbend(this.materialDetail.OverbendAngle));
+                if (this.materialDetail != null)
+                {
+                    this.view.SetMaterialOverbend(this.BuildFormattedOverbend(this.materialDetail.OverbendAngle));
+                }
             }
 
             this.view.SetCurrentAngle(this.angle);
@@ -367,6 +372,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters.Views
             if (null != this.view)
             {
                 this.DisposeView();
+                this.view = null;
             }
         }
 
