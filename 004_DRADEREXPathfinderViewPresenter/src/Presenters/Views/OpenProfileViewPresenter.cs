@@ -128,7 +128,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters.Views
         // will be had by disposing of this instance in a timely manner.
         ~OpenProfileViewPresenter()
         {
-            // The view is only touched if Dispose has not already run.
+            // The view belongs to its UI thread, so it is let go here without being disposed.
+            this.view = null;
             this.Dispose();
         }
 
@@ -257,9 +258,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters.Views
         {
             if (null != this.view)
             {
-                // Disposes the form only; unlike the close path through OnViewClosed, the events
-                // stay subscribed and no preferences are copied back.
-                this.view.Dispose();
+                // Unhooks, disposes and lets go of the form; unlike the close path through
+                // OnViewClosed, no preferences are copied back.
+                this.DisposeView();
             }
         }
 
@@ -311,6 +312,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters.Views
 
                 // Reset the view.
                 this.DisposeView();
+                this.view = null;
             }
 
             // Grab the profile, and close.
@@ -477,6 +479,13 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters.Views
             // every query.
             if (needToRequery)
             {
+                // A search already running reads the criterion, so this request is queued as a rerun.
+                if (this.isSearchInProgress)
+                {
+                    this.needToSearchAgain = true;
+                    return;
+                }
+
                 // Query criteria.
                 this.searchCriterion.NameOrDescription = this.view.SearchText;
 
@@ -528,19 +537,34 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters.Views
             this.currentSearchResults.Clear();
             // Runs on the background thread; the shared result list is swapped here, and the
             // callback reads it afterwards to build the page.
-            this.currentSearchResults = DatabaseLoadManager.Instance.GetProfilesByCriterion(criterion);
+            this.currentSearchResults = DatabaseLoadManager.Instance.GetProfilesByCriterion(criterion) ?? new List<IProfile>();
         }
 
         // Callback for the asynchronous search, which refreshes the dropdown.
         private void SearchForProfilesAsyncCallback(IAsyncResult asyncResult)
         {
-            // If the form is gone or the manager returned null, the page is not rebuilt, so
-            // isSearchInProgress is not cleared and no queued rerun starts.
+            try
+            {
+                this.searchForProfilesDelegate.EndInvoke(asyncResult);
+            }
+            catch (Exception exception)
+            {
+                // A failed search is reported and shown as an empty result list.
+                System.Diagnostics.Trace.TraceError(exception.ToString());
+                this.currentSearchResults = new List<IProfile>();
+            }
+
+            // If the form is gone, the page is not rebuilt; the search is marked finished and
+            // no queued rerun starts.
             if ((null != this.view) && (null != this.currentSearchResults))
             {
                 // Uses the page stored when the search started, and takes the form's page-size
                 // enum value as the number of rows per page.
                 this.ReloadViewWithSearchResults(this.pageNumberOnRequery, (int)this.view.ProfileDisplayQuantityType);
+            }
+            else
+            {
+                this.isSearchInProgress = false;
             }
         }
 
