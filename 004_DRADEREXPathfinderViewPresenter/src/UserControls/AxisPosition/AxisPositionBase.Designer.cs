@@ -358,7 +358,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.AxisPosition
 
         protected override void Dispose(bool disposing)
         {
-            if (!this.isDisposed)
+            if (disposing && !this.isDisposed)
             {
                 this.CleanupControls();
             }
@@ -389,6 +389,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.AxisPosition
             if (this.textBrush != null)
             {
                 this.textBrush.Dispose();
+            }
+
+            if (this.percentValueStringFormat != null)
+            {
+                this.percentValueStringFormat.Dispose();
             }
         }
 
