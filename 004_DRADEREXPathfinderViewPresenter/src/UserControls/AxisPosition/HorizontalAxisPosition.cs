@@ -77,6 +77,12 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.AxisPosition
 
             if (this.pressureControl != null)
                 this.pressureControl.Dispose();
+
+            if (this.rTitleLabel != null && this.rTitleLabel.Parent == null)
+                this.rTitleLabel.Dispose();
+
+            if (this.rValueLabel != null && this.rValueLabel.Parent == null)
+                this.rValueLabel.Dispose();
         }
 
 
@@ -260,7 +266,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.AxisPosition
         {
             if (!isDisposed)
             {
-                CleanupControls();
+                if (disposing)
+                    CleanupControls();
 
                 if (disposing && components != null)
                 {
