@@ -76,6 +76,14 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.AxisPosition
             {
                 this.pressureControl.Dispose();
             }
+            if (this.rTitleLabel != null && this.rTitleLabel.Parent == null)
+            {
+                this.rTitleLabel.Dispose();
+            }
+            if (this.rValueLabel != null && this.rValueLabel.Parent == null)
+            {
+                this.rValueLabel.Dispose();
+            }
         }
 
         protected override void UnregisterUIEvents()
@@ -254,7 +262,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.AxisPosition
         {
             if (!this.isDisposed)
             {
-                CleanupControls();
+                if (disposing)
+                {
+                    CleanupControls();
+                }
                 if (disposing && (components != null))
                 {
                     components.Dispose();
@@ -305,7 +316,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.AxisPosition
             this.mainTableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33F));
             this.mainTableLayoutPanel.Controls.Add(this.rValueLabel, 2, 4);
             this.mainTableLayoutPanel.Controls.Add(this.zValueLabel, 2, 3);
-            this.mainTableLayoutPanel.Controls.Add(this.bValueLabel, 1, 2);
+            this.mainTableLayoutPanel.Controls.Add(this.bValueLabel, 2, 2);
             this.mainTableLayoutPanel.Controls.Add(this.rTitleLabel, 1, 4);
             this.mainTableLayoutPanel.Controls.Add(this.zTitleLabel, 1, 3);
             this.mainTableLayoutPanel.Controls.Add(this.bTitleLabel, 1, 2);
