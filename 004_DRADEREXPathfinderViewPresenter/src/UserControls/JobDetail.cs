@@ -274,7 +274,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls
         {
             if (!this.isDisposed)
             {
-                CleanupControls();
+                if (disposing)
+                {
+                    CleanupControls();
+                }
                 if (disposing && (components != null))
                 {
                     components.Dispose();
