@@ -650,7 +650,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations
 				batchStopCheckbox.Image = null;
 			}
 
-			summaryTableLayoutPanel.BackColor = GetSelectedColor();
+			summaryTableLayoutPanel.BackColor = (IsSelected == true) ? GetSelectedColor() : GetUnselectedColor();
 			summaryTableLayoutPanel.ForeColor = GetTextColor();
 			stepNumberButton.BackColor = GetStepNumberColor();
 		}
@@ -674,7 +674,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations
 				enabledCheckbox.Image = null;
 			}
 
-			summaryTableLayoutPanel.BackColor = GetSelectedColor();
+			summaryTableLayoutPanel.BackColor = (IsSelected == true) ? GetSelectedColor() : GetUnselectedColor();
 			summaryTableLayoutPanel.ForeColor = GetTextColor();
 			stepNumberButton.BackColor = GetStepNumberColor();
 		}
@@ -715,9 +715,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations
 		{
 			if ( !isDisposed )
 			{
-				CleanupControls();
 				if( disposing )
 				{
+					CleanupControls();
 					if(components != null)
 					{
 						components.Dispose();
