@@ -265,7 +265,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations
         {
             if (!this.isDisposed)
             {
-                this.CleanupControls();
+                if (disposing)
+                {
+                    this.CleanupControls();
+                }
 
                 if (disposing && (components != null))
                 {
