@@ -1037,7 +1037,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations
                 batchStopCheckbox.Image = null; 
             }
 
-            this.summaryTableLayoutPanel.BackColor = GetSelectedColor(); ;
+            this.summaryTableLayoutPanel.BackColor = (true == IsSelected) ? GetSelectedColor() : GetUnselectedColor();
             this.summaryTableLayoutPanel.ForeColor = GetTextColor();
             stepNumberButton.BackColor             = GetStepNumberColor();                    
         }
@@ -1068,7 +1068,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations
                 enabledCheckbox.Image = null;
             }
 
-            this.summaryTableLayoutPanel.BackColor = GetSelectedColor();
+            this.summaryTableLayoutPanel.BackColor = (true == IsSelected) ? GetSelectedColor() : GetUnselectedColor();
             this.summaryTableLayoutPanel.ForeColor = GetTextColor();
             stepNumberButton.BackColor             = GetStepNumberColor();                  
         }
@@ -1080,9 +1080,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations
         {
             if (!isDisposed)
             {
-                CleanupControls();                        
                 if (disposing)
                 {
+                    CleanupControls();
                     if (components != null)
                     {
                         components.Dispose();
