@@ -988,7 +988,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations
                 this.batchStopCheckbox.Image = null;
             }
 
-            this.summaryTableLayoutPanel.BackColor = this.GetSelectedColor();
+            this.summaryTableLayoutPanel.BackColor = this.IsSelected ? this.GetSelectedColor() : this.GetUnselectedColor();
             this.summaryTableLayoutPanel.ForeColor = this.GetTextColor();
 
             this.stepNumberButton.BackColor = this.GetStepNumberColor();
@@ -1016,7 +1016,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations
                 this.enabledCheckbox.Image = null;
             }
 
-            this.summaryTableLayoutPanel.BackColor = this.GetSelectedColor();
+            this.summaryTableLayoutPanel.BackColor = this.IsSelected ? this.GetSelectedColor() : this.GetUnselectedColor();
             this.summaryTableLayoutPanel.ForeColor = this.GetTextColor();
 
             this.stepNumberButton.BackColor = this.GetStepNumberColor();
