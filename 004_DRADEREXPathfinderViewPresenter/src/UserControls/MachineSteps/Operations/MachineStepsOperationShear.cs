@@ -1061,8 +1061,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations
                 this.batchStopCheckbox.Image = null;
             }
 
-            // Update colors for the selected step
-            this.summaryTableLayoutPanel.BackColor = this.GetSelectedColor();
+            // Update colors
+            this.summaryTableLayoutPanel.BackColor = this.IsSelected ? this.GetSelectedColor() : this.GetUnselectedColor();
             this.summaryTableLayoutPanel.ForeColor = this.GetTextColor();
 
             this.stepNumberButton.BackColor = this.GetStepNumberColor();
@@ -1094,8 +1094,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations
                 this.enabledCheckbox.Image = null;
             }
 
-            // Update colors for the selected step
-            this.summaryTableLayoutPanel.BackColor = this.GetSelectedColor();
+            // Update colors
+            this.summaryTableLayoutPanel.BackColor = this.IsSelected ? this.GetSelectedColor() : this.GetUnselectedColor();
             this.summaryTableLayoutPanel.ForeColor = this.GetTextColor();
 
             this.stepNumberButton.BackColor = this.GetStepNumberColor();
@@ -1111,7 +1111,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations
         {
             if (!this.isDisposed)
             {
-                this.CleanupControls();
+                if (disposing)
+                {
+                    this.CleanupControls();
+                }
 
                 if (disposing && (null != components))
                 {
