@@ -271,7 +271,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls
         {
             if (!isDisposed)
             {
-                CleanupControls();
+                if (disposing)
+                {
+                    CleanupControls();
+                }
 
                 if (disposing && components != null)
                 {
