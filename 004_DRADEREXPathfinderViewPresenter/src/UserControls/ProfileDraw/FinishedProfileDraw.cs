@@ -126,7 +126,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
 
         protected override void Dispose(bool disposing)
         {
-            if (!isDisposed)
+            if (!isDisposed && disposing)
             {
                 CleanupControls();
             }
@@ -1119,6 +1119,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
         {
             if (drawDimensions)
             {
+                Font textFont = ProfileTextFont;
                 List<WireframeLine> areAngles = new List<WireframeLine>();
                 List<Pair<PointF, SizeF>> textDrawnOnCanvas = new List<Pair<PointF, SizeF>>();
                 List<Pair<WireframeLine, WireframeLine>> pairsOfAngles = new List<Pair<WireframeLine, WireframeLine>>();
@@ -1170,7 +1171,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
                         if (ProfileFeatureType.Segment == featureList[current.Index].ProfileFeatureType)
                         {
                             string label = WireframeManager.Instance.GetProfileFeatureDimensionLabel(featureList[current.Index]);
-                            SizeF textSize = graphics.MeasureString(label, ProfileTextFont);
+                            SizeF textSize = graphics.MeasureString(label, textFont);
                             PointF textStartPosition = PointF.Empty;
                             PointF indicatorLineStart = PointF.Empty;
                             PointF indicatorLineEnd = PointF.Empty;
@@ -1183,12 +1184,12 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
                             {
                                 if(foundValidStartPosition)
                                 {
-                                    graphics.DrawString(label, ProfileTextFont, ProfileColorTextBrush, textStartPosition);
+                                    graphics.DrawString(label, textFont, ProfileColorTextBrush, textStartPosition);
                                     graphics.DrawLine(IndicatorPen, indicatorLineStart, indicatorLineEnd);
                                 }
                                 else
                                 {
-                                    graphics.DrawString(label, ProfileTextFont, Brushes.Orange, textStartPosition);
+                                    graphics.DrawString(label, textFont, Brushes.Orange, textStartPosition);
                                     graphics.DrawLine(IndicatorPen, indicatorLineStart, indicatorLineEnd);
                                 }
 
@@ -1214,7 +1215,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
                     }
                     
                     string label = WireframeManager.Instance.GetProfileFeatureDimensionLabel(featureList[index]);
-                    SizeF textSize = graphics.MeasureString(label, ProfileTextFont);
+                    SizeF textSize = graphics.MeasureString(label, textFont);
                     PointF textStartPosition = PointF.Empty;
                     PointF indicatorLineStart = PointF.Empty;
                     PointF indicatorLineEnd = PointF.Empty;
@@ -1227,12 +1228,12 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
                     {
                         if (foundValidStartPosition)
                         {
-                            graphics.DrawString(label, ProfileTextFont, ProfileColorTextBrush, textStartPosition);
+                            graphics.DrawString(label, textFont, ProfileColorTextBrush, textStartPosition);
                             graphics.DrawLine(IndicatorPen, indicatorLineStart, indicatorLineEnd);
                         }
                         else
                         {
-                            graphics.DrawString(label, ProfileTextFont, Brushes.Orange, textStartPosition);
+                            graphics.DrawString(label, textFont, Brushes.Orange, textStartPosition);
                             graphics.DrawLine(IndicatorPen, indicatorLineStart, indicatorLineEnd);
                         }
 
@@ -1242,7 +1243,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
                 foreach (WireframeLine angle in areAngles)
                 {
                     string label = WireframeManager.Instance.GetProfileFeatureDimensionLabel(featureList[angle.Index]);
-                    SizeF textSize = graphics.MeasureString(label, ProfileTextFont);
+                    SizeF textSize = graphics.MeasureString(label, textFont);
                     PointF textStartPosition = PointF.Empty;
                     PointF indicatorLineStart = PointF.Empty;
                     PointF indicatorLineEnd = PointF.Empty;
@@ -1255,12 +1256,12 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
                     {
                         if (foundValidStartPosition)
                         {
-                            graphics.DrawString(label, ProfileTextFont, ProfileColorTextBrush, textStartPosition);
+                            graphics.DrawString(label, textFont, ProfileColorTextBrush, textStartPosition);
                             graphics.DrawLine(IndicatorPen, indicatorLineStart, indicatorLineEnd);
                         }
                         else
                         {
-                            graphics.DrawString(label, ProfileTextFont, Brushes.Orange, textStartPosition);
+                            graphics.DrawString(label, textFont, Brushes.Orange, textStartPosition);
                             graphics.DrawLine(IndicatorPen, indicatorLineStart, indicatorLineEnd);
                         }
 
@@ -1270,7 +1271,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
                 foreach (WireframeLine radiusFeature in validRadiusFeatures)
                 {
                     string label = WireframeManager.Instance.GetProfileFeatureDimensionLabel(featureList[radiusFeature.Index]);
-                    SizeF textSize = graphics.MeasureString(label, ProfileTextFont);
+                    SizeF textSize = graphics.MeasureString(label, textFont);
                     PointF textStartPosition = PointF.Empty;
                     PointF indicatorLineStart = PointF.Empty;
                     PointF indicatorLineEnd = PointF.Empty;
@@ -1283,12 +1284,12 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
                     {
                         if (foundValidStartPosition)
                         {
-                            graphics.DrawString(label, ProfileTextFont, ProfileColorTextBrush, textStartPosition);
+                            graphics.DrawString(label, textFont, ProfileColorTextBrush, textStartPosition);
                             graphics.DrawLine(IndicatorPen, indicatorLineStart, indicatorLineEnd);
                         }
                         else
                         {
-                            graphics.DrawString(label, ProfileTextFont, Brushes.Orange, textStartPosition);
+                            graphics.DrawString(label, textFont, Brushes.Orange, textStartPosition);
                             graphics.DrawLine(IndicatorPen, indicatorLineStart, indicatorLineEnd);
                         }
 
@@ -1297,6 +1298,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
                 }
 
                 DrawPaintedSideDimensionIndicator(graphics, lineList, allVertices, textDrawnOnCanvas);
+                textFont.Dispose();
             }
         }
 
@@ -1668,11 +1670,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
                     }
                 case ProfileSketchSnapTo.Mil_5:
                     {
-                        return 5.0f * MathFunctions.InchesToMillimeters;
+                        return 5.0f / MathFunctions.InchesToMillimeters;
                     }
                 case ProfileSketchSnapTo.Mil_10:
                     {
-                        return 10.0f * MathFunctions.InchesToMillimeters;
+                        return 10.0f / MathFunctions.InchesToMillimeters;
                     }
                 default:
                     {
@@ -1684,7 +1686,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
         {
             float half = snapTo / 2.0f;
             int base_ = (int)Math.Floor(length / snapTo);
-            float remainder = length % snapTo;
+            float remainder = length - snapTo * base_;
             if (remainder >= half)
             {
                 base_++;
@@ -2241,7 +2243,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
             if (0 < maxLength)
             {
                 string label = "PAINTED";
-                SizeF textSize = graphics.MeasureString(label, PaintedSideTextFont);
+                using (Font paintedSideTextFont = PaintedSideTextFont)
+                {
+                SizeF textSize = graphics.MeasureString(label, paintedSideTextFont);
                 PointF textStartPosition = PointF.Empty;
                 PointF indicatorLineStart = PointF.Empty;
                 PointF indicatorLineEnd = PointF.Empty;
@@ -2254,16 +2258,17 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
                 {
                     if (foundValidStartPosition)
                     {
-                        graphics.DrawString(label, PaintedSideTextFont, PaintedSideTextBrush, textStartPosition);
+                        graphics.DrawString(label, paintedSideTextFont, PaintedSideTextBrush, textStartPosition);
                         graphics.DrawLine(IndicatorPen, indicatorLineStart, indicatorLineEnd);
                     }
                     else
                     {
-                        graphics.DrawString(label, PaintedSideTextFont, Brushes.Orange, textStartPosition);
+                        graphics.DrawString(label, paintedSideTextFont, Brushes.Orange, textStartPosition);
                         graphics.DrawLine(IndicatorPen, indicatorLineStart, indicatorLineEnd);
                     }
 
                     textDrawnOnCanvas.Add(new Pair<PointF, SizeF>(textStartPosition, textSize));
+                }
                 }
             }
         }
