@@ -31,7 +31,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
 		/// <param name="disposing">True if we released managed resources</param>
 		protected override void Dispose(bool disposing)
 		{
-			if(!isDisposed) CleanupControls();
+			if(!isDisposed && disposing) CleanupControls();
 			
 			isDisposed = true;
 			
@@ -40,7 +40,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
 		}
 		
 		/// <summary>
-		/// Perform any needed control cleanup from disposing or finalizing
+		/// Perform any needed control cleanup when disposing (not when finalizing)
 		/// </summary>
 		protected override void CleanupControls()
 		{
@@ -82,7 +82,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
                 bendingBeamPosition = (newBendingBeam * -1);
 
                 // If the bending beam is fully up, recalculate line list (this moves the after bend profile)
-                if (bendingBeamPosition <= 0)
+                if (bendingBeamPosition >= 0)
                     forceLineListRecalculate = true;
 
                 drawAgain = true;
