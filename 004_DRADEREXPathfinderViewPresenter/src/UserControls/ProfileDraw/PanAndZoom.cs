@@ -26,7 +26,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
             }
             else if (zoomRating == 0)
             {
-                zoomRating = 0;
+                zoomFactor = 1.0F;
             }
             else
             {
@@ -187,7 +187,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
         {
             if (!this.isDisposed)
             {
-                CleanupControls();
+                if (disposing)
+                {
+                    CleanupControls();
+                }
 
                 if (disposing && components != null)
                 {
