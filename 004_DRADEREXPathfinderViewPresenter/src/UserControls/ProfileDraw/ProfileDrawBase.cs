@@ -383,7 +383,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
         {
             if (lineType == WireframeType.Linear)
             {
-                graphics.DrawLine(ProfileColorPen, startPoint.X, startPoint.Y, endPoint.X, endPoint.Y);
+                using (Pen pen = ProfileColorPen)
+                    graphics.DrawLine(pen, startPoint.X, startPoint.Y, endPoint.X, endPoint.Y);
             }
         }
 
@@ -433,8 +434,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
                     {
                         SetLabelPosition(LineDirection.ANGLE, ref startPointForPreviousLabelToDraw, previousFeatureLabelToDraw.Length,
                                             lineListIndex, lineList);
-                        graphics.DrawString(previousFeatureLabelToDraw, ProfileTextFont, ProfileColorTextBrush,
-                            startPointForPreviousLabelToDraw);
+                        using (Font labelFont = ProfileTextFont)
+                            graphics.DrawString(previousFeatureLabelToDraw, labelFont, ProfileColorTextBrush,
+                                startPointForPreviousLabelToDraw);
                     }
                 }
             }
@@ -447,7 +449,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
                 LineDirection lineDirection = GetLineDirection(startPoint, endPoint);
                 
                 SetLabelPosition(lineDirection, ref labelStartPoint, labelToDraw.Length, lineListIndex, lineList);
-                graphics.DrawString(labelToDraw, ProfileTextFont, ProfileColorTextBrush, labelStartPoint);
+                using (Font labelFont = ProfileTextFont)
+                    graphics.DrawString(labelToDraw, labelFont, ProfileColorTextBrush, labelStartPoint);
             }
 
             previousLineFeatureIndex = featureIndex;
@@ -851,7 +854,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
             float? currentIntercept = null;
 
             // For each line segment check them for intersection with the rectangle
-            for (int i = 1; i < lineList.Length; i++)
+            for (int i = 0; i < lineList.Length; i++)
             {
                 if (i != lineToIgnore)
                 {
@@ -1057,6 +1060,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
                 e.Graphics.DrawString(string.Format("{0}", FormatFunctions.ConvertToFormattedString(tempAngle, 
                     ProfileEditorFeatureBase.AngleFormat, true)),
                     myFont, Brushes.White, textOffset1);
+                myFont.Dispose();
             }
 
             DrawProfile(e.Graphics);
@@ -1204,7 +1208,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
             foreach (Pair<int, int> pair in radiusIndexList)
             {
                 if (pair.First == featureIndex &&
-                    pair.Second != listIndex)
+                    pair.Second != listIndex + 1)
                 {
                     returnValue = false;
                     break;
