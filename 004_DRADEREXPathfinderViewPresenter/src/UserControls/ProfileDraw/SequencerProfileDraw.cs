@@ -133,7 +133,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
 		/// <param name="disposing">True if we released managed resources</param>
 		protected override void Dispose(bool disposing)
 		{
-			if (!isDisposed) CleanupControls();
+			if (!isDisposed && disposing) CleanupControls();
 
 			isDisposed = true;
 
@@ -142,7 +142,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
 		}
 
 		/// <summary>
-		/// Perform any needed control cleanup from disposing or finalizing
+		/// Perform any needed control cleanup when disposing (not when finalizing)
 		/// </summary>
 		protected override void CleanupControls()
 		{
@@ -155,6 +155,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
 			
 			//Cleanup the not so managed resources
 			if (machineOutlinePen != null ) machineOutlinePen.Dispose();
+			if (insideInterferenceOutlinePen != null) insideInterferenceOutlinePen.Dispose();
+			if (outsideInterferenceOutlinePen != null) outsideInterferenceOutlinePen.Dispose();
 			if (machineBrush != null) machineBrush.Dispose();
 		}
 
@@ -435,7 +437,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
 			{
 				try
 				{
-					graphics.DrawLine(AfterBendProfileColorPen, startPoint.X, startPoint.Y, endPoint.X, endPoint.Y);
+					using (Pen afterBendPen = AfterBendProfileColorPen)
+						graphics.DrawLine(afterBendPen, startPoint.X, startPoint.Y, endPoint.X, endPoint.Y);
 				}
 				catch{}
 			}
