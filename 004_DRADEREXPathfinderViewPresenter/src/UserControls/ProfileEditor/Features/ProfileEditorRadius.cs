@@ -63,6 +63,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileEditor.Features
         private void InitializeUI()
         {
             SetupComponents();
+            UpdateQuality(this.quality);
             this.TabStop = true;
         }
 
@@ -472,9 +473,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileEditor.Features
 
             SetupComponents();
 
-            this.unselectedTableLayoutPanel.Controls.Add(this.arcPictureBox, 0, 1);
-            this.unselectedTableLayoutPanel.Controls.Add(this.arcLabel, 1, 0);
-            this.unselectedTableLayoutPanel.SetRowSpan(this.arcLabel, 3);
+            this.unselectedTableLayoutPanel.Controls.Add(this.activityPictureBox, 0, 1);
+            this.unselectedTableLayoutPanel.Controls.Add(this.radiusLabel, 1, 0);
+            this.unselectedTableLayoutPanel.SetRowSpan(this.radiusLabel, 3);
         }
 
         protected override void SetupSelected()
