@@ -455,7 +455,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileEditor.Features
             {
                 GC.SuppressFinalize(this);
 
-                CleanupControls();
+                if (disposing)
+                {
+                    CleanupControls();
+                }
 
                 if (disposing && components != null)
                 {
