@@ -159,8 +159,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileEditor
         }
 
         /// <summary>
-        /// This method contains the finalize routine to ensure that all of the
-        /// UI controls have been properly removed.
+        /// This method contains the finalize routine; the UI controls are removed
+        /// only by an explicit Dispose, never on the finalizer thread.
         /// </summary>
         ~ProfileEditorFeaturePanel()
         {
@@ -268,6 +268,19 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileEditor
         public void InitializeFeaturePanel(IList<IProfileFeature> features)
         {
             // Clear out the previous features.
+            foreach (ProfileEditorFeatureBase previousFeature in uiFeatureList)
+            {
+                if (!(previousFeature is ProfileEditorAddNewFeature))
+                {
+                    previousFeature.FeatureClick -= OnFeatureClick;
+                    previousFeature.ValueChanged -= OnValueChanged;
+                    previousFeature.LimitsExceeded -= OnLimitsExceeded;
+                    previousFeature.Advance -= OnAdvanceFeature;
+                    previousFeature.Retreat -= OnRetreatFeature;
+
+                    previousFeature.Dispose();
+                }
+            }
             uiFeatureList.Clear();
             flowLayoutPanel.Controls.Clear();
 
