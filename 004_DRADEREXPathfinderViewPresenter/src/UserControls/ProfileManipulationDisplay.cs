@@ -217,7 +217,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls
             }
             else
             {
-                if (isDisposed == false)
+                if (isDisposed == false && disposing)
                 {
                     CleanupControls();
 
