@@ -219,8 +219,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.Thumbnails
 		{
 			if (selectedIndex < thumbnailList.Count)
 			{
+				if (this.selectedIndex > -1) { thumbnailList[this.selectedIndex].IsSelected = false; }
 				thumbnailList[selectedIndex].IsSelected = true;
 				this.selectedIndex = selectedIndex;
+				Invalidate();
 
 				if (ProfileSelected != null) { ProfileSelected(); }
 			}
@@ -386,6 +388,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.Thumbnails
 				//Draw the identifier on the graphics object
 				graphicsObject.DrawString(profileIdentifierString, Font, profileTextBrush, identifierRectangleF, sf);
             }
+
+			sf.Dispose();
 		}
 
 		void CalculateImageLocations()
