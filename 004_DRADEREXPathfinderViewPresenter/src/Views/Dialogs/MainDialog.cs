@@ -347,9 +347,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs
             profileCounterOffImage.Dispose();
             jobListImage.Dispose();
             flashingJobListImage.Dispose();
-            this.Icon = IconFactory.GetIcon(IconFactory.IconType.Default);
-            viewJobListToolStripButton.Image = jobListImage;
-            runAutomaticToolStripButton.Image = runReadyImage;
+            this.Icon = null;
+            viewJobListToolStripButton.Image = null;
+            runAutomaticToolStripButton.Image = null;
             toolsToolStripButton.Image.Dispose();
             openProfileToolStripButton.Image.Dispose();
             runManualToolStripButton.Image.Dispose();
@@ -1104,6 +1104,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs
             {
                 flashingTimer.Stop();
                 flashingTimer.Enabled = false;
+                isFlashOn = false;
+                viewJobListToolStripButton.Image = jobListImage;
             }
         }
         
