@@ -162,7 +162,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Message
 
         private void OnDecrementAngle(object sender, EventArgs e)
         {
-            if (BendingAngle > 1)
+            if (BendingAngle >= 2)
             {
                 BendingAngle -= 1;
             }
@@ -245,14 +245,14 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Message
 		protected override void Dispose(bool disposing)
 		{
 			// Make sure this method is running on the UI thread.
-			if (this.InvokeRequired == true)
+			if (disposing && this.InvokeRequired == true)
 			{
 				DisposeDelegate eventToCall = new DisposeDelegate(Dispose);
 				BeginInvoke(eventToCall, new object[] { disposing });
 			}
 			else
 			{
-				if (!isDisposed)
+				if (disposing && !isDisposed)
 				{
 					CleanupControls();
 
