@@ -111,14 +111,14 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Message
 
         protected override void Dispose(bool disposing)
         {
-            if (InvokeRequired)
+            if (disposing && InvokeRequired)
             {
                 DisposeDelegate theDelegate = Dispose;
                 BeginInvoke(theDelegate, new object[] { disposing });
                 return;
             }
 
-            if (!isDisposed)
+            if (!isDisposed && disposing)
             {
                 CleanupControls();
 
