@@ -492,7 +492,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs
         #region Dispose
         protected override void Dispose(bool disposing)
         {
-            if (this.InvokeRequired)
+            if (disposing && this.InvokeRequired)
             {
                 DisposeDelegate d = new DisposeDelegate(Dispose);
                 this.BeginInvoke(d, new object[] { disposing });
@@ -501,7 +501,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs
             {
                 if (!isDisposed)
                 {
-                    CleanupControls();
+                    if (disposing)
+                    {
+                        CleanupControls();
+                    }
 
                     if (disposing && (components != null))
                     {
