@@ -30,16 +30,17 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
         protected override void Dispose(bool disposing)
         {
             // Determine if this is a cross thread operation
-            if (InvokeRequired)
+            if (disposing && InvokeRequired)
             {
                 // Call this function again on the GUI thread.
                 DisposeDelegate d = new DisposeDelegate(Dispose);
                 BeginInvoke(d, new object[] { disposing });
+                return;
             }
             else
             {
                 // Safe to dispose the object
-                if (!isDisposed)
+                if (!isDisposed && disposing)
                 {
                     CleanupControls();
                     if (disposing && components != null)
@@ -1148,6 +1149,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
             else
             {
                 thicknessComboBox.Items.Clear();
+                if (materialIndex < 0)
+                    return;
                 foreach (string thickness in thicknessList[materialIndex])
                 {
                     thicknessComboBox.Items.Add(thickness);
