@@ -202,6 +202,16 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
                 exitPictureBox.Dispose();
             }
 
+            if (pageUpButton.Image != null)
+            {
+                pageUpButton.Image.Dispose();
+            }
+
+            if (pageDownButton.Image != null)
+            {
+                pageDownButton.Image.Dispose();
+            }
+
             localPictureBox.Image = null;
             sharedPictureBox.Image = null;
             sharedLocalPictureBox.Image = null;
@@ -964,7 +974,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
                 return;
             }
 
-            if (!isDisposed)
+            if (!isDisposed && disposing)
             {
                 CleanupControls();
 
