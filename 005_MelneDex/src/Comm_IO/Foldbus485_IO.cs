@@ -86,6 +86,7 @@ namespace MelneDex.Comm_IO
                     }
                     else
                     {
+                        commPortOpenRetries_ = 0;
                         throw new CommException(CommLayerError.CommPortUnauthorizedException);
                     }
                 }
@@ -258,6 +259,14 @@ namespace MelneDex.Comm_IO
             else
             {
                 dataBytes = new byte[0];
+
+                while (mySP_.BytesToRead < 1) {   // checksum byte
+                    Thread.Sleep( 1 );
+                    if( --timeOut <= 0 ) {
+                        Console.WriteLine( "Timed out waiting for Checksum" );
+                        throw new CommTimeoutException();
+                    }
+                }
             }
 
             if (mySP_.BytesToRead < 1) //Check Checksum value to see if we are okay.
