@@ -110,6 +110,7 @@ namespace MelneDex.Comm_IO
             }
             catch( SocketException ex )
             {
+                udpclient_.Close();
                 udpclient_ = null;
                 throw new CommException( CommLayerError.SocketCouldNotConnect , ex );
             }
