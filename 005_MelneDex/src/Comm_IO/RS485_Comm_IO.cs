@@ -100,6 +100,7 @@ namespace MelneDex.Comm_IO
                     }
                     else
                     {
+                        commPortOpenRetries_ = 0;
                         throw new CommException(CommLayerError.CommPortUnauthorizedException);
                     }
 
@@ -334,6 +335,11 @@ namespace MelneDex.Comm_IO
                 responseString = mySP_.ReadTo(endOfMessage);
                 bytes = asciiTool_.GetBytes(responseString);
 
+                if (bytes.Length == 0)
+                {
+                    throw new CommException(CommLayerError.ZeroLengthResponseReceived);
+                }
+
                 commandBytes = new byte[bytes.Length - 1];
 
                 Array.Copy(bytes, 1, commandBytes, 0, (bytes.Length - 1));
@@ -373,6 +379,7 @@ namespace MelneDex.Comm_IO
             catch (CommTimeoutException ex)
             {
                 //FlashController is at 38400 baud, but we want to be at 115200, so send shift baud command and run again.
+                int previousBaudRate = mySP_.BaudRate;
                 mySP_.BaudRate = 9600; //Must change mySP_ to 9600 baud to send at 38400 baud
                 try
                 {
@@ -382,6 +389,7 @@ namespace MelneDex.Comm_IO
                 }
                 catch (CommTimeoutException e)
                 {
+                    mySP_.BaudRate = previousBaudRate;
                     return false;
                 }
 
