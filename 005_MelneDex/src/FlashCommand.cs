@@ -26,7 +26,7 @@ namespace MelneDex
             s += offset_.ToString("X4");
             s += command_.ToString("X2");
 
-            if (data_ > 0)  // assume we're only sending up to four bytes
+            if (length_ > 0)  // assume we're only sending up to four bytes
             {
                 string temp = string.Format("X{0}", length_ * 2);
                 s += data_.ToString(temp);
