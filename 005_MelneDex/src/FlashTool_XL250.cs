@@ -169,14 +169,15 @@ namespace MelneDex
 
                 this.thePhysicalDevice_.SendRawCommand(sendmsg);
 
-                while ((((Uart485_Msg)this.thePhysicalDevice_.ReadRawResponse()).CommandString != "FP0") && (errorCount < 4))
+                bool gotGoodResponse;
+                while (!(gotGoodResponse = (((Uart485_Msg)this.thePhysicalDevice_.ReadRawResponse()).CommandString == "FP0")) && (errorCount < 4))
                 {
                     errorCount++;
                     Console.WriteLine("Got a bad response.  Retry {0}", errorCount);
                     this.thePhysicalDevice_.SendRawCommand(sendmsg);
                 }
 
-                if (errorCount == 4)
+                if (!gotGoodResponse)
                 {
                     success = false;
                 }
