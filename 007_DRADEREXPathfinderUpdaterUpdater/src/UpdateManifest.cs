@@ -86,7 +86,7 @@ namespace DRADEREX.Pathfinder.Updater.Updaters
 						if( currentApplicationVersion.FilePrivatePart < this.updateExeVersion_.FilePrivatePart)
 							return true;
 						else if( currentApplicationVersion.FilePrivatePart == this.updateExeVersion_.FilePrivatePart)
-							return true;
+							return false;
 					}
 				}
 			}
