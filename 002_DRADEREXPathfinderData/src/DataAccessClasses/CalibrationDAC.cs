@@ -116,7 +116,7 @@ namespace DRADEREX.Pathfinder.Data.DataAccessClasses
 
             if (success)
             {
-                bool sqlSuccess = false;
+                bool sqlSuccess = true;
 
                 IDbCommand command = CommonDatabaseUtilities.CreateCommand(localConnectionType);
                 command.CommandText = "INSERT INTO Calibration ( "
