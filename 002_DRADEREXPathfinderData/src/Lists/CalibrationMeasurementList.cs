@@ -64,6 +64,7 @@ namespace DRADEREX.Pathfinder.Data.Lists
                     Items[i] = toInsert;
                     toInsert = retVal;
                 }
+                ResetBindings();
             }
 
             return validIndex;

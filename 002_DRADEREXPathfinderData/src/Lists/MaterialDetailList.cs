@@ -95,6 +95,8 @@ namespace DRADEREX.Pathfinder.Data.Lists
 
                detailToInsert = tempDetail;
             }
+
+            this.ResetBindings();
          }
 
          return insertionPoint;
