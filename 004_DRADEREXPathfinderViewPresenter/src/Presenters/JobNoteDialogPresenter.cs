@@ -82,6 +82,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             view.JobNoteClicked -= OnJobNoteClicked;
 
             view.Dispose();
+            view = null;
         }
 
         #endregion
