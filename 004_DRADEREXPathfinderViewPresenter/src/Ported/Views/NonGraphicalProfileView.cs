@@ -562,14 +562,14 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Views
     /// <param name="disposing"><see langword="true"/> if the method was called directly, <see langword="false"/> if it was called by the garbage collector.</param>
     protected override void Dispose(bool disposing)
     {
-      if (InvokeRequired)
+      if (disposing && InvokeRequired)
       {
         DisposeDelegate disposeDelegate = Dispose;
         BeginInvoke(disposeDelegate, disposing);
         return;
       }
 
-      if (!isDisposed)
+      if (!isDisposed && disposing)
       {
         CleanupControls();
 

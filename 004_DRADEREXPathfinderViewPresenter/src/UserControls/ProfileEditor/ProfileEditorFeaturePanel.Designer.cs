@@ -19,7 +19,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileEditor
         {
             if (!isDisposed)
             {
-                CleanupControls();
+                if (disposing)
+                {
+                    CleanupControls();
+                }
 
                 if (disposing && (components != null))
                 {

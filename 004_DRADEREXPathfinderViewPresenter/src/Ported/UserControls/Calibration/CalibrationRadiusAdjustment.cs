@@ -192,7 +192,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Calibration
 
             if (!isDisposed)
             {
-                CleanupControls();
+                if (disposing) CleanupControls();
                 if (disposing && components != null)
                 {
                     components.Dispose();

@@ -413,7 +413,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
 			{
 				if (!this.isDisposed)
 				{
-					this.CleanupControls();
+					if (disposing)
+						this.CleanupControls();
 
 					if (disposing && (this.components != null))
 					{

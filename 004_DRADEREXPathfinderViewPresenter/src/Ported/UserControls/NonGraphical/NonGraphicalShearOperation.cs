@@ -442,7 +442,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
             {
                 if (!isDisposed)
                 {
-                    CleanupControls();
+                    if (disposing)
+                        CleanupControls();
 
                     if (disposing && (components != null))
                     {

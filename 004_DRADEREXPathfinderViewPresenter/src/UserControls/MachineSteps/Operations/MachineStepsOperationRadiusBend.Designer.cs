@@ -15,7 +15,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations
         {
             if (!this.isDisposed)
             {
-                this.CleanupControls();
+                if (disposing)
+                {
+                    this.CleanupControls();
+                }
 
                 if (disposing && (this.components != null))
                 {

@@ -18,7 +18,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileEditor.Features
             if (!isDisposed)
             {
                 System.GC.SuppressFinalize(this);
-                CleanupControls();
+                if (disposing)
+                {
+                    CleanupControls();
+                }
                 if (disposing && (components != null))
                 {
                     components.Dispose();

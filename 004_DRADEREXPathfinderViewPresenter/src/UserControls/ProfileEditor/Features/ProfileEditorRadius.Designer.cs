@@ -16,7 +16,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileEditor.Features
             if (!this.isDisposed)
             {
                 System.GC.SuppressFinalize(this);
-                CleanupControls();
+                if (disposing)
+                {
+                    CleanupControls();
+                }
 
                 if (disposing && (components != null))
                 {

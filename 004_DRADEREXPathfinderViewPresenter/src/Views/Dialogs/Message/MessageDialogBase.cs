@@ -74,7 +74,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Message
 		{
             // BeginInvoke queues this same call on the thread that owns the form and returns at
             // once, so disposal requested from a worker thread runs later on the UI thread.
-            if (InvokeRequired == true)
+            if (disposing && InvokeRequired == true)
             {
                 BeginInvoke(new DRADEREX.Pathfinder.Utilities.Delegates.DisposeDelegate(Dispose), new object[]{ disposing });
                 return;
