@@ -1,7 +1,9 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DRADEREX.Pathfinder.CoreUserControls.EditControls;
 using DRADEREX.Pathfinder.CoreUserControls.Images;
@@ -63,9 +65,19 @@ namespace Pathfinder.Tests
 			edit.InitData("", 20, false);
 			string updated = null;
 			edit.TextUpdated += text => updated = text;
-			using (Press(edit, new DRADEREXKeyboard(), "q", "w", "Backspace", "e"))
-				Assert.True(edit.ForceVerify());
-			Assert.Equal("qe", updated);
+			// en-US is no listed layout name: it gets the English keys, whose shifted dash key in expanded mode types a backslash
+			CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
+			Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
+			try
+			{
+				using (Press(edit, new DRADEREXKeyboard { IsInExpandedMode = true }, "q", "w", "Backspace", "e", "Shift", "\\"))
+					Assert.True(edit.ForceVerify());
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentUICulture = culture;
+			}
+			Assert.Equal("qe\\", updated);
 		}
 
 		[Fact]

@@ -155,6 +155,11 @@ namespace Pathfinder.Tests
 			Assert.Equal(new[] { "B-2", "B-1" }, new[] { jobs[0].JobIdentifier, jobs[1].JobIdentifier });
 			Assert.Equal(2, jobs.Count);
 			Assert.Equal("Ridge cap", DatabaseLoadManager.Instance.GetProfileByIDAndType(jobs[0].ProfileID, ProfileType.Network).Name);
+
+			// A thickness search whose text is no number matches no job.
+			criterion.SearchType = JobSearchType.MaterialThickness;
+			criterion.SearchText = "thin";
+			Assert.Empty(DatabaseLoadManager.Instance.GetJobsByCriterion(criterion));
 		}
 
 		[Fact]

@@ -390,6 +390,23 @@ namespace Pathfinder.Tests
 			typeof(BackupRestoreManager).GetField("waitEvent_", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(manager, new AutoResetEvent(true));
 			Assert.True((bool)typeof(BackupRestoreManager).GetMethod("BackupCurrentDatabase", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(manager, new object[] { backup }));
 
+			// a backup that cannot be written (its folder is a file) ends in the dialog's cancelled message, not in the callback
+			using (ProgressDialog dialog = new ProgressDialog())
+			{
+				typeof(BackupRestoreManager).GetField("checkUpdateDialog_", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(manager, dialog);
+				dialog.Shown += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), manager, "checkUpdateDialog__Shown");
+				((BackupDatabaseDelegate)Delegate.CreateDelegate(typeof(BackupDatabaseDelegate), manager, "BackupCurrentDatabase"))
+					.BeginInvoke(Path.Combine(backup, "backup.sdf"), (AsyncCallback)Delegate.CreateDelegate(typeof(AsyncCallback), manager, "BackupCallback"), null);
+				dialog.Show();
+				Control message = dialog.Controls.Find("messageLabel", true).Single();
+				for (int i = 0; i < 100 && message.Text == string.Empty; i++)
+				{
+					Thread.Sleep(50);
+					StartTests.Pump();
+				}
+				Assert.Equal(MessageResource.BackupCancelled, message.Text);
+			}
+
 			LocalDatabaseTests.StartInNewFolder();
 			DatabaseConnectionManager.Instance.TemporaryDatabasePath = backup;
 			Assert.True(DatabaseImportManager.Instance.ImportMaterials());

@@ -1,5 +1,6 @@
 using System;
 using System.CodeDom.Compiler;
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using DRADEREX.Pathfinder;
@@ -37,6 +38,10 @@ namespace Pathfinder.Tests
 				CompileExe(Path.Combine(folder, "Older.exe"), "0.9.0.0");
 				Assert.Equal(0, manager.LocateApplicationUpdates("Pathfinder", DRADEREXProduct.PATHFINDER));
 				Assert.Null(manager.AvailableUpdate);
+
+				// an exe of the running program's own version is no update
+				CompileExe(Path.Combine(folder, "Same.exe"), FileVersionInfo.GetVersionInfo(typeof(UpdateManager).Assembly.Location).FileVersion);
+				Assert.Equal(0, manager.LocateApplicationUpdates("Pathfinder", DRADEREXProduct.PATHFINDER));
 
 				CompileExe(Path.Combine(folder, "Newer.exe"), "9.1.0.0");
 				Assert.Equal(1, manager.LocateApplicationUpdates("Pathfinder", DRADEREXProduct.PATHFINDER));
