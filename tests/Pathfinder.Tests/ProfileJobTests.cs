@@ -310,6 +310,21 @@ namespace Pathfinder.Tests
 				Assert.Equal(new[] { typeof(Segment), typeof(Angle), typeof(Segment), typeof(ClosedHem), typeof(Segment), typeof(Radius), typeof(Segment) },
 					profile.ProfileFeatures.Select(feature => feature.GetType()).ToArray());
 				Assert.Equal("5.571\"", StartTests.Field<ProfileDetail>(view, "profileDetail").BlankWidth);
+
+				// Saved, the next one is drawn on the canvas with the preferences' 5 mm snap: a touch 5.39" out and 21.8
+				// degrees below the start (Mono's canvas takes pixels for inches) is a 135 mm segment at -20 degrees.
+				Toolbar(main, "saveProfileToolStripButton");
+				StartTests.Click(StartTests.WaitFor<SaveDialog>(), "saveButton");
+				CollectionManager.Instance.Parameters.ProfileSketchSnapToLength.CurrentSelectedIndex = (int)ProfileSketchSnapTo.Mil_5;
+				Toolbar(main, "newProfileToolStripButton");
+				profile = NewProfile(main, "Sill");
+				Control draw = Find<FinishedProfileDraw>(Find<GraphicalProfileView>(main));
+				foreach (string touch in new[] { "OnMouseDown", "OnMouseUp" })
+				{
+					typeof(Control).GetMethod(touch, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(draw, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 2, 0) });
+				}
+				Assert.Equal(135f, profile.ProfileFeatures[0].Length * 25.4f, 2);
+				Assert.Equal(-20f, profile.OrientationAngle);
 			}
 			finally
 			{
@@ -431,6 +446,18 @@ namespace Pathfinder.Tests
 				Assert.True(saved.IsNonGraphicalProfile);
 				Assert.Equal(operations, saved.Operations.Count);
 				Assert.Equal(90f, saved.Operations[0].BendingAngle);
+
+				// A radius row from the add row, its arc typed as 0: the row has no sub-steps and no angle left to bend.
+				NonGraphicalOperationSelection selection = Find<NonGraphicalOperationSelection>(Find<NonGraphicalProfileView>(main));
+				selection.Focus();
+				selection.SelectedIndex = eUCNonGraphicalOperationSelections.ADD_RADIUS;
+				typeof(NonGraphicalOperationSelection).GetMethod("operationComboBox_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+					.Invoke(selection, new object[] { null, new KeyEventArgs(Keys.Enter) });
+				NonGraphicalOperationParameter arc = StartTests.Field<NonGraphicalOperationParameter>(Find<NonGraphicalRadiusBendOperation>(main), "arc");
+				typeof(NonGraphicalOperationParameter).GetMethod("UpdateOperationValue", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(arc, new object[] { 0f });
+				Assert.Equal(OperationType.RadiusBend, profile.Operations[operations].OperationType);
+				Assert.Equal(0, profile.Operations[operations].NumberOfSubSteps);
+				Assert.Equal(0f, profile.Operations[operations].BendingAngle);
 
 				// A bend row's angle changed: opening another profile asks to save or ignore it first.
 				profile.Operations[0].BendingAngle = 95f;
