@@ -68,7 +68,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
         private GroupBox    statusGroupBox;
         private TabPage    controllerHardwarePage;
         private GroupBox   controllerHardwareGroupBox;
-        private TableLayoutPanel usedRAMTextLabel;
+        private TableLayoutPanel controllerHardwareTableLayoutPanel;
         private TextBox fuseStatusTextBox;
         private Label serialNumberTextLabel;
         private Label fuseStatusTextLabel;
@@ -79,7 +79,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
         private TextBox usedRAMTextBox;
         private TextBox availableSysRAMTextBox;
         private TextBox ioTypeTextBox;
-        private Label label23;
+        private Label usedRAMTextLabel;
         private Label board1TextLabel;
         private TextBox availableRAMTextBox;
         private TextBox board1TextBox;
@@ -331,7 +331,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
             board2TextLabel.Text = FormResource.SysInfo_Board2Name;
             cpuIDTextLabel.Text = FormResource.SysInfo_CPUID;
             availableRAMTextLabel.Text = FormResource.SysInfo_AvailableRAM;
-            label23.Text = FormResource.SysInfo_UsedRAM;
+            usedRAMTextLabel.Text = FormResource.SysInfo_UsedRAM;
             fuseStatusTextLabel.Text = FormResource.SysInfo_FusePowerStatus;
             ioTypeTextLabel.Text = FormResource.SysInfo_IOType;
             board1SerialNumberTextLabel.Text = FormResource.SysInfo_Board1SerialNumber;
@@ -722,13 +722,13 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
             bbFileNameTextLabel = new System.Windows.Forms.Label();
             controllerHardwarePage = new System.Windows.Forms.TabPage();
             controllerHardwareGroupBox = new System.Windows.Forms.GroupBox();
-            usedRAMTextLabel = new System.Windows.Forms.TableLayoutPanel();
+            controllerHardwareTableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             fuseStatusTextBox = new System.Windows.Forms.TextBox();
             serialNumberTextLabel = new System.Windows.Forms.Label();
             fuseStatusTextLabel = new System.Windows.Forms.Label();
             serialNumberTextBox = new System.Windows.Forms.TextBox();
             usedRAMTextBox = new System.Windows.Forms.TextBox();
-            label23 = new System.Windows.Forms.Label();
+            usedRAMTextLabel = new System.Windows.Forms.Label();
             board1TextLabel = new System.Windows.Forms.Label();
             availableRAMTextBox = new System.Windows.Forms.TextBox();
             board1TextBox = new System.Windows.Forms.TextBox();
@@ -770,7 +770,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
             controllerAppTableLayoutPanel.SuspendLayout();
             controllerHardwarePage.SuspendLayout();
             controllerHardwareGroupBox.SuspendLayout();
-            usedRAMTextLabel.SuspendLayout();
+            controllerHardwareTableLayoutPanel.SuspendLayout();
             writeFilterPage.SuspendLayout();
             writeFilterTableLayoutPanel.SuspendLayout();
             statusGroupBox.SuspendLayout();
@@ -1339,7 +1339,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
             // 
             // controllerHardwareGroupBox
             // 
-            controllerHardwareGroupBox.Controls.Add(usedRAMTextLabel);
+            controllerHardwareGroupBox.Controls.Add(controllerHardwareTableLayoutPanel);
             controllerHardwareGroupBox.Dock = System.Windows.Forms.DockStyle.Fill;
             controllerHardwareGroupBox.Location = new System.Drawing.Point(3, 3);
             controllerHardwareGroupBox.Name = "controllerHardwareGroupBox";
@@ -1348,56 +1348,56 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
             controllerHardwareGroupBox.TabStop = false;
             controllerHardwareGroupBox.Text = "Controller Hardware";
             // 
-            // usedRAMTextLabel
+            // controllerHardwareTableLayoutPanel
             // 
-            usedRAMTextLabel.ColumnCount = 2;
-            usedRAMTextLabel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 36.36364F));
-            usedRAMTextLabel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 63.63636F));
-            usedRAMTextLabel.Controls.Add(fuseStatusTextBox, 1, 6);
-            usedRAMTextLabel.Controls.Add(serialNumberTextLabel, 0, 0);
-            usedRAMTextLabel.Controls.Add(fuseStatusTextLabel, 0, 6);
-            usedRAMTextLabel.Controls.Add(serialNumberTextBox, 1, 0);
-            usedRAMTextLabel.Controls.Add(usedRAMTextBox, 1, 5);
-            usedRAMTextLabel.Controls.Add(label23, 0, 5);
-            usedRAMTextLabel.Controls.Add(board1TextLabel, 0, 1);
-            usedRAMTextLabel.Controls.Add(availableRAMTextBox, 1, 4);
-            usedRAMTextLabel.Controls.Add(board1TextBox, 1, 1);
-            usedRAMTextLabel.Controls.Add(board2TextLabel, 0, 2);
-            usedRAMTextLabel.Controls.Add(availableRAMTextLabel, 0, 4);
-            usedRAMTextLabel.Controls.Add(board2TextBox, 1, 2);
-            usedRAMTextLabel.Controls.Add(cpuIDTextBox, 1, 3);
-            usedRAMTextLabel.Controls.Add(cpuIDTextLabel, 0, 3);
-            usedRAMTextLabel.Controls.Add(ioTypeTextLabel, 0, 7);
-            usedRAMTextLabel.Controls.Add(ioTypeTextBox, 1, 7);
-            usedRAMTextLabel.Controls.Add(board1SerialNumberTextLabel, 0, 8);
-            usedRAMTextLabel.Controls.Add(board1SerialNumberTextBox, 1, 8);
-            usedRAMTextLabel.Controls.Add(board2SerialNumberTextLabel, 0, 9);
-            usedRAMTextLabel.Controls.Add(board2SerialNumberTextBox, 1, 9);
-            usedRAMTextLabel.Controls.Add(switchConfigTextLabel, 0, 10);
-            usedRAMTextLabel.Controls.Add(switchConfigTextBox, 1, 10);
-            usedRAMTextLabel.Controls.Add(availableSysRAMTextLabel, 0, 11);
-            usedRAMTextLabel.Controls.Add(availableSysRAMTextBox, 1, 11);
-            usedRAMTextLabel.Controls.Add(usedSysRAMTextLabel, 0, 12);
-            usedRAMTextLabel.Controls.Add(usedSysRAMTextBox, 1, 12);
-            usedRAMTextLabel.Dock = System.Windows.Forms.DockStyle.Fill;
-            usedRAMTextLabel.Location = new System.Drawing.Point(3, 22);
-            usedRAMTextLabel.Name = "usedRAMTextLabel";
-            usedRAMTextLabel.RowCount = 13;
-            usedRAMTextLabel.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            usedRAMTextLabel.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            usedRAMTextLabel.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            usedRAMTextLabel.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            usedRAMTextLabel.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            usedRAMTextLabel.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            usedRAMTextLabel.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            usedRAMTextLabel.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            usedRAMTextLabel.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            usedRAMTextLabel.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            usedRAMTextLabel.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            usedRAMTextLabel.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            usedRAMTextLabel.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            usedRAMTextLabel.Size = new System.Drawing.Size(663, 390);
-            usedRAMTextLabel.TabIndex = 9;
+            controllerHardwareTableLayoutPanel.ColumnCount = 2;
+            controllerHardwareTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 36.36364F));
+            controllerHardwareTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 63.63636F));
+            controllerHardwareTableLayoutPanel.Controls.Add(fuseStatusTextBox, 1, 6);
+            controllerHardwareTableLayoutPanel.Controls.Add(serialNumberTextLabel, 0, 0);
+            controllerHardwareTableLayoutPanel.Controls.Add(fuseStatusTextLabel, 0, 6);
+            controllerHardwareTableLayoutPanel.Controls.Add(serialNumberTextBox, 1, 0);
+            controllerHardwareTableLayoutPanel.Controls.Add(usedRAMTextBox, 1, 5);
+            controllerHardwareTableLayoutPanel.Controls.Add(usedRAMTextLabel, 0, 5);
+            controllerHardwareTableLayoutPanel.Controls.Add(board1TextLabel, 0, 1);
+            controllerHardwareTableLayoutPanel.Controls.Add(availableRAMTextBox, 1, 4);
+            controllerHardwareTableLayoutPanel.Controls.Add(board1TextBox, 1, 1);
+            controllerHardwareTableLayoutPanel.Controls.Add(board2TextLabel, 0, 2);
+            controllerHardwareTableLayoutPanel.Controls.Add(availableRAMTextLabel, 0, 4);
+            controllerHardwareTableLayoutPanel.Controls.Add(board2TextBox, 1, 2);
+            controllerHardwareTableLayoutPanel.Controls.Add(cpuIDTextBox, 1, 3);
+            controllerHardwareTableLayoutPanel.Controls.Add(cpuIDTextLabel, 0, 3);
+            controllerHardwareTableLayoutPanel.Controls.Add(ioTypeTextLabel, 0, 7);
+            controllerHardwareTableLayoutPanel.Controls.Add(ioTypeTextBox, 1, 7);
+            controllerHardwareTableLayoutPanel.Controls.Add(board1SerialNumberTextLabel, 0, 8);
+            controllerHardwareTableLayoutPanel.Controls.Add(board1SerialNumberTextBox, 1, 8);
+            controllerHardwareTableLayoutPanel.Controls.Add(board2SerialNumberTextLabel, 0, 9);
+            controllerHardwareTableLayoutPanel.Controls.Add(board2SerialNumberTextBox, 1, 9);
+            controllerHardwareTableLayoutPanel.Controls.Add(switchConfigTextLabel, 0, 10);
+            controllerHardwareTableLayoutPanel.Controls.Add(switchConfigTextBox, 1, 10);
+            controllerHardwareTableLayoutPanel.Controls.Add(availableSysRAMTextLabel, 0, 11);
+            controllerHardwareTableLayoutPanel.Controls.Add(availableSysRAMTextBox, 1, 11);
+            controllerHardwareTableLayoutPanel.Controls.Add(usedSysRAMTextLabel, 0, 12);
+            controllerHardwareTableLayoutPanel.Controls.Add(usedSysRAMTextBox, 1, 12);
+            controllerHardwareTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            controllerHardwareTableLayoutPanel.Location = new System.Drawing.Point(3, 22);
+            controllerHardwareTableLayoutPanel.Name = "controllerHardwareTableLayoutPanel";
+            controllerHardwareTableLayoutPanel.RowCount = 13;
+            controllerHardwareTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            controllerHardwareTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            controllerHardwareTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            controllerHardwareTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            controllerHardwareTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            controllerHardwareTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            controllerHardwareTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            controllerHardwareTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            controllerHardwareTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            controllerHardwareTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            controllerHardwareTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            controllerHardwareTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            controllerHardwareTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            controllerHardwareTableLayoutPanel.Size = new System.Drawing.Size(663, 390);
+            controllerHardwareTableLayoutPanel.TabIndex = 9;
             // 
             // fuseStatusTextBox
             // 
@@ -1448,16 +1448,16 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
             usedRAMTextBox.Size = new System.Drawing.Size(120, 26);
             usedRAMTextBox.TabIndex = 21;
             // 
-            // label23
+            // usedRAMTextLabel
             // 
-            label23.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-            label23.AutoSize = true;
-            label23.Location = new System.Drawing.Point(108, 150);
-            label23.Name = "label23";
-            label23.Size = new System.Drawing.Size(130, 19);
-            label23.TabIndex = 18;
-            label23.Text = "Total RAM Used";
-            label23.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            usedRAMTextLabel.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            usedRAMTextLabel.AutoSize = true;
+            usedRAMTextLabel.Location = new System.Drawing.Point(108, 150);
+            usedRAMTextLabel.Name = "usedRAMTextLabel";
+            usedRAMTextLabel.Size = new System.Drawing.Size(130, 19);
+            usedRAMTextLabel.TabIndex = 18;
+            usedRAMTextLabel.Text = "Total RAM Used";
+            usedRAMTextLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // board1TextLabel
             // 
@@ -1822,8 +1822,8 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
             controllerAppTableLayoutPanel.PerformLayout();
             controllerHardwarePage.ResumeLayout(false);
             controllerHardwareGroupBox.ResumeLayout(false);
-            usedRAMTextLabel.ResumeLayout(false);
-            usedRAMTextLabel.PerformLayout();
+            controllerHardwareTableLayoutPanel.ResumeLayout(false);
+            controllerHardwareTableLayoutPanel.PerformLayout();
             writeFilterPage.ResumeLayout(false);
             writeFilterTableLayoutPanel.ResumeLayout(false);
             writeFilterTableLayoutPanel.PerformLayout();
