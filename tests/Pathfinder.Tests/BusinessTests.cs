@@ -50,7 +50,7 @@ namespace Pathfinder.Tests
 			CollectionManager.Instance.Parameters = new ParameterCollectionPremel();
 			Assert.False(MachineManager.Instance.CanReferenceBendingBeamEncoder);
 			Assert.False(MachineManager.Instance.CanReferenceClampingBeamEncoder);
-			Assert.True(MachineManager.Instance.IsSomethingTwoSpeed);
+			Assert.True(MachineManager.Instance.HasTwoSpeedBeam);
 		}
 
 		[Fact]

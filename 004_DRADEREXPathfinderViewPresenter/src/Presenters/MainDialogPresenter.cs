@@ -1138,7 +1138,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             this.manualJogPresenter.IsRadiusEnabled = MachineManager.Instance.IsRadiusAdjustmentEnabled;
             this.manualJogPresenter.IsShearEnabled = MachineManager.Instance.IsShearEnabled;
             this.manualJogPresenter.IsClampRotateEnabled = MachineManager.Instance.IsClampRotateEnabled;
-            this.manualJogPresenter.IsSomethingTwoSpeed = MachineManager.Instance.IsSomethingTwoSpeed;
+            this.manualJogPresenter.HasTwoSpeedBeam = MachineManager.Instance.HasTwoSpeedBeam;
             this.manualJogPresenter.IsPressureEnabled = MachineManager.Instance.IsHydraulicWithPressure;
             this.manualJogPresenter.AreLimitsChangeable = GlobalData.Instance.IsAdministratorLogin;
             this.manualJogPresenter.JogStateChanged += this.jog_JogStateChanged;

@@ -45,7 +45,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         private bool isRadiusEnabled;
         private bool isShearEnabled;
         private bool isClampRotateEnabled;
-        private bool isSomethingTwoSpeed;
+        private bool hasTwoSpeedBeam;
         private bool areLimitsChangeable;
         private bool isPressureEnabled;
 
@@ -90,7 +90,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             isRadiusEnabled = false;
             isShearEnabled = false;
             isClampRotateEnabled = false;
-            isSomethingTwoSpeed = false;
+            hasTwoSpeedBeam = false;
             areLimitsChangeable = false;
             isPressureEnabled = false;
         }
@@ -140,7 +140,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
         public bool IsRadiusEnabled { get { return isRadiusEnabled; } set { isRadiusEnabled = value; } }
         public bool IsShearEnabled { get { return isShearEnabled; } set { isShearEnabled = value; } }
         public bool IsClampRotateEnabled { get { return isClampRotateEnabled; } set { isClampRotateEnabled = value; } }
-        public bool IsSomethingTwoSpeed { get { return isSomethingTwoSpeed; } set { isSomethingTwoSpeed = value; } }
+        public bool HasTwoSpeedBeam { get { return hasTwoSpeedBeam; } set { hasTwoSpeedBeam = value; } }
         public bool AreLimitsChangeable { get { return areLimitsChangeable; } set { areLimitsChangeable = value; } }
         public bool IsPressureEnabled { get { return isPressureEnabled; } set { isPressureEnabled = value; } }
 
@@ -161,7 +161,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters
             view.IsClampRotateEnabled = isClampRotateEnabled;
             view.IsShearEnabled = isShearEnabled;
             view.IsRadiusEnabled = isRadiusEnabled;
-            view.IsSomethingTwoSpeed = isSomethingTwoSpeed;
+            view.HasTwoSpeedBeam = hasTwoSpeedBeam;
             view.AreLimitsChangeable = areLimitsChangeable;
             view.IsPressureEnabled = isPressureEnabled;
 

@@ -43,7 +43,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls
         private bool isShearEnabled;
         private bool isRadiusEnabled;
         private bool isClampRotateEnabled;
-        private bool isSomethingTwoSpeed;
+        private bool hasTwoSpeedBeam;
         private bool areLimitsChangeable;
         private bool shouldReferenceClampingBeam;
         private bool shouldReferenceBendingBeam;
@@ -72,7 +72,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls
             this.isShearEnabled = false;
             this.isRadiusEnabled = false;
             this.isClampRotateEnabled = false;
-            this.isSomethingTwoSpeed = false;
+            this.hasTwoSpeedBeam = false;
             this.areLimitsChangeable = false;
             this.shouldReferenceClampingBeam = false;
             this.shouldReferenceBendingBeam = false;
@@ -156,7 +156,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls
         {
             this.SetThirdColumn();
             this.SetLimitsChangeable(this.areLimitsChangeable);
-            this.SetSpeedsChangeable(this.isSomethingTwoSpeed);
+            this.SetSpeedsChangeable(this.hasTwoSpeedBeam);
             this.SetClampRotate(this.isClampRotateEnabled);
             this.SetShear(this.isShearEnabled);
             this.SetRadius(this.isRadiusEnabled);
@@ -200,10 +200,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls
             set { this.isClampRotateEnabled = value; }
         }
 
-        public bool IsSomethingTwoSpeed
+        public bool HasTwoSpeedBeam
         {
-            get { return this.isSomethingTwoSpeed; }
-            set { this.isSomethingTwoSpeed = value; }
+            get { return this.hasTwoSpeedBeam; }
+            set { this.hasTwoSpeedBeam = value; }
         }
 
         public bool AreLimitsChangeable

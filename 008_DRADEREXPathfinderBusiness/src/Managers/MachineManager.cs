@@ -127,7 +127,7 @@ namespace DRADEREX.Pathfinder.Business.Managers
 		/// <summary>
 		/// A beam moves at a fast and a slow speed (the machine keeps both speeds of it).
 		/// </summary>
-		public bool IsSomethingTwoSpeed
+		public bool HasTwoSpeedBeam
 		{
 			get
 			{

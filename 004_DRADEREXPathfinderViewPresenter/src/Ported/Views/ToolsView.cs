@@ -178,7 +178,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Views
 			jogControl.IsRadiusEnabled = MachineManager.Instance.IsRadiusAdjustmentEnabled;
 			jogControl.IsShearEnabled = MachineManager.Instance.IsShearEnabled;
 			jogControl.IsClampRotateEnabled = MachineManager.Instance.IsClampRotateEnabled;
-			jogControl.IsSomethingTwoSpeed = MachineManager.Instance.IsSomethingTwoSpeed;
+			jogControl.HasTwoSpeedBeam = MachineManager.Instance.HasTwoSpeedBeam;
 			jogControl.AreLimitsChangeable = GlobalData.Instance.IsAdministratorLogin;
 			jogControl.ShouldReferenceBackgauge = false;
             jogControl.ShouldReferenceBendingBeam = false;

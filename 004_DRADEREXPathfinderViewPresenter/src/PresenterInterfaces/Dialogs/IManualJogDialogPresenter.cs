@@ -10,7 +10,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.PresenterInterfaces.Dialogs
         bool IsRadiusEnabled { get; set; }
         bool IsShearEnabled { get; set; }
         bool IsClampRotateEnabled { get; set; }
-        bool IsSomethingTwoSpeed { get; set; }
+        bool HasTwoSpeedBeam { get; set; }
         bool AreLimitsChangeable { get; set; }
         bool IsPressureEnabled { get; set; }
         event JogStateChangedDelegate JogStateChanged;

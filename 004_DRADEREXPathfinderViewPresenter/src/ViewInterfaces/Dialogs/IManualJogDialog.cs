@@ -25,7 +25,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.ViewInterfaces.Dialogs
         Boolean IsRadiusEnabled { get; set; }
         Boolean IsShearEnabled { get; set; }
         Boolean IsClampRotateEnabled { get; set; }
-        Boolean IsSomethingTwoSpeed { get; set; }
+        Boolean HasTwoSpeedBeam { get; set; }
         Boolean AreLimitsChangeable { get; set; }
         Boolean IsPressureEnabled { get; set; }
 

@@ -35,7 +35,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs {
 			isRadiusEnabled = false;
 			isShearEnabled = false;
 			isClampRotateEnabled = false;
-			isSomethingTwoSpeed = false;
+			hasTwoSpeedBeam = false;
 			areLimitsChangeable = false;
 			isPressureEnabled = false;
 			this.AllowDialogToMove = true;
@@ -70,7 +70,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs {
 			jogAndReference.IsRadiusEnabled = isRadiusEnabled;
 			jogAndReference.IsShearEnabled = isShearEnabled;
 			jogAndReference.IsClampRotateEnabled = isClampRotateEnabled;
-			jogAndReference.IsSomethingTwoSpeed = isSomethingTwoSpeed;
+			jogAndReference.HasTwoSpeedBeam = hasTwoSpeedBeam;
 			jogAndReference.AreLimitsChangeable = areLimitsChangeable;
 
 			mainTableLayoutPanel.Controls.Add (jogAndReference, 1, 1);
@@ -138,9 +138,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs {
 			set { this.isClampRotateEnabled = value; }
 		}
 
-		public bool IsSomethingTwoSpeed {
-			get { return this.isSomethingTwoSpeed; }
-			set { this.isSomethingTwoSpeed = value; }
+		public bool HasTwoSpeedBeam {
+			get { return this.hasTwoSpeedBeam; }
+			set { this.hasTwoSpeedBeam = value; }
 		}
 
 		public bool AreLimitsChangeable {
@@ -235,7 +235,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs {
 		private bool isRadiusEnabled;
 		private bool isShearEnabled;
 		private bool isClampRotateEnabled;
-		private bool isSomethingTwoSpeed;
+		private bool hasTwoSpeedBeam;
 		private bool areLimitsChangeable;
 		private bool isPressureEnabled;
 
