@@ -130,9 +130,9 @@ namespace DRADEREX.Pathfinder.Data.DatabaseUpdater
         {
             DatabaseVersionAttribute requiredVersion = ApplicationRequiredLocalDatabaseVersion;
             DatabaseVersionAttribute currentVersion = UtilityQueries.GetDatabaseVersion(connectionType);
-            int backupVersionHack = 0;
+            int passesWithoutProgress = 0;
 
-            while ((!currentVersion.Equals(requiredVersion)) && (backupVersionHack < 5))
+            while ((!currentVersion.Equals(requiredVersion)) && (passesWithoutProgress < 5))
             {
                 switch (currentVersion.Version)
                 {
@@ -217,11 +217,11 @@ namespace DRADEREX.Pathfinder.Data.DatabaseUpdater
                 }
                 DatabaseVersionAttribute newDatabaseVersion = UtilityQueries.GetDatabaseVersion(connectionType);
                 if(currentVersion == newDatabaseVersion){
-                    backupVersionHack++;
+                    passesWithoutProgress++;
                 }
                 else {
                     currentVersion = newDatabaseVersion;
-                    backupVersionHack = 0;
+                    passesWithoutProgress = 0;
                 }
             }
 

@@ -19,7 +19,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls
     {
         #region Events
 
-        private EmptyDelegate em;
+        private EmptyDelegate jobNoteButtonClick;
 
         /// <summary>
         /// Occurs when the job note button is clicked.
@@ -32,10 +32,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls
                 EmptyDelegate newHandler;
                 do
                 {
-                    prevHandler = this.em;
+                    prevHandler = this.jobNoteButtonClick;
                     newHandler = (EmptyDelegate)Delegate.Combine(prevHandler,
                         value);
-                } while (Interlocked.CompareExchange(ref this.em,
+                } while (Interlocked.CompareExchange(ref this.jobNoteButtonClick,
                     newHandler, prevHandler) != prevHandler);
             }
             remove
@@ -44,10 +44,10 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls
                 EmptyDelegate newHandler;
                 do
                 {
-                    prevHandler = this.em;
+                    prevHandler = this.jobNoteButtonClick;
                     newHandler = (EmptyDelegate)Delegate.Remove(prevHandler,
                         value);
-                } while (Interlocked.CompareExchange(ref this.em,
+                } while (Interlocked.CompareExchange(ref this.jobNoteButtonClick,
                     newHandler, prevHandler) != prevHandler);
             }
         }
@@ -209,9 +209,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls
 
         private void OnJobNoteButtonClick(object sender, EventArgs e)
         {
-            if (this.em != null)
+            if (this.jobNoteButtonClick != null)
             {
-                this.em();
+                this.jobNoteButtonClick();
             }
         }
 

@@ -341,9 +341,9 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Controls {
 
             //now finally write that this one is complete (if it is complete)
             if (thumbnail.IsComplete) {
-                string coText = DRADEREX.Pathfinder.ViewPresenter.Resources.FormResource.JobCompleted;
+                string completedText = DRADEREX.Pathfinder.ViewPresenter.Resources.FormResource.JobCompleted;
                 Font boldFont = new Font(this.Font.FontFamily, this.Font.Size * 1.5f, FontStyle.Bold);
-                size = graphicsObject.MeasureString(coText, boldFont, thumbnail.Bounds.Size);
+                size = graphicsObject.MeasureString(completedText, boldFont, thumbnail.Bounds.Size);
 
                 x = (thumbnail.Bounds.Width - size.Width) / 2.0f + thumbnail.Bounds.X;
                 y = (thumbnail.Bounds.Height - size.Height) / 2.0f + thumbnail.Bounds.Y;
@@ -354,12 +354,12 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Controls {
                     layoutRect = new DrawingRectangleF(x, y, thumbnail.Bounds.Width, thumbnail.Bounds.Height);
                 }
 
-                graphicsObject.DrawString(coText, boldFont, Brushes.Red, layoutRect, sFormat);
+                graphicsObject.DrawString(completedText, boldFont, Brushes.Red, layoutRect, sFormat);
                 boldFont.Dispose();
             } else if (thumbnail.IsUnconfirmed) {
-                string ucoText = DRADEREX.Pathfinder.ViewPresenter.Resources.FormResource.JobUnconfirmed;
+                string unconfirmedText = DRADEREX.Pathfinder.ViewPresenter.Resources.FormResource.JobUnconfirmed;
                 Font boldFont = new Font(this.Font.FontFamily, this.Font.Size * 1.5f, FontStyle.Bold);
-                size = graphicsObject.MeasureString(ucoText, boldFont, thumbnail.Bounds.Size);
+                size = graphicsObject.MeasureString(unconfirmedText, boldFont, thumbnail.Bounds.Size);
 
                 x = (thumbnail.Bounds.Width - size.Width) / 2.0f + thumbnail.Bounds.X;
                 y = (thumbnail.Bounds.Height - size.Height) / 2.0f + thumbnail.Bounds.Y;
@@ -370,7 +370,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Controls {
                     layoutRect = new DrawingRectangleF(x, y, thumbnail.Bounds.Width, thumbnail.Bounds.Height);
                 }
 
-                graphicsObject.DrawString(ucoText, boldFont, Brushes.Green, layoutRect, sFormat);
+                graphicsObject.DrawString(unconfirmedText, boldFont, Brushes.Green, layoutRect, sFormat);
                 boldFont.Dispose();
             }
 

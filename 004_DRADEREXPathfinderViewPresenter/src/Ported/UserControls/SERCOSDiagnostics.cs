@@ -51,7 +51,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
         {
             base.RegisterUIEvents();
 
-            changePhaseTab.Enter += tabChangePhase_OnLoad;
+            changePhaseTab.Enter += changePhaseTab_Enter;
             phaseSendButton.Click += btnChangePhase_Click;
             refPositionSendButton.Click += btnSetRefPos_Click;
             fpEditRefPosition.ValueUpdated += fpEditRefPosition_ValueUpdated;
@@ -123,7 +123,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
 
         protected override void UnregisterUIEvents()
         {
-            changePhaseTab.Enter -= tabChangePhase_OnLoad;
+            changePhaseTab.Enter -= changePhaseTab_Enter;
             phaseSendButton.Click -= btnChangePhase_Click;
             refPositionSendButton.Click -= btnSetRefPos_Click;
             fpEditRefPosition.ValueUpdated -= fpEditRefPosition_ValueUpdated;
@@ -235,7 +235,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls
             tabControl.SelectTab(driveInfoTab);
         }
 
-        private void tabChangePhase_OnLoad(object sender, EventArgs e)
+        private void changePhaseTab_Enter(object sender, EventArgs e)
         {
             switch (manager.CurrentPhase)
             {
