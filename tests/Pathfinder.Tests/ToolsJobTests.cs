@@ -155,7 +155,7 @@ namespace Pathfinder.Tests
 				{
 					controller.Start();
 					CollectionManager.Instance.Parameters.BackgaugeMaximumPosition.CurrentValue = 35f;
-					Assert.True(SpinWait.SpinUntil(() => controller.Machine.Parameter((int)Parameters.BackgaugeMaximumPosition) == 35f, 3000));
+					Assert.True(SpinWait.SpinUntil(() => controller.Machine.Parameter(Parameters.BackgaugeMaximumPosition) == 35f, 3000));
 				}
 			}
 			finally

@@ -94,9 +94,9 @@ namespace DRADEREX.Pathfinder.Data.Collections
         public float GetShearOffsetBlankWidthBackgaugePosition(float blankWidth)
         {
             float offset = 0;
-            if (this.ShearKeys.Contains((int)Parameters.ShearOffsetDistance))
+            if (this.ShearKeys.Contains(Parameters.ShearOffsetDistance))
             {
-                offset = (this.parameterCollection[(int)Parameters.ShearOffsetDistance] as ValueParameter<float>).CurrentValue;
+                offset = (this.parameterCollection[Parameters.ShearOffsetDistance] as ValueParameter<float>).CurrentValue;
             }
             return blankWidth - offset;
         }
@@ -176,10 +176,10 @@ namespace DRADEREX.Pathfinder.Data.Collections
                         {
                             if ((GeneralInformation.Instance.CurrentBlackBoxType != DRADEREXBlackBox.GladiatorEthernetPower
                                 && GeneralInformation.Instance.CurrentBlackBoxType != DRADEREXBlackBox.GuardianMarkIIEthernetPower)
-                                || !(parameter.ID == (int)Parameters.OutputVoltage || parameter.ID == (int)Parameters.InputType2
-                                || parameter.ID == (int)Parameters.OutputPolarity || parameter.ID == (int)Parameters.InputType1
-                                || parameter.ID == (int)Parameters.InputPolarity1 || parameter.ID == (int)Parameters.InputType3
-                                || parameter.ID == (int)Parameters.InputPolarity2 || parameter.ID == (int)Parameters.InputType4))
+                                || !(parameter.ID == Parameters.OutputVoltage || parameter.ID == Parameters.InputType2
+                                || parameter.ID == Parameters.OutputPolarity || parameter.ID == Parameters.InputType1
+                                || parameter.ID == Parameters.InputPolarity1 || parameter.ID == Parameters.InputType3
+                                || parameter.ID == Parameters.InputPolarity2 || parameter.ID == Parameters.InputType4))
                             {
                                 if (!((parameter.ID == 127 ||
                                     parameter.ID == 128 ||
@@ -336,38 +336,38 @@ namespace DRADEREX.Pathfinder.Data.Collections
             {
                 int[] keys = new int[] 
                 {
-                (int)Parameters.EncoderDirection,
-                (int)Parameters.BackgaugeHomePosition,
-                (int)Parameters.BackgaugeFastSpeed,
-                (int)Parameters.BackgaugeUnloadSpeed,
-                (int)Parameters.BackgaugeTippingSpeed,
-                (int)Parameters.BackgaugeReferenceSpeed,
+                Parameters.EncoderDirection,
+                Parameters.BackgaugeHomePosition,
+                Parameters.BackgaugeFastSpeed,
+                Parameters.BackgaugeUnloadSpeed,
+                Parameters.BackgaugeTippingSpeed,
+                Parameters.BackgaugeReferenceSpeed,
                 127,
                 128,
-                (int)Parameters.BackgaugeSlowSpeed,
+                Parameters.BackgaugeSlowSpeed,
                 130,
-                (int)Parameters.BackgaugeResolution,
-                (int)Parameters.BackgaugeAccuracy,
-                (int)Parameters.ToleranceTestMode,
-                (int)Parameters.ToleranceAbsoluteNegative,
-                (int)Parameters.TolerancePositiveExtended,
-                (int)Parameters.ToleranceArmNotBack,
-                (int)Parameters.ToleranceFastspeed,
-                (int)Parameters.ToleranceSlowspeed,
-                (int)Parameters.BackgaugeMinimumPosition,
-                (int)Parameters.BackgaugeMaximumPosition,
-                (int)Parameters.BackgaugeOutsideHemClosePosition,
-                (int)Parameters.ElectricEstopDistance,
+                Parameters.BackgaugeResolution,
+                Parameters.BackgaugeAccuracy,
+                Parameters.ToleranceTestMode,
+                Parameters.ToleranceAbsoluteNegative,
+                Parameters.TolerancePositiveExtended,
+                Parameters.ToleranceArmNotBack,
+                Parameters.ToleranceFastspeed,
+                Parameters.ToleranceSlowspeed,
+                Parameters.BackgaugeMinimumPosition,
+                Parameters.BackgaugeMaximumPosition,
+                Parameters.BackgaugeOutsideHemClosePosition,
+                Parameters.ElectricEstopDistance,
                 146,
                 147,
-                (int)Parameters.DutyCaused,
-                (int)Parameters.BackgaugeEccentricity,
-                (int)Parameters.BackgaugeEccentricityPosition,
-                (int)Parameters.DelayBackgauge,
-                (int)Parameters.BackgaugeParkingPosition,
-                (int)Parameters.BackgaugeRadiusAdjustmentFine,
-                (int)Parameters.BackgaugeRadiusAdjustmentMedium,
-                (int)Parameters.BackgaugeRadiusAdjustmentCoarse
+                Parameters.DutyCaused,
+                Parameters.BackgaugeEccentricity,
+                Parameters.BackgaugeEccentricityPosition,
+                Parameters.DelayBackgauge,
+                Parameters.BackgaugeParkingPosition,
+                Parameters.BackgaugeRadiusAdjustmentFine,
+                Parameters.BackgaugeRadiusAdjustmentMedium,
+                Parameters.BackgaugeRadiusAdjustmentCoarse
                 };
 
                 List<int> keyList = new List<int>();
@@ -383,42 +383,42 @@ namespace DRADEREX.Pathfinder.Data.Collections
 
         public ValueParameter<float> BackgaugeHomePosition
         {
-            get { return this.parameterCollection[(int)Parameters.BackgaugeHomePosition] as ValueParameter<float>; }
+            get { return this.parameterCollection[Parameters.BackgaugeHomePosition] as ValueParameter<float>; }
         }
 
         public ValueParameter<float> BackgaugeFastSpeed
         {
-            get { return this.parameterCollection[(int)Parameters.BackgaugeFastSpeed] as ValueParameter<float>; }
+            get { return this.parameterCollection[Parameters.BackgaugeFastSpeed] as ValueParameter<float>; }
         }
 
         public ValueParameter<float> BackgaugeReferenceSpeed
         {
-            get { return this.parameterCollection[(int)Parameters.BackgaugeReferenceSpeed] as ValueParameter<float>; }
+            get { return this.parameterCollection[Parameters.BackgaugeReferenceSpeed] as ValueParameter<float>; }
         }
 
         public ValueParameter<float> BackgaugeSlowSpeed
         {
-            get { return this.parameterCollection[(int)Parameters.BackgaugeSlowSpeed] as ValueParameter<float>; }
+            get { return this.parameterCollection[Parameters.BackgaugeSlowSpeed] as ValueParameter<float>; }
         }
 
         public ValueParameter<float> BackgaugeResolution
         {
-            get { return this.parameterCollection[(int)Parameters.BackgaugeResolution] as ValueParameter<float>; }
+            get { return this.parameterCollection[Parameters.BackgaugeResolution] as ValueParameter<float>; }
         }
 
         public ValueParameter<float> BackgaugeMinimumPosition
         {
-            get { return this.parameterCollection[(int)Parameters.BackgaugeMinimumPosition] as ValueParameter<float>; }
+            get { return this.parameterCollection[Parameters.BackgaugeMinimumPosition] as ValueParameter<float>; }
         }
 
         public ValueParameter<float> BackgaugeMaximumPosition
         {
-            get { return this.parameterCollection[(int)Parameters.BackgaugeMaximumPosition] as ValueParameter<float>; }
+            get { return this.parameterCollection[Parameters.BackgaugeMaximumPosition] as ValueParameter<float>; }
         }
 
         public ValueParameter<float> BackgaugeOutsideHemClosePosition
         {
-            get { return this.parameterCollection[(int)Parameters.BackgaugeOutsideHemClosePosition] as ValueParameter<float>; }
+            get { return this.parameterCollection[Parameters.BackgaugeOutsideHemClosePosition] as ValueParameter<float>; }
         }
 
         public ValueParameter<float> BackgaugeCrisisDistance
@@ -428,23 +428,23 @@ namespace DRADEREX.Pathfinder.Data.Collections
 
         public ValueParameter<float> BackgaugeRadiusAdjustmentFine
         {
-            get { return this.parameterCollection[(int)Parameters.BackgaugeRadiusAdjustmentFine] as ValueParameter<float>; }
+            get { return this.parameterCollection[Parameters.BackgaugeRadiusAdjustmentFine] as ValueParameter<float>; }
         }
 
         public ValueParameter<float> BackgaugeRadiusAdjustmentMedium
         {
-            get { return this.parameterCollection[(int)Parameters.BackgaugeRadiusAdjustmentMedium] as ValueParameter<float>; }
+            get { return this.parameterCollection[Parameters.BackgaugeRadiusAdjustmentMedium] as ValueParameter<float>; }
         }
 
         public ValueParameter<float> BackgaugeRadiusAdjustmentCoarse
         {
-            get { return this.parameterCollection[(int)Parameters.BackgaugeRadiusAdjustmentCoarse] as ValueParameter<float>; }
+            get { return this.parameterCollection[Parameters.BackgaugeRadiusAdjustmentCoarse] as ValueParameter<float>; }
         }
 
         protected virtual void BindBackgaugeParameters()
         {
             ListParameter<EncoderDirection> encoder = new ListParameter<EncoderDirection>();
-            encoder.ID = (int)Parameters.EncoderDirection;
+            encoder.ID = Parameters.EncoderDirection;
             encoder.Name = ParameterResource.Parameter101Name;
             encoder.Description = ParameterResource.Parameter101Description;
             encoder.MeasurementType = MeasurementType.NoMeasurement;
@@ -453,7 +453,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             encoder.DefaultValue = EncoderDirection.CounterClockwise;
 
             ValueParameter<float> resetPosition = new ValueParameter<float>();
-            resetPosition.ID = (int)Parameters.BackgaugeHomePosition;
+            resetPosition.ID = Parameters.BackgaugeHomePosition;
             resetPosition.Name = ParameterResource.Parameter122Name;
             resetPosition.Description = ParameterResource.Parameter122Description;
             resetPosition.MeasurementType = MeasurementType.Length;
@@ -465,7 +465,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             resetPosition.FractionalDigits = 3;
 
             ValueParameter<float> backGaugeFastSpeed = new ValueParameter<float>();
-            backGaugeFastSpeed.ID = (int)Parameters.BackgaugeFastSpeed;
+            backGaugeFastSpeed.ID = Parameters.BackgaugeFastSpeed;
             backGaugeFastSpeed.Name = ParameterResource.Parameter123Name;
             backGaugeFastSpeed.Description = ParameterResource.Parameter123Description;
             backGaugeFastSpeed.MeasurementType = MeasurementType.Percent;
@@ -478,7 +478,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             backGaugeFastSpeed.FractionalDigits = 0;
 
             ValueParameter<float> parameter124 = new ValueParameter<float>();
-            parameter124.ID = (int)Parameters.BackgaugeUnloadSpeed;
+            parameter124.ID = Parameters.BackgaugeUnloadSpeed;
             parameter124.Name = ParameterResource.Parameter124Name;
             parameter124.Description = ParameterResource.Parameter124Description;
             parameter124.MeasurementType = MeasurementType.PercentFloat;
@@ -490,7 +490,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter124.FractionalDigits = 0;
 
             ValueParameter<float> parameter125 = new ValueParameter<float>();
-            parameter125.ID = (int)Parameters.BackgaugeTippingSpeed;
+            parameter125.ID = Parameters.BackgaugeTippingSpeed;
             parameter125.Name = ParameterResource.Parameter125Name;
             parameter125.Description = ParameterResource.Parameter125Description;
             parameter125.MeasurementType = MeasurementType.PercentFloat;
@@ -502,7 +502,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter125.FractionalDigits = 0;
 
             ValueParameter<float> backGaugeReferenceSpeed = new ValueParameter<float>();
-            backGaugeReferenceSpeed.ID = (int)Parameters.BackgaugeReferenceSpeed;
+            backGaugeReferenceSpeed.ID = Parameters.BackgaugeReferenceSpeed;
             backGaugeReferenceSpeed.Name = ParameterResource.Parameter126Name;
             backGaugeReferenceSpeed.Description = ParameterResource.Parameter126Description;
             backGaugeReferenceSpeed.MeasurementType = MeasurementType.Percent;
@@ -536,7 +536,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter128.DefaultValue = StoppingMode.Automatic;
 
             ValueParameter<float> backGaugeSlowSpeed = new ValueParameter<float>();
-            backGaugeSlowSpeed.ID = (int)Parameters.BackgaugeSlowSpeed;
+            backGaugeSlowSpeed.ID = Parameters.BackgaugeSlowSpeed;
             backGaugeSlowSpeed.Name = ParameterResource.Parameter129Name;
             backGaugeSlowSpeed.Description = ParameterResource.Parameter129Description;
             backGaugeSlowSpeed.MeasurementType = MeasurementType.Percent;
@@ -561,7 +561,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter130.FractionalDigits = 3;
 
             ValueParameter<float> backGaugeAccuracy = new ValueParameter<float>();
-            backGaugeAccuracy.ID = (int)Parameters.BackgaugeResolution;
+            backGaugeAccuracy.ID = Parameters.BackgaugeResolution;
             backGaugeAccuracy.Name = ParameterResource.Parameter131Name;
             backGaugeAccuracy.Description = ParameterResource.Parameter131Description;
             backGaugeAccuracy.MeasurementType = MeasurementType.Length;
@@ -573,7 +573,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             backGaugeAccuracy.FractionalDigits = 10;
 
             ValueParameter<float> parameter132 = new ValueParameter<float>();
-            parameter132.ID = (int)Parameters.BackgaugeAccuracy;
+            parameter132.ID = Parameters.BackgaugeAccuracy;
             parameter132.Name = ParameterResource.Parameter132Name;
             parameter132.Description = ParameterResource.Parameter132Description;
             parameter132.MeasurementType = MeasurementType.Length;
@@ -585,7 +585,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter132.FractionalDigits = 3;
 
             ListParameter<ToleranceTestMode> tolerance = new ListParameter<ToleranceTestMode>();
-            tolerance.ID = (int)Parameters.ToleranceTestMode;
+            tolerance.ID = Parameters.ToleranceTestMode;
             tolerance.Name = ParameterResource.Parameter133Name;
             tolerance.Description = ParameterResource.Parameter133Description;
             tolerance.MeasurementType = MeasurementType.NoMeasurement;
@@ -594,7 +594,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             tolerance.DefaultValue = ToleranceTestMode.Disabled;
 
             ValueParameter<float> absAndNegTolerance = new ValueParameter<float>();
-            absAndNegTolerance.ID = (int)Parameters.ToleranceAbsoluteNegative;
+            absAndNegTolerance.ID = Parameters.ToleranceAbsoluteNegative;
             absAndNegTolerance.Name = ParameterResource.Parameter134Name;
             absAndNegTolerance.Description = ParameterResource.Parameter134Description;
             absAndNegTolerance.MeasurementType = MeasurementType.Length;
@@ -606,7 +606,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             absAndNegTolerance.FractionalDigits = 3;
 
             ValueParameter<float> negAndExtenTolerance = new ValueParameter<float>();
-            negAndExtenTolerance.ID = (int)Parameters.TolerancePositiveExtended;
+            negAndExtenTolerance.ID = Parameters.TolerancePositiveExtended;
             negAndExtenTolerance.Name = ParameterResource.Parameter135Name;
             negAndExtenTolerance.Description = ParameterResource.Parameter135Description;
             negAndExtenTolerance.MeasurementType = MeasurementType.Length;
@@ -618,7 +618,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             negAndExtenTolerance.FractionalDigits = 3;
 
             ValueParameter<float> armNotBackTol = new ValueParameter<float>();
-            armNotBackTol.ID = (int)Parameters.ToleranceArmNotBack;
+            armNotBackTol.ID = Parameters.ToleranceArmNotBack;
             armNotBackTol.Name = ParameterResource.Parameter136Name;
             armNotBackTol.Description = ParameterResource.Parameter136Description;
             armNotBackTol.MeasurementType = MeasurementType.Length;
@@ -630,7 +630,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             armNotBackTol.FractionalDigits = 3;
 
             ValueParameter<float> fastSpeedTolerance = new ValueParameter<float>();
-            fastSpeedTolerance.ID = (int)Parameters.ToleranceFastspeed;
+            fastSpeedTolerance.ID = Parameters.ToleranceFastspeed;
             fastSpeedTolerance.Name = ParameterResource.Parameter137Name;
             fastSpeedTolerance.Description = ParameterResource.Parameter137Description;
             fastSpeedTolerance.MeasurementType = MeasurementType.Percent;
@@ -643,7 +643,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             fastSpeedTolerance.FractionalDigits = 0;
 
             ValueParameter<float> slowSpeedTolerance = new ValueParameter<float>();
-            slowSpeedTolerance.ID = (int)Parameters.ToleranceSlowspeed;
+            slowSpeedTolerance.ID = Parameters.ToleranceSlowspeed;
             slowSpeedTolerance.Name = ParameterResource.Parameter138Name;
             slowSpeedTolerance.Description = ParameterResource.Parameter138Description;
             slowSpeedTolerance.MeasurementType = MeasurementType.Percent;
@@ -656,7 +656,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             slowSpeedTolerance.FractionalDigits = 0;
 
             ValueParameter<float> backGaugeMinimumPosition = new ValueParameter<float>();
-            backGaugeMinimumPosition.ID = (int)Parameters.BackgaugeMinimumPosition;
+            backGaugeMinimumPosition.ID = Parameters.BackgaugeMinimumPosition;
             backGaugeMinimumPosition.Name = ParameterResource.Parameter140Name;
             backGaugeMinimumPosition.Description = ParameterResource.Parameter140Description;
             backGaugeMinimumPosition.MeasurementType = MeasurementType.Length;
@@ -668,7 +668,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             backGaugeMinimumPosition.FractionalDigits = 3;
 
             ValueParameter<float> backGaugeMaximumPosition = new ValueParameter<float>();
-            backGaugeMaximumPosition.ID = (int)Parameters.BackgaugeMaximumPosition;
+            backGaugeMaximumPosition.ID = Parameters.BackgaugeMaximumPosition;
             backGaugeMaximumPosition.Name = ParameterResource.Parameter141Name;
             backGaugeMaximumPosition.Description = ParameterResource.Parameter141Description;
             backGaugeMaximumPosition.MeasurementType = MeasurementType.Length;
@@ -680,7 +680,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             backGaugeMaximumPosition.FractionalDigits = 3;
 
             ValueParameter<float> insideHemClosePosition = new ValueParameter<float>();
-            insideHemClosePosition.ID = (int)Parameters.BackgaugeOutsideHemClosePosition;
+            insideHemClosePosition.ID = Parameters.BackgaugeOutsideHemClosePosition;
             insideHemClosePosition.Name = ParameterResource.Parameter142Name;
             insideHemClosePosition.Description = ParameterResource.Parameter142Description;
             insideHemClosePosition.MeasurementType = MeasurementType.Length;
@@ -692,7 +692,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             insideHemClosePosition.FractionalDigits = 3;
 
             ValueParameter<float> machineDoingAHem = new ValueParameter<float>();
-            machineDoingAHem.ID = (int)Parameters.ElectricEstopDistance;
+            machineDoingAHem.ID = Parameters.ElectricEstopDistance;
             machineDoingAHem.Name = ParameterResource.Parameter145Name;
             machineDoingAHem.Description = ParameterResource.Parameter145Description;
             machineDoingAHem.MeasurementType = MeasurementType.Time;
@@ -728,7 +728,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter147.FractionalDigits = 3;
 
             ValueParameter<float> parameter148 = new ValueParameter<float>();
-            parameter148.ID = (int)Parameters.DutyCaused;
+            parameter148.ID = Parameters.DutyCaused;
             parameter148.Name = ParameterResource.Parameter148Name;
             parameter148.Description = ParameterResource.Parameter148Description;
             parameter148.MeasurementType = MeasurementType.Time;
@@ -740,7 +740,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter148.FractionalDigits = 3;
 
             ValueParameter<float> parameter149 = new ValueParameter<float>();
-            parameter149.ID = (int)Parameters.BackgaugeEccentricity;
+            parameter149.ID = Parameters.BackgaugeEccentricity;
             parameter149.Name = ParameterResource.Parameter149Name;
             parameter149.Description = ParameterResource.Parameter149Description;
             parameter149.MeasurementType = MeasurementType.Time;
@@ -752,7 +752,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter149.FractionalDigits = 3;
 
             ValueParameter<float> parameter150 = new ValueParameter<float>();
-            parameter150.ID = (int)Parameters.BackgaugeEccentricityPosition;
+            parameter150.ID = Parameters.BackgaugeEccentricityPosition;
             parameter150.Name = ParameterResource.Parameter150Name;
             parameter150.Description = ParameterResource.Parameter150Description;
             parameter150.MeasurementType = MeasurementType.Time;
@@ -764,7 +764,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter150.FractionalDigits = 3;
 
             ValueParameter<float> parameter151 = new ValueParameter<float>();
-            parameter151.ID = (int)Parameters.DelayBackgauge;
+            parameter151.ID = Parameters.DelayBackgauge;
             parameter151.Name = ParameterResource.Parameter151Name;
             parameter151.Description = ParameterResource.Parameter151Description;
             parameter151.MeasurementType = MeasurementType.Time;
@@ -776,7 +776,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter151.FractionalDigits = 3;
 
             ValueParameter<float> parameter152 = new ValueParameter<float>();
-            parameter152.ID = (int)Parameters.BackgaugeParkingPosition;
+            parameter152.ID = Parameters.BackgaugeParkingPosition;
             parameter152.Name = ParameterResource.Parameter152Name;
             parameter152.Description = ParameterResource.Parameter152Description;
             parameter152.MeasurementType = MeasurementType.Length;
@@ -788,7 +788,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter152.FractionalDigits = 3;
 
             ValueParameter<float> minimumAdjustmentFine = new ValueParameter<float>();
-            minimumAdjustmentFine.ID = (int)Parameters.BackgaugeRadiusAdjustmentFine;
+            minimumAdjustmentFine.ID = Parameters.BackgaugeRadiusAdjustmentFine;
             minimumAdjustmentFine.Name = ParameterResource.Parameter153Name;
             minimumAdjustmentFine.Description = ParameterResource.Parameter153Description;
             minimumAdjustmentFine.MeasurementType = MeasurementType.Length;
@@ -800,7 +800,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             minimumAdjustmentFine.FractionalDigits = 3;
 
             ValueParameter<float> minimumAdjustmentNormal = new ValueParameter<float>();
-            minimumAdjustmentNormal.ID = (int)Parameters.BackgaugeRadiusAdjustmentMedium;
+            minimumAdjustmentNormal.ID = Parameters.BackgaugeRadiusAdjustmentMedium;
             minimumAdjustmentNormal.Name = ParameterResource.Parameter154Name;
             minimumAdjustmentNormal.Description = ParameterResource.Parameter154Description;
             minimumAdjustmentNormal.MeasurementType = MeasurementType.Length;
@@ -812,7 +812,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             minimumAdjustmentNormal.FractionalDigits = 3;
 
             ValueParameter<float> minimumAdjustmentCoarse = new ValueParameter<float>();
-            minimumAdjustmentCoarse.ID = (int)Parameters.BackgaugeRadiusAdjustmentCoarse;
+            minimumAdjustmentCoarse.ID = Parameters.BackgaugeRadiusAdjustmentCoarse;
             minimumAdjustmentCoarse.Name = ParameterResource.Parameter155Name;
             minimumAdjustmentCoarse.Description = ParameterResource.Parameter155Description;
             minimumAdjustmentCoarse.MeasurementType = MeasurementType.Length;
@@ -823,38 +823,38 @@ namespace DRADEREX.Pathfinder.Data.Collections
             minimumAdjustmentCoarse.MaxCharacterLength = 8;
             minimumAdjustmentCoarse.FractionalDigits = 3;
 
-            parameterCollection.Add((int)Parameters.EncoderDirection, encoder);
-            parameterCollection.Add((int)Parameters.BackgaugeHomePosition, resetPosition);
-            parameterCollection.Add((int)Parameters.BackgaugeFastSpeed, backGaugeFastSpeed);
-            parameterCollection.Add((int)Parameters.BackgaugeUnloadSpeed, parameter124);
-            parameterCollection.Add((int)Parameters.BackgaugeTippingSpeed, parameter125);
-            parameterCollection.Add((int)Parameters.BackgaugeReferenceSpeed, backGaugeReferenceSpeed);
+            parameterCollection.Add(Parameters.EncoderDirection, encoder);
+            parameterCollection.Add(Parameters.BackgaugeHomePosition, resetPosition);
+            parameterCollection.Add(Parameters.BackgaugeFastSpeed, backGaugeFastSpeed);
+            parameterCollection.Add(Parameters.BackgaugeUnloadSpeed, parameter124);
+            parameterCollection.Add(Parameters.BackgaugeTippingSpeed, parameter125);
+            parameterCollection.Add(Parameters.BackgaugeReferenceSpeed, backGaugeReferenceSpeed);
             parameterCollection.Add(127, parameter127);
             parameterCollection.Add(128, parameter128);
-            parameterCollection.Add((int)Parameters.BackgaugeSlowSpeed, backGaugeSlowSpeed);
+            parameterCollection.Add(Parameters.BackgaugeSlowSpeed, backGaugeSlowSpeed);
             parameterCollection.Add(130, parameter130);
-            parameterCollection.Add((int)Parameters.BackgaugeResolution, backGaugeAccuracy);
-            parameterCollection.Add((int)Parameters.BackgaugeAccuracy, parameter132);
-            parameterCollection.Add((int)Parameters.ToleranceTestMode, tolerance);
-            parameterCollection.Add((int)Parameters.ToleranceAbsoluteNegative, absAndNegTolerance);
-            parameterCollection.Add((int)Parameters.TolerancePositiveExtended, negAndExtenTolerance);
-            parameterCollection.Add((int)Parameters.ToleranceArmNotBack, armNotBackTol);
-            parameterCollection.Add((int)Parameters.ToleranceFastspeed, fastSpeedTolerance);
-            parameterCollection.Add((int)Parameters.ToleranceSlowspeed, slowSpeedTolerance);
-            parameterCollection.Add((int)Parameters.BackgaugeMinimumPosition, backGaugeMinimumPosition);
-            parameterCollection.Add((int)Parameters.BackgaugeMaximumPosition, backGaugeMaximumPosition);
-            parameterCollection.Add((int)Parameters.BackgaugeOutsideHemClosePosition, insideHemClosePosition);
-            parameterCollection.Add((int)Parameters.ElectricEstopDistance, machineDoingAHem);
+            parameterCollection.Add(Parameters.BackgaugeResolution, backGaugeAccuracy);
+            parameterCollection.Add(Parameters.BackgaugeAccuracy, parameter132);
+            parameterCollection.Add(Parameters.ToleranceTestMode, tolerance);
+            parameterCollection.Add(Parameters.ToleranceAbsoluteNegative, absAndNegTolerance);
+            parameterCollection.Add(Parameters.TolerancePositiveExtended, negAndExtenTolerance);
+            parameterCollection.Add(Parameters.ToleranceArmNotBack, armNotBackTol);
+            parameterCollection.Add(Parameters.ToleranceFastspeed, fastSpeedTolerance);
+            parameterCollection.Add(Parameters.ToleranceSlowspeed, slowSpeedTolerance);
+            parameterCollection.Add(Parameters.BackgaugeMinimumPosition, backGaugeMinimumPosition);
+            parameterCollection.Add(Parameters.BackgaugeMaximumPosition, backGaugeMaximumPosition);
+            parameterCollection.Add(Parameters.BackgaugeOutsideHemClosePosition, insideHemClosePosition);
+            parameterCollection.Add(Parameters.ElectricEstopDistance, machineDoingAHem);
             parameterCollection.Add(146, backgaugeCrisisDistance);
             parameterCollection.Add(147, parameter147);
-            parameterCollection.Add((int)Parameters.DutyCaused, parameter148);
-            parameterCollection.Add((int)Parameters.BackgaugeEccentricity, parameter149);
-            parameterCollection.Add((int)Parameters.BackgaugeEccentricityPosition, parameter150);
-            parameterCollection.Add((int)Parameters.DelayBackgauge, parameter151);
-            parameterCollection.Add((int)Parameters.BackgaugeParkingPosition, parameter152);
-            parameterCollection.Add((int)Parameters.BackgaugeRadiusAdjustmentFine, minimumAdjustmentFine);
-            parameterCollection.Add((int)Parameters.BackgaugeRadiusAdjustmentMedium, minimumAdjustmentNormal);
-            parameterCollection.Add((int)Parameters.BackgaugeRadiusAdjustmentCoarse, minimumAdjustmentCoarse);
+            parameterCollection.Add(Parameters.DutyCaused, parameter148);
+            parameterCollection.Add(Parameters.BackgaugeEccentricity, parameter149);
+            parameterCollection.Add(Parameters.BackgaugeEccentricityPosition, parameter150);
+            parameterCollection.Add(Parameters.DelayBackgauge, parameter151);
+            parameterCollection.Add(Parameters.BackgaugeParkingPosition, parameter152);
+            parameterCollection.Add(Parameters.BackgaugeRadiusAdjustmentFine, minimumAdjustmentFine);
+            parameterCollection.Add(Parameters.BackgaugeRadiusAdjustmentMedium, minimumAdjustmentNormal);
+            parameterCollection.Add(Parameters.BackgaugeRadiusAdjustmentCoarse, minimumAdjustmentCoarse);
 
             BackgaugeSERCOSAssignment();
         }
@@ -869,25 +869,25 @@ namespace DRADEREX.Pathfinder.Data.Collections
             {
                 int[] keys = new int[] 
                 {
-                (int)Parameters.MachineDirectionDown,
-                (int)Parameters.MoveToBendAngle,
-                (int)Parameters.BendAngleFast,
-                (int)Parameters.BendAngleReference,
-                (int)Parameters.BendAngleSlow,
-                (int)Parameters.SlowSpeedStartDown,
-                (int)Parameters.SlowSpeedStartUp,
+                Parameters.MachineDirectionDown,
+                Parameters.MoveToBendAngle,
+                Parameters.BendAngleFast,
+                Parameters.BendAngleReference,
+                Parameters.BendAngleSlow,
+                Parameters.SlowSpeedStartDown,
+                Parameters.SlowSpeedStartUp,
                 209,
-                (int)Parameters.StopReactionTimeUp,
-                (int)Parameters.SearchDeadpointReferenceSpeed,
-                (int)Parameters.SearchDeadpointFastSpeed,
-                (int)Parameters.SearchDeadpointSlowSpeed,
-                (int)Parameters.DelayDeadpoint,
-                (int)Parameters.TiePoint,
-                (int)Parameters.DelayBlankHolderClose,
-                (int)Parameters.DelayRaiseClampOverlap,
-                (int)Parameters.SlowSpeedEndDown,
-                (int)Parameters.StopReactionTimeDown,
-                (int)Parameters.MoveToMaxDownDistance
+                Parameters.StopReactionTimeUp,
+                Parameters.SearchDeadpointReferenceSpeed,
+                Parameters.SearchDeadpointFastSpeed,
+                Parameters.SearchDeadpointSlowSpeed,
+                Parameters.DelayDeadpoint,
+                Parameters.TiePoint,
+                Parameters.DelayBlankHolderClose,
+                Parameters.DelayRaiseClampOverlap,
+                Parameters.SlowSpeedEndDown,
+                Parameters.StopReactionTimeDown,
+                Parameters.MoveToMaxDownDistance
                 };
 
                 List<int> keyList = new List<int>();
@@ -903,12 +903,12 @@ namespace DRADEREX.Pathfinder.Data.Collections
 
         public ValueParameter<float> BendingBeamMaximumAngle
         {
-            get { return this.parameterCollection[(int)Parameters.MoveToBendAngle] as ValueParameter<float>; }
+            get { return this.parameterCollection[Parameters.MoveToBendAngle] as ValueParameter<float>; }
         }
 
         public ValueParameter<float> BendingBeamSlowDistanceUp
         {
-            get { return this.parameterCollection[(int)Parameters.SlowSpeedStartDown] as ValueParameter<float>; }
+            get { return this.parameterCollection[Parameters.SlowSpeedStartDown] as ValueParameter<float>; }
         }
 
         public ListParameter<StoppingMode> BendingBeamStoppingMode
@@ -918,38 +918,38 @@ namespace DRADEREX.Pathfinder.Data.Collections
 
         public ValueParameter<float> BendingBeamStopReactionUp
         {
-            get { return this.parameterCollection[(int)Parameters.StopReactionTimeUp] as ValueParameter<float>; }
+            get { return this.parameterCollection[Parameters.StopReactionTimeUp] as ValueParameter<float>; }
         }
 
         public ValueParameter<float> BendingBeamSwitchoverTime
         {
-            get { return this.parameterCollection[(int)Parameters.SearchDeadpointReferenceSpeed] as ValueParameter<float>; }
+            get { return this.parameterCollection[Parameters.SearchDeadpointReferenceSpeed] as ValueParameter<float>; }
         }
 
         public ValueParameter<float> BendingBeamDelayDeadpoint
         {
-            get { return this.parameterCollection[(int)Parameters.DelayDeadpoint] as ValueParameter<float>; }
+            get { return this.parameterCollection[Parameters.DelayDeadpoint] as ValueParameter<float>; }
         }
 
         public ValueParameter<float> BendingBeamRaiseClampOverlap
         {
-            get { return this.parameterCollection[(int)Parameters.DelayRaiseClampOverlap] as ValueParameter<float>; }
+            get { return this.parameterCollection[Parameters.DelayRaiseClampOverlap] as ValueParameter<float>; }
         }
 
         public ValueParameter<float> BendingBeamSlowDistanceDown
         {
-            get { return this.parameterCollection[(int)Parameters.SlowSpeedEndDown] as ValueParameter<float>; }
+            get { return this.parameterCollection[Parameters.SlowSpeedEndDown] as ValueParameter<float>; }
         }
 
         public ValueParameter<float> BendingBeamStopReactionDown
         {
-            get { return this.parameterCollection[(int)Parameters.StopReactionTimeDown] as ValueParameter<float>; }
+            get { return this.parameterCollection[Parameters.StopReactionTimeDown] as ValueParameter<float>; }
         }
 
         protected virtual void BindBendingBeamParameters()
         {
             ListParameter<EncoderDirection> encoder = new ListParameter<EncoderDirection>();
-            encoder.ID = (int)Parameters.MachineDirectionDown;
+            encoder.ID = Parameters.MachineDirectionDown;
             encoder.Name = ParameterResource.Parameter201Name;
             encoder.Description = ParameterResource.Parameter201Description;
             encoder.MeasurementType = MeasurementType.NoMeasurement;
@@ -958,7 +958,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             encoder.DefaultValue = EncoderDirection.Clockwise;
 
             ValueParameter<float> maximumAngle = new ValueParameter<float>();
-            maximumAngle.ID = (int)Parameters.MoveToBendAngle;
+            maximumAngle.ID = Parameters.MoveToBendAngle;
             maximumAngle.Name = ParameterResource.Parameter202Name;
             maximumAngle.Description = ParameterResource.Parameter202Description;
             maximumAngle.MeasurementType = MeasurementType.Angle;
@@ -970,7 +970,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             maximumAngle.FractionalDigits = 1;
 
             ValueParameter<float> parameter204 = new ValueParameter<float>();
-            parameter204.ID = (int)Parameters.BendAngleFast;
+            parameter204.ID = Parameters.BendAngleFast;
             parameter204.Name = ParameterResource.Parameter204Name;
             parameter204.Description = ParameterResource.Parameter204Description;
             parameter204.MeasurementType = MeasurementType.Percent;
@@ -983,7 +983,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter204.FractionalDigits = 0;
 
             ValueParameter<float> parameter205 = new ValueParameter<float>();
-            parameter205.ID = (int)Parameters.BendAngleReference;
+            parameter205.ID = Parameters.BendAngleReference;
             parameter205.Name = ParameterResource.Parameter205Name;
             parameter205.Description = ParameterResource.Parameter205Description;
             parameter205.MeasurementType = MeasurementType.Percent;
@@ -996,7 +996,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter205.FractionalDigits = 0;
 
             ValueParameter<float> parameter206 = new ValueParameter<float>();
-            parameter206.ID = (int)Parameters.BendAngleSlow;
+            parameter206.ID = Parameters.BendAngleSlow;
             parameter206.Name = ParameterResource.Parameter206Name;
             parameter206.Description = ParameterResource.Parameter206Description;
             parameter206.MeasurementType = MeasurementType.Percent;
@@ -1009,7 +1009,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter206.FractionalDigits = 0;
 
             ValueParameter<float> parameter207 = new ValueParameter<float>();
-            parameter207.ID = (int)Parameters.SlowSpeedStartDown;
+            parameter207.ID = Parameters.SlowSpeedStartDown;
             parameter207.Name = ParameterResource.Parameter207Name;
             parameter207.Description = ParameterResource.Parameter207Description;
             parameter207.MeasurementType = MeasurementType.Angle;
@@ -1021,7 +1021,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter207.FractionalDigits = 1;
 
             ValueParameter<float> parameter208 = new ValueParameter<float>();
-            parameter208.ID = (int)Parameters.SlowSpeedStartUp;
+            parameter208.ID = Parameters.SlowSpeedStartUp;
             parameter208.Name = ParameterResource.Parameter208Name;
             parameter208.Description = ParameterResource.Parameter208Description;
             parameter208.MeasurementType = MeasurementType.Time;
@@ -1042,7 +1042,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter209.DefaultValue = StoppingMode.Automatic;
 
             ValueParameter<float> parameter210 = new ValueParameter<float>();
-            parameter210.ID = (int)Parameters.StopReactionTimeUp;
+            parameter210.ID = Parameters.StopReactionTimeUp;
             parameter210.Name = ParameterResource.Parameter210Name;
             parameter210.Description = ParameterResource.Parameter210Description;
             parameter210.MeasurementType = MeasurementType.Time;
@@ -1054,7 +1054,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter210.FractionalDigits = 3;
 
             ValueParameter<float> parameter212 = new ValueParameter<float>();
-            parameter212.ID = (int)Parameters.SearchDeadpointReferenceSpeed;
+            parameter212.ID = Parameters.SearchDeadpointReferenceSpeed;
             parameter212.Name = ParameterResource.Parameter212Name;
             parameter212.Description = ParameterResource.Parameter212Description;
             parameter212.MeasurementType = MeasurementType.Time;
@@ -1066,7 +1066,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter212.FractionalDigits = 3;
 
             ValueParameter<float> parameter213 = new ValueParameter<float>();
-            parameter213.ID = (int)Parameters.SearchDeadpointFastSpeed;
+            parameter213.ID = Parameters.SearchDeadpointFastSpeed;
             parameter213.Name = ParameterResource.Parameter213Name;
             parameter213.Description = ParameterResource.Parameter213Description;
             parameter213.MeasurementType = MeasurementType.Percent;
@@ -1079,7 +1079,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter213.FractionalDigits = 0;
 
             ValueParameter<float> parameter214 = new ValueParameter<float>();
-            parameter214.ID = (int)Parameters.SearchDeadpointSlowSpeed;
+            parameter214.ID = Parameters.SearchDeadpointSlowSpeed;
             parameter214.Name = ParameterResource.Parameter214Name;
             parameter214.Description = ParameterResource.Parameter214Description;
             parameter214.MeasurementType = MeasurementType.Percent;
@@ -1092,7 +1092,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter214.FractionalDigits = 0;
 
             ValueParameter<float> delayDeadpoint = new ValueParameter<float>();
-            delayDeadpoint.ID = (int)Parameters.DelayDeadpoint;
+            delayDeadpoint.ID = Parameters.DelayDeadpoint;
             delayDeadpoint.Name = ParameterResource.Parameter215Name;
             delayDeadpoint.Description = ParameterResource.Parameter215Description;
             delayDeadpoint.MeasurementType = MeasurementType.Time;
@@ -1104,7 +1104,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             delayDeadpoint.FractionalDigits = 3;
 
             ValueParameter<float> parameter216 = new ValueParameter<float>();
-            parameter216.ID = (int)Parameters.TiePoint;
+            parameter216.ID = Parameters.TiePoint;
             parameter216.Name = ParameterResource.Parameter216Name;
             parameter216.Description = ParameterResource.Parameter216Description;
             parameter216.MeasurementType = MeasurementType.Time;
@@ -1116,7 +1116,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter216.FractionalDigits = 3;
 
             ValueParameter<float> parameter217 = new ValueParameter<float>();
-            parameter217.ID = (int)Parameters.DelayBlankHolderClose;
+            parameter217.ID = Parameters.DelayBlankHolderClose;
             parameter217.Name = ParameterResource.Parameter217Name;
             parameter217.Description = ParameterResource.Parameter217Description;
             parameter217.MeasurementType = MeasurementType.Time;
@@ -1128,7 +1128,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter217.FractionalDigits = 3;
 
             ValueParameter<float> parameter218 = new ValueParameter<float>();
-            parameter218.ID = (int)Parameters.DelayRaiseClampOverlap;
+            parameter218.ID = Parameters.DelayRaiseClampOverlap;
             parameter218.Name = ParameterResource.Parameter218Name;
             parameter218.Description = ParameterResource.Parameter218Description;
             parameter218.MeasurementType = MeasurementType.Angle;
@@ -1140,7 +1140,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter218.FractionalDigits = 1;
 
             ValueParameter<float> parameter219 = new ValueParameter<float>();
-            parameter219.ID = (int)Parameters.SlowSpeedEndDown;
+            parameter219.ID = Parameters.SlowSpeedEndDown;
             parameter219.Name = ParameterResource.Parameter219Name;
             parameter219.Description = ParameterResource.Parameter219Description;
             parameter219.MeasurementType = MeasurementType.Angle;
@@ -1152,7 +1152,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter219.FractionalDigits = 1;
 
             ValueParameter<float> parameter220 = new ValueParameter<float>();
-            parameter220.ID = (int)Parameters.StopReactionTimeDown;
+            parameter220.ID = Parameters.StopReactionTimeDown;
             parameter220.Name = ParameterResource.Parameter220Name;
             parameter220.Description = ParameterResource.Parameter220Description;
             parameter220.MeasurementType = MeasurementType.Time;
@@ -1164,7 +1164,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter220.FractionalDigits = 3;
 
             ValueParameter<float> parameter221 = new ValueParameter<float>();
-            parameter221.ID = (int)Parameters.MoveToMaxDownDistance;
+            parameter221.ID = Parameters.MoveToMaxDownDistance;
             parameter221.Name = ParameterResource.Parameter221Name;
             parameter221.Description = ParameterResource.Parameter221Description;
             parameter221.MeasurementType = MeasurementType.Time;
@@ -1175,25 +1175,25 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter221.MaxCharacterLength = 5;
             parameter221.FractionalDigits = 3;
 
-            parameterCollection.Add((int)Parameters.MachineDirectionDown, encoder);
-            parameterCollection.Add((int)Parameters.MoveToBendAngle, maximumAngle);
-            parameterCollection.Add((int)Parameters.BendAngleFast, parameter204);
-            parameterCollection.Add((int)Parameters.BendAngleReference, parameter205);
-            parameterCollection.Add((int)Parameters.BendAngleSlow, parameter206);
-            parameterCollection.Add((int)Parameters.SlowSpeedStartDown, parameter207);
-            parameterCollection.Add((int)Parameters.SlowSpeedStartUp, parameter208);
+            parameterCollection.Add(Parameters.MachineDirectionDown, encoder);
+            parameterCollection.Add(Parameters.MoveToBendAngle, maximumAngle);
+            parameterCollection.Add(Parameters.BendAngleFast, parameter204);
+            parameterCollection.Add(Parameters.BendAngleReference, parameter205);
+            parameterCollection.Add(Parameters.BendAngleSlow, parameter206);
+            parameterCollection.Add(Parameters.SlowSpeedStartDown, parameter207);
+            parameterCollection.Add(Parameters.SlowSpeedStartUp, parameter208);
             parameterCollection.Add(209, parameter209);
-            parameterCollection.Add((int)Parameters.StopReactionTimeUp, parameter210);
-            parameterCollection.Add((int)Parameters.SearchDeadpointReferenceSpeed, parameter212);
-            parameterCollection.Add((int)Parameters.SearchDeadpointFastSpeed, parameter213);
-            parameterCollection.Add((int)Parameters.SearchDeadpointSlowSpeed, parameter214);
-            parameterCollection.Add((int)Parameters.DelayDeadpoint, delayDeadpoint);
-            parameterCollection.Add((int)Parameters.TiePoint, parameter216);
-            parameterCollection.Add((int)Parameters.DelayBlankHolderClose, parameter217);
-            parameterCollection.Add((int)Parameters.DelayRaiseClampOverlap, parameter218);
-            parameterCollection.Add((int)Parameters.SlowSpeedEndDown, parameter219);
-            parameterCollection.Add((int)Parameters.StopReactionTimeDown, parameter220);
-            parameterCollection.Add((int)Parameters.MoveToMaxDownDistance, parameter221);
+            parameterCollection.Add(Parameters.StopReactionTimeUp, parameter210);
+            parameterCollection.Add(Parameters.SearchDeadpointReferenceSpeed, parameter212);
+            parameterCollection.Add(Parameters.SearchDeadpointFastSpeed, parameter213);
+            parameterCollection.Add(Parameters.SearchDeadpointSlowSpeed, parameter214);
+            parameterCollection.Add(Parameters.DelayDeadpoint, delayDeadpoint);
+            parameterCollection.Add(Parameters.TiePoint, parameter216);
+            parameterCollection.Add(Parameters.DelayBlankHolderClose, parameter217);
+            parameterCollection.Add(Parameters.DelayRaiseClampOverlap, parameter218);
+            parameterCollection.Add(Parameters.SlowSpeedEndDown, parameter219);
+            parameterCollection.Add(Parameters.StopReactionTimeDown, parameter220);
+            parameterCollection.Add(Parameters.MoveToMaxDownDistance, parameter221);
         }
 
         #endregion
@@ -1206,28 +1206,28 @@ namespace DRADEREX.Pathfinder.Data.Collections
             {
                 int[] keys = new int[] 
                 {
-                (int)Parameters.ClampBeamDirection,
-                (int)Parameters.ClampingBeamSurfaceDimension,
-                (int)Parameters.ClampFastSpeed,
-                (int)Parameters.ClampReferenceSpeed,
-                (int)Parameters.ClampSlowSpeed,
-                (int)Parameters.ClampRelaxation,
+                Parameters.ClampBeamDirection,
+                Parameters.ClampingBeamSurfaceDimension,
+                Parameters.ClampFastSpeed,
+                Parameters.ClampReferenceSpeed,
+                Parameters.ClampSlowSpeed,
+                Parameters.ClampRelaxation,
                 308,
-                (int)Parameters.StoppingReactionTimeDown,
-                (int)Parameters.ClampRelaxationStoppingReaction,
-                (int)Parameters.ClampingBeamMinimumOpeningHeight,
-                (int)Parameters.ClampingBeamStartingHeight,
-                (int)Parameters.ClampingBeamRaiseOnEStop,
-                (int)Parameters.ClampingBeamWorkingHeightAfterRaiseOnEStop,
-                (int)Parameters.ClampingBeamSafetyStopHeight,
-                (int)Parameters.EnableDuty,
-                (int)Parameters.ClampingBeamDuty,
-                (int)Parameters.ClampingBeamSearchingHeight,
-                (int)Parameters.ClampEccentricity,
-                (int)Parameters.ClampingBeamClampCrisisDistance,
-                (int)Parameters.Parameter326,
-                (int)Parameters.Parameter327,
-                (int)Parameters.DelayClampOpening
+                Parameters.StoppingReactionTimeDown,
+                Parameters.ClampRelaxationStoppingReaction,
+                Parameters.ClampingBeamMinimumOpeningHeight,
+                Parameters.ClampingBeamStartingHeight,
+                Parameters.ClampingBeamRaiseOnEStop,
+                Parameters.ClampingBeamWorkingHeightAfterRaiseOnEStop,
+                Parameters.ClampingBeamSafetyStopHeight,
+                Parameters.EnableDuty,
+                Parameters.ClampingBeamDuty,
+                Parameters.ClampingBeamSearchingHeight,
+                Parameters.ClampEccentricity,
+                Parameters.ClampingBeamClampCrisisDistance,
+                Parameters.Parameter326,
+                Parameters.Parameter327,
+                Parameters.DelayClampOpening
                 };
 
                 List<int> keyList = new List<int>();
@@ -1243,7 +1243,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
 
         public ValueParameter<float> ClampingBeamSurfaceDimension
         {
-            get { return this.parameterCollection[(int)Parameters.ClampingBeamSurfaceDimension] as ValueParameter<float>; }
+            get { return this.parameterCollection[Parameters.ClampingBeamSurfaceDimension] as ValueParameter<float>; }
         }
 
         public ListParameter<StoppingMode> ClampingBeamStoppingMode
@@ -1258,28 +1258,28 @@ namespace DRADEREX.Pathfinder.Data.Collections
 
         public ValueParameter<float> ClampingBeamMinimumOpeningHeight
         {
-            get { return this.parameterCollection[(int)Parameters.ClampingBeamMinimumOpeningHeight] as ValueParameter<float>; }
+            get { return this.parameterCollection[Parameters.ClampingBeamMinimumOpeningHeight] as ValueParameter<float>; }
         }
 
         public ListParameter<RaiseTime> ClampingBeamRaiseOnEStop
         {
-            get { return this.parameterCollection[(int)Parameters.ClampingBeamRaiseOnEStop] as ListParameter<RaiseTime>; }
+            get { return this.parameterCollection[Parameters.ClampingBeamRaiseOnEStop] as ListParameter<RaiseTime>; }
         }
 
         public ValueParameter<float> ClampingBeamSafetyStopHeight
         {
-            get { return this.parameterCollection[(int)Parameters.ClampingBeamSafetyStopHeight] as ValueParameter<float>; }
+            get { return this.parameterCollection[Parameters.ClampingBeamSafetyStopHeight] as ValueParameter<float>; }
         }
 
         public ValueParameter<float> ClampingBeamClampCrisisDistance
         {
-            get { return this.parameterCollection[(int)Parameters.ClampingBeamClampCrisisDistance] as ValueParameter<float>; }
+            get { return this.parameterCollection[Parameters.ClampingBeamClampCrisisDistance] as ValueParameter<float>; }
         }
 
         protected virtual void BindClampingBeamParameters()
         {
             ListParameter<EncoderDirection> encoder = new ListParameter<EncoderDirection>();
-            encoder.ID = (int)Parameters.ClampBeamDirection;
+            encoder.ID = Parameters.ClampBeamDirection;
             encoder.Name = ParameterResource.Parameter301Name;
             encoder.Description = ParameterResource.Parameter301Description;
             encoder.MeasurementType = MeasurementType.NoMeasurement;
@@ -1288,7 +1288,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             encoder.DefaultValue = EncoderDirection.Clockwise;
 
             ValueParameter<float> height = new ValueParameter<float>();
-            height.ID = (int)Parameters.ClampingBeamSurfaceDimension;
+            height.ID = Parameters.ClampingBeamSurfaceDimension;
             height.Name = ParameterResource.Parameter302Name;
             height.Description = ParameterResource.Parameter302Description;
             height.MeasurementType = MeasurementType.Length;
@@ -1300,7 +1300,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             height.FractionalDigits = 3;
 
             ValueParameter<float> parameter304 = new ValueParameter<float>();
-            parameter304.ID = (int)Parameters.ClampFastSpeed;
+            parameter304.ID = Parameters.ClampFastSpeed;
             parameter304.Name = ParameterResource.Parameter304Name;
             parameter304.Description = ParameterResource.Parameter304Description;
             parameter304.MeasurementType = MeasurementType.Percent;
@@ -1313,7 +1313,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter304.FractionalDigits = 0;
 
             ValueParameter<float> parameter305 = new ValueParameter<float>();
-            parameter305.ID = (int)Parameters.ClampReferenceSpeed;
+            parameter305.ID = Parameters.ClampReferenceSpeed;
             parameter305.Name = ParameterResource.Parameter305Name;
             parameter305.Description = ParameterResource.Parameter305Description;
             parameter305.MeasurementType = MeasurementType.Percent;
@@ -1326,7 +1326,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter305.FractionalDigits = 0;
 
             ValueParameter<float> parameter306 = new ValueParameter<float>();
-            parameter306.ID = (int)Parameters.ClampSlowSpeed;
+            parameter306.ID = Parameters.ClampSlowSpeed;
             parameter306.Name = ParameterResource.Parameter306Name;
             parameter306.Description = ParameterResource.Parameter306Description;
             parameter306.MeasurementType = MeasurementType.Length;
@@ -1338,7 +1338,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter306.FractionalDigits = 3;
 
             ValueParameter<float> parameter307 = new ValueParameter<float>();
-            parameter307.ID = (int)Parameters.ClampRelaxation;
+            parameter307.ID = Parameters.ClampRelaxation;
             parameter307.Name = ParameterResource.Parameter307Name;
             parameter307.Description = ParameterResource.Parameter307Description;
             parameter307.MeasurementType = MeasurementType.Time;
@@ -1359,7 +1359,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter308.DefaultValue = StoppingMode.Automatic;
 
             ValueParameter<float> parameter309 = new ValueParameter<float>();
-            parameter309.ID = (int)Parameters.StoppingReactionTimeDown;
+            parameter309.ID = Parameters.StoppingReactionTimeDown;
             parameter309.Name = ParameterResource.Parameter309Name;
             parameter309.Description = ParameterResource.Parameter309Description;
             parameter309.MeasurementType = MeasurementType.Time;
@@ -1371,7 +1371,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter309.FractionalDigits = 3;
 
             ValueParameter<float> parameter310 = new ValueParameter<float>();
-            parameter310.ID = (int)Parameters.ClampRelaxationStoppingReaction;
+            parameter310.ID = Parameters.ClampRelaxationStoppingReaction;
             parameter310.Name = ParameterResource.Parameter310Name;
             parameter310.Description = ParameterResource.Parameter310Description;
             parameter310.MeasurementType = MeasurementType.Time;
@@ -1383,7 +1383,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter310.FractionalDigits = 3;
 
             ValueParameter<float> parameter312 = new ValueParameter<float>();
-            parameter312.ID = (int)Parameters.ClampingBeamMinimumOpeningHeight;
+            parameter312.ID = Parameters.ClampingBeamMinimumOpeningHeight;
             parameter312.Name = ParameterResource.Parameter312Name;
             parameter312.Description = ParameterResource.Parameter312Description;
             parameter312.MeasurementType = MeasurementType.Length;
@@ -1395,7 +1395,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter312.FractionalDigits = 3;
 
             ValueParameter<float> parameter313 = new ValueParameter<float>();
-            parameter313.ID = (int)Parameters.ClampingBeamStartingHeight;
+            parameter313.ID = Parameters.ClampingBeamStartingHeight;
             parameter313.Name = ParameterResource.Parameter313Name;
             parameter313.Description = ParameterResource.Parameter313Description;
             parameter313.MeasurementType = MeasurementType.Length;
@@ -1407,7 +1407,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter313.FractionalDigits = 3;
 
             ListParameter<RaiseTime> parameter315 = new ListParameter<RaiseTime>();
-            parameter315.ID = (int)Parameters.ClampingBeamRaiseOnEStop;
+            parameter315.ID = Parameters.ClampingBeamRaiseOnEStop;
             parameter315.Name = ParameterResource.Parameter315Name;
             parameter315.Description = ParameterResource.Parameter315Description;
             parameter315.MeasurementType = MeasurementType.NoMeasurement;
@@ -1416,7 +1416,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter315.DefaultValue = RaiseTime.Disabled;
 
             ValueParameter<float> parameter316 = new ValueParameter<float>();
-            parameter316.ID = (int)Parameters.ClampingBeamWorkingHeightAfterRaiseOnEStop;
+            parameter316.ID = Parameters.ClampingBeamWorkingHeightAfterRaiseOnEStop;
             parameter316.Name = ParameterResource.Parameter316Name;
             parameter316.Description = ParameterResource.Parameter316Description;
             parameter316.MeasurementType = MeasurementType.Time;
@@ -1428,7 +1428,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter316.FractionalDigits = 3;
 
             ValueParameter<float> parameter317 = new ValueParameter<float>();
-            parameter317.ID = (int)Parameters.ClampingBeamSafetyStopHeight;
+            parameter317.ID = Parameters.ClampingBeamSafetyStopHeight;
             parameter317.Name = ParameterResource.Parameter317Name;
             parameter317.Description = ParameterResource.Parameter317Description;
             parameter317.MeasurementType = MeasurementType.Length;
@@ -1440,7 +1440,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter317.FractionalDigits = 3;
 
             ValueParameter<float> parameter318 = new ValueParameter<float>();
-            parameter318.ID = (int)Parameters.EnableDuty;
+            parameter318.ID = Parameters.EnableDuty;
             parameter318.Name = ParameterResource.Parameter318Name;
             parameter318.Description = ParameterResource.Parameter318Description;
             parameter318.MeasurementType = MeasurementType.Percent;
@@ -1453,7 +1453,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter318.FractionalDigits = 0;
 
             ValueParameter<float> parameter319 = new ValueParameter<float>();
-            parameter319.ID = (int)Parameters.ClampingBeamDuty;
+            parameter319.ID = Parameters.ClampingBeamDuty;
             parameter319.Name = ParameterResource.Parameter319Name;
             parameter319.Description = ParameterResource.Parameter319Description;
             parameter319.MeasurementType = MeasurementType.Percent;
@@ -1466,7 +1466,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter319.FractionalDigits = 0;
 
             ValueParameter<float> parameter320 = new ValueParameter<float>();
-            parameter320.ID = (int)Parameters.ClampingBeamSearchingHeight;
+            parameter320.ID = Parameters.ClampingBeamSearchingHeight;
             parameter320.Name = ParameterResource.Parameter320Name;
             parameter320.Description = ParameterResource.Parameter320Description;
             parameter320.MeasurementType = MeasurementType.Percent;
@@ -1479,7 +1479,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter320.FractionalDigits = 0;
 
             ValueParameter<float> parameter324 = new ValueParameter<float>();
-            parameter324.ID = (int)Parameters.ClampEccentricity;
+            parameter324.ID = Parameters.ClampEccentricity;
             parameter324.Name = ParameterResource.Parameter324Name;
             parameter324.Description = ParameterResource.Parameter324Description;
             parameter324.MeasurementType = MeasurementType.Time;
@@ -1491,7 +1491,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter324.FractionalDigits = 3;
 
             ValueParameter<float> parameter325 = new ValueParameter<float>();
-            parameter325.ID = (int)Parameters.ClampingBeamClampCrisisDistance;
+            parameter325.ID = Parameters.ClampingBeamClampCrisisDistance;
             parameter325.Name = ParameterResource.Parameter325Name;
             parameter325.Description = ParameterResource.Parameter325Description;
             parameter325.MeasurementType = MeasurementType.Length;
@@ -1503,7 +1503,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter325.FractionalDigits = 3;
 
             ValueParameter<float> parameter326 = new ValueParameter<float>();
-            parameter326.ID = (int)Parameters.Parameter326;
+            parameter326.ID = Parameters.Parameter326;
             parameter326.Name = ParameterResource.Parameter326Name;
             parameter326.Description = ParameterResource.Parameter326Description;
             parameter326.MeasurementType = MeasurementType.Time;
@@ -1515,7 +1515,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter326.FractionalDigits = 3;
 
             ValueParameter<float> parameter327 = new ValueParameter<float>();
-            parameter327.ID = (int)Parameters.Parameter327;
+            parameter327.ID = Parameters.Parameter327;
             parameter327.Name = ParameterResource.Parameter327Name;
             parameter327.Description = ParameterResource.Parameter327Description;
             parameter327.MeasurementType = MeasurementType.Time;
@@ -1527,7 +1527,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter327.FractionalDigits = 3;
 
             ValueParameter<float> delayClampOpening = new ValueParameter<float>();
-            delayClampOpening.ID = (int)Parameters.DelayClampOpening;
+            delayClampOpening.ID = Parameters.DelayClampOpening;
             delayClampOpening.Name = ParameterResource.Parameter328Name;
             delayClampOpening.Description = ParameterResource.Parameter328Description;
             delayClampOpening.MeasurementType = MeasurementType.Percent;
@@ -1539,28 +1539,28 @@ namespace DRADEREX.Pathfinder.Data.Collections
             delayClampOpening.MaxCharacterLength = 3;
             delayClampOpening.FractionalDigits = 0;
 
-            parameterCollection.Add((int)Parameters.ClampBeamDirection, encoder);
-            parameterCollection.Add((int)Parameters.ClampingBeamSurfaceDimension, height);
-            parameterCollection.Add((int)Parameters.ClampFastSpeed, parameter304);
-            parameterCollection.Add((int)Parameters.ClampReferenceSpeed, parameter305);
-            parameterCollection.Add((int)Parameters.ClampSlowSpeed, parameter306);
-            parameterCollection.Add((int)Parameters.ClampRelaxation, parameter307);
+            parameterCollection.Add(Parameters.ClampBeamDirection, encoder);
+            parameterCollection.Add(Parameters.ClampingBeamSurfaceDimension, height);
+            parameterCollection.Add(Parameters.ClampFastSpeed, parameter304);
+            parameterCollection.Add(Parameters.ClampReferenceSpeed, parameter305);
+            parameterCollection.Add(Parameters.ClampSlowSpeed, parameter306);
+            parameterCollection.Add(Parameters.ClampRelaxation, parameter307);
             parameterCollection.Add(308, parameter308);
-            parameterCollection.Add((int)Parameters.StoppingReactionTimeDown, parameter309);
-            parameterCollection.Add((int)Parameters.ClampRelaxationStoppingReaction, parameter310);
-            parameterCollection.Add((int)Parameters.ClampingBeamMinimumOpeningHeight, parameter312);
-            parameterCollection.Add((int)Parameters.ClampingBeamStartingHeight, parameter313);
-            parameterCollection.Add((int)Parameters.ClampingBeamRaiseOnEStop, parameter315);
-            parameterCollection.Add((int)Parameters.ClampingBeamWorkingHeightAfterRaiseOnEStop, parameter316);
-            parameterCollection.Add((int)Parameters.ClampingBeamSafetyStopHeight, parameter317);
-            parameterCollection.Add((int)Parameters.EnableDuty, parameter318);
-            parameterCollection.Add((int)Parameters.ClampingBeamDuty, parameter319);
-            parameterCollection.Add((int)Parameters.ClampingBeamSearchingHeight, parameter320);
-            parameterCollection.Add((int)Parameters.ClampEccentricity, parameter324);
-            parameterCollection.Add((int)Parameters.ClampingBeamClampCrisisDistance, parameter325);
-            parameterCollection.Add((int)Parameters.Parameter326, parameter326);
-            parameterCollection.Add((int)Parameters.Parameter327, parameter327);
-            parameterCollection.Add((int)Parameters.DelayClampOpening, delayClampOpening);
+            parameterCollection.Add(Parameters.StoppingReactionTimeDown, parameter309);
+            parameterCollection.Add(Parameters.ClampRelaxationStoppingReaction, parameter310);
+            parameterCollection.Add(Parameters.ClampingBeamMinimumOpeningHeight, parameter312);
+            parameterCollection.Add(Parameters.ClampingBeamStartingHeight, parameter313);
+            parameterCollection.Add(Parameters.ClampingBeamRaiseOnEStop, parameter315);
+            parameterCollection.Add(Parameters.ClampingBeamWorkingHeightAfterRaiseOnEStop, parameter316);
+            parameterCollection.Add(Parameters.ClampingBeamSafetyStopHeight, parameter317);
+            parameterCollection.Add(Parameters.EnableDuty, parameter318);
+            parameterCollection.Add(Parameters.ClampingBeamDuty, parameter319);
+            parameterCollection.Add(Parameters.ClampingBeamSearchingHeight, parameter320);
+            parameterCollection.Add(Parameters.ClampEccentricity, parameter324);
+            parameterCollection.Add(Parameters.ClampingBeamClampCrisisDistance, parameter325);
+            parameterCollection.Add(Parameters.Parameter326, parameter326);
+            parameterCollection.Add(Parameters.Parameter327, parameter327);
+            parameterCollection.Add(Parameters.DelayClampOpening, delayClampOpening);
         }
 
         #endregion
@@ -1573,16 +1573,16 @@ namespace DRADEREX.Pathfinder.Data.Collections
             {
                 int[] keys = new int[] 
                 {
-                (int)Parameters.ReleaseDirectionUp,
-                (int)Parameters.MinimumAdjustmentDistance,
-                (int)Parameters.CrownEccentricty,
-                (int)Parameters.BlankCrownMode,
-                (int)Parameters.BlankCrownStartingPoint,
-                (int)Parameters.CrownMovement,
-                (int)Parameters.UseCrown,
-                (int)Parameters.VoltageAtMaxCrownMovement,
-                (int)Parameters.MaxDeviationRequestable,
-                (int)Parameters.CrownOffset
+                Parameters.ReleaseDirectionUp,
+                Parameters.MinimumAdjustmentDistance,
+                Parameters.CrownEccentricty,
+                Parameters.BlankCrownMode,
+                Parameters.BlankCrownStartingPoint,
+                Parameters.CrownMovement,
+                Parameters.UseCrown,
+                Parameters.VoltageAtMaxCrownMovement,
+                Parameters.MaxDeviationRequestable,
+                Parameters.CrownOffset
                 };
 
                 List<int> keyList = new List<int>();
@@ -1599,7 +1599,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
         protected virtual void BindRadiusAdjustmentParameters()
         {
             ListParameter<EncoderDirection> encoder = new ListParameter<EncoderDirection>();
-            encoder.ID = (int)Parameters.ReleaseDirectionUp;
+            encoder.ID = Parameters.ReleaseDirectionUp;
             encoder.Name = ParameterResource.Parameter400Name;
             encoder.Description = ParameterResource.Parameter400Description;
             encoder.MeasurementType = MeasurementType.NoMeasurement;
@@ -1608,7 +1608,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             encoder.DefaultValue = EncoderDirection.Clockwise;
 
             ValueParameter<float> parameter401 = new ValueParameter<float>();
-            parameter401.ID = (int)Parameters.MinimumAdjustmentDistance;
+            parameter401.ID = Parameters.MinimumAdjustmentDistance;
             parameter401.Name = ParameterResource.Parameter401Name;
             parameter401.Description = ParameterResource.Parameter401Description;
             parameter401.MeasurementType = MeasurementType.Length;
@@ -1620,7 +1620,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter401.FractionalDigits = 3;
 
             ValueParameter<float> fixedRadius = new ValueParameter<float>();
-            fixedRadius.ID = (int)Parameters.CrownEccentricty;
+            fixedRadius.ID = Parameters.CrownEccentricty;
             fixedRadius.Name = ParameterResource.Parameter402Name;
             fixedRadius.Description = ParameterResource.Parameter402Description;
             fixedRadius.MeasurementType = MeasurementType.Length;
@@ -1632,7 +1632,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             fixedRadius.FractionalDigits = 3;
 
             ListParameter<StoppingMode> auto = new ListParameter<StoppingMode>();
-            auto.ID = (int)Parameters.BlankCrownMode;
+            auto.ID = Parameters.BlankCrownMode;
             auto.Name = ParameterResource.Parameter403Name;
             auto.Description = ParameterResource.Parameter403Description;
             auto.MeasurementType = MeasurementType.NoMeasurement;
@@ -1641,7 +1641,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             auto.DefaultValue = StoppingMode.Automatic;
 
             ValueParameter<float> parameter404 = new ValueParameter<float>();
-            parameter404.ID = (int)Parameters.BlankCrownStartingPoint;
+            parameter404.ID = Parameters.BlankCrownStartingPoint;
             parameter404.Name = ParameterResource.Parameter404Name;
             parameter404.Description = ParameterResource.Parameter404Description;
             parameter404.MeasurementType = MeasurementType.Time;
@@ -1653,7 +1653,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter404.FractionalDigits = 3;
 
             ValueParameter<float> parameter405 = new ValueParameter<float>();
-            parameter405.ID = (int)Parameters.CrownMovement;
+            parameter405.ID = Parameters.CrownMovement;
             parameter405.Name = ParameterResource.Parameter405Name;
             parameter405.Description = ParameterResource.Parameter405Description;
             parameter405.MeasurementType = MeasurementType.Percent;
@@ -1666,7 +1666,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter405.FractionalDigits = 0;
 
             ValueParameter<float> parameter406 = new ValueParameter<float>();
-            parameter406.ID = (int)Parameters.UseCrown;
+            parameter406.ID = Parameters.UseCrown;
             parameter406.Name = ParameterResource.Parameter406Name;
             parameter406.Description = ParameterResource.Parameter406Description;
             parameter406.MeasurementType = MeasurementType.Length;
@@ -1678,7 +1678,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter406.FractionalDigits = 3;
 
             ValueParameter<float> parameter407 = new ValueParameter<float>();
-            parameter407.ID = (int)Parameters.VoltageAtMaxCrownMovement;
+            parameter407.ID = Parameters.VoltageAtMaxCrownMovement;
             parameter407.Name = ParameterResource.Parameter407Name;
             parameter407.Description = ParameterResource.Parameter407Description;
             parameter407.MeasurementType = MeasurementType.Percent;
@@ -1691,7 +1691,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter407.FractionalDigits = 0;
 
             ValueParameter<float> parameter408 = new ValueParameter<float>();
-            parameter408.ID = (int)Parameters.MaxDeviationRequestable;
+            parameter408.ID = Parameters.MaxDeviationRequestable;
             parameter408.Name = ParameterResource.Parameter408Name;
             parameter408.Description = ParameterResource.Parameter408Description;
             parameter408.MeasurementType = MeasurementType.Time;
@@ -1703,7 +1703,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter408.FractionalDigits = 3;
 
             ValueParameter<float> parameter409 = new ValueParameter<float>();
-            parameter409.ID = (int)Parameters.CrownOffset;
+            parameter409.ID = Parameters.CrownOffset;
             parameter409.Name = ParameterResource.Parameter409Name;
             parameter409.Description = ParameterResource.Parameter409Description;
             parameter409.MeasurementType = MeasurementType.Time;
@@ -1714,16 +1714,16 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter409.MaxCharacterLength = 5;
             parameter409.FractionalDigits = 3;
 
-            parameterCollection.Add((int)Parameters.ReleaseDirectionUp, encoder);
-            parameterCollection.Add((int)Parameters.MinimumAdjustmentDistance, parameter401);
-            parameterCollection.Add((int)Parameters.CrownEccentricty, fixedRadius);
-            parameterCollection.Add((int)Parameters.BlankCrownMode, auto);
-            parameterCollection.Add((int)Parameters.BlankCrownStartingPoint, parameter404);
-            parameterCollection.Add((int)Parameters.CrownMovement, parameter405);
-            parameterCollection.Add((int)Parameters.UseCrown, parameter406);
-            parameterCollection.Add((int)Parameters.VoltageAtMaxCrownMovement, parameter407);
-            parameterCollection.Add((int)Parameters.MaxDeviationRequestable, parameter408);
-            parameterCollection.Add((int)Parameters.CrownOffset, parameter409);
+            parameterCollection.Add(Parameters.ReleaseDirectionUp, encoder);
+            parameterCollection.Add(Parameters.MinimumAdjustmentDistance, parameter401);
+            parameterCollection.Add(Parameters.CrownEccentricty, fixedRadius);
+            parameterCollection.Add(Parameters.BlankCrownMode, auto);
+            parameterCollection.Add(Parameters.BlankCrownStartingPoint, parameter404);
+            parameterCollection.Add(Parameters.CrownMovement, parameter405);
+            parameterCollection.Add(Parameters.UseCrown, parameter406);
+            parameterCollection.Add(Parameters.VoltageAtMaxCrownMovement, parameter407);
+            parameterCollection.Add(Parameters.MaxDeviationRequestable, parameter408);
+            parameterCollection.Add(Parameters.CrownOffset, parameter409);
         }
 
         #endregion
@@ -1736,13 +1736,13 @@ namespace DRADEREX.Pathfinder.Data.Collections
             {
                 int[] keys = new int[] 
                 { 
-                (int)Parameters.ShearOffsetDistance,
-                (int)Parameters.ShearReferenceSpeed,
-                (int)Parameters.ShearFastSpeed,
-                (int)Parameters.ShearSlowSpeed,
-                (int)Parameters.DelayCutting,
-                (int)Parameters.ShearEccentricity,
-                (int)Parameters.ShearUpdateTime
+                Parameters.ShearOffsetDistance,
+                Parameters.ShearReferenceSpeed,
+                Parameters.ShearFastSpeed,
+                Parameters.ShearSlowSpeed,
+                Parameters.DelayCutting,
+                Parameters.ShearEccentricity,
+                Parameters.ShearUpdateTime
                 };
 
                 List<int> keyList = new List<int>();
@@ -1758,13 +1758,13 @@ namespace DRADEREX.Pathfinder.Data.Collections
 
         public ValueParameter<float> ShearOffsetDistance
         {
-            get { return this.parameterCollection[(int)Parameters.ShearOffsetDistance] as ValueParameter<float>; }
+            get { return this.parameterCollection[Parameters.ShearOffsetDistance] as ValueParameter<float>; }
         }
 
         protected virtual void BindShearParameters()
         {
             ValueParameter<float> parameter451 = new ValueParameter<float>();
-            parameter451.ID = (int)Parameters.ShearOffsetDistance;
+            parameter451.ID = Parameters.ShearOffsetDistance;
             parameter451.Name = ParameterResource.Parameter451Name;
             parameter451.Description = ParameterResource.Parameter451Description;
             parameter451.MeasurementType = MeasurementType.Length;
@@ -1776,7 +1776,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter451.FractionalDigits = 3;
 
             ValueParameter<float> parameter452 = new ValueParameter<float>();
-            parameter452.ID = (int)Parameters.ShearReferenceSpeed;
+            parameter452.ID = Parameters.ShearReferenceSpeed;
             parameter452.Name = ParameterResource.Parameter452Name;
             parameter452.Description = ParameterResource.Parameter452Description;
             parameter452.MeasurementType = MeasurementType.Time;
@@ -1788,7 +1788,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter452.FractionalDigits = 3;
 
             ValueParameter<float> parameter453 = new ValueParameter<float>();
-            parameter453.ID = (int)Parameters.ShearFastSpeed;
+            parameter453.ID = Parameters.ShearFastSpeed;
             parameter453.Name = ParameterResource.Parameter453Name;
             parameter453.Description = ParameterResource.Parameter453Description;
             parameter453.MeasurementType = MeasurementType.Percent;
@@ -1801,7 +1801,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter453.FractionalDigits = 0;
 
             ValueParameter<float> parameter454 = new ValueParameter<float>();
-            parameter454.ID = (int)Parameters.ShearSlowSpeed;
+            parameter454.ID = Parameters.ShearSlowSpeed;
             parameter454.Name = ParameterResource.Parameter454Name;
             parameter454.Description = ParameterResource.Parameter454Description;
             parameter454.MeasurementType = MeasurementType.Percent;
@@ -1814,7 +1814,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter454.FractionalDigits = 0;
 
             ValueParameter<float> parameter455 = new ValueParameter<float>();
-            parameter455.ID = (int)Parameters.DelayCutting;
+            parameter455.ID = Parameters.DelayCutting;
             parameter455.Name = ParameterResource.Parameter455Name;
             parameter455.Description = ParameterResource.Parameter455Description;
             parameter455.MeasurementType = MeasurementType.Time;
@@ -1826,7 +1826,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter455.FractionalDigits = 3;
 
             ValueParameter<float> parameter456 = new ValueParameter<float>();
-            parameter456.ID = (int)Parameters.ShearEccentricity;
+            parameter456.ID = Parameters.ShearEccentricity;
             parameter456.Name = ParameterResource.Parameter456Name;
             parameter456.Description = ParameterResource.Parameter456Description;
             parameter456.MeasurementType = MeasurementType.Time;
@@ -1838,7 +1838,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter456.FractionalDigits = 3;
 
             ValueParameter<float> parameter457 = new ValueParameter<float>();
-            parameter457.ID = (int)Parameters.ShearUpdateTime;
+            parameter457.ID = Parameters.ShearUpdateTime;
             parameter457.Name = ParameterResource.Parameter457Name;
             parameter457.Description = ParameterResource.Parameter457Description;
             parameter457.MeasurementType = MeasurementType.Time;
@@ -1849,13 +1849,13 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter457.MaxCharacterLength = 5;
             parameter457.FractionalDigits = 3;
 
-            parameterCollection.Add((int)Parameters.ShearOffsetDistance, parameter451);
-            parameterCollection.Add((int)Parameters.ShearReferenceSpeed, parameter452);
-            parameterCollection.Add((int)Parameters.ShearFastSpeed, parameter453);
-            parameterCollection.Add((int)Parameters.ShearSlowSpeed, parameter454);
-            parameterCollection.Add((int)Parameters.DelayCutting, parameter455);
-            parameterCollection.Add((int)Parameters.ShearEccentricity, parameter456);
-            parameterCollection.Add((int)Parameters.ShearUpdateTime, parameter457);
+            parameterCollection.Add(Parameters.ShearOffsetDistance, parameter451);
+            parameterCollection.Add(Parameters.ShearReferenceSpeed, parameter452);
+            parameterCollection.Add(Parameters.ShearFastSpeed, parameter453);
+            parameterCollection.Add(Parameters.ShearSlowSpeed, parameter454);
+            parameterCollection.Add(Parameters.DelayCutting, parameter455);
+            parameterCollection.Add(Parameters.ShearEccentricity, parameter456);
+            parameterCollection.Add(Parameters.ShearUpdateTime, parameter457);
         }
 
         #endregion
@@ -1947,14 +1947,14 @@ namespace DRADEREX.Pathfinder.Data.Collections
                 int[] keys = new int[] 
                 {
                 (int)PreferenceParameters.ConverterPort,
-                (int)Parameters.OutputVoltage,
-                (int)Parameters.OutputPolarity,
-                (int)Parameters.InputType1,
-                (int)Parameters.InputType2,
-                (int)Parameters.InputPolarity1,
-                (int)Parameters.InputPolarity2,
-                (int)Parameters.InputType3,
-                (int)Parameters.InputType4
+                Parameters.OutputVoltage,
+                Parameters.OutputPolarity,
+                Parameters.InputType1,
+                Parameters.InputType2,
+                Parameters.InputPolarity1,
+                Parameters.InputPolarity2,
+                Parameters.InputType3,
+                Parameters.InputType4
                 };
 
                 List<int> keyList = new List<int>();
@@ -2370,7 +2370,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             converterPort.FractionalDigits = 0;
 
             ListParameter<OutputVoltage> outputVoltageParameter = new ListParameter<OutputVoltage>();
-            outputVoltageParameter.ID = (int)Parameters.OutputVoltage;
+            outputVoltageParameter.ID = Parameters.OutputVoltage;
             outputVoltageParameter.Name = ParameterResource.Parameter901Name;
             outputVoltageParameter.Description = ParameterResource.Parameter901Description;
             outputVoltageParameter.MeasurementType = MeasurementType.NoMeasurement;
@@ -2379,7 +2379,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             outputVoltageParameter.DefaultValue = OutputVoltage.MinusTenToPlusTen;
 
             ListParameter<Polarity> outputPolarityParameter = new ListParameter<Polarity>();
-            outputPolarityParameter.ID = (int)Parameters.OutputPolarity;
+            outputPolarityParameter.ID = Parameters.OutputPolarity;
             outputPolarityParameter.Name = ParameterResource.Parameter902Name;
             outputPolarityParameter.Description = ParameterResource.Parameter902Description;
             outputPolarityParameter.MeasurementType = MeasurementType.NoMeasurement;
@@ -2388,7 +2388,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             outputPolarityParameter.DefaultValue = Polarity.Normal;
 
             ListParameter<ADCInputType> analogInput1Parameter = new ListParameter<ADCInputType>();
-            analogInput1Parameter.ID = (int)Parameters.InputType1;
+            analogInput1Parameter.ID = Parameters.InputType1;
             analogInput1Parameter.Name = ParameterResource.Parameter903Name;
             analogInput1Parameter.Description = ParameterResource.Parameter903Description;
             analogInput1Parameter.MeasurementType = MeasurementType.NoMeasurement;
@@ -2397,7 +2397,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             analogInput1Parameter.DefaultValue = ADCInputType.ZeroToFiveVolts;
 
             ListParameter<ADCInputType> analogInput2Parameter = new ListParameter<ADCInputType>();
-            analogInput2Parameter.ID = (int)Parameters.InputType2;
+            analogInput2Parameter.ID = Parameters.InputType2;
             analogInput2Parameter.Name = ParameterResource.Parameter904Name;
             analogInput2Parameter.Description = ParameterResource.Parameter904Description;
             analogInput2Parameter.MeasurementType = MeasurementType.NoMeasurement;
@@ -2406,7 +2406,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             analogInput2Parameter.DefaultValue = ADCInputType.ZeroToTwentyMilliamps;
 
             ListParameter<Polarity> analogInputPolarity1Parameter = new ListParameter<Polarity>();
-            analogInputPolarity1Parameter.ID = (int)Parameters.InputPolarity1;
+            analogInputPolarity1Parameter.ID = Parameters.InputPolarity1;
             analogInputPolarity1Parameter.Name = ParameterResource.Parameter905Name;
             analogInputPolarity1Parameter.Description = ParameterResource.Parameter905Description;
             analogInputPolarity1Parameter.MeasurementType = MeasurementType.NoMeasurement;
@@ -2415,7 +2415,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             analogInputPolarity1Parameter.DefaultValue = Polarity.Normal;
 
             ListParameter<Polarity> analogInputPolarity2Parameter = new ListParameter<Polarity>();
-            analogInputPolarity2Parameter.ID = (int)Parameters.InputPolarity2;
+            analogInputPolarity2Parameter.ID = Parameters.InputPolarity2;
             analogInputPolarity2Parameter.Name = ParameterResource.Parameter906Name;
             analogInputPolarity2Parameter.Description = ParameterResource.Parameter906Description;
             analogInputPolarity2Parameter.MeasurementType = MeasurementType.NoMeasurement;
@@ -2424,7 +2424,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             analogInputPolarity2Parameter.DefaultValue = Polarity.Normal;
 
             ListParameter<Polarity> parameter907 = new ListParameter<Polarity>();
-            parameter907.ID = (int)Parameters.InputType3;
+            parameter907.ID = Parameters.InputType3;
             parameter907.Name = ParameterResource.Parameter907Name;
             parameter907.Description = ParameterResource.Parameter907Description;
             parameter907.MeasurementType = MeasurementType.NoMeasurement;
@@ -2433,7 +2433,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter907.DefaultValue = Polarity.Normal;
 
             ListParameter<Polarity> analogInputPolarity4Parameter = new ListParameter<Polarity>();
-            analogInputPolarity4Parameter.ID = (int)Parameters.InputType4;
+            analogInputPolarity4Parameter.ID = Parameters.InputType4;
             analogInputPolarity4Parameter.Name = ParameterResource.Parameter908Name;
             analogInputPolarity4Parameter.Description = ParameterResource.Parameter908Description;
             analogInputPolarity4Parameter.MeasurementType = MeasurementType.NoMeasurement;
@@ -2463,14 +2463,14 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameterCollection.Add((int)PreferenceParameters.ProfileSketchSnapToAngle, parameter717);
             parameterCollection.Add((int)PreferenceParameters.UseProfileSearchIdentifier, parameter750);
             parameterCollection.Add((int)PreferenceParameters.ConverterPort, converterPort);
-            parameterCollection.Add((int)Parameters.OutputVoltage, outputVoltageParameter);
-            parameterCollection.Add((int)Parameters.OutputPolarity, outputPolarityParameter);
-            parameterCollection.Add((int)Parameters.InputType1, analogInput1Parameter);
-            parameterCollection.Add((int)Parameters.InputType2, analogInput2Parameter);
-            parameterCollection.Add((int)Parameters.InputPolarity1, analogInputPolarity1Parameter);
-            parameterCollection.Add((int)Parameters.InputPolarity2, analogInputPolarity2Parameter);
-            parameterCollection.Add((int)Parameters.InputType3, parameter907);
-            parameterCollection.Add((int)Parameters.InputType4, analogInputPolarity4Parameter);
+            parameterCollection.Add(Parameters.OutputVoltage, outputVoltageParameter);
+            parameterCollection.Add(Parameters.OutputPolarity, outputPolarityParameter);
+            parameterCollection.Add(Parameters.InputType1, analogInput1Parameter);
+            parameterCollection.Add(Parameters.InputType2, analogInput2Parameter);
+            parameterCollection.Add(Parameters.InputPolarity1, analogInputPolarity1Parameter);
+            parameterCollection.Add(Parameters.InputPolarity2, analogInputPolarity2Parameter);
+            parameterCollection.Add(Parameters.InputType3, parameter907);
+            parameterCollection.Add(Parameters.InputType4, analogInputPolarity4Parameter);
 
             this.GeneralSERCOSAssignment();
         }
@@ -2481,44 +2481,44 @@ namespace DRADEREX.Pathfinder.Data.Collections
 
         private void BackgaugeSERCOSAssignment()
         {
-            parameterCollection[(int)Parameters.BackgaugeHomePosition].MachineOptions = MachineOptions.SERCOS;
-            parameterCollection[(int)Parameters.BackgaugeHomePosition].OnWithMachineOptions = false;
-            parameterCollection[(int)Parameters.BackgaugeFastSpeed].MachineOptions = MachineOptions.SERCOS;
-            parameterCollection[(int)Parameters.BackgaugeFastSpeed].OnWithMachineOptions = false;
-            parameterCollection[(int)Parameters.BackgaugeUnloadSpeed].MachineOptions = MachineOptions.SERCOS;
-            parameterCollection[(int)Parameters.BackgaugeUnloadSpeed].OnWithMachineOptions = true;
-            parameterCollection[(int)Parameters.BackgaugeTippingSpeed].MachineOptions = MachineOptions.SERCOS;
-            parameterCollection[(int)Parameters.BackgaugeTippingSpeed].OnWithMachineOptions = true;
-            parameterCollection[(int)Parameters.BackgaugeReferenceSpeed].MachineOptions = MachineOptions.SERCOS;
-            parameterCollection[(int)Parameters.BackgaugeReferenceSpeed].OnWithMachineOptions = false;
+            parameterCollection[Parameters.BackgaugeHomePosition].MachineOptions = MachineOptions.SERCOS;
+            parameterCollection[Parameters.BackgaugeHomePosition].OnWithMachineOptions = false;
+            parameterCollection[Parameters.BackgaugeFastSpeed].MachineOptions = MachineOptions.SERCOS;
+            parameterCollection[Parameters.BackgaugeFastSpeed].OnWithMachineOptions = false;
+            parameterCollection[Parameters.BackgaugeUnloadSpeed].MachineOptions = MachineOptions.SERCOS;
+            parameterCollection[Parameters.BackgaugeUnloadSpeed].OnWithMachineOptions = true;
+            parameterCollection[Parameters.BackgaugeTippingSpeed].MachineOptions = MachineOptions.SERCOS;
+            parameterCollection[Parameters.BackgaugeTippingSpeed].OnWithMachineOptions = true;
+            parameterCollection[Parameters.BackgaugeReferenceSpeed].MachineOptions = MachineOptions.SERCOS;
+            parameterCollection[Parameters.BackgaugeReferenceSpeed].OnWithMachineOptions = false;
             parameterCollection[127].MachineOptions = MachineOptions.SERCOS;
             parameterCollection[127].OnWithMachineOptions = false;
             parameterCollection[128].MachineOptions = MachineOptions.SERCOS;
             parameterCollection[128].OnWithMachineOptions = false;
-            parameterCollection[(int)Parameters.BackgaugeSlowSpeed].MachineOptions = MachineOptions.SERCOS;
-            parameterCollection[(int)Parameters.BackgaugeSlowSpeed].OnWithMachineOptions = false;
+            parameterCollection[Parameters.BackgaugeSlowSpeed].MachineOptions = MachineOptions.SERCOS;
+            parameterCollection[Parameters.BackgaugeSlowSpeed].OnWithMachineOptions = false;
             parameterCollection[130].MachineOptions = MachineOptions.SERCOS;
             parameterCollection[130].OnWithMachineOptions = false;
-            parameterCollection[(int)Parameters.BackgaugeResolution].MachineOptions = MachineOptions.SERCOS;
-            parameterCollection[(int)Parameters.BackgaugeResolution].OnWithMachineOptions = false;
-            parameterCollection[(int)Parameters.BackgaugeAccuracy].MachineOptions = MachineOptions.SERCOS;
-            parameterCollection[(int)Parameters.BackgaugeAccuracy].OnWithMachineOptions = false;
-            parameterCollection[(int)Parameters.ToleranceTestMode].MachineOptions = MachineOptions.SERCOS;
-            parameterCollection[(int)Parameters.ToleranceTestMode].OnWithMachineOptions = false;
-            parameterCollection[(int)Parameters.ToleranceFastspeed].MachineOptions = MachineOptions.SERCOS;
-            parameterCollection[(int)Parameters.ToleranceFastspeed].OnWithMachineOptions = false;
-            parameterCollection[(int)Parameters.ToleranceSlowspeed].MachineOptions = MachineOptions.SERCOS;
-            parameterCollection[(int)Parameters.ToleranceSlowspeed].OnWithMachineOptions = false;
-            parameterCollection[(int)Parameters.BackgaugeParkingPosition].MachineOptions = MachineOptions.SERCOS;
-            parameterCollection[(int)Parameters.BackgaugeParkingPosition].OnWithMachineOptions = false;
+            parameterCollection[Parameters.BackgaugeResolution].MachineOptions = MachineOptions.SERCOS;
+            parameterCollection[Parameters.BackgaugeResolution].OnWithMachineOptions = false;
+            parameterCollection[Parameters.BackgaugeAccuracy].MachineOptions = MachineOptions.SERCOS;
+            parameterCollection[Parameters.BackgaugeAccuracy].OnWithMachineOptions = false;
+            parameterCollection[Parameters.ToleranceTestMode].MachineOptions = MachineOptions.SERCOS;
+            parameterCollection[Parameters.ToleranceTestMode].OnWithMachineOptions = false;
+            parameterCollection[Parameters.ToleranceFastspeed].MachineOptions = MachineOptions.SERCOS;
+            parameterCollection[Parameters.ToleranceFastspeed].OnWithMachineOptions = false;
+            parameterCollection[Parameters.ToleranceSlowspeed].MachineOptions = MachineOptions.SERCOS;
+            parameterCollection[Parameters.ToleranceSlowspeed].OnWithMachineOptions = false;
+            parameterCollection[Parameters.BackgaugeParkingPosition].MachineOptions = MachineOptions.SERCOS;
+            parameterCollection[Parameters.BackgaugeParkingPosition].OnWithMachineOptions = false;
         }
 
         private void GeneralSERCOSAssignment()
         {
-            parameterCollection[(int)Parameters.OutputVoltage].MachineOptions = MachineOptions.SERCOS;
-            parameterCollection[(int)Parameters.OutputVoltage].OnWithMachineOptions = false;
-            parameterCollection[(int)Parameters.OutputPolarity].MachineOptions = MachineOptions.SERCOS;
-            parameterCollection[(int)Parameters.OutputPolarity].OnWithMachineOptions = false;
+            parameterCollection[Parameters.OutputVoltage].MachineOptions = MachineOptions.SERCOS;
+            parameterCollection[Parameters.OutputVoltage].OnWithMachineOptions = false;
+            parameterCollection[Parameters.OutputPolarity].MachineOptions = MachineOptions.SERCOS;
+            parameterCollection[Parameters.OutputPolarity].OnWithMachineOptions = false;
         }
 
         #endregion

@@ -12,38 +12,38 @@ namespace DRADEREX.Pathfinder.Data.Collections
 	{
 		public ListParameter<EncoderDirection> BackgaugeEncoderDirection
 		{
-			get { return parameterCollection[(int)Parameters.BackgaugeEncoderDirection] as ListParameter<EncoderDirection>; }
+			get { return parameterCollection[Parameters.BackgaugeEncoderDirection] as ListParameter<EncoderDirection>; }
 		}
 		
 		public ValueParameter<float> BackgaugeSlowDistance
 		{
-			get { return parameterCollection[(int)Parameters.BackgaugeSlowDistance] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.BackgaugeSlowDistance] as ValueParameter<float>; }
 		}
 		
 		public ListParameter<StoppingMode> BackgaugeStoppingMode
 		{
-			get { return parameterCollection[(int)Parameters.BackgaugeStoppingMode] as ListParameter<StoppingMode>; }
+			get { return parameterCollection[Parameters.BackgaugeStoppingMode] as ListParameter<StoppingMode>; }
 		}
 		
 		public ValueParameter<float> BackgaugeStoppingReaction
 		{
-			get { return parameterCollection[(int)Parameters.BackgaugeStoppingReaction] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.BackgaugeStoppingReaction] as ValueParameter<float>; }
 		}
 		
 		public ValueParameter<float> BackgaugePositionTolerance
 		{
-			get { return parameterCollection[(int)Parameters.BackgaugePositionTolerance] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.BackgaugePositionTolerance] as ValueParameter<float>; }
 		}
 		
 		public ListParameter<ToleranceTestMode> BackgaugeToleranceTestingMode
 		{
-			get { return parameterCollection[(int)Parameters.BackgaugeToleranceTestingMode] as ListParameter<ToleranceTestMode>; }
+			get { return parameterCollection[Parameters.BackgaugeToleranceTestingMode] as ListParameter<ToleranceTestMode>; }
 		}
 
 		// 2.0.41
 		public ValueParameter<float> BackgaugeOvershootDistance
 		{
-			get { return parameterCollection[(int)Parameters.BackgaugeOvershootDistance] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.BackgaugeOvershootDistance] as ValueParameter<float>; }
 		}
 		
 		protected override void BindBackgaugeParameters()
@@ -66,31 +66,31 @@ namespace DRADEREX.Pathfinder.Data.Collections
 			// The following are not in MBL01/02.
 			// Eccentric Offset X
 			
-			parameterCollection.Remove((int)Parameters.BackgaugeIsJogDirectionReversed);
-			parameterCollection.Remove((int)Parameters.BackgaugeHasDirectionalMoves);
-			parameterCollection.Remove((int)Parameters.BackgaugeMotorJogShortPause);
-			parameterCollection.Remove((int)Parameters.BackgaugeMotorJogMediumPause);
-			parameterCollection.Remove((int)Parameters.BackgaugeMotorJogLongPause);
-			parameterCollection.Remove((int)Parameters.BackgaugeCapacitanceSensingMode); // 2.0.17
-			parameterCollection.Remove((int)Parameters.BackgaugeCapacitanceMoveDirection);
-			parameterCollection.Remove((int)Parameters.BackgaugeCapacitanceSensingState);
-			parameterCollection.Remove((int)Parameters.BackgaugeSensitivityCriteriaValue); // 2.0.17
-			parameterCollection.Remove((int)Parameters.BackgaugeSensitivityCriteriaMode);
+			parameterCollection.Remove(Parameters.BackgaugeIsJogDirectionReversed);
+			parameterCollection.Remove(Parameters.BackgaugeHasDirectionalMoves);
+			parameterCollection.Remove(Parameters.BackgaugeMotorJogShortPause);
+			parameterCollection.Remove(Parameters.BackgaugeMotorJogMediumPause);
+			parameterCollection.Remove(Parameters.BackgaugeMotorJogLongPause);
+			parameterCollection.Remove(Parameters.BackgaugeCapacitanceSensingMode); // 2.0.17
+			parameterCollection.Remove(Parameters.BackgaugeCapacitanceMoveDirection);
+			parameterCollection.Remove(Parameters.BackgaugeCapacitanceSensingState);
+			parameterCollection.Remove(Parameters.BackgaugeSensitivityCriteriaValue); // 2.0.17
+			parameterCollection.Remove(Parameters.BackgaugeSensitivityCriteriaMode);
 			
-			parameterCollection.Remove((int)Parameters.BackgaugeEccentricOffsetX);
+			parameterCollection.Remove(Parameters.BackgaugeEccentricOffsetX);
 			
 			// Update min and max range values to be MBL02 (TT) specific.
 			// This is also updated in MBL01 and MBL02 parameter collections, (and any customer specific machines).
 			// The base collection binds neither of these two (no limit to set then).
-			if (parameterCollection.ContainsKey((int)Parameters.BackgaugeFastTransferDistance))
+			if (parameterCollection.ContainsKey(Parameters.BackgaugeFastTransferDistance))
 			{
-			ValueParameter<float> backgaugeFastTransferDistance = parameterCollection[(int)Parameters.BackgaugeFastTransferDistance] as ValueParameter<float>;
+			ValueParameter<float> backgaugeFastTransferDistance = parameterCollection[Parameters.BackgaugeFastTransferDistance] as ValueParameter<float>;
             backgaugeFastTransferDistance.UpperLimit = 275;
 			}
 
-			if (parameterCollection.ContainsKey((int)Parameters.BackgaugePointOfNoReturn))
+			if (parameterCollection.ContainsKey(Parameters.BackgaugePointOfNoReturn))
 			{
-			ValueParameter<float> backgaugePointOfNoReturnDistance = parameterCollection[(int)Parameters.BackgaugePointOfNoReturn] as ValueParameter<float>;
+			ValueParameter<float> backgaugePointOfNoReturnDistance = parameterCollection[Parameters.BackgaugePointOfNoReturn] as ValueParameter<float>;
             backgaugePointOfNoReturnDistance.UpperLimit = 275;
 			}
 
@@ -104,7 +104,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
 		
 		public ListParameter<EncoderDirection> BendingBeamEncoderDirection
 		{
-			get { return parameterCollection[(int)Parameters.BendingBeamEncoderDirection] as ListParameter<EncoderDirection>; }
+			get { return parameterCollection[Parameters.BendingBeamEncoderDirection] as ListParameter<EncoderDirection>; }
 		}
 		
 		// Property Name: BendingBeamFastSpeed
@@ -117,7 +117,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
 		/// </summary>
 		public ValueParameter<float> BendingBeamFastSpeed
 		{
-			get { return parameterCollection[(int)Parameters.BendingBeamFastSpeed] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.BendingBeamFastSpeed] as ValueParameter<float>; }
 		}
 		
 		// Property Name: BendingBeamSlowSpeed
@@ -130,7 +130,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
 		/// </summary>
 		public ValueParameter<float> BendingBeamSlowSpeed
 		{
-			get { return parameterCollection[(int)Parameters.BendingBeamSlowSpeed] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.BendingBeamSlowSpeed] as ValueParameter<float>; }
 		}
 		
 		// Property Name: BendingBeamPowerModeSpeed
@@ -143,7 +143,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
 		/// </summary>
 		public ValueParameter<float> BendingBeamPowerModeSpeed
 		{
-			get { return parameterCollection[(int)Parameters.BendingBeamPowerModeSpeed] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.BendingBeamPowerModeSpeed] as ValueParameter<float>; }
 		}
 		
 		protected override void BindBendingBeamParameters()
@@ -151,10 +151,10 @@ namespace DRADEREX.Pathfinder.Data.Collections
 			base.BindBendingBeamParameters();
 			
 			// Remove parameters that are not in MBL02 (TT).
-			parameterCollection.Remove((int)Parameters.BendingBeamHalfPositionLightsPosition);
-			parameterCollection.Remove((int)Parameters.BendingBeamLowerBump);
-			parameterCollection.Remove((int)Parameters.BendingBeamLowerBumpIfPowerModeEnabled);
-			parameterCollection.Remove((int)Parameters.BendingBeamLowerGaugingIfPowerModeEnabled);
+			parameterCollection.Remove(Parameters.BendingBeamHalfPositionLightsPosition);
+			parameterCollection.Remove(Parameters.BendingBeamLowerBump);
+			parameterCollection.Remove(Parameters.BendingBeamLowerBumpIfPowerModeEnabled);
+			parameterCollection.Remove(Parameters.BendingBeamLowerGaugingIfPowerModeEnabled);
 		}
 		
 		
@@ -163,7 +163,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
 		/// </summary>
 		public ListParameter<EncoderDirection> ClampingBeamEncoderDirection
 		{
-			get { return parameterCollection[(int)Parameters.ClampingBeamEncoderDirection] as ListParameter<EncoderDirection>; }
+			get { return parameterCollection[Parameters.ClampingBeamEncoderDirection] as ListParameter<EncoderDirection>; }
 		}
 			
 		/// <summary>
@@ -172,7 +172,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
 		/// </summary>
 		public ValueParameter<float> ClampingBeamStoppingReactionTimeUp
 		{
-			get { return parameterCollection[(int)Parameters.ClampingBeamStoppingReactionUp] as ValueParameter<float>; }
+			get { return parameterCollection[Parameters.ClampingBeamStoppingReactionUp] as ValueParameter<float>; }
 		}
 
 		protected override void BindClampingBeamParameters()
@@ -183,21 +183,21 @@ namespace DRADEREX.Pathfinder.Data.Collections
 			// 2.0.40
 			
 			// Remove parameters that are not in MBL02 (TT).
-			parameterCollection.Remove((int)Parameters.ClampingBeamHydraulicPressureDownPressure);
-			parameterCollection.Remove((int)Parameters.ClampingBeamHydraulicPressureDownFlow);
-			parameterCollection.Remove((int)Parameters.ClampingBeamHydraulicPressureDownStart);
-			parameterCollection.Remove((int)Parameters.ClampingBeamHydraulicPressureDownStop);
-			parameterCollection.Remove((int)Parameters.ClampingBeamHydraulicPressureDownPulseOverlap);
-			parameterCollection.Remove((int)Parameters.ClampingBeamHalfPositionLightsPosition);
-			parameterCollection.Remove((int)Parameters.ClampingBeamLowerBump);
-			parameterCollection.Remove((int)Parameters.ClampingBeamLowerBumpIfPowerModeEnabled);
-			parameterCollection.Remove((int)Parameters.ClampingBeamLowerGaugingIfPowerModeEnabled);
+			parameterCollection.Remove(Parameters.ClampingBeamHydraulicPressureDownPressure);
+			parameterCollection.Remove(Parameters.ClampingBeamHydraulicPressureDownFlow);
+			parameterCollection.Remove(Parameters.ClampingBeamHydraulicPressureDownStart);
+			parameterCollection.Remove(Parameters.ClampingBeamHydraulicPressureDownStop);
+			parameterCollection.Remove(Parameters.ClampingBeamHydraulicPressureDownPulseOverlap);
+			parameterCollection.Remove(Parameters.ClampingBeamHalfPositionLightsPosition);
+			parameterCollection.Remove(Parameters.ClampingBeamLowerBump);
+			parameterCollection.Remove(Parameters.ClampingBeamLowerBumpIfPowerModeEnabled);
+			parameterCollection.Remove(Parameters.ClampingBeamLowerGaugingIfPowerModeEnabled);
 			
 			// Clean up reaction time params.
-			parameterCollection.Remove((int)Parameters.ClampingBeamStoppingReactionDown);
-			parameterCollection.Remove((int)Parameters.ClampingBeamHydraulicPressureUpFlow);
-			parameterCollection.Remove((int)Parameters.ClampingBeamHydraulicPressureUpStart);
-			parameterCollection.Remove((int)Parameters.ClampingBeamHydraulicPressureUpStop);
+			parameterCollection.Remove(Parameters.ClampingBeamStoppingReactionDown);
+			parameterCollection.Remove(Parameters.ClampingBeamHydraulicPressureUpFlow);
+			parameterCollection.Remove(Parameters.ClampingBeamHydraulicPressureUpStart);
+			parameterCollection.Remove(Parameters.ClampingBeamHydraulicPressureUpStop);
 			//-------------------------------------------
 		}
 		
@@ -205,19 +205,19 @@ namespace DRADEREX.Pathfinder.Data.Collections
 		protected override void BindRadiusAdjustmentParameters()
 		{
 			base.BindRadiusAdjustmentParameters();
-			parameterCollection.Remove((int)Parameters.BackgaugeDelayRadiusedBend);
+			parameterCollection.Remove(Parameters.BackgaugeDelayRadiusedBend);
 			
 			//-------------------------------------------
 			// 2.0.40 - Remove the Backgauge Delay/Radius Tweak parameters for MBL02.
-			 parameterCollection.Remove((int)Parameters.BendingBeamRadiusCalculation);
-			 parameterCollection.Remove((int)Parameters.BackgaugeSpeedProfileRadiusFirstBendFront);
-			 parameterCollection.Remove((int)Parameters.BackgaugeSpeedProfileRadiusFirstBendRear);
-			 parameterCollection.Remove((int)Parameters.BackgaugeSpeedProfileRadiusOtherBendsFront);
-			 parameterCollection.Remove((int)Parameters.BackgaugeSpeedProfileRadiusOtherBendsRear);
-			 parameterCollection.Remove((int)Parameters.BackgaugeBendingBeamSensorsForTimer);
-			 parameterCollection.Remove((int)Parameters.BackgaugeBendingBeamSensorsForTimerTiming);
-			 parameterCollection.Remove((int)Parameters.RadiusCriticalUpperLimit);
-			 parameterCollection.Remove((int)Parameters.RadiusMaximumIterations);
+			 parameterCollection.Remove(Parameters.BendingBeamRadiusCalculation);
+			 parameterCollection.Remove(Parameters.BackgaugeSpeedProfileRadiusFirstBendFront);
+			 parameterCollection.Remove(Parameters.BackgaugeSpeedProfileRadiusFirstBendRear);
+			 parameterCollection.Remove(Parameters.BackgaugeSpeedProfileRadiusOtherBendsFront);
+			 parameterCollection.Remove(Parameters.BackgaugeSpeedProfileRadiusOtherBendsRear);
+			 parameterCollection.Remove(Parameters.BackgaugeBendingBeamSensorsForTimer);
+			 parameterCollection.Remove(Parameters.BackgaugeBendingBeamSensorsForTimerTiming);
+			 parameterCollection.Remove(Parameters.RadiusCriticalUpperLimit);
+			 parameterCollection.Remove(Parameters.RadiusMaximumIterations);
 			//-------------------------------------------
 		}
 		
@@ -230,13 +230,13 @@ namespace DRADEREX.Pathfinder.Data.Collections
 			// MBL02 (TT) does not have Shear.
 			
 			// Remove parameters that are not in MBL02 (TT).
-			parameterCollection.Remove((int)Parameters.ShearPartLength);
-			parameterCollection.Remove((int)Parameters.ShearKnifeGap);
-			parameterCollection.Remove((int)Parameters.ShearBackgaugePauseTime);
-			parameterCollection.Remove((int)Parameters.ShearOffsetTime);
-			parameterCollection.Remove((int)Parameters.ShearClampingBeamChatter);
-			parameterCollection.Remove((int)Parameters.ShearBendingBeamChatter);
-			parameterCollection.Remove((int)Parameters.ShearBackgaugeChatter);
+			parameterCollection.Remove(Parameters.ShearPartLength);
+			parameterCollection.Remove(Parameters.ShearKnifeGap);
+			parameterCollection.Remove(Parameters.ShearBackgaugePauseTime);
+			parameterCollection.Remove(Parameters.ShearOffsetTime);
+			parameterCollection.Remove(Parameters.ShearClampingBeamChatter);
+			parameterCollection.Remove(Parameters.ShearBendingBeamChatter);
+			parameterCollection.Remove(Parameters.ShearBackgaugeChatter);
 			//-------------------------------------------
 		}
 		
@@ -248,20 +248,20 @@ namespace DRADEREX.Pathfinder.Data.Collections
 			//-------------------------------------------
 			// 2.0.37
 			// These params are not available in MBL02 (TT).
-			parameterCollection.Remove((int)Parameters.FollowMotorMinimumDistance);
+			parameterCollection.Remove(Parameters.FollowMotorMinimumDistance);
 			
 			// 2.0.40
-			parameterCollection.Remove((int)Parameters.FeatureDevelopmentMode);
-			parameterCollection.Remove((int)Parameters.FeatureLiftRelease);
+			parameterCollection.Remove(Parameters.FeatureDevelopmentMode);
+			parameterCollection.Remove(Parameters.FeatureLiftRelease);
 			
 			// 2.0.41
-			parameterCollection.Remove((int)Parameters.OverstrokeAmountThreshold);
-			parameterCollection.Remove((int)Parameters.OverstrokePressureThreshold);
-			parameterCollection.Remove((int)Parameters.OverstrokeBackPressureThreshold);
-			parameterCollection.Remove((int)Parameters.OverstrokeCheckingEnabled);
-			parameterCollection.Remove((int)Parameters.OverstrokeToolingClearance);
-			parameterCollection.Remove((int)Parameters.OverstrokePressureCheckingEnabled);
-			parameterCollection.Remove((int)Parameters.OverstrokeBackPressureCheckingEnabled);
+			parameterCollection.Remove(Parameters.OverstrokeAmountThreshold);
+			parameterCollection.Remove(Parameters.OverstrokePressureThreshold);
+			parameterCollection.Remove(Parameters.OverstrokeBackPressureThreshold);
+			parameterCollection.Remove(Parameters.OverstrokeCheckingEnabled);
+			parameterCollection.Remove(Parameters.OverstrokeToolingClearance);
+			parameterCollection.Remove(Parameters.OverstrokePressureCheckingEnabled);
+			parameterCollection.Remove(Parameters.OverstrokeBackPressureCheckingEnabled);
 			//-------------------------------------------
 		}
 		

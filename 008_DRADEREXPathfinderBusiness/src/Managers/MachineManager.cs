@@ -87,7 +87,7 @@ namespace DRADEREX.Pathfinder.Business.Managers
 			get
 			{
 				return GeneralInformation.Instance.CurrentMachineType == MachineType.JouanelHydraulic ||
-					HasParameter((int)Parameters.ClampingBeamMinimumClampPressure);
+					HasParameter(Parameters.ClampingBeamMinimumClampPressure);
 			}
 		}
 
@@ -121,7 +121,7 @@ namespace DRADEREX.Pathfinder.Business.Managers
 		/// </summary>
 		public bool IsClampRotateEnabled
 		{
-			get { return HasParameter((int)Parameters.RadiusEncoderDirection) && !IsRadiusAdjustmentEnabled; }
+			get { return HasParameter(Parameters.RadiusEncoderDirection) && !IsRadiusAdjustmentEnabled; }
 		}
 
 		/// <summary>
@@ -131,8 +131,8 @@ namespace DRADEREX.Pathfinder.Business.Managers
 		{
 			get
 			{
-				return (HasParameter((int)Parameters.BendAngleFast) && HasParameter((int)Parameters.BendAngleSlow)) ||
-					(HasParameter((int)Parameters.ClampFastSpeed) && HasParameter((int)Parameters.ClampSlowSpeed));
+				return (HasParameter(Parameters.BendAngleFast) && HasParameter(Parameters.BendAngleSlow)) ||
+					(HasParameter(Parameters.ClampFastSpeed) && HasParameter(Parameters.ClampSlowSpeed));
 			}
 		}
 
@@ -141,7 +141,7 @@ namespace DRADEREX.Pathfinder.Business.Managers
 		/// </summary>
 		public bool CanSetupMultipleBackgaugeFingers
 		{
-			get { return HasParameter((int)Parameters.BackgaugeFingerDistance) && HasParameter((int)Parameters.BackgaugeFingerOffset); }
+			get { return HasParameter(Parameters.BackgaugeFingerDistance) && HasParameter(Parameters.BackgaugeFingerOffset); }
 		}
 
 		/// <summary>
@@ -152,7 +152,7 @@ namespace DRADEREX.Pathfinder.Business.Managers
 		{
 			get
 			{
-				return (!IsSERCOSEnabled && HasParameter((int)Parameters.BackgaugeEncoderDirection)) ||
+				return (!IsSERCOSEnabled && HasParameter(Parameters.BackgaugeEncoderDirection)) ||
 					CanReferenceBendingBeamEncoder || CanReferenceClampingBeamEncoder || CanReferenceRadiusAdjustmentEncoder;
 			}
 		}
@@ -162,7 +162,7 @@ namespace DRADEREX.Pathfinder.Business.Managers
 		/// </summary>
 		public bool CanReferenceBendingBeamEncoder
 		{
-			get { return HasParameter((int)Parameters.BendingBeamEncoderDirection); }
+			get { return HasParameter(Parameters.BendingBeamEncoderDirection); }
 		}
 
 		/// <summary>
@@ -170,7 +170,7 @@ namespace DRADEREX.Pathfinder.Business.Managers
 		/// </summary>
 		public bool CanReferenceClampingBeamEncoder
 		{
-			get { return HasParameter((int)Parameters.ClampingBeamEncoderDirection); }
+			get { return HasParameter(Parameters.ClampingBeamEncoderDirection); }
 		}
 
 		/// <summary>
@@ -178,7 +178,7 @@ namespace DRADEREX.Pathfinder.Business.Managers
 		/// </summary>
 		public bool CanReferenceRadiusAdjustmentEncoder
 		{
-			get { return IsRadiusAdjustmentEnabled && HasParameter((int)Parameters.RadiusEncoderDirection); }
+			get { return IsRadiusAdjustmentEnabled && HasParameter(Parameters.RadiusEncoderDirection); }
 		}
 
 		#endregion Capabilities
