@@ -319,8 +319,7 @@ using System;using System.Collections.Generic;using System.Data;using System.Dat
 		{
 			IDbCommand Command = CreateCommand(connectionType);
 			Command.CommandText = "SELECT @@identity ";
-			int retVal = Convert.ToInt32(ExecuteScalarSQL(Command, connectionType));
-			return retVal;
+			return Convert.ToInt32(ExecuteScalarSQL(Command, connectionType));
 		}
 	}
 }

@@ -166,8 +166,7 @@ namespace MelneDex
 
         public DRADEREX_Msg ReadRawResponse()
         {
-            DRADEREX_Msg tempResponse = ((RS485_Comm_IO)this.theCurrentCommDevice_).ReadRawResponse();
-            return tempResponse;
+            return ((RS485_Comm_IO)this.theCurrentCommDevice_).ReadRawResponse();
         }
 
         /// <summary>

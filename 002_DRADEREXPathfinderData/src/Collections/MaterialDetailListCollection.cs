@@ -66,8 +66,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
         /// <returns>A value indicating if the transaction succeeded</returns>
         public bool CommitDetails(MaterialType materialType)
         {
-            bool status = DatabaseTransactionManager.Instance.CommitMaterialDetailList(materialType, this[materialType].Material, this[materialType].List);
-            return status;
+            return DatabaseTransactionManager.Instance.CommitMaterialDetailList(materialType, this[materialType].Material, this[materialType].List);
         }
 
         /// <summary>

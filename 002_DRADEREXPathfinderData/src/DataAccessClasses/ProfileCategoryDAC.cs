@@ -151,8 +151,7 @@ namespace DRADEREX.Pathfinder.Data.DataAccessClasses
 				CommonDatabaseUtilities.AssignParameters(command, connectionType, parameterValueList);
 
 				// Get the first column and return the integer value.
-				int result = Convert.ToInt32(CommonDatabaseUtilities.ExecuteScalarSQL(command, connectionType));
-				return result;
+				return Convert.ToInt32(CommonDatabaseUtilities.ExecuteScalarSQL(command, connectionType));
 			}
 			return -1;
 		}

@@ -806,8 +806,7 @@ namespace DRADEREX.Pathfinder.Data.DataAccessClasses
             if (queryResult != null && queryResult.Tables.Count == 1 && queryResult.Tables[0].Rows.Count > 0)
             {
                 DataRow resultRow = queryResult.Tables[0].Rows[0];
-                int ret = Convert.ToInt32(resultRow["PartId"]);
-                return ret;
+                return Convert.ToInt32(resultRow["PartId"]);
             }
 
             return -1;

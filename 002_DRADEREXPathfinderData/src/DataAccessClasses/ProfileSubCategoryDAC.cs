@@ -168,8 +168,7 @@ namespace DRADEREX.Pathfinder.Data.DataAccessClasses
                 rows.Add("@profileType", profileType);
                 CommonDatabaseUtilities.AssignParameters(dbCommand, connectionType, rows);
 
-                int count = Convert.ToInt32(CommonDatabaseUtilities.ExecuteScalarSQL(dbCommand, connectionType));
-                return count;
+                return Convert.ToInt32(CommonDatabaseUtilities.ExecuteScalarSQL(dbCommand, connectionType));
             }
             else
             {

@@ -957,13 +957,13 @@ namespace DRADEREX.Pathfinder.Data.DataObjects
 					_checksum.Sum1 = (ushort)((_checksum.Sum1 + bVal) % 65521);
 					_checksum.Sum2 = (ushort)((_checksum.Sum1 + _checksum.Sum2) % 65521);
 				}
-				foreach (char singleChar in ((int)(operation.ClampPressure * 1000)).ToString().ToCharArray())
+				foreach (char singleChar in (operation.ClampPressure * 1000).ToString().ToCharArray())
 				{
 					byte bVal = (byte)singleChar;
 					_checksum.Sum1 = (ushort)((_checksum.Sum1 + bVal) % 65521);
 					_checksum.Sum2 = (ushort)((_checksum.Sum1 + _checksum.Sum2) % 65521);
 				}
-				foreach (char singleChar in ((int)(operation.ForwardTimerPercentage * 1000)).ToString().ToCharArray())
+				foreach (char singleChar in (operation.ForwardTimerPercentage * 1000).ToString().ToCharArray())
 				{
 					byte bVal = (byte)singleChar;
 					_checksum.Sum1 = (ushort)((_checksum.Sum1 + bVal) % 65521);
@@ -975,7 +975,7 @@ namespace DRADEREX.Pathfinder.Data.DataObjects
 					_checksum.Sum1 = (ushort)((_checksum.Sum1 + bVal) % 65521);
 					_checksum.Sum2 = (ushort)((_checksum.Sum1 + _checksum.Sum2) % 65521);
 				}
-				foreach (char singleChar in ((int)(operation.NumberOfSubSteps * 1000)).ToString().ToCharArray())
+				foreach (char singleChar in (operation.NumberOfSubSteps * 1000).ToString().ToCharArray())
 				{
 					byte bVal = (byte)singleChar;
 					_checksum.Sum1 = (ushort)((_checksum.Sum1 + bVal) % 65521);

@@ -468,7 +468,7 @@ namespace DRADEREX.Pathfinder.Data.DatabaseUpdater
 
                 CommonDatabaseUtilities.AssignParameters( cmd, connectionType, param );
 
-                Result = (bool)CommonDatabaseUtilities.ExecuteSQL( cmd, connectionType, false );
+                Result = CommonDatabaseUtilities.ExecuteSQL( cmd, connectionType, false );
             }
             catch ( DRADEREXDataLayerException )
             {
@@ -571,7 +571,7 @@ namespace DRADEREX.Pathfinder.Data.DatabaseUpdater
 
                                 CommonDatabaseUtilities.AssignParameters(cmdUpdate, connectionType, param2);
 
-                                Result = (bool)CommonDatabaseUtilities.ExecuteSQL(cmdUpdate, connectionType, false);
+                                Result = CommonDatabaseUtilities.ExecuteSQL(cmdUpdate, connectionType, false);
                             }
                         }
 
@@ -682,7 +682,7 @@ namespace DRADEREX.Pathfinder.Data.DatabaseUpdater
 
                         CommonDatabaseUtilities.AssignParameters(updateCommand, connectionType, param);
 
-                        if (false == (bool)CommonDatabaseUtilities.ExecuteSQL(updateCommand, connectionType, false))
+                        if (false == CommonDatabaseUtilities.ExecuteSQL(updateCommand, connectionType, false))
                         {
                             return false;
                         }

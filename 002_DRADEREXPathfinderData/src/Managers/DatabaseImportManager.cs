@@ -72,8 +72,8 @@ namespace DRADEREX.Pathfinder.Data.Managers
                 xMeasurements = DatabaseLoadManager.Instance.GetCalibrationMeasurements(axisType);
                 if (xMeasurements.Count > 0)
                 {
-                    DatabaseDeleteManager.Instance.DeleteAllCalibrationMeasurements((MachineAxisType)axisType);
-                    DatabaseStoreManager.Instance.InsertCalibrationMeasurementList((MachineAxisType)axisType, xMeasurements);
+                    DatabaseDeleteManager.Instance.DeleteAllCalibrationMeasurements(axisType);
+                    DatabaseStoreManager.Instance.InsertCalibrationMeasurementList(axisType, xMeasurements);
                 }
             }
 

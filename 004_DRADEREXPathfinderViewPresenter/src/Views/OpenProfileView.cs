@@ -954,14 +954,12 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views
         #region Build ... Methods
         private string BuildFormattedBlankWidth(float blankWidth)
         {
-            string formattedBlankWidth = FormatFunctions.ConvertToFormattedString(blankWidth, NumericTextDisplayFormats.BlankWidthFormat, true);
-            return formattedBlankWidth;
+            return FormatFunctions.ConvertToFormattedString(blankWidth, NumericTextDisplayFormats.BlankWidthFormat, true);
         }
 
         private string BuildFormattedMaterialThickness(float thickness)
         {
-            string formattedThickness = FormatFunctions.ConvertToFormattedString(thickness, NumericTextDisplayFormats.ThicknessFormat, true);
-            return formattedThickness;
+            return FormatFunctions.ConvertToFormattedString(thickness, NumericTextDisplayFormats.ThicknessFormat, true);
         }
         #endregion
 

@@ -304,9 +304,7 @@ namespace MelneDex.Comm_IO
             }
             
             
-            DRADEREX_Msg responseObject = (DRADEREX_Msg)new FoldbusMessage( headerBytes[0] , headerBytes[1] , headerBytes[2] , headerBytes[3] , dataBytes );
-
-            return responseObject;
+            return new FoldbusMessage( headerBytes[0] , headerBytes[1] , headerBytes[2] , headerBytes[3] , dataBytes );
         }
 
         public bool IsCommOpen()

@@ -226,11 +226,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Business
             if (rtnCode)
             {
                 // ShowMessage runs through Invoke, so the dialog is updated on its own UI thread.
-                checkUpdateDialog_.Invoke((Delegate)showDlg, MessageResource.BackupComplete);
+                checkUpdateDialog_.Invoke(showDlg, MessageResource.BackupComplete);
             }
             else
             {
-                checkUpdateDialog_.Invoke((Delegate)showDlg, MessageResource.BackupCancelled);
+                checkUpdateDialog_.Invoke(showDlg, MessageResource.BackupCancelled);
             }
         }
 
@@ -255,7 +255,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Business
 
             if (rtnCode)
             {
-                checkUpdateDialog_.Invoke((Delegate)showDlg, MessageResource.RestoreComplete);
+                checkUpdateDialog_.Invoke(showDlg, MessageResource.RestoreComplete);
                 // shutDown_ is set only after a successful restore, so closing the dialog then
                 // stops the application while the database connection is read-only.
                 shutDown_ = true;
@@ -263,7 +263,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Business
             else
             {
                 shutDown_ = false;
-                checkUpdateDialog_.Invoke((Delegate)showDlg, MessageResource.RestoreCancelled);
+                checkUpdateDialog_.Invoke(showDlg, MessageResource.RestoreCancelled);
             }
         }
 
@@ -459,7 +459,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Business
                     if (settings && DatabaseImportManager.Instance.ImportSettings())
                     {
                         shutDown_ = true;
-                        checkUpdateDialog_.Invoke((Delegate)showDlg, MessageResource.ImportSettingsComplete);
+                        checkUpdateDialog_.Invoke(showDlg, MessageResource.ImportSettingsComplete);
                         rtnCode = true;
                     }
                     else if (materials && DatabaseImportManager.Instance.ImportMaterials())
@@ -467,12 +467,12 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Business
                         // The materials collection is reloaded so that in-memory data matches the
                         // import.
                         CollectionManager.Instance.UpdateMaterials();
-                        checkUpdateDialog_.Invoke((Delegate)showDlg, MessageResource.ImportMaterialsComplete);
+                        checkUpdateDialog_.Invoke(showDlg, MessageResource.ImportMaterialsComplete);
                         rtnCode = true;
                     }
                     else if (profiles && DatabaseImportManager.Instance.ImportProfiles())
                     {
-                        checkUpdateDialog_.Invoke((Delegate)showDlg, MessageResource.ImportProfilesComplete);
+                        checkUpdateDialog_.Invoke(showDlg, MessageResource.ImportProfilesComplete);
                         rtnCode = true;
                     }
                 }
@@ -481,7 +481,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Business
                 DatabaseConnectionManager.Instance.TemporaryDatabasePath = string.Empty;
                 if (!rtnCode)
                 {
-                    checkUpdateDialog_.Invoke((Delegate)showDlg, MessageResource.ImportCancelled);
+                    checkUpdateDialog_.Invoke(showDlg, MessageResource.ImportCancelled);
                 }
             }
             return rtnCode;

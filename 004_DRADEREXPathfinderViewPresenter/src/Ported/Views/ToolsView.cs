@@ -877,9 +877,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Views
 				manager.CurrentControl == ToolsViewManager.CurrentToolsControl.CalibrateRadiusAdjustment)
 			{
 				CalibrationBase calibration = mainContentPanel.Controls[0] as CalibrationBase;
-				bool returnValue = calibration.CheckAndLeave(false);
-				
-				return returnValue;
+				return calibration.CheckAndLeave(false);
 			}
 
 			if (manager.CurrentControl == ToolsViewManager.CurrentToolsControl.MachineParametersBackgauge)

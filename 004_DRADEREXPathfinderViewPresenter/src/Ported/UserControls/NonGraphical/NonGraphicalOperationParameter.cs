@@ -327,7 +327,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
                         this.operation.ClampClosedPosition = newValue;
                         break;
                     case MachineStepParameterType.Pressure:
-                        this.operation.ClampPressure = ((int)(System.Convert.ToInt32(newValue)));
+                        this.operation.ClampPressure = System.Convert.ToInt32(newValue);
                         break;
                     case MachineStepParameterType.OverbendAngle:
                         this.operation.OverbendAngle = newValue;
@@ -342,7 +342,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
                         this.operation.BlankWidth = newValue;
                         break;
                     case MachineStepParameterType.ShearTimer:
-                        this.operation.ForwardTimerPercentage = ((int)(System.Convert.ToInt32(newValue)));
+                        this.operation.ForwardTimerPercentage = System.Convert.ToInt32(newValue);
                         break;
                 }
             }

@@ -618,7 +618,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.MachineSteps.Operations
 		{
 			if (this.pressureIntEdit.InvokeRequired == true)
 			{
-				this.Invoke(new Int32Delegate(UpdateClampPressure), new object[] {(int)clampPressure});
+				this.Invoke(new Int32Delegate(UpdateClampPressure), new object[] {clampPressure});
 				return;
 			}
 

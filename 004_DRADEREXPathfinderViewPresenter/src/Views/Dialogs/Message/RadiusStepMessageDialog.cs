@@ -187,7 +187,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Views.Dialogs.Message
             this.Text                   = " ";
             this.messageLabel.Text      = MessageResource.RadiusBendCurrentStep;
 
-            ((Control)this.okButton).Text = FormResource.OK;
+            this.okButton.Text = FormResource.OK;
             this.minTextLabel.Text        = FormResource.Min;
             this.maxTextLabel.Text        = FormResource.Max;
         }
