@@ -245,36 +245,36 @@ namespace DRADEREX.Pathfinder.Data.DatabaseUpdater
 
             try
             {
-            while (!sr.EndOfStream)
-            {
-                string newText = sr.ReadLine();
-
-                if (!newText.Trim().StartsWith("<//"))  //It is not a comment
+                while (!sr.EndOfStream)
                 {
-                    if (newText == string.Empty)
+                    string newText = sr.ReadLine();
+
+                    if (!newText.Trim().StartsWith("<//"))  //It is not a comment
                     {
-                        if (CurrentStatement.ToString().Length > 0)
+                        if (newText == string.Empty)
                         {
-                            text.Add(CurrentStatement.ToString());
+                            if (CurrentStatement.ToString().Length > 0)
+                            {
+                                text.Add(CurrentStatement.ToString());
+                            }
+                            CurrentStatement = new StringBuilder();
                         }
-                        CurrentStatement = new StringBuilder();
+                        else
+                        {
+                            CurrentStatement.Append(newText);
+                        }
                     }
-                    else
-                    {
-                        CurrentStatement.Append(newText);
-                    }
+
+
+
+
                 }
 
-
-
-
-            }
-
                 
-            if (CurrentStatement.ToString().Length > 0)
-            {
-                text.Add(CurrentStatement.ToString());
-            }
+                if (CurrentStatement.ToString().Length > 0)
+                {
+                    text.Add(CurrentStatement.ToString());
+                }
             }
             finally
             {
