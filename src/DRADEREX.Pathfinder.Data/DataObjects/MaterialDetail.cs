@@ -116,56 +116,46 @@ namespace DRADEREX.Pathfinder.Data.DataObjects
          checksum.Sum2 = 0;
          checksum.Sum = 1;
 
-         //hold each char/byte to check
-         byte tempInt00, tempInt01, tempInt02, tempInt03, tempInt04, tempInt05, tempInt06;
-
          //"ClampClosingDistance"
          foreach (char c in ((int)(clampClosingDistance * 1000f)).ToString().ToCharArray())
          {
-            tempInt00 = (byte)c;
-            checksum.Sum1 = (ushort)((checksum.Sum1 + tempInt00) % 65521);
+            checksum.Sum1 = (ushort)((checksum.Sum1 + (byte)c) % 65521);
             checksum.Sum2 = (ushort)((checksum.Sum1 + checksum.Sum2) % 65521);
          }
          //CloseHemPressure
          foreach (char c in ((int)(closeHemPressure * 1000f)).ToString().ToCharArray())
          {
-            tempInt01 = (byte)c;
-            checksum.Sum1 = (ushort)((checksum.Sum1 + tempInt01) % 65521);
+            checksum.Sum1 = (ushort)((checksum.Sum1 + (byte)c) % 65521);
             checksum.Sum2 = (ushort)((checksum.Sum1 + checksum.Sum2) % 65521);
          }
          //MaterialType
          foreach (char c in materialType.ToString().ToCharArray())
          {
-            tempInt02 = (byte)c;
-            checksum.Sum1 = (ushort)((checksum.Sum1 + tempInt02) % 65521);
+            checksum.Sum1 = (ushort)((checksum.Sum1 + (byte)c) % 65521);
             checksum.Sum2 = (ushort)((checksum.Sum1 + checksum.Sum2) % 65521);
          }
          //NormalBendPressure
          foreach (char c in ((int)(normalBendPressure * 1000f)).ToString().ToCharArray())
          {
-            tempInt03 = (byte)c;
-            checksum.Sum1 = (ushort)((checksum.Sum1 + tempInt03) % 65521);
+            checksum.Sum1 = (ushort)((checksum.Sum1 + (byte)c) % 65521);
             checksum.Sum2 = (ushort)((checksum.Sum1 + checksum.Sum2) % 65521);
          }
          //OverbendAngle
          foreach (char c in ((int)(overbendAngle * 1000f)).ToString().ToCharArray())
          {
-            tempInt04 = (byte)c;
-            checksum.Sum1 = (ushort)((checksum.Sum1 + tempInt04) % 65521);
+            checksum.Sum1 = (ushort)((checksum.Sum1 + (byte)c) % 65521);
             checksum.Sum2 = (ushort)((checksum.Sum1 + checksum.Sum2) % 65521);
          }
          //RadiusAdjustmentPosition
          foreach (char c in ((int)(radiusAdjustmentPosition * 1000f)).ToString().ToCharArray())
          {
-            tempInt05 = (byte)c;
-            checksum.Sum1 = (ushort)((checksum.Sum1 + tempInt05) % 65521);
+            checksum.Sum1 = (ushort)((checksum.Sum1 + (byte)c) % 65521);
             checksum.Sum2 = (ushort)((checksum.Sum1 + checksum.Sum2) % 65521);
          }
          //Thickness
          foreach (char c in ((int)(thickness * 1000f)).ToString().ToCharArray())
          {
-            tempInt06 = (byte)c;
-            checksum.Sum1 = (ushort)((checksum.Sum1 + tempInt06) % 65521);
+            checksum.Sum1 = (ushort)((checksum.Sum1 + (byte)c) % 65521);
             checksum.Sum2 = (ushort)((checksum.Sum1 + checksum.Sum2) % 65521);
          }
          return checksum.Sum;
