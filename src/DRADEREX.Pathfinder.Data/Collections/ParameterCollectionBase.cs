@@ -166,11 +166,11 @@ namespace DRADEREX.Pathfinder.Data.Collections
                 {
                     if (parameter.SendToController)
                     {
-                        if (!(parameter.ID == 101 ||
-                            parameter.ID == 137 || parameter.ID == 138 || parameter.ID == 201 ||
-                            parameter.ID == 213 || parameter.ID == 214 || parameter.ID == 218 || parameter.ID == 301 ||
-                            parameter.ID == 309 || parameter.ID == 318 || parameter.ID == 319 || parameter.ID == 400 ||
-                            parameter.ID == 406 || parameter.ID == 711) ||
+                        if (!(parameter.ID == Parameters.EncoderDirection ||
+                            parameter.ID == Parameters.ToleranceFastspeed || parameter.ID == Parameters.ToleranceSlowspeed || parameter.ID == Parameters.MachineDirectionDown ||
+                            parameter.ID == Parameters.SearchDeadpointFastSpeed || parameter.ID == Parameters.SearchDeadpointSlowSpeed || parameter.ID == Parameters.DelayRaiseClampOverlap || parameter.ID == Parameters.ClampBeamDirection ||
+                            parameter.ID == Parameters.StoppingReactionTimeDown || parameter.ID == Parameters.EnableDuty || parameter.ID == Parameters.ClampingBeamDuty || parameter.ID == Parameters.ReleaseDirectionUp ||
+                            parameter.ID == Parameters.UseCrown || parameter.ID == (int)PreferenceParameters.SpringbackMode) ||
                             (GeneralInformation.Instance.CurrentBlackBoxType != DRADEREXBlackBox.GladiatorPowerless &&
                             GeneralInformation.Instance.CurrentBlackBoxType != DRADEREXBlackBox.GuardianMarkIIPowerless))
                         {
@@ -181,11 +181,11 @@ namespace DRADEREX.Pathfinder.Data.Collections
                                 || parameter.ID == Parameters.InputPolarity1 || parameter.ID == Parameters.InputType3
                                 || parameter.ID == Parameters.InputPolarity2 || parameter.ID == Parameters.InputType4))
                             {
-                                if (!((parameter.ID == 127 ||
-                                    parameter.ID == 128 ||
-                                    parameter.ID == 130 ||
-                                    parameter.ID == 133 ||
-                                    parameter.ID == 152) &&
+                                if (!((parameter.ID == Parameters.BackgaugeSlowDistance ||
+                                    parameter.ID == Parameters.BackgaugeStoppingMode ||
+                                    parameter.ID == Parameters.BackgaugeStoppingReaction ||
+                                    parameter.ID == Parameters.ToleranceTestMode ||
+                                    parameter.ID == Parameters.BackgaugeParkingPosition) &&
                                     (GeneralInformation.Instance.RealMachineType == MachineType.JornsFullWithInvertRelays ||
                                     GeneralInformation.Instance.RealMachineType == MachineType.JornsFull)))
                                 {
@@ -342,10 +342,10 @@ namespace DRADEREX.Pathfinder.Data.Collections
                 Parameters.BackgaugeUnloadSpeed,
                 Parameters.BackgaugeTippingSpeed,
                 Parameters.BackgaugeReferenceSpeed,
-                127,
-                128,
+                Parameters.BackgaugeSlowDistance,
+                Parameters.BackgaugeStoppingMode,
                 Parameters.BackgaugeSlowSpeed,
-                130,
+                Parameters.BackgaugeStoppingReaction,
                 Parameters.BackgaugeResolution,
                 Parameters.BackgaugeAccuracy,
                 Parameters.ToleranceTestMode,
@@ -515,7 +515,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             backGaugeReferenceSpeed.FractionalDigits = 0;
 
             ValueParameter<float> parameter127 = new ValueParameter<float>();
-            parameter127.ID = 127;
+            parameter127.ID = Parameters.BackgaugeSlowDistance;
             parameter127.Name = ParameterResource.Parameter127Name;
             parameter127.Description = ParameterResource.Parameter127Description;
             parameter127.MeasurementType = MeasurementType.Length;
@@ -527,7 +527,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameter127.FractionalDigits = 3;
 
             ListParameter<StoppingMode> parameter128 = new ListParameter<StoppingMode>();
-            parameter128.ID = 128;
+            parameter128.ID = Parameters.BackgaugeStoppingMode;
             parameter128.Name = ParameterResource.Parameter128Name;
             parameter128.Description = ParameterResource.Parameter128Description;
             parameter128.MeasurementType = MeasurementType.NoMeasurement;
@@ -549,7 +549,7 @@ namespace DRADEREX.Pathfinder.Data.Collections
             backGaugeSlowSpeed.FractionalDigits = 0;
 
             ValueParameter<float> parameter130 = new ValueParameter<float>();
-            parameter130.ID = 130;
+            parameter130.ID = Parameters.BackgaugeStoppingReaction;
             parameter130.Name = ParameterResource.Parameter130Name;
             parameter130.Description = ParameterResource.Parameter130Description;
             parameter130.MeasurementType = MeasurementType.Time;
@@ -2491,14 +2491,14 @@ namespace DRADEREX.Pathfinder.Data.Collections
             parameterCollection[Parameters.BackgaugeTippingSpeed].OnWithMachineOptions = true;
             parameterCollection[Parameters.BackgaugeReferenceSpeed].MachineOptions = MachineOptions.SERCOS;
             parameterCollection[Parameters.BackgaugeReferenceSpeed].OnWithMachineOptions = false;
-            parameterCollection[127].MachineOptions = MachineOptions.SERCOS;
-            parameterCollection[127].OnWithMachineOptions = false;
-            parameterCollection[128].MachineOptions = MachineOptions.SERCOS;
-            parameterCollection[128].OnWithMachineOptions = false;
+            parameterCollection[Parameters.BackgaugeSlowDistance].MachineOptions = MachineOptions.SERCOS;
+            parameterCollection[Parameters.BackgaugeSlowDistance].OnWithMachineOptions = false;
+            parameterCollection[Parameters.BackgaugeStoppingMode].MachineOptions = MachineOptions.SERCOS;
+            parameterCollection[Parameters.BackgaugeStoppingMode].OnWithMachineOptions = false;
             parameterCollection[Parameters.BackgaugeSlowSpeed].MachineOptions = MachineOptions.SERCOS;
             parameterCollection[Parameters.BackgaugeSlowSpeed].OnWithMachineOptions = false;
-            parameterCollection[130].MachineOptions = MachineOptions.SERCOS;
-            parameterCollection[130].OnWithMachineOptions = false;
+            parameterCollection[Parameters.BackgaugeStoppingReaction].MachineOptions = MachineOptions.SERCOS;
+            parameterCollection[Parameters.BackgaugeStoppingReaction].OnWithMachineOptions = false;
             parameterCollection[Parameters.BackgaugeResolution].MachineOptions = MachineOptions.SERCOS;
             parameterCollection[Parameters.BackgaugeResolution].OnWithMachineOptions = false;
             parameterCollection[Parameters.BackgaugeAccuracy].MachineOptions = MachineOptions.SERCOS;
