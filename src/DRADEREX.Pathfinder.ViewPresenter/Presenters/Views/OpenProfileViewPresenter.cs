@@ -312,7 +312,6 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Presenters.Views
 
                 // Reset the view.
                 this.DisposeView();
-                this.view = null;
             }
 
             // Grab the profile, and close.

@@ -182,6 +182,19 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileEditor
             flowLayoutPanel.Controls.Clear();
 
             // Now dispose of all feature controls in the list.
+            DisposeFeatureControls();
+
+            if (null != addNewFeature)
+            {
+                addNewFeature.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Unhooks and disposes every feature control in the list, and empties the list.
+        /// </summary>
+        private void DisposeFeatureControls()
+        {
             foreach (ProfileEditorFeatureBase profileEditorFeature in uiFeatureList)
             {
                 if (!(profileEditorFeature is ProfileEditorAddNewFeature))
@@ -196,11 +209,6 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileEditor
                 }
             }
             uiFeatureList.Clear();
-
-            if (null != addNewFeature)
-            {
-                addNewFeature.Dispose();
-            }
         }
 
         /// <summary>
@@ -268,20 +276,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileEditor
         public void InitializeFeaturePanel(IList<IProfileFeature> features)
         {
             // Clear out the previous features.
-            foreach (ProfileEditorFeatureBase previousFeature in uiFeatureList)
-            {
-                if (!(previousFeature is ProfileEditorAddNewFeature))
-                {
-                    previousFeature.FeatureClick -= OnFeatureClick;
-                    previousFeature.ValueChanged -= OnValueChanged;
-                    previousFeature.LimitsExceeded -= OnLimitsExceeded;
-                    previousFeature.Advance -= OnAdvanceFeature;
-                    previousFeature.Retreat -= OnRetreatFeature;
-
-                    previousFeature.Dispose();
-                }
-            }
-            uiFeatureList.Clear();
+            DisposeFeatureControls();
             flowLayoutPanel.Controls.Clear();
 
             ProfileEditorFeatureBase profileEditorFeature;

@@ -103,6 +103,14 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
             base.CleanupControls();
             this.Visible = false;
 
+            this.ReleaseOperationControls();
+        }
+
+        /// <summary>
+        /// Unhooks and disposes the add row and every operation row of the flow layout panel.
+        /// </summary>
+        private void ReleaseOperationControls()
+        {
             this.UnregisterUIEvents();
 
             if (null != newOperationSelection)
@@ -244,24 +252,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical
 
         public void SetOperations()
         {
-            this.UnregisterUIEvents();
-            if (null != newOperationSelection)
-            {
-                newOperationSelection.Dispose();
-            }
-            foreach (Control control in new System.Collections.ArrayList(flowLayoutPanel.Controls))
-            {
-                NonGraphicalOperation oldOperation = control as NonGraphicalOperation;
-                if (null != oldOperation)
-                {
-                    oldOperation.ControlSelected -= new EventHandler(this.OnFlowLayoutControlSelected);
-                    oldOperation.FirstParameterSelected -= new EmptyDelegate(this.OnFirstParameterSelected);
-                    oldOperation.StatusTextChanged -= new StringDelegate(this.OnFlowLayoutControlStatusTextChanged);
-                    oldOperation.Advance -= new EmptyDelegate(this.OnAdvanceOperation);
-                    oldOperation.Retreat -= new EmptyDelegate(this.OnRetreatOperation);
-                    oldOperation.Dispose();
-                }
-            }
+            this.ReleaseOperationControls();
             flowLayoutPanel.Controls.Clear();
 
             if (null != CurrentProfileManager.Instance.CurrentProfile)
