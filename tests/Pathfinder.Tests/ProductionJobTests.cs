@@ -17,6 +17,7 @@ using DRADEREX.Pathfinder.Data.Global;
 using DRADEREX.Pathfinder.Data.Interfaces;
 using DRADEREX.Pathfinder.Data.Managers;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.Dialogs;
+using DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.NonGraphical;
 using DRADEREX.Pathfinder.ViewPresenter.Ported.Views;
 using DRADEREX.Pathfinder.ViewPresenter.Resources;
 using DRADEREX.Pathfinder.ViewPresenter.UserControls;
@@ -403,6 +404,31 @@ namespace Pathfinder.Tests
 				Assert.Equal(ProfileManipulationDisplayType.None, prompt.ProfileManipulation);
 				Pump(1000);
 				Assert.Equal(6f, Proxy.AxisPositions[0], 3);
+			});
+		}
+
+		[Fact]
+		public void ANonGraphicalViewShownDuringARunAddsOneStepATouchOnceTheRunStops()
+		{
+			Run(delegate (ControllerStandIn controller, Form mainDialog)
+			{
+				Reference();
+				Field<ToolStripButton>(mainDialog, "newProfileToolStripButton").PerformClick();
+				Form details = StartTests.WaitFor<ProfileDetailsCategoryDialog>();
+				Field<CheckBox>(details, "nonGraphicalCheckBox").Checked = true;
+				Field<TextBox>(details, "profileNameTextBox").Text = "One bend";
+				Click(details, "okButton");
+				Pump(300);
+				int steps = CurrentProfileManager.Instance.CurrentProfile.Operations.Count;
+				ToolStripButton run = Field<ToolStripButton>(mainDialog, "runAutomaticToolStripButton");
+				Field<ToolStripButton>(mainDialog, "toolsToolStripButton").PerformClick();
+				run.PerformClick();
+				// Tools closed during the run shows the profile anew, in automatic mode.
+				ToolsView tools = Child<ToolsView>(mainDialog);
+				typeof(ToolsView).GetMethod("OnCloseView", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tools, new object[] { null, EventArgs.Empty });
+				run.PerformClick();
+				ClickButton(Field<Button>(Child<NonGraphicalOperationButtons>(mainDialog), "bendButton"));
+				Assert.Equal(steps + 1, CurrentProfileManager.Instance.CurrentProfile.Operations.Count);
 			});
 		}
 

@@ -420,6 +420,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.Views
     {
       //  Make sure the UI event handlers are wired up last to prevent spurious event raises while setting initial control text.
       RegisterUIEvents();
+      // A view made during a run leaves the operation handlers off until the run stops, as SetAutomaticMode does.
+      if (isInAutomaticMode)
+      {
+        ToggleEventSubscriptions(false);
+      }
 
       InitializeOnLoad();
       TranslateUIText();
