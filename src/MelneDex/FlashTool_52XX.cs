@@ -559,6 +559,13 @@ namespace MelneDex
 						if (UDPData[0] == tempData[0])
 							break;
 					}
+					else
+					{
+						// no answer within MaxTime: fail as the TCP branch does
+						SendFlashErrorEvent(CommLayerError.Timeout);
+						rbuffer = new byte[0];
+						return rbuffer;
+					}
 				}
 
 				rbuffer = new byte[UDPData.Length - 1];

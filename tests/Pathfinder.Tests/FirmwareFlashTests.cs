@@ -3,6 +3,8 @@ extern alias standin;
 using System;
 using System.Configuration;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -75,6 +77,54 @@ namespace Pathfinder.Tests
 					flashTool.Dispose();
 					Assert.Equal(CommLayerError.SRecordChecksumError, error.Error);
 					Assert.Equal("5.2.0", standIn.Machine.ProgramVersion);
+				}
+			}
+			finally
+			{
+				File.Delete(firmwareFile);
+			}
+		}
+
+		[Fact]
+		public void AFlashThatTheControllerStopsAnsweringFailsInsteadOfWaitingForever()
+		{
+			string firmwareFile = Path.GetTempFileName();
+			int port = ControllerTests.FreePortPair();
+			try
+			{
+				File.WriteAllText(firmwareFile, "S00600004844521B\nS31500000100303132333435363738393A3B3C3D3E3F71\nS70500000000FA\n");
+				// A controller that answers the connection test and the erase, then no program command.
+				using (UdpClient controller = new UdpClient(new IPEndPoint(IPAddress.Loopback, port + 1)))
+				{
+					Task.Run(delegate
+					{
+						IPEndPoint sender = null;
+						try
+						{
+							while (true)
+							{
+								byte[] request = controller.Receive(ref sender);
+								if (request[1] != 0x66 || request[2] != 0x70)
+								{
+									controller.Send(new byte[] { request[0], request[1], request[2], 0x4F }, 4, sender);
+								}
+							}
+						}
+						catch (ObjectDisposedException)
+						{
+						}
+						catch (SocketException)
+						{
+						}
+					});
+					FlashTool_52XX flashTool = new FlashTool_52XX(firmwareFile, "127.0.0.1", port);
+					CommErrorEventArgs error = null;
+					flashTool.FlashErrorEvent += (sender, e) => error = e;
+
+					Task<bool> flash = Task.Run(() => flashTool.UpdateControllerFlashMemory());
+					Assert.True(flash.Wait(TimeSpan.FromSeconds(30)));
+					Assert.False(flash.Result);
+					Assert.Equal(CommLayerError.FlashProgramWriteNewProgramFail, error.Error);
 				}
 			}
 			finally
