@@ -22,6 +22,8 @@ namespace Pathfinder.Tests
 			FormatFunctions.GlobalDisplayFormat = DisplayFormat.METRIC_MILLIMETERS;
 			Assert.Equal("38.1mm", FormatFunctions.ConvertToFormattedString(1.5f, length, true));
 			Assert.Equal(1.5f, FormatFunctions.ConvertToEnglishUnits(38.1f, MeasurementType.LENGTH, DisplayFormat.GLOBAL), 4);
+			// A long length is stored in feet: 3.048 m typed is 10 ft.
+			Assert.Equal(10f, FormatFunctions.ConvertToEnglishUnits(3.048f, MeasurementType.LENGTH_LONG, DisplayFormat.GLOBAL), 4);
 
 			FloatingPointFormat angle = new FloatingPointFormat(0f, 180f, 5, 1, MeasurementType.ANGLE, DisplayFormat.GLOBAL);
 			Assert.Equal("90.0\u00b0", FormatFunctions.ConvertToFormattedString(90f, angle, true));

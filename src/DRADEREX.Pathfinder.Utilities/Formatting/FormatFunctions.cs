@@ -34,10 +34,10 @@ namespace DRADEREX.Pathfinder.Utilities.Formatting
       //'private const
       const float MM_TO_INCHES = 25.4f;
       /// <summary>
-      /// ConvertToEnglishUnits divides by these constants, while ConvertToFormattedString
-      /// multiplies by MM_TO_INCHES and M_TO_FEET but writes its VELOCITY and WEIGHT factors as
-      /// literals equal to M_TO_FEET and KG_TO_POUNDS, so editing a constant changes only some
-      /// paths.
+      /// ConvertToEnglishUnits divides by M_TO_FEET and KG_TO_POUNDS (M_TO_INCHES is unused),
+      /// while ConvertToFormattedString multiplies by MM_TO_INCHES and M_TO_FEET but writes its
+      /// VELOCITY and WEIGHT factors as literals equal to M_TO_FEET and KG_TO_POUNDS, so editing a
+      /// constant changes only some paths.
       /// </summary>
       const float M_TO_INCHES = 0.0254f;
       const float M_TO_FEET = 0.3048f;
@@ -228,7 +228,7 @@ namespace DRADEREX.Pathfinder.Utilities.Formatting
                   break;
 
                case (Enums.MeasurementType.LENGTH_LONG):
-                  temp = temp / M_TO_INCHES;
+                  temp = temp / M_TO_FEET;
                   break;
 
                case (Enums.MeasurementType.VELOCITY):
