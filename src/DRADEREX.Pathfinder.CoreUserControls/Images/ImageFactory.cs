@@ -60,7 +60,7 @@ namespace DRADEREX.Pathfinder.CoreUserControls.Images
             HemOutside, JobList, JobListHighlighted, JogBackgaugeFrontImage, JogBackgaugeRearImage,
             JogBendDownImage, JogBendUpImage, JogClampDownImage, JogClampUpImage,
             JogRadiusFrontImage, JogRadiusRearImage, JogShearForwardImage, JogShearHomeImage,
-            NewProfile, OpenHemAngle, Open_Hem_Icon, PaintedSideDown, PaintedSideUp, PowerModeOff,
+            NewProfile, OpenHemAngle, Closed_Hem_Icon, PaintedSideDown, PaintedSideUp, PowerModeOff,
             PowerModeOn, PrintButton, ReferenceBackgaugeImage, ReferenceBendingBeamImage, Rotate,
             Sequence, SequenceInvalid, Shear, StampModeOff, StampModeOn, StraightSegment,
             Teardrop_Closed_Hem_Icon, Turn, s48H_RadiusBendStep

@@ -235,7 +235,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileEditor.Features
                 activityPictureBox = new DRADEREXPictureBox32();
                 activityPictureBox.BackColor = Color.Transparent;
                 activityPictureBox.Image = ImageFactory.GetImage(ImageFactory.ImageCategory.Hyperview,
-                    ImageFactory.PathfinderButtonImageType.Open_Hem_Icon);
+                    ImageFactory.PathfinderButtonImageType.Closed_Hem_Icon);
                 activityPictureBox.Dock = DockStyle.Fill;
                 activityPictureBox.Margin = new Padding(0);
             }
