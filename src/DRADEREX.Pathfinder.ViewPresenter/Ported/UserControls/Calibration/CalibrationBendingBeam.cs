@@ -172,15 +172,11 @@ namespace DRADEREX.Pathfinder.ViewPresenter.Ported.UserControls.Calibration
             // Only dispose once !!
             else if (!this.isDisposed)
             {
-                // Child controls and images are managed and only released when disposing explicitly
-                if (disposing)
-                {
-                    this.CleanupControls();
-                }
-
                 // Dispose of all managed objects 
                 if (disposing)
                 {
+                    // Child controls and images are managed and only released when disposing explicitly
+                    this.CleanupControls();
                     // Dispose of non-null objects only
                     if (null != this.components)
                     {
