@@ -2243,8 +2243,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
             if (0 < maxLength)
             {
                 string label = "PAINTED";
-                using (Font paintedSideTextFont = PaintedSideTextFont)
-                {
+                Font paintedSideTextFont = PaintedSideTextFont;
                 SizeF textSize = graphics.MeasureString(label, paintedSideTextFont);
                 PointF textStartPosition = PointF.Empty;
                 PointF indicatorLineStart = PointF.Empty;
@@ -2269,7 +2268,7 @@ namespace DRADEREX.Pathfinder.ViewPresenter.UserControls.ProfileDraw
 
                     textDrawnOnCanvas.Add(new Pair<PointF, SizeF>(textStartPosition, textSize));
                 }
-                }
+                paintedSideTextFont.Dispose();
             }
         }
         private bool CalculatePaintedSideStartPosition(PaintedSide currentPaintedSide, WireframeLine current, SizeF textSize,
